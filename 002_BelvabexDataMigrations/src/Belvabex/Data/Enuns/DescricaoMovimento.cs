@@ -1,0 +1,30 @@
+namespace Belvabex.Data.Enuns
+{
+	/// <summary>
+	/// Describes why a stock or cash movement happened. When these values are stored as integers,
+	/// reordering members changes the meaning of saved rows, so new ones go at the end.
+	/// </summary>
+	public enum DescricaoMovimento
+    {
+        Venda,
+		Compra,
+		Recebimento,
+		Pagamento,
+		Suprimento,
+		Sangria,
+		Adiantamento,
+		Producao,
+		Devolucao,
+		Cancelamento,
+		Exclusao,
+		Ajuste,
+		Estorno,
+		Balanco,
+		CancelamentoDevolucao,
+		Transferencia,
+		CancelamentoTransferencia,
+		CancelamentoProducao,
+		Perda,
+		CancPerda
+	}
+}

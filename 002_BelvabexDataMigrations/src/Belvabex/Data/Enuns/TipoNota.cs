@@ -1,0 +1,15 @@
+namespace Belvabex.Data.Enuns
+{
+	/// <summary>
+	/// Document type of a sale. Values are positional, so new members belong at the end.
+	/// </summary>
+	public enum TipoNota
+    {
+        NFCe,
+		NFe,
+		NFSe,
+		Orc,
+		DAV,
+		Comanda
+    }
+}

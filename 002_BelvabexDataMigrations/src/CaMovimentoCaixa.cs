@@ -1,0 +1,15 @@
+using Microsoft.EntityFrameworkCore.Infrastructure;
+using Microsoft.EntityFrameworkCore.Metadata;
+using Microsoft.EntityFrameworkCore.Migrations;
+using Pomelo.EntityFrameworkCore.MySql.Metadata;
+
+#nullable disable
+
+namespace Belvabex.Data.Migrations
+{
+    /// <inheritdoc />
+    public partial class CaMovimentoCaixa : Migration
+    {
+
+    }
+}

@@ -1,0 +1,15 @@
+using Belvabex.Data;
+using Microsoft.EntityFrameworkCore;
+using Microsoft.EntityFrameworkCore.Infrastructure;
+using Microsoft.EntityFrameworkCore.Migrations;
+using Microsoft.EntityFrameworkCore.Storage.ValueConversion;
+#nullable disable
+
+namespace Belvabex.Data.Migrations
+{
+    [DbContext(typeof(MyContext))]
+    [Migration("20250622033506_EtiquetaDecimal")]
+    public partial class EtiquetaDecimal : Migration
+    {
+    }
+}

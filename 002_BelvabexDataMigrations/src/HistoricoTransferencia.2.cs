@@ -1,0 +1,13 @@
+using Microsoft.EntityFrameworkCore;
+using Microsoft.EntityFrameworkCore.Infrastructure;
+using Microsoft.EntityFrameworkCore.Migrations;
+
+#nullable disable
+
+namespace Belvabex.Data.Migrations
+{
+    /// <inheritdoc />
+    public partial class HistoricoTransferencia : Migration
+    {
+    }
+}

@@ -1,0 +1,16 @@
+using Microsoft.EntityFrameworkCore.Migrations;
+
+#nullable disable
+
+namespace Belvabex.Data.Migrations
+{
+    /// <inheritdoc />
+    public partial class ImpLogo : Migration
+    {
+        /// <inheritdoc />
+
+        public ImpLogo()
+        {
+        }
+    }
+}

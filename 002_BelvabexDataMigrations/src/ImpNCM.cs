@@ -1,0 +1,16 @@
+using Belvabex.Data;
+using Microsoft.EntityFrameworkCore;
+using Microsoft.EntityFrameworkCore.Infrastructure;
+using Microsoft.EntityFrameworkCore.Migrations;
+
+#nullable disable
+
+namespace Belvabex.Data.Migrations
+{
+    [DbContext(typeof(MyContext))]
+    [Migration("20240720200734_ImpNCM")]
+    /// <inheritdoc />
+    public partial class ImpNCM : Migration
+    {
+    }
+}

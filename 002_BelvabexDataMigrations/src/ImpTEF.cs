@@ -1,0 +1,7 @@
+namespace Belvabex.Data.Migrations
+{
+    using Microsoft.EntityFrameworkCore.Migrations;
+    public partial class ImpTEF : Migration
+    {
+    }
+}

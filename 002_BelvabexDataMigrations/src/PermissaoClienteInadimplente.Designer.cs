@@ -1,0 +1,14 @@
+using Belvabex.Data;
+using Microsoft.EntityFrameworkCore;
+using Microsoft.EntityFrameworkCore.Infrastructure;
+using Microsoft.EntityFrameworkCore.Migrations;
+using Pomelo.EntityFrameworkCore.MySql.Infrastructure;
+
+#nullable disable
+
+namespace Belvabex.Data.Migrations
+{
+    public partial class PermissaoClienteInadimplente : Migration
+    {
+    }
+}

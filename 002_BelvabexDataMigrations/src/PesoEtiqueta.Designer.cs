@@ -1,0 +1,19 @@
+using Belvabex.Data;
+using Microsoft.EntityFrameworkCore;
+using Microsoft.EntityFrameworkCore.Infrastructure;
+using Microsoft.EntityFrameworkCore.Migrations;
+using Microsoft.EntityFrameworkCore.Storage.ValueConversion;
+
+#nullable disable
+
+namespace Belvabex.Data.Migrations
+{
+    [DbContext(typeof(MyContext))]
+    [Migration("20250627021236_PesoEtiqueta")]
+    public partial class PesoEtiqueta : Migration
+    {
+        public PesoEtiqueta()
+        {
+        }
+    }
+}

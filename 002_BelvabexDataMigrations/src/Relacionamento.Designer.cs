@@ -1,0 +1,17 @@
+using Belvabex.Data;
+using Microsoft.EntityFrameworkCore;
+using Microsoft.EntityFrameworkCore.Infrastructure;
+using Microsoft.EntityFrameworkCore.Migrations;
+using Microsoft.EntityFrameworkCore.Storage.ValueConversion;
+
+#nullable disable
+
+namespace Belvabex.Data.Migrations
+{
+    public partial class Relacionamento : Migration
+    {
+        public Relacionamento()
+        {
+        }
+    }
+}

@@ -1,0 +1,11 @@
+using Microsoft.EntityFrameworkCore;
+using Microsoft.EntityFrameworkCore.Infrastructure;
+using Microsoft.EntityFrameworkCore.Migrations;
+
+#nullable disable
+
+namespace Belvabex.Data.Migrations.SQLite
+{
+    /// <inheritdoc />
+    public partial class AjusteICMS : Migration { }
+}

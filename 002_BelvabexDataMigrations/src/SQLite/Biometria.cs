@@ -1,0 +1,21 @@
+using Microsoft.EntityFrameworkCore.Infrastructure;
+using Microsoft.EntityFrameworkCore.Migrations;
+
+#nullable disable
+
+namespace Belvabex.Data.Migrations.SQLite
+{
+    /// <inheritdoc />
+    [DbContext(typeof(Belvabex.Data.SQLiteContext))]
+    [Migration("20240510013342_Biometria")]
+    public partial class Biometria : Migration
+    {
+        /// <summary>
+        /// Empty constructor; the Migration and DbContext attributes tie this migration's
+        /// identifier to SQLiteContext.
+        /// </summary>
+        public Biometria()
+        {
+        }
+    }
+}

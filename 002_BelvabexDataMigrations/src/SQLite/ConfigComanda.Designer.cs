@@ -1,0 +1,13 @@
+using Belvabex.Data.Contexts;
+using Microsoft.EntityFrameworkCore;
+using Microsoft.EntityFrameworkCore.Infrastructure;
+using Microsoft.EntityFrameworkCore.Migrations;
+
+#nullable disable
+
+namespace Belvabex.Data.Migrations.SQLite
+{
+    public partial class ConfigComanda : Migration
+    {
+    }
+}

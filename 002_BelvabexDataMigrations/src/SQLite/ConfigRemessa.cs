@@ -1,0 +1,8 @@
+using Microsoft.EntityFrameworkCore.Migrations;
+
+namespace Belvabex.Data.Migrations.SQLite
+{
+    public partial class ConfigRemessa : Migration
+    {
+    }
+}

@@ -1,0 +1,10 @@
+using Microsoft.EntityFrameworkCore.Infrastructure;
+using Microsoft.EntityFrameworkCore.Migrations;
+
+#nullable disable
+
+namespace Belvabex.Data.Migrations.SQLite
+{
+    /// <inheritdoc />
+    public partial class Credito : Migration { public Credito() { }}
+}

@@ -1,0 +1,7 @@
+using Microsoft.EntityFrameworkCore.Migrations;
+namespace Belvabex.Data.Migrations.SQLite;
+
+public partial class DadosContabilidade : Migration
+{
+    
+}

@@ -1,0 +1,16 @@
+using Belvabex.Data;
+using Microsoft.EntityFrameworkCore;
+using Microsoft.EntityFrameworkCore.Infrastructure;
+using Microsoft.EntityFrameworkCore.Migrations;
+using Microsoft.EntityFrameworkCore.Storage.ValueConversion;
+
+#nullable disable
+
+namespace Belvabex.Data.Migrations.SQLite
+{
+    [DbContext(typeof(SQLiteContext))]
+    [Migration("20240615173107_DestinatarioNFe")]
+    public partial class DestinatarioNFe : Migration
+    {
+    }
+}

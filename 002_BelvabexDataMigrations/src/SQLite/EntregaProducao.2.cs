@@ -1,0 +1,16 @@
+#nullable disable
+
+using Microsoft.EntityFrameworkCore.Migrations;
+using Microsoft.EntityFrameworkCore.Infrastructure;
+using Belvabex.Data;
+
+#pragma warning disable CA1814 // Prefer jagged arrays over multidimensional
+
+namespace Belvabex.Data.Migrations.SQLite
+{
+    [DbContext(typeof(SQLiteContext))]
+    [Migration("20240523005110_EntregaProducao")]
+    public partial class EntregaProducao : Migration
+    {
+    }
+}

@@ -1,0 +1,10 @@
+using Microsoft.EntityFrameworkCore.Migrations;
+
+#nullable disable
+
+namespace Belvabex.Data.Migrations.SQLite
+{
+    public partial class PagamentoTEF : Migration
+    {
+    }
+}

@@ -1,0 +1,16 @@
+#nullable disable
+using Belvabex.Data;
+using Microsoft.EntityFrameworkCore;
+using Microsoft.EntityFrameworkCore.Infrastructure;
+using Microsoft.EntityFrameworkCore.Migrations;
+using Microsoft.EntityFrameworkCore.Storage.ValueConversion;
+using Pomelo.EntityFrameworkCore.MySql.Metadata;
+
+namespace Belvabex.Data.Migrations.SQLite
+{
+    [DbContext(typeof(SQLiteContext))]
+    [Migration("20240517235816_PrecoDescricaoLivre")]
+    public partial class PrecoDescricaoLivre : Migration
+    {
+    }
+}

@@ -1,0 +1,16 @@
+#nullable disable
+
+using Microsoft.EntityFrameworkCore.Infrastructure;
+using Microsoft.EntityFrameworkCore.Migrations;
+
+#pragma warning disable CA1814 // Prefer jagged arrays over multidimensional
+
+namespace Belvabex.Data.Migrations.SQLite
+{
+    /// <inheritdoc />
+    [DbContext(typeof(SQLiteContext))]
+    [Migration("20261002025304_Reforma1")]
+    public partial class Reforma1 : Migration
+    {
+    }
+}

@@ -1,0 +1,21 @@
+using Microsoft.EntityFrameworkCore.Infrastructure;
+using Microsoft.EntityFrameworkCore.Metadata;
+using Microsoft.EntityFrameworkCore.Migrations;
+
+#nullable disable
+
+namespace Belvabex.Data.Migrations.SQLite
+{
+    [DbContext(typeof(SQLiteContext))]
+    [Migration("20251003202054_SincControle")]
+    public partial class SincControle : Migration
+    {
+        /// <summary>
+        /// EF Core creates migrations through a parameterless constructor when applying them to
+        /// SQLiteContext.
+        /// </summary>
+        public SincControle()
+        {
+        }
+    }
+}

@@ -1,0 +1,13 @@
+#nullable disable
+
+using Microsoft.EntityFrameworkCore.Migrations;
+
+#nullable disable
+
+namespace Belvabex.Data.Migrations.SQLite
+{
+    /// <inheritdoc />
+    public partial class VencimentoOrc : Migration
+    {
+    }
+}

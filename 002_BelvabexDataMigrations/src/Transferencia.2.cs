@@ -1,0 +1,22 @@
+using Microsoft.EntityFrameworkCore.Infrastructure;
+using Belvabex.Data.Context;
+using Microsoft.EntityFrameworkCore;
+using Microsoft.EntityFrameworkCore.Migrations;
+
+#nullable disable
+
+namespace Belvabex.Data.Migrations
+{
+    [DbContext(typeof(MyContext))]
+    [Migration("20250402024640_Transferencia")]
+    public partial class Transferencia : Migration
+    {
+        /// <summary>
+        /// EF Core tooling creates migrations through a parameterless constructor, so this one must
+        /// stay public and argument-free.
+        /// </summary>
+        public Transferencia()
+        {
+        }
+    }
+}

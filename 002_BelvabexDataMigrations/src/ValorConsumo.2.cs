@@ -1,0 +1,11 @@
+using Microsoft.EntityFrameworkCore.Migrations;
+
+#nullable disable
+
+namespace Belvabex.Data.Migrations
+{
+    /// <inheritdoc />
+    public partial class ValorConsumo : Migration
+    {
+    }
+}

@@ -1,0 +1,19 @@
+using Belvabex.Data;
+using Microsoft.EntityFrameworkCore;
+using Microsoft.EntityFrameworkCore.Infrastructure;
+using Microsoft.EntityFrameworkCore.Migrations;
+using Pomelo.EntityFrameworkCore.MySql.Infrastructure;
+
+#nullable disable
+
+namespace Belvabex.Data.Migrations
+{
+    [DbContext(typeof(MyContext))]
+    [Migration("20260507031026_VinculoPerda")]
+    public partial class VinculoPerda : Migration
+    {
+        public VinculoPerda()
+        {
+        }
+    }
+}

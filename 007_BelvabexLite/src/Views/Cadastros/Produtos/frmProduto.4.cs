@@ -1,0 +1,45 @@
+using Ralberex.Desktop.Helpers;
+using Ralberex.Desktop.Utils;
+using Belvabex.Data;
+using Belvabex.Data.Enums;
+using Belvabex.Data.Helpers;
+using Belvabex.Data.Models;
+using Belvabex.InterApi.Clients;
+using Belvabex.InterApi.Dtos.Produtos;
+using Belvabex.InterApi.Services;
+using Belvabex.Lite.Views.Cadastros.Produtos.Modals;
+using Belvabex.Util.Utils;
+using Belvabex.Util.Utils.Enums;
+using Belvabex.Util.Utils.Extensions;
+using System.Windows.Forms;
+using static Ralberex.Desktop.Helpers.FormularioHelper;
+using static Ralberex.Desktop.Helpers.MensagensFormularioHelper;
+using Validacao = Belvabex.Data.Helpers.Validacao;
+
+namespace Belvabex.Lite.Views.Cadastros.Produtos
+{
+    public partial class frmProduto : Form
+    {
+        /// <summary>
+        /// Row model for one component in the product's composition grid. Nested and private, so
+        /// only this form builds or reads these rows.
+        /// </summary>
+        private class ModelComposicao
+        {
+            public int Id { get; set; }
+            /// <summary>
+            /// Nullable, so a row can exist without a code.
+            /// </summary>
+            public int? Codigo { get; set; }
+            public string Descricao { get; set; } = string.Empty;
+            public string Un { get; set; } = string.Empty;
+            public decimal Quantidade { get; set; }
+            public decimal Custo { get; set; }
+            /// <summary>
+            /// Kept as a preformatted string rather than a decimal, so it cannot be summed or
+            /// sorted numerically without parsing it back.
+            /// </summary>
+            public string Total { get; set; } = string.Empty;
+        }
+    }
+}

@@ -8,7 +8,7 @@ namespace Belvabex.Data.Migrations
 {
     [DbContext(typeof(MyContext))]
     [Migration("20250223155946_AjusteICMS")]
-    public class AjusteICMS : Migration
+    public partial class AjusteICMS : Migration
     {
         protected override void Up(MigrationBuilder migrationBuilder)
         {

@@ -6,8 +6,6 @@ using Microsoft.EntityFrameworkCore.Migrations;
 namespace Belvabex.Data.Migrations;
 
 /// <inheritdoc />
-[DbContext(typeof(MyContext))]
-[Migration("20260925115406_CNPJKey")]
 public partial class CNPJKey : Migration
 {
 }

@@ -5,8 +5,6 @@ using Microsoft.EntityFrameworkCore.Migrations;
 
 namespace Belvabex.Data.Migrations
 {
-    [DbContext(typeof(MyContext))]
-    [Migration("20261123022422_CargaInicialBI")]
     public partial class CargaInicialBI : Migration
     {
         /// <summary>

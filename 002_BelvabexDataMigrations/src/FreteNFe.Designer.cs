@@ -8,8 +8,6 @@ using Pomelo.EntityFrameworkCore.MySql.Infrastructure;
 
 namespace Belvabex.Data.Migrations;
 
-[DbContext(typeof(MyContext))]
-[Migration("20250816005959_FreteNFe")]
 public partial class FreteNFe : Migration
 {
 }

@@ -3,8 +3,6 @@
 
 namespace Belvabex.Data.Migrations
 {
-    [global::Microsoft.EntityFrameworkCore.Infrastructure.DbContextAttribute(typeof(global::Belvabex.Data.MyContext))]
-    [global::Microsoft.EntityFrameworkCore.Migrations.MigrationAttribute("20260827100546_MigrandoPrecos")]
     partial class MigrandoPrecos
     {
         /// <inheritdoc />

@@ -8,8 +8,6 @@ using Microsoft.EntityFrameworkCore.Storage.ValueConversion;
 
 namespace Belvabex.Data.Migrations
 {
-    [DbContext(typeof(MyContext))]
-    [Migration("20240219005136_ModalidadeIcms")]
     public partial class ModalidadeIcms : Migration
     {
     }

@@ -8,8 +8,6 @@ using Pomelo.EntityFrameworkCore.MySql.Metadata;
 
 namespace Belvabex.Data.Migrations
 {
-    [DbContext(typeof(MyContext))]
-    [Migration("20261120022441_MonitorModeloSerie")]
     public partial class MonitorModeloSerie : Migration
     {
     }

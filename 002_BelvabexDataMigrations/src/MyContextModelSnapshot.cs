@@ -10,5 +10,7 @@ namespace Belvabex.Data.Migrations
     [DbContext(typeof(MyContext))]
     partial class MyContextModelSnapshot : ModelSnapshot
     {
+        // The snapshot came without its model; it stays empty (the database is created from the model).
+        protected override void BuildModel(ModelBuilder modelBuilder) { }
     }
 }

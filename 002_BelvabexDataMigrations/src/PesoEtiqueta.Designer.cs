@@ -8,8 +8,6 @@ using Microsoft.EntityFrameworkCore.Storage.ValueConversion;
 
 namespace Belvabex.Data.Migrations
 {
-    [DbContext(typeof(MyContext))]
-    [Migration("20250627021236_PesoEtiqueta")]
     public partial class PesoEtiqueta : Migration
     {
         public PesoEtiqueta()

@@ -13,8 +13,6 @@ using Microsoft.EntityFrameworkCore.Migrations;
 
 namespace Belvabex.Data.Migrations
 {
-    [DbContext(typeof(MyContext))]
-    [Migration("20251209022146_RemovRelacionamentoId")]
     public partial class RemovRelacionamentoId : Migration
     {
 

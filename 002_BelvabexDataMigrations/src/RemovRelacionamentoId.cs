@@ -1,4 +1,4 @@
-using Belvabex.Data.Contexts;
+using Belvabex.Data;
 using Microsoft.EntityFrameworkCore;
 using Microsoft.EntityFrameworkCore.Infrastructure;
 using Microsoft.EntityFrameworkCore.Migrations;

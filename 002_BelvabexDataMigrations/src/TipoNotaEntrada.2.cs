@@ -6,8 +6,6 @@ using Microsoft.EntityFrameworkCore.Migrations;
 
 namespace Belvabex.Data.Migrations
 {
-    [DbContext(typeof(MyContext))]
-    [Migration("20261005163225_TipoNotaEntrada")]
     public partial class TipoNotaEntrada : Migration
     {
         /// <summary>

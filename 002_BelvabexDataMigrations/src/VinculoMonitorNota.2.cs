@@ -6,8 +6,6 @@ using Microsoft.EntityFrameworkCore.Migrations;
 namespace Belvabex.Data.Migrations
 {
     /// <inheritdoc />
-    [DbContext(typeof(MyContext))]
-    [Migration("20250430190936_VinculoMonitorNota")]
     public partial class VinculoMonitorNota : Migration
     {
     }

@@ -8,8 +8,6 @@ using Pomelo.EntityFrameworkCore.MySql.Infrastructure;
 
 namespace Belvabex.Data.Migrations
 {
-    [DbContext(typeof(MyContext))]
-    [Migration("20260507031026_VinculoPerda")]
     public partial class VinculoPerda : Migration
     {
         public VinculoPerda()

@@ -1,6 +1,5 @@
 #pragma warning disable 1591
 
-using Belvabex.Integra.Data;
 using Microsoft.EntityFrameworkCore.Infrastructure;
 using Microsoft.EntityFrameworkCore.Migrations;
 
@@ -9,8 +8,6 @@ using Microsoft.EntityFrameworkCore.Migrations;
 namespace Belvabex.Data.Migrations.SQLite
 {
     /// <inheritdoc />
-    [DbContext(typeof(SQLiteContext))]
-    [Migration("20250223135137_AjusteCstIPI")]
     public partial class AjusteCstIPI : Migration
     {
     }

@@ -1,4 +1,4 @@
-using Belvabex.Data.Interface;
+using Belvabex.Data;
 using Microsoft.EntityFrameworkCore.Infrastructure;
 using Microsoft.EntityFrameworkCore.Migrations;
 using Microsoft.EntityFrameworkCore.Storage.ValueConversion;

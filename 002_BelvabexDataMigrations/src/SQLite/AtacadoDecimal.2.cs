@@ -6,8 +6,6 @@ using Microsoft.EntityFrameworkCore.Migrations;
 namespace Belvabex.Data.Migrations.SQLite
 {
     /// <inheritdoc />
-    [DbContext(typeof(SQLiteContext))]
-    [Migration("20240301175851_AtacadoDecimal")]
     public partial class AtacadoDecimal : Migration
     {
     }

@@ -7,8 +7,6 @@ using Microsoft.EntityFrameworkCore.Sqlite.Migrations.Internal;
 
 namespace Belvabex.Data.Migrations.SQLite;
 
-[DbContext(typeof(SQLiteContext))]
-[Migration("20240301184930_AtacadoSaidaItem")]
 public partial class AtacadoSaidaItem : Migration
 {
 }

@@ -1,4 +1,4 @@
-using Belvabex.Data.Context;
+using Belvabex.Data;
 
 using Microsoft.EntityFrameworkCore;
 using Microsoft.EntityFrameworkCore.Infrastructure;

@@ -6,8 +6,6 @@ using Microsoft.EntityFrameworkCore.Migrations;
 namespace Belvabex.Data.Migrations.SQLite
 {
     /// <inheritdoc />
-    [DbContext(typeof(Belvabex.Data.SQLiteContext))]
-    [Migration("20240510013342_Biometria")]
     public partial class Biometria : Migration
     {
         /// <summary>

@@ -8,8 +8,6 @@ using Belvabex.Data;
 namespace Belvabex.Data.Migrations.SQLite
 {
     /// <inheritdoc />
-    [DbContext(typeof(SQLiteContext))]
-    [Migration("20260925125217_CNPJKey")]
     public partial class CNPJKey : Migration
     {
     }

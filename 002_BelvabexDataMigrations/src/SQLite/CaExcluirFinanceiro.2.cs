@@ -1,12 +1,10 @@
-using Belvabex.Data.SQLite;
+using Belvabex.Data;
 using Microsoft.EntityFrameworkCore;
 using Microsoft.EntityFrameworkCore.Infrastructure;
 using Microsoft.EntityFrameworkCore.Migrations;
 
 namespace Belvabex.Data.Migrations.SQLite
 {
-    [DbContext(typeof(SQLiteContext))]
-    [Migration("20251021123914_CaExcluirFinanceiro")]
     public partial class CaExcluirFinanceiro : Migration
     {
     }

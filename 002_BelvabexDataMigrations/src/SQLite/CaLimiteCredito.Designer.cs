@@ -8,8 +8,6 @@ using Microsoft.EntityFrameworkCore.Storage.ValueConversion;
 
 namespace Belvabex.Data.Migrations.SQLite
 {
-    [DbContext(typeof(SQLiteContext))]
-    [Migration("20250829021916_CaLimiteCredito")]
     public partial class CaLimiteCredito : Migration
     {
     }

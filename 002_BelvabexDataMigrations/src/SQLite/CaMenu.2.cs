@@ -6,8 +6,6 @@ using Microsoft.EntityFrameworkCore.Migrations;
 namespace Belvabex.Data.Migrations.SQLite
 {
     /// <inheritdoc />
-    [DbContext(typeof(SQLiteContext))]
-    [Migration("20240229042519_CaMenu")]
     public partial class CaMenu : Migration
     {
     }

@@ -12,7 +12,7 @@ namespace Belvabex.Data.Migrations.SQLite
     /// </summary>
     [DbContext(typeof(SQLiteContext))]
     [Migration("20260509132052_CaMovimentoCaixa")]
-    public class CaMovimentoCaixa : Migration
+    public partial class CaMovimentoCaixa : Migration
     {
         /// <inheritdoc />
         protected override void Up(MigrationBuilder migrationBuilder)

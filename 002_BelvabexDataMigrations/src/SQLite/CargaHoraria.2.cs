@@ -6,8 +6,6 @@ using Microsoft.EntityFrameworkCore.Migrations;
 
 namespace Belvabex.Data.Migrations.SQLite
 {
-    [DbContext(typeof(SQLiteContext))]
-    [Migration("20240616230041_CargaHoraria")]
     public partial class CargaHoraria : Migration
     {
     }

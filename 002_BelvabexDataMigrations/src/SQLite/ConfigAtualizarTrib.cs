@@ -1,6 +1,6 @@
 using Microsoft.EntityFrameworkCore.Infrastructure;
 using Microsoft.EntityFrameworkCore.Migrations;
-using Belvabex.Data.Contexts;
+using Belvabex.Data;
 
 #nullable disable
 

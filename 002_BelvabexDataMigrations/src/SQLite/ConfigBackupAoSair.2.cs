@@ -7,8 +7,6 @@ using Belvabex.Data;
 namespace Belvabex.Data.Migrations.SQLite
 {
     /// <inheritdoc />
-    [DbContext(typeof(SQLiteContext))]
-    [Migration("20240930013851_ConfigBackupAoSair")]
     public partial class ConfigBackupAoSair : Migration
     {
     }

@@ -4,8 +4,6 @@ using Microsoft.EntityFrameworkCore.Migrations;
 namespace Belvabex.Data.Migrations.SQLite
 {
     /// <inheritdoc />
-    [DbContext(typeof(SQLiteContext))]
-    [Migration("20240709161217_ConfigPix")]
     public partial class ConfigPix : Migration
     {
     }

@@ -8,8 +8,6 @@ using Microsoft.EntityFrameworkCore.Migrations;
 
 namespace Belvabex.Data.Migrations.SQLite
 {
-    [DbContext(typeof(SQLiteContext))]
-    [Migration("20240424195950_DataAcesso")]
     public partial class DataAcesso : Migration
     {
     }

@@ -8,8 +8,6 @@ using Belvabex.Data;
 
 namespace Belvabex.Data.Migrations.SQLite
 {
-    [DbContext(typeof(SQLiteContext))]
-    [Migration("20240523005110_EntregaProducao")]
     public partial class EntregaProducao : Migration
     {
     }

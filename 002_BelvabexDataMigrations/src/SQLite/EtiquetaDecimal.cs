@@ -9,7 +9,7 @@ namespace Belvabex.Data.Migrations.SQLite
 {
     [DbContext(typeof(SQLiteContext))]
     [Migration("20250622033647_EtiquetaDecimal")]
-    public class EtiquetaDecimal : Migration
+    public partial class EtiquetaDecimal : Migration
     {
         protected override void Up(MigrationBuilder migrationBuilder)
         {

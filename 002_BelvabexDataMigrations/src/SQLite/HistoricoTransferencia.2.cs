@@ -5,8 +5,6 @@ using Microsoft.EntityFrameworkCore.Migrations;
 
 namespace Belvabex.Data.Migrations.SQLite
 {
-    [DbContext(typeof(SQLiteContext))]
-    [Migration("20250414142959_HistoricoTransferencia")]
     public partial class HistoricoTransferencia : Migration
     {
     }

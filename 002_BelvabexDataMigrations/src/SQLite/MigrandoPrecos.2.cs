@@ -7,8 +7,6 @@ using Belvabex.Data;
 
 namespace Belvabex.Data.Migrations.SQLite
 {
-    [DbContext(typeof(SQLiteContext))]
-    [Migration("20260827104652_MigrandoPrecos")]
     public partial class MigrandoPrecos : Migration
     {
     }

@@ -1,4 +1,4 @@
-using Belvabex.Data.SQLite;
+using Belvabex.Data;
 using Microsoft.EntityFrameworkCore;
 using Microsoft.EntityFrameworkCore.Infrastructure;
 using Microsoft.EntityFrameworkCore.Migrations;

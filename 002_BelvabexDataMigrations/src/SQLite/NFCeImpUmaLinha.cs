@@ -6,7 +6,7 @@ using Microsoft.EntityFrameworkCore.Migrations;
 
 namespace Belvabex.Data.Migrations.SQLite
 {
-    [DbContext(typeof(Data.ModelDataContext.SQLiteContext))]
+    [DbContext(typeof(SQLiteContext))]
     [Migration("20260907135855_NFCeImpUmaLinha")]
     public partial class NFCeImpUmaLinha : Migration
     {

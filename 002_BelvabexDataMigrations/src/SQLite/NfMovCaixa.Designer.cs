@@ -11,7 +11,7 @@ namespace Belvabex.Data.Migrations.SQLite
 {
     [DbContext(typeof(SQLiteContext))]
     [Migration("20240508033800_NfMovCaixa")]
-    public class NfMovCaixa : Migration
+    public partial class NfMovCaixa : Migration
     {
         protected override void Up(MigrationBuilder migrationBuilder)
         {

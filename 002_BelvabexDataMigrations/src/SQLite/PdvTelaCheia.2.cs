@@ -1,4 +1,4 @@
-using Belvabex.Data.Context;
+using Belvabex.Data;
 using Microsoft.EntityFrameworkCore;
 using Microsoft.EntityFrameworkCore.Infrastructure;
 using Microsoft.EntityFrameworkCore.Migrations;
@@ -7,8 +7,6 @@ using Microsoft.EntityFrameworkCore.Migrations;
 
 namespace Belvabex.Data.Migrations.SQLite
 {
-    [DbContext(typeof(SQLiteContext))]
-    [Migration("20260301232259_PdvTelaCheia")]
     public partial class PdvTelaCheia : Migration
     {
         /// <summary>

@@ -8,8 +8,6 @@ using Microsoft.EntityFrameworkCore.Storage.ValueConversion;
 
 namespace Belvabex.Data.Migrations.SQLite
 {
-    [DbContext(typeof(SQLiteContext))]
-    [Migration("20261102185402_PermissaoClienteInadimplente")]
     public partial class PermissaoClienteInadimplente : Migration
     {
     }

@@ -7,8 +7,6 @@ using Belvabex.Data;
 namespace Belvabex.Data.Migrations.SQLite
 {
     /// <inheritdoc />
-    [DbContext(typeof(SQLiteContext))]
-    [Migration("20261120184932_PoolMySQL")]
     public partial class PoolMySQL : Migration
     {
     }

@@ -8,8 +8,6 @@ using Pomelo.EntityFrameworkCore.MySql.Metadata;
 
 namespace Belvabex.Data.Migrations.SQLite
 {
-    [DbContext(typeof(SQLiteContext))]
-    [Migration("20240517235816_PrecoDescricaoLivre")]
     public partial class PrecoDescricaoLivre : Migration
     {
     }

@@ -11,5 +11,7 @@ namespace Belvabex.Data.Migrations.SQLite
     [DbContext(typeof(SQLiteContext))]
     partial class SQLiteContextModelSnapshot : ModelSnapshot
     {
+        // The snapshot came without its model; it stays empty (the database is created from the model).
+        protected override void BuildModel(ModelBuilder modelBuilder) { }
     }
 }

@@ -7,8 +7,6 @@ using Microsoft.EntityFrameworkCore.Migrations;
 
 namespace Belvabex.Data.Migrations.SQLite
 {
-    [DbContext(typeof(SQLiteContext))]
-    [Migration("20250916001407_SerieInutilizacao")]
     public partial class SerieInutilizacao : Migration
     {
         /// <summary>

@@ -6,8 +6,6 @@ namespace Belvabex.Data.Migrations.SQLite
     using Microsoft.EntityFrameworkCore.Migrations;
     
     /// <inheritdoc />
-    [DbContext(typeof(SQLiteContext))]
-    [Migration("20250208022725_SkinPDV")]
     public partial class SkinPDV : Migration
     {
         /// <summary>

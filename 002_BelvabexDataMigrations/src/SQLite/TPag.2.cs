@@ -3,8 +3,6 @@ using Microsoft.EntityFrameworkCore.Migrations;
 
 namespace Belvabex.Data.Migrations.SQLite
 {
-    [DbContext(typeof(SQLiteContext))]
-    [Migration("20240409025617_TPag")]
     /// <summary>
     /// Represents a migration class for updating the database schema.
     /// </summary>

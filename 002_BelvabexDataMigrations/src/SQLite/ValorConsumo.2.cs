@@ -10,8 +10,6 @@ using Microsoft.EntityFrameworkCore.Internal;
 
 namespace Belvabex.Data.Migrations.SQLite
 {
-    [DbContext(typeof(SQLiteContext))]
-    [Migration("20250501230240_ValorConsumo")]
     public partial class ValorConsumo : Migration
     {
     }

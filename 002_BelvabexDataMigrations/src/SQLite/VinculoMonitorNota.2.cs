@@ -3,14 +3,11 @@ using Belvabex.Data;
 using Microsoft.EntityFrameworkCore;
 using Microsoft.EntityFrameworkCore.Infrastructure;
 using Microsoft.EntityFrameworkCore.Migrations;
-using Pomelo.EntityFrameworkCore.MySql.Storage.ValueConversion.Internal;
 
 #nullable disable
 
 namespace Belvabex.Data.Migrations.SQLite
 {
-    [DbContext(typeof(SQLiteContext))]
-    [Migration("20250430191137_VinculoMonitorNota")]
     public partial class VinculoMonitorNota : Migration
     {
     }

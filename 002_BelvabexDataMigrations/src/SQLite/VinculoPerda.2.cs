@@ -6,8 +6,6 @@ using Microsoft.EntityFrameworkCore.Migrations;
 
 namespace Belvabex.Data.Migrations.SQLite
 {
-    [DbContext(typeof(SQLiteContext))]
-    [Migration("20260507031532_VinculoPerda")]
     public partial class VinculoPerda : Migration
     {
         /// <summary>

@@ -4,8 +4,6 @@ using Microsoft.EntityFrameworkCore.Migrations;
 
 namespace Belvabex.Data.Migrations.SQLite;
 
-[DbContext(typeof(SQLiteContext))]
-[Migration("20241221035444_ePriceToken")]
 public partial class ePriceToken : Migration
 {
 }

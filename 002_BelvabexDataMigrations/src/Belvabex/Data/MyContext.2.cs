@@ -467,7 +467,7 @@ namespace Belvabex.Data
 
             builder.Entity<Estoque>().HasKey(m => m.Id);
 
-            builder.Entity<Etiqueta>(entity =>
+            builder.Entity<Models.Etiqueta>(entity =>
             {
                 entity.ToTable("Etiqueta");
                 entity.Property(e => e.Quantidade).HasPrecision(13, 3).HasDefaultValue(0);
@@ -518,6 +518,8 @@ namespace Belvabex.Data
                 entity.Property(e => e.Excluido).HasDefaultValue(false);
                 entity.Property(e => e.Valor).HasColumnType("DECIMAL(10,2)").HasDefaultValue(0);
             });
+            builder.Entity<OpcionalPlano>().HasKey(e => new { e.OpcionaisId, e.PlanosId });
+            builder.Entity<OpcionalQuarto>().HasKey(e => new { e.OpcionaisId, e.QuartosId });
                   
             builder.Entity<Pagamento>(entity =>
             {

@@ -1,5 +1,5 @@
 using Belvabex.Data.Enuns;
-using Belvabex.Data.Enuns.StatusQuarto;
+using static Belvabex.Data.Enuns.StatusQuarto;
 using Belvabex.Data.Models;
 using Belvabex.Integra;
 using Belvabex.Integra.Enuns.Bancos;
@@ -251,7 +251,7 @@ namespace Belvabex.Data
 
                 entity.HasKey(e => e.Id);
 
-                entity.Property(e => e.Banco).HasDefaultValue(Banco.Nenhum);
+                entity.Property(e => e.Banco).HasDefaultValue(Integra.Enuns.Bancos.Banco.Nenhum);
                 // An integer default with no unit given in this mapping. A 0 in code on insert
                 // becomes this value.
                 entity.Property(e => e.PixValidade).HasDefaultValue(86400);
@@ -526,7 +526,7 @@ namespace Belvabex.Data
 
             builder.Entity<Estoque>().HasKey(m => m.Id);
 
-            builder.Entity<Etiqueta>(entity =>
+            builder.Entity<Models.Etiqueta>(entity =>
             {
                 entity.ToTable("Etiqueta");
 
@@ -580,6 +580,8 @@ namespace Belvabex.Data
 
                 entity.Property(e => e.Valor).HasDefaultValue(0).HasColumnType("DECIMAL(10,2)");
             });
+            builder.Entity<OpcionalPlano>().HasKey(e => new { e.OpcionaisId, e.PlanosId });
+            builder.Entity<OpcionalQuarto>().HasKey(e => new { e.OpcionaisId, e.QuartosId });
 
             // Pagamento is mapped again further down. EF Core merges both blocks into one entity,
             // and for Valor and Troco the later HasPrecision call applies after this
@@ -1121,6 +1123,10 @@ namespace Belvabex.Data
                 entity.HasKey(e => e.Id);
                 entity.Property(e => e.Excluido).HasDefaultValue(false);
             });
+
+            // SQLite on EF Core 3.1 can't compare, order or sum decimals: they are kept as REAL.
+            foreach (var p in builder.Model.GetEntityTypes().SelectMany(t => t.GetProperties()).Where(p => p.ClrType == typeof(decimal) || p.ClrType == typeof(decimal?)))
+                p.SetValueConverter(new Microsoft.EntityFrameworkCore.Storage.ValueConversion.ValueConverter<decimal, double>(v => (double)v, v => (decimal)v));
 
             // Called last, after all entity mappings.
             base.OnModelCreating(builder);

@@ -25,6 +25,25 @@ namespace Belvabex.Data.Enuns
 		CancelamentoTransferencia,
 		CancelamentoProducao,
 		Perda,
-		CancPerda
+		CancPerda,
+		Entrada,
+		EntradaPorNota,
+		EntradaPorNotaFiscal,
+		EntradaPerda,
+		Entrada_Estorno,
+		SaidaPerda,
+		SaidaCupaNaoFiscal,
+		SaidaCupaNaoFiscalProducao,
+		SaidaPorNotaFiscalCupaNaoFiscal,
+		SaidaPorNotaFiscalProducao,
+		CancelarCompra,
+		CancelamentoVenda,
+		CancelamentoNfe,
+		Devolucao_de_compra,
+		ESTOQUE_INICIAL,
+		VENDA = Venda,
+		PAGAMENTO = Pagamento,
+		DEVOLUCAO = Devolucao,
+		BALANCO = Balanco
 	}
 }

@@ -19,7 +19,8 @@ namespace Belvabex.Data.Enuns
             Boleto,
             TEF,
             Credito,
-            Outros
+            Outros,
+            PiX = Pix
         }
     }
 }

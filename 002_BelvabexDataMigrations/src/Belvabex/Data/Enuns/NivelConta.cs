@@ -8,6 +8,9 @@ namespace Belvabex.Data.Enuns
         Nivel1 = 1,
         Nivel2 = 2,
         Nivel3 = 3,
-        Nivel4 = 4
+        Nivel4 = 4,
+        Primeiro = Nivel1,
+        Segundo = Nivel2,
+        Terceiro = Nivel3
     }
 }

@@ -11,6 +11,8 @@ namespace Belvabex.Data.Enuns
         Portugal,
         Argentina,
         Mexico,
-        Angola
+        Angola,
+        Mocambique = Moçambique,
+        PT_MZ = Moçambique
     }
 }

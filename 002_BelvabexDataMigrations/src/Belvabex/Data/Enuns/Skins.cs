@@ -6,6 +6,8 @@ namespace Belvabex.Data.Enuns
     public enum Skins
     {
         Classico,
-        Contraste
+        Contraste,
+        Escuro,
+        Dark = Escuro
     }
 }

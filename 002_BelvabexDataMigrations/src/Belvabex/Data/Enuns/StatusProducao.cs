@@ -8,6 +8,8 @@ namespace Belvabex.Data.Enuns
         Aguardando,
         Andamento,
         Finalizada,
-        Entregue
+        Entregue,
+        Novo = Aguardando,
+        Finalizado = Finalizada
     }
 }

@@ -17,7 +17,12 @@ namespace Belvabex.Data.Enuns
 			Ocupado,
 			Checkout,
 			Sujo,
-			Manutencao
+			Manutencao,
+			LIVRE = Livre,
+			SUJO = Sujo,
+			OCUPADO = Ocupado,
+			MANUTENCAO = Manutencao,
+			DISPONIVEL = Livre
         }
     }
 }

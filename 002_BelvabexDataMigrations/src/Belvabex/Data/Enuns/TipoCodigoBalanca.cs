@@ -8,6 +8,10 @@ namespace Belvabex.Data.Enuns
 		Interno,
 		Barras,
 		Balanca,
-		Referencia
+		Referencia,
+		Codigo8Digitos,
+		CodigoBarras = Barras,
+		CodBalanca = Balanca,
+		CodigoProduto = Interno
 	}
 }

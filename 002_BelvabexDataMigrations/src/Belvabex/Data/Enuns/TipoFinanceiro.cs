@@ -6,6 +6,14 @@ namespace Belvabex.Data.Enuns
 	public enum TipoFinanceiro
 	{
 		Entrada,
-		Saida
+		Saida,
+		Receber,
+		Pagar,
+		Credito,
+		Debito,
+		Lancado,
+		Contas_A_Receber = Receber,
+		Contas_a_Pagar = Pagar,
+		CREDITO = Credito
 	}
 }

@@ -6,6 +6,11 @@ namespace Belvabex.Data.Enuns
 	public enum TipoMovimento
     {
         Entrada,
-        Saida
+        Saida,
+        ENTRADA = Entrada,
+        SAIDA = Saida,
+        E = Entrada,
+        EntradaNota = Entrada,
+        SaidaNota = Saida
     }
 }

@@ -10,6 +10,18 @@ namespace Belvabex.Data.Enuns
 		NFSe,
 		Orc,
 		DAV,
-		Comanda
+		Comanda,
+		VendaNaoFiscal,
+		CFeSAT,
+		SAT,
+		MFe,
+		PAF,
+		CTe,
+		Venda,
+		NaoFiscal,
+		RESTAURANTE,
+		Orcamento = Orc,
+		NFce = NFCe,
+		NFS = NFSe
     }
 }

@@ -8,6 +8,14 @@ namespace Belvabex.Data.Enuns
         Desativado,
         SmartTEF,
         PayGo,
-        Elgin
+        Elgin,
+        NaoInformado,
+        ATM,
+        Moderninha,
+        BelvabexTEF,
+        Multiplos,
+        SemIntegracao,
+        ElginHub,
+        Nenhum = Desativado
     }
 }

@@ -599,7 +599,7 @@ namespace Belvabex.Data.Zallarel
             var gravados = 0;
 
             // An empty list sends no request and still counts as success with 0 sent.
-            foreach (var lote in itens.Chunk(tamanho))
+            foreach (var lote in itens.Select((x, i) => (x, i)).GroupBy(p => p.i / tamanho, p => p.x).Select(g => g.ToArray()))
             {
                 // An abort between batches reports failure and keeps the item pending, so the
                 // whole set is sent again next time.
@@ -725,7 +725,7 @@ namespace Belvabex.Data.Zallarel
             // applies to the trimmed length.
             texto = (texto ?? string.Empty).Trim();
 
-            return texto.Length <= tamanho ? texto : texto[..tamanho];
+            return texto.Length <= tamanho ? texto : texto.Substring(0, tamanho);
         }
 
         static string? Nulo(string texto, int tamanho = 2000)

@@ -20,7 +20,8 @@ namespace Belvabex.Data.Enuns
             TEF,
             Credito,
             Outros,
-            PiX = Pix
+            PiX = Pix,
+            DINHEIRO = Dinheiro
         }
     }
 }

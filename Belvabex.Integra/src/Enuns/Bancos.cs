@@ -1,0 +1,12 @@
+namespace Belvabex.Integra.Enuns.Bancos
+{
+    /// <summary>Bank integrated with a payment type or the Pix/boleto settings.</summary>
+    public enum Banco
+    {
+        Nenhum,
+        Desconhecido,
+        BancoDoBrasil,
+        BBBank,
+        Zallarel
+    }
+}

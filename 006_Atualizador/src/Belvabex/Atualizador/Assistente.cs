@@ -21,7 +21,7 @@ public static class Assistente
 
     public static bool Aberto()
     {
-        var procs = Process.GetProcessesByName(Processo);
+        var procs = Sessao.Procurar(Processo);
         bool achou = procs.Length > 0;
         foreach (var p in procs) p.Dispose();
         return achou;
@@ -35,7 +35,7 @@ public static class Assistente
     /// </summary>
     public static bool Fechar()
     {
-        var procs = Process.GetProcessesByName(Processo);
+        var procs = Sessao.Procurar(Processo);
         try
         {
             // No process left means the close already happened, so the update can go ahead.

@@ -116,7 +116,7 @@ public static partial class Atualizacao
     {
         foreach (var nome in Dados.Processos)
         {
-            var processos = Process.GetProcessesByName(nome);
+            var processos = Sessao.Procurar(nome);
             var encontrados = processos.Length > 0;
             // Every Process handle is disposed before returning, including when the first name
             // already matched.
@@ -359,8 +359,9 @@ public static partial class Atualizacao
         {
             var info = new ProcessStartInfo
             {
-                FileName = Path.Combine(pasta, Dados.Executavel),
-                Arguments = "--versao",
+                // Fora do Windows o sistema roda sob o mono.
+                FileName = OperatingSystem.IsWindows() ? Path.Combine(pasta, Dados.Executavel) : "mono",
+                Arguments = OperatingSystem.IsWindows() ? "--versao" : $"\"{Path.Combine(pasta, Dados.Executavel)}\" --versao",
                 WorkingDirectory = pasta,
                 UseShellExecute = false,
                 CreateNoWindow = true,

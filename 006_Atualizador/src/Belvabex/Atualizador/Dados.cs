@@ -11,10 +11,14 @@ public static class Dados
     /// <summary>
     /// CommonApplicationData is ProgramData, the same path for SYSTEM and for users.
     /// </summary>
-    public static string PastaDados => Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), "Belvabex", "Atualizador");
+    public static string PastaDados => Path.Combine(ProgramData, "Belvabex", "Atualizador");
 
     /// <summary>O arquivo com os dados desta máquina no Zallarel.</summary>
-    public static string ArquivoMaquina => Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), "Belvabex", "atualizador.json");
+    public static string ArquivoMaquina => Path.Combine(ProgramData, "Belvabex", "atualizador.json");
+
+    /// <summary>A variável de ambiente BELVABEX_PROGRAMDATA troca a pasta comum (testes; no Linux ela é /usr/share).</summary>
+    private static string ProgramData => Environment.GetEnvironmentVariable("BELVABEX_PROGRAMDATA") is { Length: > 0 } pasta
+        ? pasta : Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData);
 
     public static string PastaDownloads => Path.Combine(PastaDados, "Downloads");
     public static string PastaExtraido => Path.Combine(PastaDados, "Extraido");
@@ -23,8 +27,9 @@ public static class Dados
     public static string ArquivoOperacao => Path.Combine(PastaDados, "operacao.json");
     public static string ArquivoPendente => Path.Combine(PastaDados, "pendente.json");
 
-    /// <summary>A pasta padrão da instalação do sistema.</summary>
-    public static string PastaPadrao { get; set; } = @"C:\Program Files (x86)\Belvabex\BelvabexERP";
+    /// <summary>A pasta padrão da instalação do sistema; a variável de ambiente BELVABEX_PASTA indica outra.</summary>
+    public static string PastaPadrao { get; set; } = Environment.GetEnvironmentVariable("BELVABEX_PASTA") is { Length: > 0 } pasta
+        ? pasta : @"C:\Program Files (x86)\Belvabex\BelvabexERP";
     public static string Executavel { get; set; } = "Belvabex.Lite.exe";
 
     /// <summary>Os arquivos e pastas do cliente, que um pacote nunca pode trazer.</summary>

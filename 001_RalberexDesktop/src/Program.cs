@@ -1,3 +1,6 @@
+using Microsoft.EntityFrameworkCore;
+using Ralberex.Data;
+
 namespace Ralberex.Desktop
 {
     /// <summary>
@@ -14,6 +17,13 @@ namespace Ralberex.Desktop
             // To customize application configuration such as set high DPI settings or default font,
             // see https://aka.ms/applicationconfiguration.
             ApplicationConfiguration.Initialize();
+            Properties.Settings.Default.Aplicar();
+            // The Ralberex database gets the schema of its migrations before the panel reads it.
+            using (MyContext db = new())
+            {
+                db.Database.Migrate();
+            }
+            Application.Run(new frmPrincipal());
         }
     }
 }

@@ -32,9 +32,17 @@ namespace Belvabex.Adm.Data
         public DbSet<TipoPagamento> TipoPagamento { get; set; } = null!;
         public DbSet<Usuario> Usuario { get; set; } = null!;
 
+        /// <summary>
+        /// The vendor's Adm server is a setting: these point at this machine's server unless the program sets them.
+        /// Both the novo and the antigo base live on it.
+        /// </summary>
+        public static string bancoHost { get; set; } = "127.0.0.1";
+        public static string bancoPort { get; set; } = "3306";
+        public static string bancoUser { get; set; } = "erp";
+        public static string bancoPass { get; set; } = "erp";
         static public string NomeBase = "admbelvabex";
-        static public string SenhaBase = "<db-password-novo>";
-        static public string HostBase = "203.0.113.10";
+        static public string SenhaBase = bancoPass;
+        static public string HostBase = bancoHost;
         /// <summary>
         /// These flags are static, so setting one switches every context in the process that builds
         /// its connection afterwards.
@@ -50,12 +58,12 @@ namespace Belvabex.Adm.Data
             // to those statics earlier is lost.
             if (BancoNovo) {
                 NomeBase = "admbelvabex";
-                SenhaBase = "<db-password-novo>";
-                HostBase = "203.0.113.10";
+                SenhaBase = bancoPass;
+                HostBase = bancoHost;
             } else {
                 NomeBase = "belvabexadm";
-                SenhaBase = "<db-password-antigo>";
-                HostBase = "203.0.113.11";
+                SenhaBase = bancoPass;
+                HostBase = bancoHost;
             }
         }
         /// <summary>
@@ -81,10 +89,10 @@ namespace Belvabex.Adm.Data
             // "admbelvabexdb"; the test branch uses "dbh" instead, giving "admbelvabexdbh".
             String ConString = @"Server=" + HostBase + @";
                     Database="+ NomeBase +@"db;
-                    User=userdba;
+                    User=" + bancoUser + @";
                     Password=" + SenhaBase + @";
                     TreatTinyAsBoolean=true;
-                    port=3306;CharSet=utf8;
+                    port=" + bancoPort + @";CharSet=utf8;
                 ";
 
             // isMigration wins over isTeste: when it is set the local server is returned before
@@ -93,10 +101,10 @@ namespace Belvabex.Adm.Data
             {
                 ConString = @"Server=127.0.0.1;
                     Database=belvabexdbm;
-                    User=userdba;
-                    Password=<db-password-local>;
+                    User=" + bancoUser + @";
+                    Password=" + bancoPass + @";
                     TreatTinyAsBoolean=true;
-                    port=3306;CharSet=utf8;
+                    port=" + bancoPort + @";CharSet=utf8;
                 ";
 
                 return ConString;
@@ -106,10 +114,10 @@ namespace Belvabex.Adm.Data
             {
                 ConString = @"Server=" + HostBase + @";
                     Database="+ NomeBase +@"dbh;
-                    User=userdba;
+                    User=" + bancoUser + @";
                     Password=" + SenhaBase + @";
                     TreatTinyAsBoolean=true;
-                    port=3306;CharSet=utf8;
+                    port=" + bancoPort + @";CharSet=utf8;
                 ";
             }
             

@@ -176,6 +176,7 @@ namespace Ralberex.Desktop.Views
             dtmMes.ShowUpDown = true;
             dtmMes.Size = new Size(140, 23);
             dtmMes.TabIndex = 6;
+            dtmMes.ValueChanged += dtmMes_ValueChanged;
             // 
             // label2
             // 
@@ -209,6 +210,7 @@ namespace Ralberex.Desktop.Views
             btnExportar.Tag = "1";
             btnExportar.Text = "Exportar";
             btnExportar.UseVisualStyleBackColor = true;
+            btnExportar.Click += btnExportar_Click;
             // 
             // uscExtrato
             // 

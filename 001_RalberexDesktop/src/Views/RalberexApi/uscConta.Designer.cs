@@ -87,7 +87,7 @@ namespace Ralberex.Desktop.Views.RalberexApi
             tlpPrincipal.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 20F));
             tlpPrincipal.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 20F));
             tlpPrincipal.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 20F));
-            tlpPrincipal.Controls.Add(btnConfig, 3, 1);
+            tlpPrincipal.Controls.Add(btnConfig, 4, 1);
             tlpPrincipal.Controls.Add(panCentral, 0, 3);
             tlpPrincipal.Controls.Add(btnSaldo, 0, 0);
             tlpPrincipal.Controls.Add(btnExtrato, 0, 1);

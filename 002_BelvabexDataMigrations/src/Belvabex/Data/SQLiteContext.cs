@@ -109,7 +109,9 @@ namespace Belvabex.Data {
             // current working directory, which is not always the executable's folder. SQLite
             // creates the file if it does not exist, so a wrong working directory yields a new
             // empty database rather than an error.
-            optionsBuilder.UseSqlite(@"Data Source=.\Belvabex.dll;");
+            // The separator is the platform's, so that the native library and the file calls
+            // (backup, EnsureDeleted) name the same file on Linux too.
+            optionsBuilder.UseSqlite($"Data Source=.{Path.DirectorySeparatorChar}Belvabex.dll;");
             // Keeps any configuration a base implementation adds; it is called after UseSqlite, so
             // it sees the provider already set.
             base.OnConfiguring(optionsBuilder);

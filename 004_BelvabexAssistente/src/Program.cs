@@ -18,7 +18,7 @@ namespace Belvabex.Assistente
         static void Main()
         {
             // Bloquear só outras janelas de assistente
-            if (!mutex.WaitOne(TimeSpan.Zero, true))
+            if (!mutex.WaitOne(TimeSpan.Zero, true) || !Help.Util.InstanciaUnica("BelvabexASS"))
             {
                 // A second instance shows this warning and exits before any setting or database
                 // state is touched.

@@ -3,7 +3,7 @@ using ACBrLib.NFe;
 using Belvabex.Assistente.Help;
 using static Belvabex.Assistente.Help.Dados;
 using Belvabex.Data;
-using Belvabex.Data.Models;
+using MonitorXml = Belvabex.Data.Models.MonitorXml;
 using Belvabex.Util;
 using Microsoft.EntityFrameworkCore;
 using System.ComponentModel;

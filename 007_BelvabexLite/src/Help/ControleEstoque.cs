@@ -6,7 +6,7 @@ namespace Belvabex.Lite.Help
 {
     public static class ControleEstoque
     {
-        static bool LancarHistorico(Produto item, Estoque estoque, decimal quantidade, bool saida)
+        static bool LancarHistorico(Produto item, Data.Models.Estoque estoque, decimal quantidade, bool saida)
         {
             using (IDbContext db = Banco.Conexao())
             {
@@ -38,7 +38,7 @@ namespace Belvabex.Lite.Help
             return true;
         }
 
-        public static bool LancarEstoque(Produto item, Estoque estoque, decimal quantidade)
+        public static bool LancarEstoque(Produto item, Data.Models.Estoque estoque, decimal quantidade)
         {
             using (IDbContext db = Banco.Conexao())
             {

@@ -1,6 +1,6 @@
 using ACBrLib.NFe;
 using Belvabex.Adm.Data.Banco.Enuns;
-using Belvabex.Adm.Data.Banco.Models;
+using Parceiro = Belvabex.Adm.Data.Banco.Models.Parceiro;
 using Belvabex.Data.Enuns;
 using Belvabex.Data.Models;
 using Belvabex.Lite.Help.Licenca.Models;

@@ -47,7 +47,7 @@ namespace Belvabex.Lite.Help
             }
 
             // Lê os bytes
-            return await response.Content.ReadAsByteArrayAsync(cancellationToken);
+            return await response.Content.ReadAsByteArrayAsync();
         }
     }
 }

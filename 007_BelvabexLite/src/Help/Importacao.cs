@@ -1,7 +1,7 @@
 using System;
 using System.Data;
 using System.Linq;
-using Belvabex.Data.Enuns.MeioPagamento;
+using static Belvabex.Data.Enuns.MeioPagamento;
 using Belvabex.Data.Models;
 
 namespace Belvabex.Lite.Help
@@ -209,7 +209,7 @@ namespace Belvabex.Lite.Help
                     var buscabanco = con.Tributacao.FirstOrDefault(x => x.IcmsCst.ToUpper() == descricao);
                     if (buscabanco == null)
                     {
-                        buscabanco = new Tributacao();
+                        buscabanco = new Data.Models.Tributacao();
                         buscabanco.Guid = Guid.NewGuid();
                         buscabanco.DataCadastro = DateTime.Now;
                         buscabanco.Descricao = descricao;

@@ -1,6 +1,5 @@
 using Belvabex.Data;
 using Belvabex.Data.Models;
-using Belvabex.Lite.Windows;
 using System;
 using System.Linq;
 
@@ -215,7 +214,7 @@ namespace Belvabex.Lite.Help
 
                 if (db.Estoque.Count() <= 0)
                 {
-                    Estoque estoque = new Estoque();
+                    Data.Models.Estoque estoque = new Data.Models.Estoque();
                     estoque.Guid = Guid.NewGuid();
                     estoque.Nome = "Estoque 1";
                     estoque.Descricao = "Estoque para controle não fiscal. Para clientes que não tem CNPJ ou não são obrigados.";
@@ -231,7 +230,7 @@ namespace Belvabex.Lite.Help
 
                     db.Estoque.Add(estoque);
 
-                    Estoque estoque1 = new Estoque();
+                    Data.Models.Estoque estoque1 = new Data.Models.Estoque();
                     estoque1.Guid = Guid.NewGuid();
                     estoque1.Nome = "Estoque 2";
                     estoque1.Descricao = "Estoque para controle fiscal.";
@@ -1532,7 +1531,7 @@ namespace Belvabex.Lite.Help
                 if (db.Tributacao.Count() <= 0)
                 {
 
-                    Tributacao trib1 = new Tributacao();
+                    Data.Models.Tributacao trib1 = new Data.Models.Tributacao();
                     trib1.Guid = Guid.NewGuid();
                     trib1.DataCadastro = DateTime.Now;
                     trib1.Descricao = "Tributado";
@@ -1574,7 +1573,7 @@ namespace Belvabex.Lite.Help
 
                     db.Tributacao.Add(trib1);
 
-                    Tributacao trib2 = new Tributacao();
+                    Data.Models.Tributacao trib2 = new Data.Models.Tributacao();
                     trib2.Guid = Guid.NewGuid();
                     trib2.DataCadastro = DateTime.Now;
                     trib2.Descricao = "Substituido";
@@ -1615,7 +1614,7 @@ namespace Belvabex.Lite.Help
 
 
 
-                    Tributacao trib3 = new Tributacao();
+                    Data.Models.Tributacao trib3 = new Data.Models.Tributacao();
                     trib3.Guid = Guid.NewGuid();
                     trib3.DataCadastro = DateTime.Now;
                     trib3.Descricao = "Isento";

@@ -5,7 +5,8 @@ using System.Windows.Forms;
 using System.Text;
 using System.Text.RegularExpressions;
 using Belvabex.Data.Enuns;
-using Belvabex.Lite.Dados;
+using static Belvabex.Lite.Help.Dados;
+using Pais = Belvabex.Data.Enuns.Pais;
 using Belvabex.Lite.Properties;
 using System.Drawing;
 

@@ -1,4 +1,3 @@
-using Ralberex.Desktop;
 using ICSharpCode.SharpZipLib.Core;
 using ICSharpCode.SharpZipLib.Zip;
 using System;

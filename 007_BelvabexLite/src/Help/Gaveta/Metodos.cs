@@ -1,4 +1,4 @@
-using Belvabex.Lite.Help.Gaveta.Models;
+using Belvabex.Lite.Help.Gaveta;
 using Belvabex.Lite.Properties;
 using Serilog;
 using System.Runtime.InteropServices;

@@ -39,7 +39,7 @@ namespace Belvabex.Lite.Help.Tributacao
         {
 
             // Carrega no formato chave-valor
-            List<j<string, string>> lista = Lista.Icms(Dados.Empresa.CRT)
+            List<j<string, string>> lista = Lista.Icms((Helper.Model.EnumRegimeTributario)Dados.Empresa.CRT)
                                                 .Select(x => new j<string, string>(x.Numero, x.DescricaoCompleta))
                                                 .ToList();
 

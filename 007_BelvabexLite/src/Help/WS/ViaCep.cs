@@ -1,4 +1,3 @@
-using MensagensClient;
 using Newtonsoft.Json;
 using System;
 using System.Net.Http;

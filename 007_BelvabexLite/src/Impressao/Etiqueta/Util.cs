@@ -1,7 +1,7 @@
 using br.com.arcnet.barcodegenerator;
 using Belvabex.Data.Enuns;
 using Belvabex.Data.Models;
-using Belvabex.Lite.Help.Dados;
+using static Belvabex.Lite.Help.Dados;
 using Serilog;
 using System;
 using System.Drawing;

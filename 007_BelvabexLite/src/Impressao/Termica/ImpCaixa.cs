@@ -1,4 +1,3 @@
-using Ralberex.Desktop;
 using Belvabex.Data;
 using Belvabex.Data.Enuns;
 using Belvabex.Data.Models;

@@ -2,7 +2,6 @@
 #nullable disable annotations
 
 using Belvabex.Data;
-using Belvabex.Data.Enumeracoes;
 using Belvabex.Data.Models;
 using Microsoft.EntityFrameworkCore;
 using System;

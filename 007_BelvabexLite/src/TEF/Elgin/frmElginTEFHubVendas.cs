@@ -13,12 +13,8 @@ using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using Belvabex.Data.Models;
-using Belvabex.Lite.GetRest;
 using Belvabex.Lite.TEF.Elgin.Models;
-using Belvabex.Lite.Utilidades;
 using Newtonsoft.Json;
-using br.dev.pix;
-using Ralberex.Desktop.entities;
 using Belvabex.Lite.Properties;
 using JsonSerializer = System.Text.Json.JsonSerializer;
 

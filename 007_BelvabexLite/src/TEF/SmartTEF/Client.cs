@@ -12,7 +12,7 @@ namespace Belvabex.Lite.TEF.SmartTEF
 {
     public class Client
     {
-        private const string BaseUrl = "https://api.smarttef.mobi";
+        private static string BaseUrl => Properties.Settings.Default.tefSmartUrl.TrimEnd('/');
         private readonly HttpClient _httpClient;
         public string Bearer { get; set; } = "";
 

@@ -1,5 +1,3 @@
-using Ralberex.Data.Extensions;
-using ExtensionCodesRalberex;
 using Belvabex.Adm.Data.Banco.Enuns;
 using Belvabex.Data;
 using Belvabex.Data.Enuns;

@@ -3,7 +3,7 @@ using Belvabex.Data;
 using Belvabex.Data.Models;
 using Belvabex.Integra.Enuns.Bancos;
 using Belvabex.Lite.Help;
-using Belvabex.Lite.Help.Dados;
+using static Belvabex.Lite.Help.Dados;
 using Belvabex.Lite.Properties;
 using Serilog;
 using System;

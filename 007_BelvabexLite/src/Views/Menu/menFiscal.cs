@@ -1,5 +1,4 @@
 using Belvabex.Data.Models;
-using Belvabex.Lite.Models;
 using System;
 using System.Windows.Forms;
 

@@ -1,7 +1,7 @@
 using Belvabex.Data;
 using Belvabex.Data.Models;
 using Belvabex.Lite.Help;
-using Belvabex.Lite.Help.Dados;
+using static Belvabex.Lite.Help.Dados;
 using Belvabex.Lite.Help.NFe;
 using Belvabex.Util;
 using Microsoft.EntityFrameworkCore;

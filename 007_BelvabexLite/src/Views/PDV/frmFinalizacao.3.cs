@@ -1,21 +1,9 @@
-using Belvabex.Adm.Data.Models;
 using Belvabex.Data;
 using Belvabex.Data.Enuns;
 using Belvabex.Data.Models;
-using Belvabex.Integra;
-using Belvabex.Integra.Interface;
-using Belvabex.Integra.Lib.Ralberex;
-using Belvabex.Integra.Lib.ConsultaCPF;
-using Belvabex.Integra.Lib.CPFHub;
-using Belvabex.Integra.Models;
-using Belvabex.Lite.Controllers;
 using Belvabex.Lite.Help;
-using Belvabex.Lite.Help.Impressoras;
 using Belvabex.Lite.Mobile;
-using Belvabex.Lite.Views.EntradaSaida;
 using Microsoft.EntityFrameworkCore;
-using pix_payload_generator.net;
-using QRCoder;
 using Serilog;
 using System;
 using System.Collections.Generic;
@@ -24,22 +12,8 @@ using System.Windows.Forms;
 
 namespace Belvabex.Lite.Views.PDV
 {
-    public class frmFinalizacao : Form
+    public partial class frmFinalizacao : Form
     {
-        public int VendaId { get; set; }
-
-
-        private TextBox txtDesconto;
-        private TextBox txtAcrescimo;
-        private decimal Desconto { get; set; }
-        private decimal Acrescimo { get; set; }
-        private decimal Total { get; set; }
-        private DataGridView dgvLista;
-        private DataGridViewTextBoxColumn cId;
-        private TipoNota TipoNota { get; set; }
-        private CheckBox ckbPercentualDesconto;
-        private CheckBox ckbPercentualAcrescimo;
-
         /// <summary>
         /// Remover pagamento da venda
         /// </summary>
@@ -494,7 +468,7 @@ namespace Belvabex.Lite.Views.PDV
                 // pagamentoId passed in.
                 Configuracoes.TEF.PayGo.Metodos.VerificarCancelarTransacao(Configuracoes.TEF.PayGo.Metodos.parametrosTransacaoVenda);
             }
-            else if (Dados.ConfigTEF.TipoTEF == TipoTEF.BelvabexTEF)
+            else if (Dados.ConfigTEF.TipoTEF == TipoTEF.SmartTEF)
             {
                 CancelarSmartTEF(pagamentoId);
             }
@@ -540,7 +514,7 @@ namespace Belvabex.Lite.Views.PDV
 
                 if (acionarGaveta)
                 {
-                    Gaveta.Metodos.Acionar();
+                    Help.Gaveta.Metodos.Acionar();
                 }
             }
         }
@@ -733,7 +707,7 @@ namespace Belvabex.Lite.Views.PDV
                                 break;
                         }
 
-                        var newFinanceiro = new Financeiro()
+                        var newFinanceiro = new Data.Models.Financeiro()
                         {
                             Guid = Guid.NewGuid(),
                             SaidaId = saida.Id,

@@ -1,13 +1,10 @@
-using Belvabex.Adm.Data.Models;
 using Belvabex.Data;
 using Belvabex.Data.Enuns;
 using Belvabex.Data.Models;
 using Belvabex.Lite.Mobile;
 using Belvabex.Lite.Help;
-using Belvabex.Lite.Help.Shared;
 using Belvabex.Lite.Impressao.Termica;
 using Belvabex.Lite.TEF;
-using Belvabex.Util.Classes.Aleatorios;
 
 namespace Belvabex.Lite.Views.PDV
 {
@@ -247,7 +244,7 @@ namespace Belvabex.Lite.Views.PDV
             {
                 if (ValidarDesconto() == false) return;
 
-                if (TipoNota == TipoNota.Venda)
+                if (TipoNota == TipoNota.NFCe)
                 {
                     if (TotalPagoOriginal == Total)
                     {
@@ -333,14 +330,14 @@ namespace Belvabex.Lite.Views.PDV
                                         // it waiting.
                                         context.SaveChanges();
                                         SalvarXmlNota(saida);
-                                        if (Estoque.LancarHistoricoProducao(saida))
+                                        if (Help.Estoque.LancarHistoricoProducao(saida))
                                         {
-                                            Estoque.LancarEstoqueProducao(saida);
+                                            Help.Estoque.LancarEstoqueProducao(saida);
                                             Custos.LancarCustosProducaoSaida(saida);
                                         }
-                                        if (Estoque.LancarHistorico(saida))
+                                        if (Help.Estoque.LancarHistorico(saida))
                                         {
-                                            Estoque.LancarEstoque(saida);
+                                            Help.Estoque.LancarEstoque(saida);
                                         }
                                         ConfirmarTransacaoTEF();
                                         // When the setting to post to the cash register is on,
@@ -351,14 +348,14 @@ namespace Belvabex.Lite.Views.PDV
                                         {
                                             LancarCaixa(saida);
                                             LancarRecebimentos(saida);
-                                            if (Estoque.LancarHistoricoProducao(saida, Dados.Config.DavEstoqueId))
+                                            if (Help.Estoque.LancarHistoricoProducao(saida, Dados.Config.DavEstoqueId))
                                             {
-                                                Estoque.LancarEstoqueProducao(saida, Dados.Config.DavEstoqueId);
+                                                Help.Estoque.LancarEstoqueProducao(saida, Dados.Config.DavEstoqueId);
                                                 Custos.LancarCustosProducaoSaida(saida, Dados.Config.DavEstoqueId);
                                             }
-                                            if (Estoque.LancarHistorico(saida, Dados.Config.DavEstoqueId))
+                                            if (Help.Estoque.LancarHistorico(saida, Dados.Config.DavEstoqueId))
                                             {
-                                                Estoque.LancarEstoque(saida, Dados.Config.DavEstoqueId);
+                                                Help.Estoque.LancarEstoque(saida, Dados.Config.DavEstoqueId);
                                             }
 
                                             UsarCredito(saida.Id, saida.ClienteCodigo ?? 0, Total, saida.Obs);
@@ -464,15 +461,15 @@ namespace Belvabex.Lite.Views.PDV
                                 if (context.SaveChanges() > 0)
                                     if (TipoNota != TipoNota.Orcamento)
                                     {
-                                        if (Estoque.LancarHistoricoProducao(saida))
+                                        if (Help.Estoque.LancarHistoricoProducao(saida))
                                         {
-                                            Estoque.LancarEstoqueProducao(saida);
+                                            Help.Estoque.LancarEstoqueProducao(saida);
                                             Custos.LancarCustosProducaoSaida(saida);
                                         }
 
-                                        if (Estoque.LancarHistorico(saida))
+                                        if (Help.Estoque.LancarHistorico(saida))
                                         {
-                                            Estoque.LancarEstoque(saida);
+                                            Help.Estoque.LancarEstoque(saida);
                                         }
 
                                         LancarCaixa(saida);

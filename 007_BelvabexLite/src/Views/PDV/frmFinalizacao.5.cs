@@ -9,13 +9,11 @@ using Belvabex.Data.Enuns;
 using Belvabex.Data.Models;
 using Belvabex.Integra.Enuns;
 using Belvabex.Lite.Help;
-using Belvabex.Lite.RegisterClasses;
 using Belvabex.Lite.TEF.Elgin;
 using Belvabex.Lite.TEF.PayGo.Enums;
 using Belvabex.Lite.TEF.SmartTEF;
 using Belvabex.Lite.TEF.SmartTEF.Card.Model.Envio;
 using Belvabex.Lite.TEF.SmartTEF.Card.Model.Retorno;
-using Belvabex.Lite.Views.PDV.TEF.SmartTEF;
 using Belvabex.Util;
 
 namespace Belvabex.Lite.Views.PDV {
@@ -46,7 +44,7 @@ namespace Belvabex.Lite.Views.PDV {
 
 					Comanda c = null;
 					Saida nota = null;
-					if (TipoNota == TipoNota.VendaNaoFiscal) {
+					if (TipoNota == TipoNota.Comanda) {
 						// utilizado campo para a comanda
 						c = con.Comanda.Where(x => x.Id == VendaId).FirstOrDefault();
 					} else {
@@ -191,8 +189,8 @@ namespace Belvabex.Lite.Views.PDV {
 						pagamento.Descricao = pag.Descricao;
 						pagamento.TipoPagamentoId = pag.Id;
 						pagamento.Cancelado = false;
-						pagamento.SaidaId = (TipoNota == TipoNota.VendaNaoFiscal) ? null : VendaId;
-						pagamento.ComandaId = (TipoNota == TipoNota.VendaNaoFiscal) ? VendaId : null;
+						pagamento.SaidaId = (TipoNota == TipoNota.Comanda) ? null : VendaId;
+						pagamento.ComandaId = (TipoNota == TipoNota.Comanda) ? VendaId : null;
 						pagamento.UsuarioId = Dados.Usuario.Id;
 
 						//TEF
@@ -268,7 +266,7 @@ namespace Belvabex.Lite.Views.PDV {
 										}
 										TefEmAndamento = false;
 										break;
-									case TipoTEF.ElginHub:
+									case TipoTEF.Elgin:
 										Belvabex.Lite.TEF.Elgin.Models.Config.Sistema = Dados.NomeSistema;
 										Belvabex.Lite.TEF.Elgin.Models.Config.Versao = Help.Util.Versao();
 										Belvabex.Lite.TEF.Elgin.Models.Config.Empresa = Dados.Empresa.Razao;
@@ -334,7 +332,7 @@ namespace Belvabex.Lite.Views.PDV {
 							// use for this amount.
 							var referenciasJaGeradas = con.Pagamento
 									.Where(x => x.TxId.StartsWith(referenciaBase) &&
-											   ((TipoNota == TipoNota.VendaNaoFiscal)
+											   ((TipoNota == TipoNota.Comanda)
 												? x.ComandaId == VendaId
 												: x.SaidaId == VendaId))
 									.Select(x => x.TxId)

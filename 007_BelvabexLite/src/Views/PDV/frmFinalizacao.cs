@@ -1,7 +1,5 @@
 using System;
 using System.Windows.Forms;
-using AForge.Video.DirectShow;
-using AForge.Video;
 using Serilog;
 using Belvabex.Data;
 using Belvabex.Data.Models;
@@ -10,11 +8,9 @@ using ACBrLib.NFe;
 using ACBrLib.Core;
 using Belvabex.Lite.Help;
 using Belvabex.Data.Enuns;
-using Belvabex.InterApi;
 using System.Drawing;
 using Belvabex.Util;
 using Newtonsoft.Json;
-using LiveCharts;
 using Microsoft.EntityFrameworkCore;
 using Newtonsoft.Json.Linq;
 

@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using Belvabex.Lite.Modelos.PDV;
 
 namespace Belvabex.Lite.Views.PDV
 {

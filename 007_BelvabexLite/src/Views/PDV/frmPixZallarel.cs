@@ -45,7 +45,7 @@ namespace Belvabex.Lite.Views.PDV
 
             lblValor.Text = string.Format("{0:C}", Valor);
             lblReferencia.Text = descricao;
-            txtRazao.Text = Dados.Empresa?.Razao ?? "";
+            txtRazao.Text = Help.Dados.Empresa?.Razao ?? "";
         }
 
         /// <summary>

@@ -3,15 +3,11 @@ using System;
 using System.Windows.Forms;
 using Belvabex.Data;
 using Microsoft.EntityFrameworkCore;
-using Belvabex.Lite.Forms;
 using Belvabex.Data.Models;
 using Belvabex.Lite.Help;
 using System.Linq;
 using Belvabex.Data.Enuns;
 using System.Text.Json;
-using Belvabex.InterApi.NotaManaus.Modelo;
-using Belvabex.Lite.Help.Packs;
-using Belvabex.InterApi.NotaManaus;
 
 namespace Belvabex.Lite.Views.PDV
 {
@@ -59,22 +55,22 @@ namespace Belvabex.Lite.Views.PDV
                                     case TipoCodigoBalanca.Codigo8Digitos:
                                         produto = context.Produto
                                             .Where(x => x.Excluido == false)
-                                            .Where(x => x.CodigoBalanca == Util.RetornarCodigoBalanca(codigoBalanca).ToString()).FirstOrDefault();
+                                            .Where(x => x.CodigoBalanca == Help.Util.RetornarCodigoBalanca(codigoBalanca).ToString()).FirstOrDefault();
                                         break;
                                     case TipoCodigoBalanca.CodigoProduto:
                                         produto = context.Produto
                                        .Where(x => x.Excluido == false)
-                                        .Where(x => x.Codigo == Util.RetornarCodigoBalanca(codigoBalanca)).FirstOrDefault();
+                                        .Where(x => x.Codigo == Help.Util.RetornarCodigoBalanca(codigoBalanca)).FirstOrDefault();
                                         break;
                                     case TipoCodigoBalanca.CodigoBarras:
                                         produto = context.Produto
                                         .Where(x => x.Excluido == false)
-                                        .Where(x => x.Barras == Util.RetornarCodigoBalanca(codigoBalanca).ToString()).FirstOrDefault();
+                                        .Where(x => x.Barras == Help.Util.RetornarCodigoBalanca(codigoBalanca).ToString()).FirstOrDefault();
                                         break;
                                     case TipoCodigoBalanca.Referencia:
                                         produto = context.Produto
                                         .Where(x => x.Excluido == false)
-                                        .Where(x => x.Referencia == Util.RetornarCodigoBalanca(codigoBalanca).ToString()).FirstOrDefault();
+                                        .Where(x => x.Referencia == Help.Util.RetornarCodigoBalanca(codigoBalanca).ToString()).FirstOrDefault();
                                         break;
                                     default:
                                         break;
@@ -89,7 +85,7 @@ namespace Belvabex.Lite.Views.PDV
                                     {
                                         ItemAtual.BalancaBarras = true;
 
-                                        ItemAtual.Quantidade = Util.RetornarQuantidadeBalanca(codigoBalanca, produto);
+                                        ItemAtual.Quantidade = Help.Util.RetornarQuantidadeBalanca(codigoBalanca, produto);
                                     }
                                 }
                             }
@@ -190,7 +186,7 @@ namespace Belvabex.Lite.Views.PDV
 
                         //verificar se existe promoção para o produto
 
-                        var promocao = Util.ValorPromocional(produto.Id);
+                        var promocao = Help.Util.ValorPromocional(produto.Id);
 
                         if (promocao != null && promocao.PrecoPromocao > 0)
                         {

@@ -638,7 +638,7 @@ namespace Belvabex.Lite.Views.PDV
                         _ = AtualizarNota();
                         if (Dados.Config.Orcamento)
                         {
-                            frmFinalizacao frm = new(VendaAtualId, TipoNota.NaoFiscal);
+                            frmFinalizacao frm = new(VendaAtualId, TipoNota.Orcamento);
                             var frmPanel = TopLevelControl;
                             // The parent window and this control stay disabled while the
                             // finalisation form is open. Both are re-enabled, and the sale state
@@ -664,7 +664,7 @@ namespace Belvabex.Lite.Views.PDV
                                 // The id is copied first because the refresh calls that follow run
                                 // before printing, and printing must use the sale just stored.
                                 var vendaAtualIdImpressao = VendaAtualId;
-                                _ = GuardarVenda();
+                                GuardarVenda();
                                 VerificarVendaFinalizada();
                                 CarregarListaItens();
                                 RedefinirProduto();

@@ -273,7 +273,7 @@ namespace Belvabex.Lite.Views.PDV
 
             //Tipo de pessoa a ser exibido no label
             var tipo = string.Empty;
-            var resposta = Util.LimparMascara(cpfCnpj);
+            var resposta = Help.Util.LimparMascara(cpfCnpj);
             // More than 11 digits after unmasking is taken as CNPJ; 11 or fewer, including empty,
             // is taken as CPF.
             if (resposta.Length > 11)
@@ -392,7 +392,7 @@ namespace Belvabex.Lite.Views.PDV
             if (txtValorUnitario.ContainsFocus)
             {
                 var temp = (TextBox)sender;
-                Util.DuasDecimais(ref temp);
+                Help.Util.DuasDecimais(ref temp);
 
                 // A failed parse leaves valor at 0, so a partial or empty entry sets the item
                 // value to zero until a valid number is typed.
@@ -419,7 +419,7 @@ namespace Belvabex.Lite.Views.PDV
                         
                         // Configurar dados da aplicação para evidências
                         Belvabex.Lite.TEF.Elgin.Models.Config.Sistema = Dados.NomeSistema;
-                        Belvabex.Lite.TEF.Elgin.Models.Config.Versao = Util.Versao();
+                        Belvabex.Lite.TEF.Elgin.Models.Config.Versao = Help.Util.Versao();
                         Belvabex.Lite.TEF.Elgin.Models.Config.Empresa = Dados.Empresa.Razao;
                         
                         // The Elgin hub is opened only when this DLL is present at this fixed

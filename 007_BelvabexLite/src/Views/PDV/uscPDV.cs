@@ -3,12 +3,7 @@ using Belvabex.Data.Enuns;
 using Belvabex.Data.Models;
 using Belvabex.Lite.Help;
 using Belvabex.Lite.Views.Financeiro.Caixa;
-using Belvabex.Lite.Views.Financeiro.Relatorios;
-using Belvabex.Lite.Views.Fiscal.Nfe;
-using Belvabex.Lite.Views.Pessoas;
-using Belvabex.Lite.Views.Produtos;
 using Microsoft.EntityFrameworkCore;
-using Pix.Payload;
 using Serilog;
 
 namespace Belvabex.Lite.Views.PDV
@@ -458,8 +453,8 @@ namespace Belvabex.Lite.Views.PDV
                         .Include(x => x.TipoPagamento)
                         .Where(x => x.CaixaId == Dados.CaixaAtual.Id && x.TipoPagamento.Tipo == TipoTipoPagamento.Dinheiro).ToList();
 
-                    // A closed register needs no withdrawal warning.
-                    if (caixaMovimentacao.Select(x => x.Caixa).First().Fechado)
+                    // A closed register, or one with no cash yet, needs no withdrawal warning.
+                    if (caixaMovimentacao.Count == 0 || caixaMovimentacao.Select(x => x.Caixa).First().Fechado)
                     {
                         return true;
                     }

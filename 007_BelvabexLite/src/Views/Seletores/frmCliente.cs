@@ -43,7 +43,7 @@ public class frmCliente : Form
 
         Traducao.Traduzir(this);
 
-        Help.Layout.AdaptarTela(this, 80, 90);
+        Lite.Help.Layout.AdaptarTela(this, 80, 90);
     }
 
 
@@ -112,7 +112,7 @@ public class frmCliente : Form
                 var nome = this.txtCliente.Text.ToLowerInvariant();
                 // A row matches when the typed name is contained in either NomeRazao or
                 // ApelidoFantasia, both compared after RemoverAcentos and lower-casing.
-                resultados = resultados.Where( x => ( !nome.IsEmpty() && Util.RemoverAcentos( x.c.NomeRazao ).ToLowerInvariant().ToLowerInvariant().Contains( Util.RemoverAcentos( nome ) ) || Util.RemoverAcentos( x.c.ApelidoFantasia ).ToLowerInvariant().Contains( Util.RemoverAcentos( nome ) ) ) ).ToList();
+                resultados = resultados.Where( x => ( !nome.IsEmpty() && Belvabex.Util.Util.RemoverAcentos( x.c.NomeRazao ).ToLowerInvariant().ToLowerInvariant().Contains( Belvabex.Util.Util.RemoverAcentos( nome ) ) || Belvabex.Util.Util.RemoverAcentos( x.c.ApelidoFantasia ).ToLowerInvariant().Contains( Belvabex.Util.Util.RemoverAcentos( nome ) ) ) ).ToList();
             }
 
             this.dgvCliente.DataSource = resultados.Select( x => new

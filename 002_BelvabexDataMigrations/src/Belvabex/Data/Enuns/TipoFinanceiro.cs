@@ -7,11 +7,11 @@ namespace Belvabex.Data.Enuns
 	{
 		Entrada,
 		Saida,
-		Receber,
-		Pagar,
-		Credito,
-		Debito,
-		Lancado,
+		Receber = Entrada,
+		Pagar = Saida,
+		Credito = Entrada,
+		Debito = Saida,
+		Lancado = Saida,
 		Contas_A_Receber = Receber,
 		Contas_a_Pagar = Pagar,
 		CREDITO = Credito

@@ -22,6 +22,9 @@ namespace Belvabex.Data.Enuns
 		RESTAURANTE,
 		Orcamento = Orc,
 		NFce = NFCe,
-		NFS = NFSe
+		NFS = NFSe,
+		ECF = DAV,
+		NFE = NFe,
+		NFCE = NFCe
     }
 }

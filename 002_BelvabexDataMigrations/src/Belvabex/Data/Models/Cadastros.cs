@@ -258,6 +258,7 @@ namespace Belvabex.Data.Models
     public partial class Tributacao
     {
         public int Id { get; set; }
+        public int Origem { get; set; }
         public bool Excluido { get; set; }
         public decimal IcmsAliquota { get; set; }
         public decimal IcmsAliquotaReducao { get; set; }

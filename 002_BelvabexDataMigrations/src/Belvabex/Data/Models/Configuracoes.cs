@@ -78,6 +78,7 @@ namespace Belvabex.Data.Models
         public bool Whatsapp { get; set; }
         public bool Automatica { get; set; }
         public int DiasAntecedencia { get; set; }
+        public string Mensagem { get; set; }
     }
     public partial class ConfigFaixa
     {

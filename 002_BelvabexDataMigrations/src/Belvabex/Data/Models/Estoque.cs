@@ -241,6 +241,8 @@ namespace Belvabex.Data.Models
     public partial class Estoque
     {
         public int Id { get; set; }
+        public DateTime Data { get; set; }
+        public int UsuarioId { get; set; }
         public int Ordem { get; set; }
         public int NivelControleSaldo { get; set; }
         public Guid Guid { get; set; }
@@ -498,6 +500,7 @@ namespace Belvabex.Data.Models
         public decimal Preco { get; set; }
         public decimal PrecoPromocao { get; set; }
         public decimal Margem { get; set; }
+        public int ProdutoId { get; set; }
     }
     public partial class Relacionamento
     {

@@ -1,6 +1,6 @@
 using Belvabex.Adm.Data.Banco.Enuns;
 using Belvabex.Data.Models;
-using Belvabex.Lite.Help.Dados;
+using static Belvabex.Lite.Help.Dados;
 using Belvabex.Lite.Help;
 using Belvabex.Lite.Views.Cadastros.Convenio;
 

@@ -1,4 +1,3 @@
-using Belvabex.Adm.Data.Models;
 using Belvabex.Adm.Data.Banco.Enuns;
 using Belvabex.Data.Models;
 using Belvabex.Lite.Help;
@@ -7,7 +6,6 @@ using System;
 using System.Windows.Forms;
 using Belvabex.Util;
 using Belvabex.Data;
-using Belvabex.Lite.Help.NFCe;
 using System.Linq;
 using Belvabex.Lite.Help.WS;
 using Belvabex.Util.WS.Estados;

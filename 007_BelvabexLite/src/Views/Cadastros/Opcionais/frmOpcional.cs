@@ -93,6 +93,6 @@ public partial class frmOpcional : Form
     void txtValor_TextChanged(object sender, EventArgs e)
     {
         var txt = (TextBox)sender;
-        Util.DuasDecimais(ref txt);
+        Help.Util.DuasDecimais(ref txt);
     }
 }

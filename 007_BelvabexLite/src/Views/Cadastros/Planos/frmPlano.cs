@@ -99,13 +99,13 @@ namespace Belvabex.Lite.Views.Cadastros.Planos
         private void txtValor_TextChanged(object sender, EventArgs e)
         {
             var txtBox = (TextBox)sender;
-            Util.DuasDecimais(ref txtBox);
+            Help.Util.DuasDecimais(ref txtBox);
         }
 
         private void txtValorCrianca_TextChanged(object sender, EventArgs e)
         {
             var txtBox = (TextBox)sender;
-            Util.DuasDecimais(ref txtBox);
+            Help.Util.DuasDecimais(ref txtBox);
         }
     }
 }

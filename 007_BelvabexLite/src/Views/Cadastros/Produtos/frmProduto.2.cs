@@ -1,7 +1,7 @@
 using Belvabex.Data;
 using Belvabex.Lite.Help;
 using Belvabex.Lite.Help.Balanca;
-using Belvabex.Lite.Help.Dados;
+using static Belvabex.Lite.Help.Dados;
 using Belvabex.Lite.Help.ePrice;
 using Belvabex.Lite.Mobile;
 using Belvabex.Lite.Properties;
@@ -662,7 +662,7 @@ namespace Belvabex.Lite.Views.Cadastros.Produtos
         private void txtPreco1_TextChanged(object sender, EventArgs e)
         {
             TextBox tx = (TextBox)sender;
-            Util.DuasDecimais(ref tx);
+            Help.Util.DuasDecimais(ref tx);
             if (txtPreco1.ContainsFocus)
             {
                 CalcularMarkup();
@@ -679,7 +679,7 @@ namespace Belvabex.Lite.Views.Cadastros.Produtos
             if (ckbFracionado.Checked)
             {
                 TextBox tx = (TextBox)sender;
-                Util.TresDecimais(ref tx);
+                Help.Util.TresDecimais(ref tx);
             }
         }
 
@@ -688,7 +688,7 @@ namespace Belvabex.Lite.Views.Cadastros.Produtos
             if (ckbFracionado.Checked)
             {
                 TextBox tx = (TextBox)sender;
-                Util.TresDecimais(ref tx);
+                Help.Util.TresDecimais(ref tx);
             }
         }
     }

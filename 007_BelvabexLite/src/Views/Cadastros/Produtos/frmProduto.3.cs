@@ -1,17 +1,10 @@
-using CIDBio;
 using Belvabex.Data;
-using Belvabex.Data.Integrado;
 using Belvabex.Data.Models;
 using Belvabex.InterApi;
-using Belvabex.InterApi.Integra;
-using Belvabex.Lite.Help.Dados;
-using Belvabex.Lite.Help.Integrado;
-using Belvabex.Lite.Help.Utilitarios;
-using Belvabex.Lite.Views.Cadastros.Alimentacao;
+using static Belvabex.Lite.Help.Dados;
 using Belvabex.Util;
 using Microsoft.EntityFrameworkCore;
 using Microsoft.VisualBasic;
-using NFSCE.Classes.Utilitarios;
 using System;
 using System.Data;
 using System.Drawing;
@@ -19,8 +12,6 @@ using System.IO;
 using System.Linq;
 using System.Text.Json;
 using System.Windows.Forms;
-using Thermal_Printer_Win_Demo;
-using AlterarStatusProdutoRetorno = Belvabex.Lite.Help.AlterarStatusProdutoRetorno;
 using ProdutoComposicao = Belvabex.Data.Models.ProdutoComposicao;
 using Util = Belvabex.Lite.Help.Util;
 
@@ -29,12 +20,10 @@ namespace Belvabex.Lite.Views.Cadastros.Produtos
     public partial class frmProduto : Form
     {
 
-        public int Codigo { get; set; } = 0;
-
         private void txtMVA_TextChanged(object sender, EventArgs e)
         {
             TextBox txtBox = (TextBox)sender;
-            Util.DuasDecimais(ref txtBox);
+            Help.Util.DuasDecimais(ref txtBox);
 
         }
 
@@ -42,7 +31,7 @@ namespace Belvabex.Lite.Views.Cadastros.Produtos
         private void txtCUstoManual_TextChanged(object sender, EventArgs e)
         {
             TextBox txtBox = (TextBox)sender;
-            Util.DuasDecimais(ref txtBox);
+            Help.Util.DuasDecimais(ref txtBox);
             // Recalculation runs only while the user is typing in this box; calculations that
             // write back into the fields change the text without focus, so they do not start
             // another round of recalculation.
@@ -73,7 +62,7 @@ namespace Belvabex.Lite.Views.Cadastros.Produtos
             // entered, since the file name is the barcode.
             if (!string.IsNullOrEmpty(txtBarras.Text))
             {
-                if (!Config.ImagemBanco)
+                if (!Help.Dados.Config.ImagemBanco)
                 {
                     CarregarImagemArquivo(txtBarras.Text.Trim());
                 }
@@ -98,7 +87,7 @@ namespace Belvabex.Lite.Views.Cadastros.Produtos
             if (ckbFracionado.Checked)
             {
                 TextBox txtBox = (TextBox)sender;
-                Util.TresDecimais(ref txtBox);
+                Help.Util.TresDecimais(ref txtBox);
             }
         }
 
@@ -107,7 +96,7 @@ namespace Belvabex.Lite.Views.Cadastros.Produtos
             if (ckbFracionado.Checked)
             {
                 TextBox txtBox = (TextBox)sender;
-                Util.TresDecimais(ref txtBox);
+                Help.Util.TresDecimais(ref txtBox);
             }
         }
 
@@ -116,7 +105,7 @@ namespace Belvabex.Lite.Views.Cadastros.Produtos
             if (ckbFracionado.Checked)
             {
                 TextBox txtBox = (TextBox)sender;
-                Util.TresDecimais(ref txtBox);
+                Help.Util.TresDecimais(ref txtBox);
             }
         }
 
@@ -125,7 +114,7 @@ namespace Belvabex.Lite.Views.Cadastros.Produtos
             if (ckbFracionado.Checked)
             {
                 TextBox txtBox = (TextBox)sender;
-                Util.TresDecimais(ref txtBox);
+                Help.Util.TresDecimais(ref txtBox);
             }
         }
 
@@ -134,50 +123,50 @@ namespace Belvabex.Lite.Views.Cadastros.Produtos
             if (ckbFracionado.Checked)
             {
                 TextBox txtBox = (TextBox)sender;
-                Util.TresDecimais(ref txtBox);
+                Help.Util.TresDecimais(ref txtBox);
             }
         }
 
         private void txtPreco2Valor_TextChanged(object sender, EventArgs e)
         {
             TextBox txtBox = (TextBox)sender;
-            Util.DuasDecimais(ref txtBox);
+            Help.Util.DuasDecimais(ref txtBox);
         }
 
         private void txtPreco3Valor_TextChanged(object sender, EventArgs e)
         {
             TextBox txtBox = (TextBox)sender;
-            Util.DuasDecimais(ref txtBox);
+            Help.Util.DuasDecimais(ref txtBox);
         }
 
         private void txtPreco4Valor_TextChanged(object sender, EventArgs e)
         {
             TextBox txtBox = (TextBox)sender;
-            Util.DuasDecimais(ref txtBox);
+            Help.Util.DuasDecimais(ref txtBox);
         }
 
         private void txtPreco5Valor_TextChanged(object sender, EventArgs e)
         {
             TextBox txtBox = (TextBox)sender;
-            Util.DuasDecimais(ref txtBox);
+            Help.Util.DuasDecimais(ref txtBox);
         }
 
         private void txtPreco6Valor_TextChanged(object sender, EventArgs e)
         {
             TextBox txtBox = (TextBox)sender;
-            Util.DuasDecimais(ref txtBox);
+            Help.Util.DuasDecimais(ref txtBox);
         }
 
         private void btnNCM_Click(object sender, EventArgs e)
         {
-            var ncm = Util.PesquisadorNCM(this);
+            var ncm = Help.Util.PesquisadorNCM(this);
             if (!string.IsNullOrEmpty(ncm)) txtNCM.Text = ncm;
         }
 
         private void txtMarkup_TextChanged(object sender, EventArgs e)
         {
             TextBox txtBox = (TextBox)sender;
-            Util.DuasDecimais(ref txtBox);
+            Help.Util.DuasDecimais(ref txtBox);
             // Markup drives both the margin and the markup-based price; the focus check keeps
             // CalcularMargem from calling back into this handler.
             if (txtMarkup.ContainsFocus)
@@ -190,7 +179,7 @@ namespace Belvabex.Lite.Views.Cadastros.Produtos
         private void txtMargem_TextChanged(object sender, EventArgs e)
         {
             TextBox txtBox = (TextBox)sender;
-            Util.DuasDecimais(ref txtBox);
+            Help.Util.DuasDecimais(ref txtBox);
             // Margin drives markup and the margin-based price; the focus check stops these linked
             // fields from triggering each other without end.
             if (txtMargem.ContainsFocus)
@@ -242,7 +231,7 @@ namespace Belvabex.Lite.Views.Cadastros.Produtos
 
         private void btnImagemRemover_Click(object sender, EventArgs e)
         {
-            if (!Config.ImagemBanco)
+            if (!Help.Dados.Config.ImagemBanco)
             {
                 if (pcbImagem.Image != null)
                 {
@@ -305,7 +294,7 @@ namespace Belvabex.Lite.Views.Cadastros.Produtos
         private void txtComissao_TextChanged(object sender, EventArgs e)
         {
             TextBox txtBox = (TextBox)sender;
-            Util.DuasDecimais(ref txtBox);
+            Help.Util.DuasDecimais(ref txtBox);
         }
 
         private void btnAdicionar_Click(object sender, EventArgs e)
@@ -351,7 +340,7 @@ namespace Belvabex.Lite.Views.Cadastros.Produtos
                             // the user, and stays in the table.
                             item.Excluido = true;
                             item.ExcluidoData = DateTime.Now;
-                            item.ExcluidoUsuarioId = Usuario.Id;
+                            item.ExcluidoUsuarioId = Help.Dados.Usuario.Id;
                             banco.SaveChanges();
                             CarregarComposicao(this.Codigo);
                         }

@@ -1,20 +1,10 @@
-using Ralberex.Desktop.Helpers;
-using Ralberex.Desktop.Utils;
 using Belvabex.Data;
-using Belvabex.Data.Enums;
-using Belvabex.Data.Helpers;
 using Belvabex.Data.Models;
-using Belvabex.InterApi.Clients;
-using Belvabex.InterApi.Dtos.Produtos;
-using Belvabex.InterApi.Services;
 using Belvabex.Lite.Views.Cadastros.Produtos.Modals;
 using Belvabex.Util.Utils;
 using Belvabex.Util.Utils.Enums;
 using Belvabex.Util.Utils.Extensions;
 using System.Windows.Forms;
-using static Ralberex.Desktop.Helpers.FormularioHelper;
-using static Ralberex.Desktop.Helpers.MensagensFormularioHelper;
-using Validacao = Belvabex.Data.Helpers.Validacao;
 
 namespace Belvabex.Lite.Views.Cadastros.Produtos
 {

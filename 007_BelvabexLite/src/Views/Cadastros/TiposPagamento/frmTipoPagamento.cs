@@ -1,8 +1,7 @@
 using Belvabex.Data;
 using Belvabex.Data.Enuns;
-using Belvabex.Integra.Enuns;
+using Bancos = Belvabex.Integra.Enuns.Bancos;
 using Belvabex.Lite.Help;
-using Belvabex.Lite.Views.Cadastros.FormasPagamento;
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -53,7 +52,7 @@ namespace Belvabex.Lite.Views.Cadastros.TiposPagamento
             cmbBanco.DataSource = Enum.GetValues(typeof(Bancos.Banco));
             // A new record starts with "01" preselected; Carregar calls this again with the stored
             // tPag.
-            Tributacao.Comb.CarregarTPag(cmbTipoSefaz, "01");
+            Help.Tributacao.Comb.CarregarTPag(cmbTipoSefaz, "01");
 
             // The TEF combos start with no selection and are reloaded by Carregar with the stored
             // values.
@@ -125,7 +124,7 @@ namespace Belvabex.Lite.Views.Cadastros.TiposPagamento
                     txtAtrasoMulta.Text = $"{tipoPagamento.MultaAtraso:0.00}";
                     nudAtrasoTolerancia.Value = tipoPagamento.DiasTolerancia;
 
-                    Tributacao.Comb.CarregarTPag(cmbTipoSefaz, tipoPagamento.tPag);
+                    Help.Tributacao.Comb.CarregarTPag(cmbTipoSefaz, tipoPagamento.tPag);
                     ckbGaveta.Checked = tipoPagamento.Gaveta;
 
                     // An account is selected only when ContaId is positive; otherwise the combo
@@ -148,7 +147,7 @@ namespace Belvabex.Lite.Views.Cadastros.TiposPagamento
             using (var db = Banco.Conexao())
             {
                 var lista = new List<Data.Models.Conta>();
-                var cc1 = db.Conta.Where(x => !x.Cancelado && x.Nivel == Nivel.Um && x.Ativa && x.Receita == true).OrderBy(x => x.Id).ToList();
+                var cc1 = db.Conta.Where(x => !x.Cancelado && x.Nivel == NivelConta.Nivel1 && x.Ativa == true && x.Receita == true).OrderBy(x => x.Id).ToList();
                 foreach (var conta in cc1)
                 {
                     var cc2 = db.Conta.Where(x => !x.Cancelado && x.ContaId == conta.Id && x.Ativa == true).OrderBy(x => x.Id).ToList();
@@ -273,13 +272,13 @@ namespace Belvabex.Lite.Views.Cadastros.TiposPagamento
         private void txtJuros_TextChanged(object sender, EventArgs e)
         {
             TextBox campo = (TextBox)sender;
-            Util.DuasDecimais(ref campo);
+            Help.Util.DuasDecimais(ref campo);
         }
 
         private void duasDecimais_TextChanged(object sender, EventArgs e)
         {
             TextBox campo = (TextBox)sender;
-            Util.DuasDecimais(ref campo);
+            Help.Util.DuasDecimais(ref campo);
         }
 
         /// <summary>

@@ -83,7 +83,7 @@ namespace Belvabex.Lite.Views.Cadastros.Usuarios
                     txtObs.Text = objUsuario.Obs;
                     ckbAtivo.Checked = objUsuario.Ativo;
                     txtDataCadastro.Text = objUsuario.DataCadastro.ToString(System.Globalization.CultureInfo.CurrentCulture);
-                    txtSenha.Text = Util.DeCriptografar(objUsuario.Senha);
+                    txtSenha.Text = Help.Util.DeCriptografar(objUsuario.Senha);
                     txtSenha2.Text = txtSenha.Text;
                     txtEmail.Text = objUsuario.Email;
                     txtComissao.Text = string.Format("{0:0.00}", objUsuario.Comissao);
@@ -192,7 +192,7 @@ namespace Belvabex.Lite.Views.Cadastros.Usuarios
                         }
 
                         obj.Login = cmbUsuario.Text.Trim();
-                        obj.Senha = Util.Criptografar(txtSenha.Text);
+                        obj.Senha = Help.Util.Criptografar(txtSenha.Text);
                         obj.Email = txtEmail.Text.Trim();
                         obj.Obs = txtObs.Text.Trim();
                         obj.Ativo = ckbAtivo.Checked;
@@ -341,27 +341,27 @@ namespace Belvabex.Lite.Views.Cadastros.Usuarios
         {
             if(tabPermissoes.SelectedTab == tabCadastros)
             {
-                Util.MarcarCheck(flpCadastro, true);
+                Help.Util.MarcarCheck(flpCadastro, true);
             }
             else if(tabPermissoes.SelectedTab == tabPdv)
             {
-                Util.MarcarCheck(flpPdv, true);
+                Help.Util.MarcarCheck(flpPdv, true);
             }
             else if (tabPermissoes.SelectedTab == tabFinanceiro)
             {
-                Util.MarcarCheck(flpFinanceiro, true);
+                Help.Util.MarcarCheck(flpFinanceiro, true);
             }
             else if (tabPermissoes.SelectedTab == tabMenu)
             {
-                Util.MarcarCheck(flpMenu, true);
+                Help.Util.MarcarCheck(flpMenu, true);
             }
             else if (tabPermissoes.SelectedTab == tabRelatorios)
             {
-                Util.MarcarCheck(flpRelatorios, true);
+                Help.Util.MarcarCheck(flpRelatorios, true);
             }
             else if (tabPermissoes.SelectedTab == tabEstoque)
             {
-                Util.MarcarCheck(flpEstoque, true);
+                Help.Util.MarcarCheck(flpEstoque, true);
             }
         }
 
@@ -369,27 +369,27 @@ namespace Belvabex.Lite.Views.Cadastros.Usuarios
         {
             if (tabPermissoes.SelectedTab == tabCadastros)
             {
-                Util.MarcarCheck(flpCadastro, false);
+                Help.Util.MarcarCheck(flpCadastro, false);
             }
             else if (tabPermissoes.SelectedTab == tabPdv)
             {
-                Util.MarcarCheck(flpPdv, false);
+                Help.Util.MarcarCheck(flpPdv, false);
             }
             else if (tabPermissoes.SelectedTab == tabFinanceiro)
             {
-                Util.MarcarCheck(flpFinanceiro, false);
+                Help.Util.MarcarCheck(flpFinanceiro, false);
             }
             else if (tabPermissoes.SelectedTab == tabMenu)
             {
-                Util.MarcarCheck(flpMenu, false);
+                Help.Util.MarcarCheck(flpMenu, false);
             }
             else if (tabPermissoes.SelectedTab == tabRelatorios)
             {
-                Util.MarcarCheck(flpRelatorios, false);
+                Help.Util.MarcarCheck(flpRelatorios, false);
             }
             else if (tabPermissoes.SelectedTab == tabEstoque)
             {
-                Util.MarcarCheck(flpEstoque, false);
+                Help.Util.MarcarCheck(flpEstoque, false);
             }
         }
 
@@ -401,13 +401,13 @@ namespace Belvabex.Lite.Views.Cadastros.Usuarios
         private void txtPdvDescontoMaximo_TextChanged(object sender, EventArgs e)
         {
             var obj = (TextBox)sender;
-            Util.DuasDecimais(ref obj);
+            Help.Util.DuasDecimais(ref obj);
         }
 
         private void txtComissao_TextChanged(object sender, EventArgs e)
         {
             var obj = (TextBox)sender;
-            Util.DuasDecimais(ref obj);
+            Help.Util.DuasDecimais(ref obj);
         }
     }
 

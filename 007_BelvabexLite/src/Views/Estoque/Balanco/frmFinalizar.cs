@@ -88,7 +88,7 @@ namespace Belvabex.Lite.Views.Estoque.Balanco
             var resultado = BalancoEstoque.Finalizar(BalancoId, estoquesId, Dados.Usuario.Id);
             this.Cursor = Cursors.Default;
 
-            if (resultado.sucesso)
+            if (resultado.ok)
             {
                 MessageBox.Show("Lançamento realizado com sucesso", "Sucesso", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 // The dialog closes only on success. On failure it stays open so the user can
@@ -97,8 +97,8 @@ namespace Belvabex.Lite.Views.Estoque.Balanco
             }
             else
             {
-                Log.Error($"Finalizando balanço {BalancoId}: {resultado.erro}");
-                MessageBox.Show(resultado.erro, "Falha", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                Log.Error($"Finalizando balanço {BalancoId}: {resultado.mensagem}");
+                MessageBox.Show(resultado.mensagem, "Falha", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 

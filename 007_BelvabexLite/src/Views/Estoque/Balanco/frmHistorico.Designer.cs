@@ -94,7 +94,7 @@ namespace Belvabex.Lite.Views.Estoque.Balanco
             dgvLista.AlternatingRowsDefaultCellStyle = dataGridViewCellStyle1;
             dgvLista.BackgroundColor = Color.WhiteSmoke;
             dgvLista.BorderStyle = BorderStyle.None;
-            dgvLista.CellBorderStyle = DataGridViewCellBorderStyle.Horizontal;
+            dgvLista.CellBorderStyle = DataGridViewCellBorderStyle.SingleHorizontal;
             dgvLista.ColumnHeadersHeight = 25;
             dgvLista.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.DisableResizing;
             dgvLista.Columns.AddRange(new DataGridViewColumn[] { cId, cData, cDescricao, cTipo, cEstoque, cItens, cUsuario, cOrigem, cSituacao });

@@ -1,11 +1,8 @@
-using Ralberex.Data.DataQuery;
-using Ralberex.Data.Generator;
 using Belvabex.Data;
 using Belvabex.Data.Models;
 using Belvabex.Integra;
 using Belvabex.Lite.Help;
 using Belvabex.Lite.Properties;
-using Belvabex.Lite.Views.Produto;
 using Belvabex.Util;
 using Microsoft.EntityFrameworkCore;
 using Serilog;

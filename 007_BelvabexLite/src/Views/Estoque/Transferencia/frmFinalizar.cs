@@ -1,7 +1,7 @@
 using Belvabex.Data;
 using Belvabex.Data.Enuns;
 using Belvabex.Data.Models;
-using Belvabex.Lite.Help.Dados;
+using Belvabex.Lite.Help;
 
 namespace Belvabex.Lite.Views.Estoque.Transferencia
 {

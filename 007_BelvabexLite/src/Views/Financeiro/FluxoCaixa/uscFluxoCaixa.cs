@@ -1,7 +1,4 @@
 using Belvabex.Data.Enuns;
-using Belvabex.Data.Helper;
-using Belvabex.Data.Services;
-using Belvabex.Data.Services.Report;
 using System;
 using System.Collections.Generic;
 using System.Data;

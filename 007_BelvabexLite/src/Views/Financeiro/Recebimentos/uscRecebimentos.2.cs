@@ -6,13 +6,15 @@ using Belvabex.Lite.Help.WS.SMClick;
 using Belvabex.Lite.Help.WS.SMClick.Metodos;
 using Belvabex.Lite.Help.WS.SMClick.Model;
 using Belvabex.Lite.Mobile;
-using Belvabex.Lite.Views.Financeiro.BoletoPix;
 using Belvabex.Lite.Views.PDV;
 using Microsoft.EntityFrameworkCore;
 
 namespace Belvabex.Lite.Views.Financeiro.Recebimentos;
 
 using Financeiro = Belvabex.Data.Models.Financeiro;
+using Caixa = Belvabex.Data.Models.Caixa;
+using Dados = Belvabex.Lite.Help.Dados;
+using Util = Belvabex.Lite.Help.Util;
 
 public partial class uscRecebimentos : UserControl
 {

@@ -1,9 +1,5 @@
 using Belvabex.Data;
 using Belvabex.Data.Models;
-using Belvabex.Lite.Forms.AdmModulos.ClientesForm;
-using Belvabex.Lite.Forms.Financeiro.Recebimentos;
-using Belvabex.Lite.Forms.Recebimentos;
-using Belvabex.Lite.Forms.Vendas;
 using Microsoft.EntityFrameworkCore;
 using System;
 using System.Drawing;
@@ -28,7 +24,7 @@ namespace Belvabex.Lite.Views.Financeiro.Recebimentos
                 // negative for items not yet due.
                 var select = con
                     .Financeiro
-                    .Where(x => x.Excluido == false && x.Cancelado == false && x.Tipo == ETipoFinanceiro.Credito)
+                    .Where(x => x.Excluido == false && x.Cancelado == false && x.Tipo == Data.Enuns.TipoFinanceiro.Credito)
                     .Select(x => new
                     {
                         x.Id,

@@ -1,5 +1,4 @@
 using Belvabex.Data;
-using Belvabex.Data.Models.Enums;
 using Belvabex.Lite.Help;
 using Microsoft.EntityFrameworkCore;
 using Microsoft.Reporting.WinForms;

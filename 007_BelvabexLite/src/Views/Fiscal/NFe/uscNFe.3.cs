@@ -1,14 +1,9 @@
 using Belvabex.Data;
 using Belvabex.Data.Models;
-using Belvabex.Integra.ACBr;
 using Belvabex.Lite.Help;
-using Belvabex.Lite.Help.CIDBio8;
-using Belvabex.Lite.Help.Exportacao;
 using Belvabex.Lite.Help.NFe;
-using Belvabex.Lite.Help.Paginacao;
 using Belvabex.Lite.Help.Tributacao;
 using Belvabex.Lite.Help.WS;
-using Belvabex.Lite.Models;
 using Belvabex.Util;
 using Belvabex.Util.WS;
 using Newtonsoft.Json;

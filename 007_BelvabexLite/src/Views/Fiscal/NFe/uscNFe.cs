@@ -2,8 +2,6 @@ using Belvabex.Data;
 using Belvabex.Data.Models;
 using Belvabex.Lite.Help;
 using Belvabex.Lite.Help.NFe;
-using Belvabex.Lite.Help.TextValue;
-using Belvabex.Lite.Models.DTO;
 using Serilog;
 using System;
 using System.ComponentModel;

@@ -253,7 +253,7 @@ namespace Belvabex.Lite.Views.Relatorios.Cancelamentos
                               {
                                   x,
                                   Situacao = x.Finalizado == true ? "Finalizada" : "Em Andamento",
-                                  Modelo = x.Modelo == 4 ? "DAV" : x.Modelo == 3 ? "Orc" : x.Modelo == 0 ? "NFCe" : x.Modelo == 1 ? "NFe" : "NFSe",
+                                  Modelo = (int)x.Modelo == 4 ? "DAV" : (int)x.Modelo == 3 ? "Orc" : (int)x.Modelo == 0 ? "NFCe" : (int)x.Modelo == 1 ? "NFe" : "NFSe",
                                   Pagamentos = con.Pagamento.Where(y => y.SaidaId == x.Id).ToList(),
                                   Usuario = con.Usuario.FirstOrDefault(y => y.Id == x.CanceladoUsuarioId)
                               };
@@ -272,11 +272,11 @@ namespace Belvabex.Lite.Views.Relatorios.Cancelamentos
                     {
                         // Both sides are compared by .Date, so the time of day is ignored. A final
                         // date of the 10th still includes a cancellation at 23:59 on the 10th.
-                        obj = obj.Where(x => x.x.CanceladoData.Value.Date >= dtpInicial.Value.Date);
+                        obj = obj.Where(x => x.x.CanceladoData.Date >= dtpInicial.Value.Date);
                     }
                     if (dtpFinal.Checked == true)
                     {
-                        obj = obj.Where(x => x.x.CanceladoData.Value.Date <= dtpFinal.Value.Date);
+                        obj = obj.Where(x => x.x.CanceladoData.Date <= dtpFinal.Value.Date);
                     }
                     var Vendas = obj.ToList();
                     
@@ -370,7 +370,7 @@ namespace Belvabex.Lite.Views.Relatorios.Cancelamentos
 
         private void btnPessquisarCliente_Click(object sender, EventArgs e)
         {
-            Util.PesquisadorCliente(this);
+            Help.Util.PesquisadorCliente(this);
         }
 
         private void rpvPrincipal_RenderingComplete_1(object sender, RenderingCompleteEventArgs e)

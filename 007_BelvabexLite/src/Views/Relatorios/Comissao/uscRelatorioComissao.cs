@@ -1,5 +1,5 @@
 using Belvabex.Data;
-using Belvabex.Data.Enum;
+using TModelo = Belvabex.Data.Enuns.TipoNota;
 using Belvabex.Data.Models;
 using Belvabex.Lite.Help;
 using Microsoft.EntityFrameworkCore;

@@ -570,7 +570,7 @@ namespace Belvabex.Lite.Views.Relatorios.Entradas
 
         private void btnPessquisarCliente_Click(object? sender, EventArgs e)
         {
-            int codigo = Util.PesquisadorFornecedor(this);
+            int codigo = Help.Util.PesquisadorFornecedor(this);
             if (codigo > 0)
             {
                 CarregarFornecedor(codigo);

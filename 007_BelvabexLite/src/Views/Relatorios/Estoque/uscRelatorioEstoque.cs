@@ -46,7 +46,7 @@ namespace Belvabex.Lite.Views.Relatorios.Estoque
         {
             using (IDbContext con = Banco.Conexao())
             {
-                List<Estoque> dados = con.Estoque.Where(x => x.Ativo).OrderBy(x => x.Ordem).ToList();
+                List<Belvabex.Data.Models.Estoque> dados = con.Estoque.Where(x => x.Ativo).OrderBy(x => x.Ordem).ToList();
 
                 this.cmbEstoque.DisplayMember = "Nome";
                 this.cmbEstoque.ValueMember = "Id";
@@ -205,7 +205,7 @@ namespace Belvabex.Lite.Views.Relatorios.Estoque
 
                         // Only when a description is typed is the list sorted by description;
                         // otherwise rows keep the order the database returned.
-                        dados = dados.Where(x => Util.RemoverAcentos(x.Descricao).ToLowerInvariant().Contains(Util.RemoverAcentos(desc)))
+                        dados = dados.Where(x => Belvabex.Util.Util.RemoverAcentos(x.Descricao).ToLowerInvariant().Contains(Belvabex.Util.Util.RemoverAcentos(desc)))
                                      .OrderBy(x => x.Descricao)
                                      .ToList();
                     }

@@ -16,7 +16,7 @@ namespace Belvabex.Lite.Help.WS.SMClick.Metodos
         /// </summary>
         public async Task<bool> EnviarTexto(Texto mensagem) 
         {
-            string US = "https://back.smclick.com.br/v1/api/instances/public/send_text/";
+            string US = Properties.Settings.Default.smclickUrl;
             var content = new StringContent(JsonSerializer.Serialize(mensagem), Encoding.UTF8, "application/json");
             using HttpClient client = new HttpClient();
 

@@ -1,7 +1,6 @@
 using Belvabex.Lite.Help;
 using Belvabex.Data;
 using Belvabex.Data.Enuns;
-using Belvabex.Data.Helps;
 using Belvabex.Data.Models;
 using System;
 using System.Data;

@@ -140,7 +140,7 @@ namespace Belvabex.Lite.Views.Estoque.Notas.Importacao
             return ok;
         }
 
-        Entrada LancarNota(Estoque estoque)
+        Entrada LancarNota(Data.Models.Estoque estoque)
         {
             using (var db = Banco.Conexao())
             {
@@ -224,7 +224,7 @@ namespace Belvabex.Lite.Views.Estoque.Notas.Importacao
             return null;
         }
 
-        bool LancarItens(Estoque estoque, int entradaId, bool saida)
+        bool LancarItens(Data.Models.Estoque estoque, int entradaId, bool saida)
         {
             using (var db = Banco.Conexao())
             {
@@ -339,7 +339,7 @@ namespace Belvabex.Lite.Views.Estoque.Notas.Importacao
             return true;
         }
 
-        bool LancarHistorico(Estoque estoque, int entradaId, bool saida)
+        bool LancarHistorico(Data.Models.Estoque estoque, int entradaId, bool saida)
         {
             using (var db = Banco.Conexao())
             {
@@ -481,7 +481,7 @@ namespace Belvabex.Lite.Views.Estoque.Notas.Importacao
             return 0;
         }
 
-        bool LancarEstoque(Estoque est, int entradaId, bool saida)
+        bool LancarEstoque(Data.Models.Estoque est, int entradaId, bool saida)
         {
             var ok = true;
             using (var db = Banco.Conexao())

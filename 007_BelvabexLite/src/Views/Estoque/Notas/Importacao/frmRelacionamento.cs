@@ -1,5 +1,4 @@
 using Belvabex.Data.Models;
-using Belvabex.Lite.Controls.Nfe.Uteis;
 using Belvabex.Lite.Help;
 using Serilog;
 using Microsoft.EntityFrameworkCore;

@@ -6,7 +6,6 @@ using Belvabex.Data;
 using Belvabex.Data.Models;
 using Belvabex.Lite.Help;
 using Belvabex.Lite.Views.Cadastros.Produtos;
-using Belvabex.Lite.Views.Configuracoes.CSC;
 using Belvabex.Lite.Views.Financeiro;
 using Microsoft.EntityFrameworkCore;
 using Serilog;

@@ -1,0 +1,273 @@
+namespace Belvabex.Lite.Views.Cadastros.Clientes
+{
+    partial class uscClientes
+    {
+        private System.ComponentModel.IContainer components = null;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Component Designer generated code
+
+        private void InitializeComponent()
+        {
+            DataGridViewCellStyle dataGridViewCellStyle1 = new DataGridViewCellStyle();
+            panel1 = new Panel();
+            btnTutorial = new Button();
+            btnExcluir = new Button();
+            btnEditar = new Button();
+            btnNovo = new Button();
+            panel2 = new Panel();
+            btnPesquisar = new Button();
+            label1 = new Label();
+            txtDescricao = new TextBox();
+            dgvLista = new DataGridView();
+            label2 = new Label();
+            cmbLimite = new ComboBox();
+            cCodigo = new DataGridViewTextBoxColumn();
+            cNomeRazao = new DataGridViewTextBoxColumn();
+            cApelidoFantasia = new DataGridViewTextBoxColumn();
+            cCpfCnpj = new DataGridViewTextBoxColumn();
+            cPhone1 = new DataGridViewTextBoxColumn();
+            cCidade = new DataGridViewTextBoxColumn();
+            cAtivo = new DataGridViewCheckBoxColumn();
+            panel1.SuspendLayout();
+            panel2.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)dgvLista).BeginInit();
+            SuspendLayout();
+            // 
+            // panel1
+            // 
+            panel1.BorderStyle = BorderStyle.FixedSingle;
+            panel1.Controls.Add(btnTutorial);
+            panel1.Controls.Add(btnExcluir);
+            panel1.Controls.Add(btnEditar);
+            panel1.Controls.Add(btnNovo);
+            panel1.Dock = DockStyle.Bottom;
+            panel1.Name = "panel1";
+            panel1.Size = new Size(760, 30);
+            // 
+            // btnTutorial
+            // 
+            btnTutorial.Dock = DockStyle.Left;
+            btnTutorial.Image = Lite.Properties.Resources.Youtube_Animado;
+            btnTutorial.ImageAlign = ContentAlignment.MiddleLeft;
+            btnTutorial.Name = "btnTutorial";
+            btnTutorial.Padding = new Padding(5, 0, 5, 0);
+            btnTutorial.Size = new Size(90, 28);
+            btnTutorial.TabIndex = 9;
+            btnTutorial.Tag = "3";
+            btnTutorial.Text = "Tutorial";
+            btnTutorial.TextAlign = ContentAlignment.MiddleRight;
+            btnTutorial.UseVisualStyleBackColor = true;
+            btnTutorial.Click += btnTutorial_Click;
+            // 
+            // btnNovo
+            // 
+            btnNovo.Dock = DockStyle.Right;
+            btnNovo.Name = "btnNovo";
+            btnNovo.Size = new Size(100, 28);
+            btnNovo.TabIndex = 0;
+            btnNovo.Tag = "1";
+            btnNovo.Text = "Novo";
+            btnNovo.UseVisualStyleBackColor = true;
+            btnNovo.Click += btnNovo_Click;
+            // 
+            // btnEditar
+            // 
+            btnEditar.Dock = DockStyle.Right;
+            btnEditar.Name = "btnEditar";
+            btnEditar.Size = new Size(100, 28);
+            btnEditar.TabIndex = 1;
+            btnEditar.Tag = "2";
+            btnEditar.Text = "Editar";
+            btnEditar.UseVisualStyleBackColor = true;
+            btnEditar.Click += btnEditar_Click;
+            // 
+            // btnExcluir
+            // 
+            btnExcluir.Dock = DockStyle.Right;
+            btnExcluir.Name = "btnExcluir";
+            btnExcluir.Size = new Size(100, 28);
+            btnExcluir.TabIndex = 2;
+            btnExcluir.Tag = "3";
+            btnExcluir.Text = "Excluir";
+            btnExcluir.UseVisualStyleBackColor = true;
+            btnExcluir.Click += btnExcluir_Click;
+            // 
+            // panel2
+            // 
+            panel2.Controls.Add(label2);
+            panel2.Controls.Add(cmbLimite);
+            panel2.Controls.Add(btnPesquisar);
+            panel2.Controls.Add(label1);
+            panel2.Controls.Add(txtDescricao);
+            panel2.Dock = DockStyle.Top;
+            panel2.Name = "panel2";
+            panel2.Size = new Size(760, 50);
+            // 
+            // btnPesquisar
+            // 
+            btnPesquisar.Dock = DockStyle.Right;
+            btnPesquisar.Image = Lite.Properties.Resources.Search32_1;
+            btnPesquisar.Name = "btnPesquisar";
+            btnPesquisar.Size = new Size(50, 50);
+            btnPesquisar.TabIndex = 2;
+            btnPesquisar.UseVisualStyleBackColor = true;
+            btnPesquisar.Click += btnPesquisar_Click;
+            // 
+            // label1
+            // 
+            label1.AutoSize = true;
+            label1.Location = new Point(10, 3);
+            label1.Name = "label1";
+            label1.Text = "Código, nome, apelido ou CPF/CNPJ";
+            // 
+            // label2
+            // 
+            label2.Anchor = AnchorStyles.Top | AnchorStyles.Right;
+            label2.AutoSize = true;
+            label2.Location = new Point(624, 3);
+            label2.Name = "label2";
+            label2.Text = "Limite";
+            // 
+            // cmbLimite
+            // 
+            cmbLimite.Anchor = AnchorStyles.Top | AnchorStyles.Right;
+            cmbLimite.DropDownStyle = ComboBoxStyle.DropDownList;
+            cmbLimite.Items.AddRange(new object[] { "Todos", "100", "500", "1000" });
+            cmbLimite.Location = new Point(624, 21);
+            cmbLimite.Name = "cmbLimite";
+            cmbLimite.Size = new Size(80, 23);
+            cmbLimite.TabIndex = 3;
+            // 
+            // txtDescricao
+            // 
+            txtDescricao.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
+            txtDescricao.Location = new Point(10, 21);
+            txtDescricao.Name = "txtDescricao";
+            txtDescricao.Size = new Size(608, 23);
+            txtDescricao.TabIndex = 0;
+            txtDescricao.KeyDown += txtDescricao_KeyDown;
+            // 
+            // dgvLista
+            // 
+            dgvLista.AllowUserToAddRows = false;
+            dgvLista.AllowUserToDeleteRows = false;
+            dgvLista.AllowUserToResizeRows = false;
+            dataGridViewCellStyle1.BackColor = Color.FromArgb(224, 224, 224);
+            dgvLista.AlternatingRowsDefaultCellStyle = dataGridViewCellStyle1;
+            dgvLista.AutoGenerateColumns = false;
+            dgvLista.BackgroundColor = Color.WhiteSmoke;
+            dgvLista.BorderStyle = BorderStyle.None;
+            dgvLista.CellBorderStyle = DataGridViewCellBorderStyle.None;
+            dgvLista.ColumnHeadersHeight = 25;
+            dgvLista.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.DisableResizing;
+            dgvLista.Columns.AddRange(new DataGridViewColumn[] { cCodigo, cNomeRazao, cApelidoFantasia, cCpfCnpj, cPhone1, cCidade, cAtivo });
+            dgvLista.Dock = DockStyle.Fill;
+            dgvLista.MultiSelect = false;
+            dgvLista.Name = "dgvLista";
+            dgvLista.ReadOnly = true;
+            dgvLista.RowHeadersVisible = false;
+            dgvLista.RowTemplate.Height = 25;
+            dgvLista.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
+            dgvLista.TabIndex = 1;
+            dgvLista.DoubleClick += dgvLista_DoubleClick;
+            dgvLista.KeyDown += dgvLista_KeyDown;
+            // 
+            // cCodigo
+            // 
+            cCodigo.DataPropertyName = "Codigo";
+            cCodigo.HeaderText = "Código";
+            cCodigo.Name = "cCodigo";
+            cCodigo.Width = 60;
+            // 
+            // cNomeRazao
+            // 
+            cNomeRazao.AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
+            cNomeRazao.DataPropertyName = "NomeRazao";
+            cNomeRazao.HeaderText = "Nome / Razão social";
+            cNomeRazao.Name = "cNomeRazao";
+            // 
+            // cApelidoFantasia
+            // 
+            cApelidoFantasia.DataPropertyName = "ApelidoFantasia";
+            cApelidoFantasia.HeaderText = "Apelido / Fantasia";
+            cApelidoFantasia.Name = "cApelidoFantasia";
+            cApelidoFantasia.Width = 150;
+            // 
+            // cCpfCnpj
+            // 
+            cCpfCnpj.DataPropertyName = "CpfCnpj";
+            cCpfCnpj.HeaderText = "CPF / CNPJ";
+            cCpfCnpj.Name = "cCpfCnpj";
+            cCpfCnpj.Width = 120;
+            // 
+            // cPhone1
+            // 
+            cPhone1.DataPropertyName = "Phone1";
+            cPhone1.HeaderText = "Telefone";
+            cPhone1.Name = "cPhone1";
+            cPhone1.Width = 100;
+            // 
+            // cCidade
+            // 
+            cCidade.DataPropertyName = "Cidade";
+            cCidade.HeaderText = "Cidade";
+            cCidade.Name = "cCidade";
+            cCidade.Width = 130;
+            // 
+            // cAtivo
+            // 
+            cAtivo.DataPropertyName = "Ativo";
+            cAtivo.HeaderText = "Ativo";
+            cAtivo.Name = "cAtivo";
+            cAtivo.Width = 50;
+            // 
+            // uscClientes
+            // 
+            AutoScaleDimensions = new SizeF(7F, 15F);
+            AutoScaleMode = AutoScaleMode.Font;
+            Controls.Add(dgvLista);
+            Controls.Add(panel1);
+            Controls.Add(panel2);
+            Name = "uscClientes";
+            Size = new Size(760, 320);
+            Tag = "Clientes";
+            Load += uscClientes_Load;
+            panel1.ResumeLayout(false);
+            panel2.ResumeLayout(false);
+            panel2.PerformLayout();
+            ((System.ComponentModel.ISupportInitialize)dgvLista).EndInit();
+            ResumeLayout(false);
+        }
+
+        #endregion
+
+        private Panel panel1;
+        private Button btnTutorial;
+        private Button btnExcluir;
+        private Button btnEditar;
+        private Button btnNovo;
+        private Label label2;
+        private ComboBox cmbLimite;
+        private Panel panel2;
+        private Button btnPesquisar;
+        private Label label1;
+        private TextBox txtDescricao;
+        private DataGridView dgvLista;
+        private DataGridViewTextBoxColumn cCodigo;
+        private DataGridViewTextBoxColumn cNomeRazao;
+        private DataGridViewTextBoxColumn cApelidoFantasia;
+        private DataGridViewTextBoxColumn cCpfCnpj;
+        private DataGridViewTextBoxColumn cPhone1;
+        private DataGridViewTextBoxColumn cCidade;
+        private DataGridViewCheckBoxColumn cAtivo;
+    }
+}

@@ -1,0 +1,162 @@
+using Belvabex.Adm.Data.Banco.Enuns;
+using Belvabex.Data;
+using Belvabex.Lite.Help;
+
+namespace Belvabex.Lite.Views.Cadastros.Grupos
+{
+    public partial class uscGrupos : UserControl
+    {
+        public frmPrincipal frmP { get; set; }
+
+        public uscGrupos()
+        {
+            InitializeComponent();
+        }
+
+        private void uscGrupos_Load(object sender, EventArgs e)
+        {
+            btnTutorial.Visible = Dados.Parceiro.Tipo == TipoParceiro.Comum;
+            Carregar();
+        }
+
+        public void Carregar()
+        {
+            using (var con = Banco.Conexao())
+            {
+                var qry = con.Grupo
+                    .Where(x => x.Excluido == false)
+                    .Select(x => new
+                    {
+                        x.Id,
+                        x.Descricao,
+                        x.Obs,
+                        x.Ativo,
+                        x.DataCadastro,
+                        Produtos = con.Produto.Where(y => y.GrupoId == x.Id && y.Excluido == false).Count()
+                    });
+
+                if (!string.IsNullOrEmpty(txtDescricao.Text.Trim()))
+                {
+                    var descricao = txtDescricao.Text.ToLower();
+                    qry = qry.Where(x => x.Descricao.ToLower().Contains(descricao));
+                }
+
+                dgvLista.DataSource = qry.OrderBy(x => x.Descricao).ToList();
+                if (dgvLista.CurrentRow != null)
+                    dgvLista.CurrentRow.Selected = false;
+            }
+        }
+
+        private void Abrir(int id)
+        {
+            var frm = new frmGrupo(id);
+            if (Application.OpenForms.OfType<frmGrupo>().Count() > 0)
+            {
+                Application.OpenForms[frm.Name].MaximizeBox = true;
+                Application.OpenForms[frm.Name].Focus();
+            }
+            else
+            {
+                frm.uscP = this;
+                frm.Show();
+            }
+            frmP?.AnimacaoMenu("Ocultar");
+        }
+
+        private void btnNovo_Click(object sender, EventArgs e)
+        {
+            Abrir(0);
+        }
+
+        private void btnEditar_Click(object sender, EventArgs e)
+        {
+            if (dgvLista.CurrentRow != null)
+            {
+                int.TryParse(dgvLista.CurrentRow.Cells["cId"].Value.ToString(), out var Id);
+                if (Id > 0)
+                    Abrir(Id);
+            }
+        }
+
+        private void btnExcluir_Click(object sender, EventArgs e)
+        {
+            if (dgvLista.CurrentRow != null)
+            {
+                int.TryParse(dgvLista.CurrentRow.Cells["cId"].Value.ToString(), out var Id);
+                if (Id > 0 && VerificarExclusao())
+                {
+                    using (var con = Banco.Conexao())
+                    {
+                        if (!con.Produto.Where(x => x.Excluido == false).Any(x => x.GrupoId == Id))
+                        {
+                            if (MessageBox.Show("Tem certeza que deseja remover?", "Confirmação", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+                            {
+                                var reg = con.Grupo.FirstOrDefault(x => x.Id == Id);
+                                if (reg != null)
+                                {
+                                    reg.Excluido = true;
+                                    if (con.SaveChanges() > 0)
+                                        Carregar();
+                                }
+                            }
+                        }
+                        else
+                        {
+                            MessageBox.Show("Não é possível excluir Grupos com produtos vinculados.", "Mensagem", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                        }
+                    }
+                }
+            }
+        }
+
+        private bool VerificarExclusao()
+        {
+            using (var con = Banco.Conexao())
+            {
+                if (con.Grupo.Where(x => !x.Excluido && x.Ativo).ToList().Count > 1)
+                    return true;
+            }
+
+            MessageBox.Show("Não é possível excluir este grupo", "Mensagem", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            return false;
+        }
+
+        private void btnPesquisar_Click(object sender, EventArgs e)
+        {
+            Carregar();
+        }
+
+        private void txtDescricao_KeyDown(object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Enter)
+            {
+                Carregar();
+                e.SuppressKeyPress = true;
+            }
+        }
+
+        private void dgvLista_DoubleClick(object sender, EventArgs e)
+        {
+            btnEditar.PerformClick();
+        }
+
+        private void dgvLista_KeyDown(object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Enter)
+            {
+                btnEditar.PerformClick();
+                e.SuppressKeyPress = true;
+            }
+            else if (e.KeyCode == Keys.Delete)
+            {
+                btnExcluir.PerformClick();
+                e.SuppressKeyPress = true;
+            }
+        }
+
+        private void btnTutorial_Click(object sender, EventArgs e)
+        {
+            Tutoriais.Executar("Grupo");
+        }
+    }
+}

@@ -1,0 +1,308 @@
+namespace Belvabex.Lite.Views.Relatorios.Clientes
+{
+    partial class uscRelatorioClientes
+    {
+        private System.ComponentModel.IContainer components = null;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Component Designer generated code
+
+        private void InitializeComponent()
+        {
+            panMenu = new System.Windows.Forms.Panel();
+            btnImprimir = new System.Windows.Forms.Button();
+            panel2 = new System.Windows.Forms.Panel();
+            txtCodigo = new System.Windows.Forms.TextBox();
+            lblCodigo = new System.Windows.Forms.Label();
+            txtNome = new System.Windows.Forms.TextBox();
+            lblNome = new System.Windows.Forms.Label();
+            txtCidade = new System.Windows.Forms.TextBox();
+            lblCidade = new System.Windows.Forms.Label();
+            cmbPessoa = new System.Windows.Forms.ComboBox();
+            lblPessoa = new System.Windows.Forms.Label();
+            cmbSituacao = new System.Windows.Forms.ComboBox();
+            lblSituacao = new System.Windows.Forms.Label();
+            groupBox1 = new System.Windows.Forms.GroupBox();
+            tableLayoutPanel1 = new System.Windows.Forms.TableLayoutPanel();
+            lblInicio = new System.Windows.Forms.Label();
+            dtpInicial = new System.Windows.Forms.DateTimePicker();
+            lblFim = new System.Windows.Forms.Label();
+            dtpFinal = new System.Windows.Forms.DateTimePicker();
+            btnPesquisar = new System.Windows.Forms.Button();
+            rpvPrincipal = new Microsoft.Reporting.WinForms.ReportViewer();
+            panMenu.SuspendLayout();
+            panel2.SuspendLayout();
+            groupBox1.SuspendLayout();
+            tableLayoutPanel1.SuspendLayout();
+            SuspendLayout();
+            // 
+            // panMenu
+            // 
+            panMenu.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            panMenu.Controls.Add(btnImprimir);
+            panMenu.Dock = System.Windows.Forms.DockStyle.Bottom;
+            panMenu.Location = new System.Drawing.Point(0, 265);
+            panMenu.Name = "panMenu";
+            panMenu.Size = new System.Drawing.Size(1000, 30);
+            panMenu.TabIndex = 2;
+            // 
+            // btnImprimir
+            // 
+            btnImprimir.Dock = System.Windows.Forms.DockStyle.Right;
+            btnImprimir.Location = new System.Drawing.Point(898, 0);
+            btnImprimir.Name = "btnImprimir";
+            btnImprimir.Size = new System.Drawing.Size(100, 28);
+            btnImprimir.TabIndex = 0;
+            btnImprimir.Text = "Imprimir";
+            btnImprimir.UseVisualStyleBackColor = true;
+            btnImprimir.Click += btnImprimir_Click;
+            // 
+            // panel2
+            // 
+            panel2.Controls.Add(txtCodigo);
+            panel2.Controls.Add(lblCodigo);
+            panel2.Controls.Add(txtNome);
+            panel2.Controls.Add(lblNome);
+            panel2.Controls.Add(txtCidade);
+            panel2.Controls.Add(lblCidade);
+            panel2.Controls.Add(cmbPessoa);
+            panel2.Controls.Add(lblPessoa);
+            panel2.Controls.Add(cmbSituacao);
+            panel2.Controls.Add(lblSituacao);
+            panel2.Controls.Add(groupBox1);
+            panel2.Controls.Add(btnPesquisar);
+            panel2.Dock = System.Windows.Forms.DockStyle.Top;
+            panel2.Location = new System.Drawing.Point(0, 0);
+            panel2.Name = "panel2";
+            panel2.Padding = new System.Windows.Forms.Padding(0, 0, 0, 2);
+            panel2.Size = new System.Drawing.Size(1000, 70);
+            panel2.TabIndex = 0;
+            // 
+            // txtCodigo
+            // 
+            txtCodigo.Location = new System.Drawing.Point(3, 37);
+            txtCodigo.Name = "txtCodigo";
+            txtCodigo.Size = new System.Drawing.Size(70, 23);
+            txtCodigo.TabIndex = 10;
+            // 
+            // lblCodigo
+            // 
+            lblCodigo.AutoSize = true;
+            lblCodigo.Location = new System.Drawing.Point(3, 19);
+            lblCodigo.Name = "lblCodigo";
+            lblCodigo.TabIndex = 13;
+            lblCodigo.Text = "Código";
+            // 
+            // txtNome
+            // 
+            txtNome.Location = new System.Drawing.Point(79, 37);
+            txtNome.Name = "txtNome";
+            txtNome.Size = new System.Drawing.Size(200, 23);
+            txtNome.TabIndex = 11;
+            // 
+            // lblNome
+            // 
+            lblNome.AutoSize = true;
+            lblNome.Location = new System.Drawing.Point(79, 19);
+            lblNome.Name = "lblNome";
+            lblNome.TabIndex = 14;
+            lblNome.Text = "Nome";
+            // 
+            // txtCidade
+            // 
+            txtCidade.Location = new System.Drawing.Point(285, 37);
+            txtCidade.Name = "txtCidade";
+            txtCidade.Size = new System.Drawing.Size(130, 23);
+            txtCidade.TabIndex = 12;
+            // 
+            // lblCidade
+            // 
+            lblCidade.AutoSize = true;
+            lblCidade.Location = new System.Drawing.Point(285, 19);
+            lblCidade.Name = "lblCidade";
+            lblCidade.TabIndex = 15;
+            lblCidade.Text = "Cidade";
+            // 
+            // cmbPessoa
+            // 
+            cmbPessoa.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            cmbPessoa.FormattingEnabled = true;
+            cmbPessoa.Items.AddRange(new object[] { "Todas", "Física", "Jurídica" });
+            cmbPessoa.Location = new System.Drawing.Point(421, 37);
+            cmbPessoa.Name = "cmbPessoa";
+            cmbPessoa.Size = new System.Drawing.Size(100, 23);
+            cmbPessoa.TabIndex = 13;
+            // 
+            // lblPessoa
+            // 
+            lblPessoa.AutoSize = true;
+            lblPessoa.Location = new System.Drawing.Point(421, 19);
+            lblPessoa.Name = "lblPessoa";
+            lblPessoa.TabIndex = 16;
+            lblPessoa.Text = "Pessoa";
+            // 
+            // cmbSituacao
+            // 
+            cmbSituacao.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            cmbSituacao.FormattingEnabled = true;
+            cmbSituacao.Items.AddRange(new object[] { "Todos", "Ativos", "Inativos" });
+            cmbSituacao.Location = new System.Drawing.Point(527, 37);
+            cmbSituacao.Name = "cmbSituacao";
+            cmbSituacao.Size = new System.Drawing.Size(100, 23);
+            cmbSituacao.TabIndex = 14;
+            // 
+            // lblSituacao
+            // 
+            lblSituacao.AutoSize = true;
+            lblSituacao.Location = new System.Drawing.Point(527, 19);
+            lblSituacao.Name = "lblSituacao";
+            lblSituacao.TabIndex = 17;
+            lblSituacao.Text = "Situação";
+            // 
+            // groupBox1
+            // 
+            groupBox1.Controls.Add(tableLayoutPanel1);
+            groupBox1.Dock = System.Windows.Forms.DockStyle.Right;
+            groupBox1.Location = new System.Drawing.Point(677, 0);
+            groupBox1.Name = "groupBox1";
+            groupBox1.Size = new System.Drawing.Size(273, 68);
+            groupBox1.TabIndex = 9;
+            groupBox1.TabStop = false;
+            groupBox1.Text = "Cadastro";
+            // 
+            // tableLayoutPanel1
+            // 
+            tableLayoutPanel1.ColumnCount = 2;
+            tableLayoutPanel1.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 50F));
+            tableLayoutPanel1.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 50F));
+            tableLayoutPanel1.Controls.Add(lblInicio, 0, 0);
+            tableLayoutPanel1.Controls.Add(dtpInicial, 0, 1);
+            tableLayoutPanel1.Controls.Add(lblFim, 1, 0);
+            tableLayoutPanel1.Controls.Add(dtpFinal, 1, 1);
+            tableLayoutPanel1.Dock = System.Windows.Forms.DockStyle.Fill;
+            tableLayoutPanel1.Location = new System.Drawing.Point(3, 19);
+            tableLayoutPanel1.Name = "tableLayoutPanel1";
+            tableLayoutPanel1.RowCount = 2;
+            tableLayoutPanel1.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 15F));
+            tableLayoutPanel1.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 100F));
+            tableLayoutPanel1.Size = new System.Drawing.Size(267, 46);
+            tableLayoutPanel1.TabIndex = 0;
+            // 
+            // lblInicio
+            // 
+            lblInicio.AutoSize = true;
+            lblInicio.Dock = System.Windows.Forms.DockStyle.Fill;
+            lblInicio.Location = new System.Drawing.Point(3, 0);
+            lblInicio.Name = "lblInicio";
+            lblInicio.Size = new System.Drawing.Size(127, 15);
+            lblInicio.TabIndex = 0;
+            lblInicio.Text = "Início";
+            // 
+            // dtpInicial
+            // 
+            dtpInicial.Checked = false;
+            dtpInicial.Dock = System.Windows.Forms.DockStyle.Fill;
+            dtpInicial.Format = System.Windows.Forms.DateTimePickerFormat.Short;
+            dtpInicial.Location = new System.Drawing.Point(3, 18);
+            dtpInicial.Name = "dtpInicial";
+            dtpInicial.ShowCheckBox = true;
+            dtpInicial.Size = new System.Drawing.Size(127, 23);
+            dtpInicial.TabIndex = 0;
+            // 
+            // lblFim
+            // 
+            lblFim.AutoSize = true;
+            lblFim.Dock = System.Windows.Forms.DockStyle.Fill;
+            lblFim.Location = new System.Drawing.Point(136, 0);
+            lblFim.Name = "lblFim";
+            lblFim.Size = new System.Drawing.Size(128, 15);
+            lblFim.TabIndex = 2;
+            lblFim.Text = "Fim";
+            // 
+            // dtpFinal
+            // 
+            dtpFinal.Checked = false;
+            dtpFinal.Dock = System.Windows.Forms.DockStyle.Fill;
+            dtpFinal.Format = System.Windows.Forms.DateTimePickerFormat.Short;
+            dtpFinal.Location = new System.Drawing.Point(136, 18);
+            dtpFinal.Name = "dtpFinal";
+            dtpFinal.ShowCheckBox = true;
+            dtpFinal.Size = new System.Drawing.Size(128, 23);
+            dtpFinal.TabIndex = 1;
+            // 
+            // btnPesquisar
+            // 
+            btnPesquisar.Dock = System.Windows.Forms.DockStyle.Right;
+            btnPesquisar.Image = Properties.Resources.Search32_1;
+            btnPesquisar.Location = new System.Drawing.Point(950, 0);
+            btnPesquisar.Name = "btnPesquisar";
+            btnPesquisar.Size = new System.Drawing.Size(50, 68);
+            btnPesquisar.TabIndex = 8;
+            btnPesquisar.UseVisualStyleBackColor = true;
+            btnPesquisar.Click += btnPesquisar_Click;
+            // 
+            // rpvPrincipal
+            // 
+            rpvPrincipal.BorderStyle = System.Windows.Forms.BorderStyle.None;
+            rpvPrincipal.Dock = System.Windows.Forms.DockStyle.Fill;
+            rpvPrincipal.Location = new System.Drawing.Point(0, 70);
+            rpvPrincipal.Name = "ReportViewer";
+            rpvPrincipal.ServerReport.BearerToken = null;
+            rpvPrincipal.Size = new System.Drawing.Size(1000, 195);
+            rpvPrincipal.TabIndex = 1;
+            rpvPrincipal.ZoomMode = Microsoft.Reporting.WinForms.ZoomMode.PageWidth;
+            rpvPrincipal.RenderingComplete += rpvPrincipal_RenderingComplete;
+            // 
+            // uscRelatorioClientes
+            // 
+            AutoScaleDimensions = new System.Drawing.SizeF(7F, 15F);
+            AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            Controls.Add(rpvPrincipal);
+            Controls.Add(panel2);
+            Controls.Add(panMenu);
+            Name = "uscRelatorioClientes";
+            Size = new System.Drawing.Size(1000, 295);
+            Tag = "Relatório de Clientes";
+            Load += uscRelatorioClientes_Load;
+            panMenu.ResumeLayout(false);
+            panel2.ResumeLayout(false);
+            panel2.PerformLayout();
+            groupBox1.ResumeLayout(false);
+            tableLayoutPanel1.ResumeLayout(false);
+            tableLayoutPanel1.PerformLayout();
+            ResumeLayout(false);
+        }
+
+        #endregion
+
+        private System.Windows.Forms.Panel panMenu;
+        private System.Windows.Forms.Button btnImprimir;
+        private System.Windows.Forms.Panel panel2;
+        private System.Windows.Forms.TextBox txtCodigo;
+        private System.Windows.Forms.Label lblCodigo;
+        private System.Windows.Forms.TextBox txtNome;
+        private System.Windows.Forms.Label lblNome;
+        private System.Windows.Forms.TextBox txtCidade;
+        private System.Windows.Forms.Label lblCidade;
+        private System.Windows.Forms.ComboBox cmbPessoa;
+        private System.Windows.Forms.Label lblPessoa;
+        private System.Windows.Forms.ComboBox cmbSituacao;
+        private System.Windows.Forms.Label lblSituacao;
+        private System.Windows.Forms.GroupBox groupBox1;
+        private System.Windows.Forms.TableLayoutPanel tableLayoutPanel1;
+        private System.Windows.Forms.Label lblInicio;
+        private System.Windows.Forms.DateTimePicker dtpInicial;
+        private System.Windows.Forms.Label lblFim;
+        private System.Windows.Forms.DateTimePicker dtpFinal;
+        private System.Windows.Forms.Button btnPesquisar;
+        private Microsoft.Reporting.WinForms.ReportViewer rpvPrincipal;
+    }
+}

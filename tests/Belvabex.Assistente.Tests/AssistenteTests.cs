@@ -1,0 +1,260 @@
+using System.Diagnostics;
+using System.Net;
+using System.Reflection;
+using System.Text;
+using System.Windows.Forms;
+using Belvabex.Assistente.Help;
+using Belvabex.Assistente.Properties;
+using Belvabex.Assistente.Views;
+using Belvabex.Data;
+using Belvabex.Data.Enuns;
+using Belvabex.Data.Models;
+using Microsoft.EntityFrameworkCore;
+using netDumbster.smtp;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace Belvabex.Assistente.Tests
+{
+    /// <summary>
+    /// The tabs' jobs against MariaDB (127.0.0.1:3306, erp/erp, schema assistente_testes, made anew per run) with
+    /// the SEFAZ web service answered here, netDumbster as SMTP server and stubs/OwnCloudServer as ownCloud.
+    /// </summary>
+    public class AssistenteTests
+    {
+        const string Chave = "35261212345678000190550010000001231000001234";
+        static readonly string Pasta = Path.Combine(Path.GetTempPath(), "assistente_testes");
+        static int Sefaz;
+
+        static AssistenteTests()
+        {
+            Banco.useMySql = true;
+            MyContext.isMigration = false;
+            MyContext.bancoHost = Settings.Default.bancoHost = "127.0.0.1";
+            MyContext.bancoPort = Settings.Default.bancoPort = "3306";
+            MyContext.bancoUser = Settings.Default.bancoUser = "erp";
+            MyContext.bancoPass = Criptografia.DeCriptografar(Settings.Default.bancoPass = Criptografia.Criptografar("erp"));
+            MyContext.bancoSchema = Settings.Default.bancoSchema = "assistente_testes";
+            if (Directory.Exists(Pasta)) Directory.Delete(Pasta, true);
+            Directory.CreateDirectory(Pasta);
+            using var con = Banco.Conexao();
+            con.Database.EnsureDeleted();
+            con.Database.EnsureCreated();
+            con.Empresa.Add(new Empresa { Fantasia = "Loja", Razao = "Loja LTDA", CNPJ = "12345678000190", LicencaCNPJ = "12345678000190", ContabilidadeEmail = "contador@localhost",
+                Contato = new Contato { Guid = Guid.NewGuid() }, Endereco = new Endereco { Guid = Guid.NewGuid(), UF = "SP" } });
+            con.Usuario.Add(new Usuario { Login = "admin" });
+            con.SaveChanges();
+            Dados.Empresa = con.Empresa.Include(x => x.Endereco).First();
+            Dados.Usuario = con.Usuario.First();
+        }
+
+        static object Chamar(object alvo, string metodo, params object[] args) =>
+            alvo.GetType().GetMethod(metodo, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(alvo, args);
+
+        static void Esperar(Func<bool> ocupado)
+        {
+            var relogio = Stopwatch.StartNew();
+            while (ocupado() && relogio.Elapsed.TotalSeconds < 60) Thread.Sleep(100);
+            Assert.False(ocupado());
+        }
+
+        /// <summary>The SEFAZ web service the ACBr ini points at: answers each service with the INI given.</summary>
+        static HttpListener SefazRespondendo(Func<string, string> resposta)
+        {
+            var porta = 18500 + Interlocked.Increment(ref Sefaz);
+            var ouvinte = new HttpListener();
+            ouvinte.Prefixes.Add($"http://127.0.0.1:{porta}/");
+            ouvinte.Start();
+            new Thread(() =>
+            {
+                while (ouvinte.IsListening)
+                    try
+                    {
+                        var c = ouvinte.GetContext();
+                        var corpo = Encoding.UTF8.GetBytes(resposta(c.Request.Url.AbsolutePath.Trim('/')));
+                        c.Response.OutputStream.Write(corpo, 0, corpo.Length);
+                        c.Response.Close();
+                    }
+                    catch (Exception) { return; }
+            }) { IsBackground = true }.Start();
+            Dados.ConfigACBr = Path.Combine(Pasta, "Config_1.ini");
+            File.WriteAllText(Dados.ConfigACBr, $"[WebService]\nURL=http://127.0.0.1:{porta}/\n");
+            return ouvinte;
+        }
+
+        [Fact]
+        public void PedidoDoAtualizadorFechaOPrograma()
+        {
+            var arquivo = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), "Belvabex", "Atualizador", "fechar-assistente");
+            Directory.CreateDirectory(Path.GetDirectoryName(arquivo));
+            File.Delete(arquivo);
+            var exe = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Belvabex.Assistente.exe");
+            using var programa = Process.Start(new ProcessStartInfo("mono", $"\"{exe}\" --janela") { UseShellExecute = false, WorkingDirectory = Pasta });
+            try
+            {
+                Assert.False(programa.WaitForExit(5000));
+                File.WriteAllText(arquivo, "");
+                Assert.True(programa.WaitForExit(40000));
+            }
+            finally
+            {
+                File.Delete(arquivo);
+                if (!programa.HasExited) programa.Kill();
+            }
+        }
+
+        [Fact]
+        public void ConfigSalvaAsConfiguracoesQueOsOutrosLeem()
+        {
+            var config = new uscConfig();
+            Chamar(config, "uscConfig_Load", config, EventArgs.Empty);
+            void Texto(string campo, string valor) => ((TextBox)config.GetType().GetField(campo, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(config)).Text = valor;
+            Texto("txtSenha", "segredo");
+            Texto("txtBackup", Pasta);
+            Chamar(config, "btnSalvar_Click", config, EventArgs.Empty);
+            Settings.Default.Reload();
+            try
+            {
+                Assert.Equal(Pasta, Settings.Default.backupLocal);
+                Assert.NotEqual("segredo", Settings.Default.bancoPass);
+                Assert.Equal("segredo", Criptografia.DeCriptografar(Settings.Default.bancoPass));
+                Assert.Equal("assistente_testes", Settings.Default.bancoSchema);
+            }
+            finally
+            {
+                Settings.Default.bancoPass = Criptografia.Criptografar("erp");
+                Settings.Default.backupLocal = "";
+                Settings.Default.Save();
+            }
+        }
+
+        static ConfigRemessa NovaRemessa(int dia)
+        {
+            using var con = Banco.Conexao();
+            var config = new ConfigRemessa { Automatica = true, Dia = dia, UltimoPeriodo = "" };
+            con.ConfigRemessa.Add(config);
+            var saida = new Saida { Modelo = TipoNota.NFe, Finalizado = true, Numero = 1, Data = DateTime.Now.AddMonths(-1), EmpresaId = Dados.Empresa.Id, UsuarioId = Dados.Usuario.Id, Guid = Guid.NewGuid() };
+            con.Saida.Add(saida);
+            con.SaveChanges();
+            con.SaidaXml.Add(new SaidaXml { SaidaId = saida.Id, ChaveDFe = Chave, Xml = Encoding.UTF8.GetBytes("<NFe/>"), Guid = Guid.NewGuid() });
+            con.SaveChanges();
+            return config;
+        }
+
+        [Fact]
+        public void RemessaEnviaOMesAnteriorUmaVezNoDia()
+        {
+            var id = NovaRemessa(Math.Min(DateTime.Now.Day, 28)).Id;
+            using var smtp = SimpleSmtpServer.Start(2526);
+            var remessa = new uscRemessa();
+            Chamar(remessa, "bgwPrincipal_DoWork", remessa, new System.ComponentModel.DoWorkEventArgs(null));
+            Chamar(remessa, "bgwPrincipal_DoWork", remessa, new System.ComponentModel.DoWorkEventArgs(null));
+
+            Assert.Equal(1, smtp.ReceivedEmailCount);
+            Assert.Contains($"Remessa_{DateTime.Now.AddMonths(-1):yyyy MM}_12345678000190.Zip", smtp.ReceivedEmail[0].Data);
+            using var con = Banco.Conexao();
+            var config = con.ConfigRemessa.Find(id);
+            Assert.Equal(DateTime.Now.AddMonths(-1).ToString("yyyy-MM"), config.UltimoPeriodo);
+            Assert.NotNull(config.UltimoEnvio);
+            Assert.Contains("contador@localhost", config.UltimaMensagem);
+        }
+
+        [Fact]
+        public void RemessaAntesDoDiaNaoEnvia()
+        {
+            var id = NovaRemessa(DateTime.Now.Day + 1).Id;
+            using var smtp = SimpleSmtpServer.Start(2526);
+            var remessa = new uscRemessa();
+            Chamar(remessa, "bgwPrincipal_DoWork", remessa, new System.ComponentModel.DoWorkEventArgs(null));
+
+            Assert.Equal(0, smtp.ReceivedEmailCount);
+            using var con = Banco.Conexao();
+            Assert.Equal("", con.ConfigRemessa.Find(id).UltimoPeriodo);
+        }
+
+        [Fact]
+        public void ContingenciaReenviaANotaEGuardaOStatus()
+        {
+            int id;
+            using (var con = Banco.Conexao())
+            {
+                var saida = new Saida { Modelo = TipoNota.NFe, Finalizado = true, Contingencia = true, Numero = 123, Data = DateTime.Now, DataEncerramento = DateTime.Now,
+                    EmpresaId = Dados.Empresa.Id, UsuarioId = Dados.Usuario.Id, Guid = Guid.NewGuid() };
+                con.Saida.Add(saida);
+                con.SaveChanges();
+                con.SaidaXml.Add(new SaidaXml { SaidaId = id = saida.Id, ChaveDFe = Chave, Xml = Encoding.UTF8.GetBytes($"<NFe><infNFe Id=\"NFe{Chave}\"/></NFe>"), Guid = Guid.NewGuid() });
+                con.SaveChanges();
+            }
+            using var sefaz = SefazRespondendo(servico => $"[Envio]\nCStat=104\nXMotivo=Lote processado\nNRec=351000000000001\n[NFe{Chave}]\ncStat=100\nxMotivo=Autorizado o uso da NF-e\nchDFe={Chave}\nnProt=135260000000001\ndhRecbto=2026-12-14T10:00:00");
+
+            var contingencia = new uscContingencia();
+            Thread.Sleep(500);
+            Esperar(() => contingencia.Ocupado);
+
+            using (var con = Banco.Conexao())
+            {
+                var saida = con.Saida.Find(id);
+                Assert.False(saida.Contingencia);
+                Assert.Equal(100, saida.CStat);
+                Assert.Equal("135260000000001", saida.Protocolo);
+                Assert.Contains("<nProt>135260000000001</nProt>", Encoding.UTF8.GetString(con.SaidaXml.First(x => x.SaidaId == id).Xml));
+            }
+        }
+
+        [Fact]
+        public void MonitorGuardaODocumentoDistribuido()
+        {
+            Dados.Config = new Config { MonitorAtivo = true };
+            using var sefaz = SefazRespondendo(servico => servico != "NFeDistribuicaoDFe" ? "" :
+                $"[DistribuicaoDFe]\nCStat=138\nXMotivo=Documento localizado\ntpAmb=1\nultNSU=7\nmaxNSU=7\n[ResDFe001]\nNSU=7\nchDFe={Chave}\nCNPJCPF=98765432000100\nxNome=Fornecedor\nvNF=150.25\nnProt=135260000000009");
+
+            var monitor = new uscMonitor();
+            Chamar(monitor, "tmpPrincipal_Tick", monitor, EventArgs.Empty);
+            Thread.Sleep(500);
+            Esperar(() => monitor.Ocupado);
+
+            using var con = Banco.Conexao();
+            var nota = con.MonitorXml.Single(x => x.Chave == Chave);
+            Assert.Equal(7, nota.NSU);
+            Assert.Equal(123, nota.Numero);
+            Assert.Equal(150.25m, nota.Valor);
+            Assert.Equal(7, nota.ultNSU);
+        }
+
+        static void Backup(bool local, string raiz)
+        {
+            Settings.Default.bancoLocal = local;
+            Settings.Default.backupLocal = Path.Combine(Pasta, local ? "backup_sqlite" : "backup_mysql");
+            Util.Pastas.Raiz = raiz;
+            using var nuvem = new OwnCloudServer.Servidor("http://127.0.0.1:18080/remote.php/webdav/", Path.Combine(Pasta, "owncloud"));
+            var backup = new uscBackup();
+            Chamar(backup, "IniciarBackup");
+            Thread.Sleep(500);
+            Esperar(() => backup.Ocupado);
+            Settings.Default.bancoLocal = false;
+
+            var zip = Assert.Single(Directory.GetFiles(Settings.Default.backupLocal, "*.Zip"));
+            Assert.True(File.Exists(Path.Combine(nuvem.Pasta, "12345678000190", "Loja", Path.GetFileName(zip))));
+        }
+
+        [Fact]
+        public void BackupDoMariaDbZipadoEEnviado() => Backup(false, AppDomain.CurrentDomain.BaseDirectory);
+
+        [Fact]
+        public void BackupDoSqliteZipadoEEnviado()
+        {
+            var raiz = Directory.CreateDirectory(Path.Combine(Pasta, "raiz")).FullName;
+            File.WriteAllText(Path.Combine(raiz, "Belvabex.dll"), "SQLite format 3");
+            Backup(true, raiz);
+        }
+
+        [Fact]
+        public void BackupSemPastaNaoAgenda()
+        {
+            Settings.Default.backupLocal = "";
+            var backup = new uscBackup();
+            var timer = (System.Windows.Forms.Timer)typeof(uscBackup).GetField("tmrBackup", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(backup);
+            Assert.False(timer.Enabled);
+        }
+    }
+}

@@ -74,8 +74,7 @@ namespace Belvabex.Assistente
             this.tabRemessa.Controls.Add(remessa);
 
             // The form starts hidden with only the tray icon showing; a double-click on the icon
-            // brings it back. With --janela (a desktop with no tray, such as Xvfb) it stays shown.
-            if (Environment.GetCommandLineArgs().Contains("--janela")) return;
+            // brings it back.
             this.Visible = false;
             this.ShowInTaskbar = false;
             nftBandeja.Visible = true;

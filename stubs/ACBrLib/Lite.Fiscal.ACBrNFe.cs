@@ -206,9 +206,10 @@ namespace ACBrLib.NFe
 
         public TipoAmbiente Ambiente { get; set; }
 
-        public string PathSalvar => ini.Texto("Arquivos", "PathSalvar") is { Length: > 0 } p ? p : "Docs";
+        /// <summary>Relative folders are taken from the program's folder, as the native library does.</summary>
+        public string PathSalvar => Path.Combine(AppDomain.CurrentDomain.BaseDirectory, ini.Texto("Arquivos", "PathSalvar") is { Length: > 0 } p ? p : "Docs");
 
-        public string PathPDF => ini.Texto("DANFE", "PathPDF") is { Length: > 0 } p ? p : PathSalvar;
+        public string PathPDF => ini.Texto("DANFE", "PathPDF") is { Length: > 0 } p ? Path.Combine(AppDomain.CurrentDomain.BaseDirectory, p) : PathSalvar;
     }
 
     public partial class ConsultaNFeResposta

@@ -10,7 +10,6 @@ using Belvabex.Data;
 using Belvabex.Data.Enuns;
 using Belvabex.Data.Models;
 using Microsoft.EntityFrameworkCore;
-using netDumbster.smtp;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
@@ -18,13 +17,13 @@ namespace Belvabex.Assistente.Tests
 {
     /// <summary>
     /// The tabs' jobs against MariaDB (127.0.0.1:3306, erp/erp, schema assistente_testes, made anew per run) with
-    /// the SEFAZ web service answered here, netDumbster as SMTP server and stubs/OwnCloudServer as ownCloud.
+    /// the SEFAZ web service answered here, stubs/SmtpServer and stubs/OwnCloudServer as mail and ownCloud servers.
     /// </summary>
     public class AssistenteTests
     {
         const string Chave = "35261212345678000190550010000001231000001234";
         static readonly string Pasta = Path.Combine(Path.GetTempPath(), "assistente_testes");
-        static int Sefaz;
+        static int Portas;
 
         static AssistenteTests()
         {
@@ -51,19 +50,22 @@ namespace Belvabex.Assistente.Tests
         static object Chamar(object alvo, string metodo, params object[] args) =>
             alvo.GetType().GetMethod(metodo, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(alvo, args);
 
+        /// <summary>Creating a control makes this thread the UI thread: the workers' completion comes through its messages.</summary>
         static void Esperar(Func<bool> ocupado)
         {
             var relogio = Stopwatch.StartNew();
-            while (ocupado() && relogio.Elapsed.TotalSeconds < 60) Thread.Sleep(100);
+            while (ocupado() && relogio.Elapsed.TotalSeconds < 60) { Application.DoEvents(); Thread.Sleep(50); }
             Assert.False(ocupado());
         }
 
-        /// <summary>The SEFAZ web service the ACBr ini points at: answers each service with the INI given.</summary>
-        static HttpListener SefazRespondendo(Func<string, string> resposta)
+        static IEnumerable<object> Log(Control aba) => ((ListBox)aba.Controls.Find("ltbLog", true)[0]).Items.Cast<object>();
+
+        /// <summary>An outside web service on this machine: answers each path with the text given; Pedidos keeps "METHOD path".</summary>
+        static HttpListener Servico(Func<string, string, string> resposta, out string url, List<string> pedidos = null)
         {
-            var porta = 18500 + Interlocked.Increment(ref Sefaz);
             var ouvinte = new HttpListener();
-            ouvinte.Prefixes.Add($"http://127.0.0.1:{porta}/");
+            url = $"http://127.0.0.1:{18500 + Interlocked.Increment(ref Portas)}/";
+            ouvinte.Prefixes.Add(url);
             ouvinte.Start();
             new Thread(() =>
             {
@@ -71,15 +73,48 @@ namespace Belvabex.Assistente.Tests
                     try
                     {
                         var c = ouvinte.GetContext();
-                        var corpo = Encoding.UTF8.GetBytes(resposta(c.Request.Url.AbsolutePath.Trim('/')));
+                        lock (ouvinte) pedidos?.Add(c.Request.HttpMethod + " " + c.Request.Url.AbsolutePath);
+                        var pedido = new StreamReader(c.Request.InputStream).ReadToEnd();
+                        var corpo = Encoding.UTF8.GetBytes(resposta(c.Request.Url.AbsolutePath.Trim('/'), pedido));
                         c.Response.OutputStream.Write(corpo, 0, corpo.Length);
                         c.Response.Close();
                     }
                     catch (Exception) { return; }
             }) { IsBackground = true }.Start();
-            Dados.ConfigACBr = Path.Combine(Pasta, "Config_1.ini");
-            File.WriteAllText(Dados.ConfigACBr, $"[WebService]\nURL=http://127.0.0.1:{porta}/\n");
             return ouvinte;
+        }
+
+        /// <summary>The SEFAZ web service, named in the ACBr ini.</summary>
+        static HttpListener SefazRespondendo(Func<string, string, string> resposta)
+        {
+            var sefaz = Servico(resposta, out var url);
+            Dados.ConfigACBr = Path.Combine(Pasta, "Config_1.ini");
+            File.WriteAllText(Dados.ConfigACBr, $"[WebService]\nURL={url}\n");
+            return sefaz;
+        }
+
+        [Fact]
+        public void SincronizacaoEnviaAoZallarelBi()
+        {
+            using (var con = Banco.Conexao())
+            {
+                con.Empresa.First().LicencaKey = "chave-teste";
+                con.ConfigSincronizador.Add(new ConfigSincronizador { CargaInicial = DateTime.Now, UsuarioId = Dados.Usuario.Id });
+                con.SaveChanges();
+            }
+            var pedidos = new List<string>();
+            using var bi = Servico((caminho, _) => caminho.EndsWith("bi/status") ? "{\"liberado\":true}" : "{}", out var url, pedidos);
+            Data.Zallarel.ApiZallarel.URL = url + "api/v1/";
+            Data.Zallarel.ApiZallarel.URLSegura = url + "api/v2/";
+
+            var mobile = new uscMobile { ProximaSincronizacao = DateTime.Now };
+            Chamar(mobile, "tmrPrincipal_Tick", mobile, EventArgs.Empty);
+            Thread.Sleep(500);
+            Esperar(() => mobile.Ocupado);
+
+            Assert.Contains("GET /api/v2/bi/status", pedidos);
+            Assert.Contains("POST /api/v2/bi/vendas", pedidos);
+            Assert.Contains(Log(mobile), x => x.ToString().EndsWith("Processamento concluído."));
         }
 
         [Fact]
@@ -89,7 +124,7 @@ namespace Belvabex.Assistente.Tests
             Directory.CreateDirectory(Path.GetDirectoryName(arquivo));
             File.Delete(arquivo);
             var exe = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Belvabex.Assistente.exe");
-            using var programa = Process.Start(new ProcessStartInfo("mono", $"\"{exe}\" --janela") { UseShellExecute = false, WorkingDirectory = Pasta });
+            using var programa = Process.Start(new ProcessStartInfo("mono", $"\"{exe}\"") { UseShellExecute = false, WorkingDirectory = Pasta });
             try
             {
                 Assert.False(programa.WaitForExit(5000));
@@ -128,6 +163,18 @@ namespace Belvabex.Assistente.Tests
             }
         }
 
+        [Fact]
+        public void LicencaResumidaLidaDoArquivoDoLite()
+        {
+            Util.Pastas.Raiz = Directory.CreateDirectory(Path.Combine(Pasta, "licenca")).FullName;
+            File.WriteAllText(Path.Combine(Util.Pastas.Raiz, "NewKey.dll"), Util.Util.Criptografar("{\"Bloqueado\": true, \"MotivoBloqueio\": \"Mensalidade em aberto\"}"));
+
+            ArquivoLicencaResumido.CarregarLicenca();
+
+            Assert.True(ArquivoLicencaResumido.Carregada && ArquivoLicencaResumido.Bloqueado);
+            Assert.Equal("Mensalidade em aberto", ArquivoLicencaResumido.MotivoBloqueio);
+        }
+
         static ConfigRemessa NovaRemessa(int dia)
         {
             using var con = Banco.Conexao();
@@ -145,13 +192,16 @@ namespace Belvabex.Assistente.Tests
         public void RemessaEnviaOMesAnteriorUmaVezNoDia()
         {
             var id = NovaRemessa(Math.Min(DateTime.Now.Day, 28)).Id;
-            using var smtp = SimpleSmtpServer.Start(2526);
+            using var smtp = new SmtpServer.Servidor(2526, Path.Combine(Pasta, "emails"));
             var remessa = new uscRemessa();
-            Chamar(remessa, "bgwPrincipal_DoWork", remessa, new System.ComponentModel.DoWorkEventArgs(null));
-            Chamar(remessa, "bgwPrincipal_DoWork", remessa, new System.ComponentModel.DoWorkEventArgs(null));
+            for (var i = 0; i < 2; i++)
+            {
+                Chamar(remessa, "tmrPrincipal_Tick", remessa, EventArgs.Empty);
+                Esperar(() => remessa.Ocupado);
+            }
 
-            Assert.Equal(1, smtp.ReceivedEmailCount);
-            Assert.Contains($"Remessa_{DateTime.Now.AddMonths(-1):yyyy MM}_12345678000190.Zip", smtp.ReceivedEmail[0].Data);
+            Assert.True(smtp.Mensagens.Count == 1, string.Join("\n", Log(remessa)));
+            Assert.Contains($"Remessa_{DateTime.Now.AddMonths(-1):yyyy MM}_12345678000190.Zip", smtp.Mensagens[0]);
             using var con = Banco.Conexao();
             var config = con.ConfigRemessa.Find(id);
             Assert.Equal(DateTime.Now.AddMonths(-1).ToString("yyyy-MM"), config.UltimoPeriodo);
@@ -163,11 +213,12 @@ namespace Belvabex.Assistente.Tests
         public void RemessaAntesDoDiaNaoEnvia()
         {
             var id = NovaRemessa(DateTime.Now.Day + 1).Id;
-            using var smtp = SimpleSmtpServer.Start(2526);
+            using var smtp = new SmtpServer.Servidor(2526, Path.Combine(Pasta, "emails"));
             var remessa = new uscRemessa();
-            Chamar(remessa, "bgwPrincipal_DoWork", remessa, new System.ComponentModel.DoWorkEventArgs(null));
+            Chamar(remessa, "tmrPrincipal_Tick", remessa, EventArgs.Empty);
+            Esperar(() => remessa.Ocupado);
 
-            Assert.Equal(0, smtp.ReceivedEmailCount);
+            Assert.Empty(smtp.Mensagens);
             using var con = Banco.Conexao();
             Assert.Equal("", con.ConfigRemessa.Find(id).UltimoPeriodo);
         }
@@ -185,7 +236,7 @@ namespace Belvabex.Assistente.Tests
                 con.SaidaXml.Add(new SaidaXml { SaidaId = id = saida.Id, ChaveDFe = Chave, Xml = Encoding.UTF8.GetBytes($"<NFe><infNFe Id=\"NFe{Chave}\"/></NFe>"), Guid = Guid.NewGuid() });
                 con.SaveChanges();
             }
-            using var sefaz = SefazRespondendo(servico => $"[Envio]\nCStat=104\nXMotivo=Lote processado\nNRec=351000000000001\n[NFe{Chave}]\ncStat=100\nxMotivo=Autorizado o uso da NF-e\nchDFe={Chave}\nnProt=135260000000001\ndhRecbto=2026-12-14T10:00:00");
+            using var sefaz = SefazRespondendo((servico, _) => $"[Envio]\nCStat=100\nXMotivo=Autorizado o uso da NF-e\nNProt=135260000000001\nDhRecbto=2026-12-14T10:00:00\n[NFe{Chave}]\ncStat=100\nxMotivo=Autorizado o uso da NF-e\nchDFe={Chave}\nnProt=135260000000001\ndhRecbto=2026-12-14T10:00:00");
 
             var contingencia = new uscContingencia();
             Thread.Sleep(500);
@@ -194,7 +245,7 @@ namespace Belvabex.Assistente.Tests
             using (var con = Banco.Conexao())
             {
                 var saida = con.Saida.Find(id);
-                Assert.False(saida.Contingencia);
+                Assert.False(saida.Contingencia, string.Join("\n", Log(contingencia)));
                 Assert.Equal(100, saida.CStat);
                 Assert.Equal("135260000000001", saida.Protocolo);
                 Assert.Contains("<nProt>135260000000001</nProt>", Encoding.UTF8.GetString(con.SaidaXml.First(x => x.SaidaId == id).Xml));
@@ -202,11 +253,22 @@ namespace Belvabex.Assistente.Tests
         }
 
         [Fact]
-        public void MonitorGuardaODocumentoDistribuido()
+        public void MonitorGuardaODocumentoDistribuidoEDaCiencia()
         {
-            Dados.Config = new Config { MonitorAtivo = true };
-            using var sefaz = SefazRespondendo(servico => servico != "NFeDistribuicaoDFe" ? "" :
-                $"[DistribuicaoDFe]\nCStat=138\nXMotivo=Documento localizado\ntpAmb=1\nultNSU=7\nmaxNSU=7\n[ResDFe001]\nNSU=7\nchDFe={Chave}\nCNPJCPF=98765432000100\nxNome=Fornecedor\nvNF=150.25\nnProt=135260000000009");
+            Dados.Config = new Config { MonitorAtivo = true, MonitorManifestar = true };
+            var eventos = new List<string>();
+            using var sefaz = SefazRespondendo((servico, pedido) =>
+            {
+                if (servico == "RecepcaoEvento")
+                {
+                    eventos.Add(pedido);
+                    return $"[Evento]\nCStat=128\nXMotivo=Lote de evento processado\n[ItemEvento001]\nCStat=135\nXMotivo=Evento registrado\nchNFe={Chave}";
+                }
+                // The summary comes by NSU; the whole note, after the Ciência, by its key.
+                var xml = pedido.Contains("chNFe=") ? "\nXML=<nfeProc><NFe><infNFe><ide><mod>55</mod></ide></infNFe></NFe></nfeProc>" : "";
+                return $"[DistribuicaoDFe]\nCStat=138\nXMotivo=Documento localizado\ntpAmb=1\nultNSU=7\nmaxNSU=7\n" +
+                       $"[ResDFe001]\nNSU=7\nchDFe={Chave}\nCNPJCPF=98765432000100\nxNome=Fornecedor\nvNF=150.25\nnProt=135260000000009{xml}";
+            });
 
             var monitor = new uscMonitor();
             Chamar(monitor, "tmpPrincipal_Tick", monitor, EventArgs.Empty);
@@ -218,7 +280,9 @@ namespace Belvabex.Assistente.Tests
             Assert.Equal(7, nota.NSU);
             Assert.Equal(123, nota.Numero);
             Assert.Equal(150.25m, nota.Valor);
-            Assert.Equal(7, nota.ultNSU);
+            Assert.Contains("tpEvento=210210", Assert.Single(eventos));
+            Assert.True(nota.Manifestada && nota.Baixada, string.Join("\n", Log(monitor)));
+            Assert.Contains("<mod>55</mod>", Encoding.UTF8.GetString(nota.Xml));
         }
 
         static void Backup(bool local, string raiz)

@@ -90,8 +90,8 @@ namespace Microsoft.Reporting.WinForms
             var tabela = new DataTable(fonte.Name);
             var linhas = (fonte.Value as IEnumerable)?.Cast<object>().ToList() ?? new List<object>();
             var tipo = fonte.Value?.GetType().GetInterfaces().Concat(new[] { fonte.Value.GetType() })
-                .FirstOrDefault(x => x.IsGenericType && x.GetGenericTypeDefinition() == typeof(IEnumerable<>))?.GetGenericArguments()[0]
-                ?? linhas.FirstOrDefault()?.GetType();
+                .FirstOrDefault(x => x.IsGenericType && x.GetGenericTypeDefinition() == typeof(IEnumerable<>))?.GetGenericArguments()[0];
+            if (tipo == null || tipo == typeof(object)) tipo = linhas.FirstOrDefault()?.GetType();
             var props = tipo?.GetProperties(BindingFlags.Public | BindingFlags.Instance).Where(p => p.GetIndexParameters().Length == 0).ToArray()
                 ?? new PropertyInfo[0];
             foreach (var p in props)

@@ -1,6 +1,7 @@
 // Stand-in for the SEFAZ web services as stubs/ACBrLib calls them: POST <url><servico> with key=value lines
 // (tpAmb first, ACBr's numbering: 0 production, 1 homologation), answered in the INI layout ACBrLib answers in.
-//   NFeAutorizacao        xml=<NF-e> lines: checks key, environment, signature, required fields, duplicity and voided
+//   NFeAutorizacao        xml=<NF-e> lines: checks key, environment, signature, required fields, duplicity (same key or
+//                         same issuer, model, series and number) and voided
 //                         numbers, then authorises (cStat 100, a protocol number) and keeps the nfeProc in nfe/
 //   NFeConsultaProtocolo  chNFe: 100 authorised, 101 cancelled, 217 unknown
 //   RecepcaoEvento        [EVENTOnnn] sections: cancellation 110111, CC-e 110110, recipient events 2102x0 (135)
@@ -140,6 +141,8 @@ namespace SefazServer
                 return (225, $"Rejeição: Falha no Schema XML da NFe ({faltando})", chave, "");
             if (File.Exists(Path.Combine(Nfe, chave + ".xml")))
                 return (204, "Rejeição: Duplicidade de NF-e", chave, "");
+            if (Directory.GetFiles(Nfe, "*.xml").Select(Path.GetFileNameWithoutExtension).Any(c => c.Length == 44 && c.Substring(6, 28) == chave.Substring(6, 28)))
+                return (539, "Rejeição: Duplicidade de NF-e, com diferença na Chave de Acesso", chave, "");
             if (Inutilizado(chave.Substring(6, 14), chave.Substring(20, 2), int.Parse(chave.Substring(22, 3)), int.Parse(chave.Substring(25, 9))))
                 return (206, "Rejeição: NF-e já está inutilizada na Base de dados da SEFAZ", chave, "");
             var nProt = Protocolo(tpAmb, chave.Substring(0, 2));

@@ -9,7 +9,7 @@ var pasta = Path.GetFullPath(Valor("--pasta", "zallarel"));
 using var servidor = new Servidor(url, pasta);
 Console.WriteLine($"Zallarel (stand-in) em {url}, pasta {pasta}");
 
-var fim = new TaskCompletionSource();
-Console.CancelKeyPress += (_, e) => { e.Cancel = true; fim.TrySetResult(); };
-AppDomain.CurrentDomain.ProcessExit += (_, _) => fim.TrySetResult();
+var fim = new TaskCompletionSource<bool>();
+Console.CancelKeyPress += (_, e) => { e.Cancel = true; fim.TrySetResult(true); };
+AppDomain.CurrentDomain.ProcessExit += (_, _) => fim.TrySetResult(true);
 await fim.Task;

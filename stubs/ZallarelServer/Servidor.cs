@@ -8,7 +8,7 @@ using System.Text.Json;
 
 namespace ZallarelServer;
 
-public sealed class Servidor : IDisposable
+public sealed partial class Servidor : IDisposable
 {
     private readonly HttpListener ouvinte = new();
 
@@ -60,7 +60,7 @@ public sealed class Servidor : IDisposable
         }
         else if (pedido.HttpMethod == "POST" && caminho.EndsWith("/atualizador/resultado"))
         {
-            File.AppendAllText(ArquivoResultados, corpo.ReplaceLineEndings(" ") + "\n");
+            File.AppendAllText(ArquivoResultados, corpo.Replace("\r\n", " ").Replace("\n", " ") + "\n");
             Texto(resposta, 200, "");
         }
         else if (pedido.HttpMethod == "GET" && caminho.Contains("/arquivos/"))
@@ -74,7 +74,7 @@ public sealed class Servidor : IDisposable
             var bytes = File.ReadAllBytes(arquivo);
             long inicio = 0;
             var faixa = pedido.Headers["Range"]; // só "bytes=N-", a forma que o atualizador manda
-            if (faixa != null && faixa.StartsWith("bytes=") && long.TryParse(faixa[6..].TrimEnd('-'), out inicio) && inicio < bytes.Length)
+            if (faixa != null && faixa.StartsWith("bytes=") && long.TryParse(faixa.Substring(6).TrimEnd('-'), out inicio) && inicio < bytes.Length)
             {
                 resposta.StatusCode = 206;
                 resposta.AddHeader("Content-Range", $"bytes {inicio}-{bytes.Length - 1}/{bytes.Length}");
@@ -83,7 +83,8 @@ public sealed class Servidor : IDisposable
             resposta.ContentLength64 = bytes.Length - inicio;
             resposta.OutputStream.Write(bytes, (int)inicio, (int)(bytes.Length - inicio));
         }
-        else Texto(resposta, 404, "Caminho desconhecido: " + caminho);
+        else if (!ResponderLite(pedido, resposta, caminho, corpo))
+            Texto(resposta, 404, "Caminho desconhecido: " + caminho);
     }
 
     /// <summary>Propriedade sem diferença de maiúsculas, como o atualizador lê.</summary>
@@ -96,7 +97,7 @@ public sealed class Servidor : IDisposable
         resposta.StatusCode = status;
         resposta.ContentType = tipo + "; charset=utf-8";
         resposta.ContentLength64 = bytes.Length;
-        resposta.OutputStream.Write(bytes);
+        resposta.OutputStream.Write(bytes, 0, bytes.Length);
     }
 
     public void Dispose() => ouvinte.Close();

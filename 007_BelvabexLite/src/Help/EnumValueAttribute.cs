@@ -18,7 +18,7 @@ namespace Belvabex.Lite.Help
         /// Fields with ACBrLib's EnumValue attribute match only on that value; others match by
         /// field name. No match throws ArgumentException.
         /// </summary>
-        public static T GetEnumValue<T>(string value) where T : struct, Enum
+        public static T GetEnumValue<T>(this string value) where T : struct, Enum
         {
             // GetFields also returns the enum's value__ field, which matches by name like any
             // other field without the attribute.

@@ -1,7 +1,7 @@
 namespace Belvabex.Lite.Help
 {
     /// <summary>The gate of the Pro jobs, read from the licence loaded at start (DadosLicenca.Dados).</summary>
-    public static class LicencaOld
+    public static partial class LicencaOld
     {
         /// <summary>
         /// True only for a Pro licence that is not blocked, and with fiscal also holding the fiscal add-on.

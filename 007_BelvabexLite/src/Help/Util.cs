@@ -29,7 +29,7 @@ namespace Belvabex.Lite.Help
         /// </summary>
         public static DateTime VersaoValidade() => new DateTime(2000, 1, 1).AddDays(typeof(Util).Assembly.GetName().Version.Build + DiasValidade);
 
-        public static string LimparMascara(string texto) => global::Belvabex.Util.Util.LimparMascara(texto);
+        public static string LimparMascara(this string texto) => global::Belvabex.Util.Util.LimparMascara(texto);
 
         /// <summary>
         /// Money mask while typing: only the digits count, the last two are the decimals ("1234" shows

@@ -18,7 +18,7 @@ namespace Belvabex.Lite.Mobile
                 using var db = Banco.Conexao();
                 var conf = db.ConfigSincronizador.FirstOrDefault();
                 if (conf == null) return;
-                db.Entry(conf).Property("Sinc" + tipo).CurrentValue = true;
+                conf.GetType().GetProperty("Sinc" + tipo).SetValue(conf, true);
                 db.SaveChanges();
             }
             catch (Exception ex)

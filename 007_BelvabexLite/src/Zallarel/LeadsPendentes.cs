@@ -238,7 +238,8 @@ public static class LeadsPendentes
             // mid-write from leaving a truncated queue.
             var temp = Arquivo + ".tmp";
             File.WriteAllText(temp, JsonSerializer.Serialize(lista, new JsonSerializerOptions { WriteIndented = true }), System.Text.Encoding.UTF8);
-            File.Move(temp, Arquivo, true);
+            File.Delete(Arquivo);
+            File.Move(temp, Arquivo);
         }
         catch (Exception ex)
         {

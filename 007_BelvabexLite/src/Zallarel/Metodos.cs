@@ -5,6 +5,7 @@ using Belvabex.Util;
 using Serilog;
 using System.Globalization;
 using System.Net;
+using System.Net.Http;
 using System.Net.Http.Headers;
 using System.Text;
 using System.Text.Json;
@@ -97,7 +98,7 @@ public class Metodos
             if (!response.IsSuccessStatusCode)
                 return (false, null, $"Falha ao consultar as faturas (HTTP {(int)response.StatusCode}).");
 
-            var json = await response.Content.ReadAsStringAsync(cancellationToken);
+            var json = await response.Content.ReadAsStringAsync();
             var dados = JsonSerializer.Deserialize<DebitosResponse>(json);
 
             return (true, dados, null);
@@ -168,7 +169,7 @@ public class Metodos
 
             var erro = ErroLead(response.StatusCode, corpo);
 
-            if (response.StatusCode == HttpStatusCode.TooManyRequests)
+            if (response.StatusCode == (HttpStatusCode)429)
             {
                 TimeSpan? espera = null;
                 if (response.Headers.RetryAfter?.Delta is TimeSpan delta)

@@ -1,8 +1,8 @@
 using Belvabex.Data.Zallarel;
 using Belvabex.Lite.Zallarel.Models;
 using Belvabex.Util;
+using System.Net.Http;
 using Serilog;
-using System.Net.Http.Json;
 using System.Text.Json;
 using System.Text.Json.Serialization;
 
@@ -37,7 +37,7 @@ public static class Pix
         {
             referencia,
             valor = Math.Round(valor, 2),
-            descricao = string.IsNullOrWhiteSpace(descricao) ? null : descricao.Length > 140 ? descricao[..140] : descricao,
+            descricao = string.IsNullOrWhiteSpace(descricao) ? null : descricao.Length > 140 ? descricao.Substring(0, 140) : descricao,
             expira_em = expiraEmSegundos
         };
 

@@ -12,6 +12,7 @@ namespace Belvabex.Adm.Data.Banco.Enuns
     /// <summary>The product a plan is sold for.</summary>
     public enum SistemaPlano
     {
-        Lite
+        Lite,
+        PMS
     }
 }

@@ -106,7 +106,13 @@ namespace Belvabex.Adm.Data.Banco.Models
     public class Plano
     {
         public Guid Guid { get; set; }
+        public string Nome { get; set; }
+        public string Descricao { get; set; }
         public SistemaPlano Sistema { get; set; }
+        public TipoPlano Tipo { get; set; }
+        /// <summary>Discount in percent over the plan's period.</summary>
+        public decimal Desconto { get; set; }
+        public int Quartos { get; set; }
         public decimal Valor { get; set; }
         public decimal Faturamento { get; set; }
         public bool Fiscal { get; set; }

@@ -2,7 +2,7 @@ using Belvabex.Data;
 
 namespace Belvabex.Lite.Help
 {
-    /// <summary>The till of the logged user and the search dialogs the finance screens open.</summary>
+    /// <summary>The till of the logged user and the client and supplier searches the finance screens open.</summary>
     public static partial class Util
     {
         /// <summary>The Id of the logged user's till when his latest one is open; 0 otherwise.</summary>
@@ -13,13 +13,8 @@ namespace Belvabex.Lite.Help
             return caixa != null && !caixa.Fechado ? caixa.Id : 0;
         }
 
-        /// <summary>Searches the clients by name, trade name or document; the chosen client's Codigo, 0 when closed.</summary>
-        public static int PesquisadorCliente(Control origem) => Pesquisador(origem, "Pesquisar cliente", texto =>
-        {
-            using var db = Banco.Conexao();
-            return db.Cliente.Where(x => x.Excluido == false && (x.NomeRazao.Contains(texto) || x.ApelidoFantasia.Contains(texto) || x.CpfCnpj.Contains(texto)))
-                .OrderBy(x => x.NomeRazao).Take(200).Select(x => new { x.Codigo, Nome = x.NomeRazao, Documento = x.CpfCnpj }).ToList();
-        });
+        /// <summary>The client selector (Help.Util.PesquisadorCliente(Form)) over the control's window.</summary>
+        public static int PesquisadorCliente(Control origem) => PesquisadorCliente(origem.FindForm());
 
         /// <summary>Searches the suppliers by company name, trade name or CNPJ; the chosen supplier's Codigo, 0 when closed.</summary>
         public static int PesquisadorFornecedor(Control origem) => Pesquisador(origem, "Pesquisar fornecedor", texto =>

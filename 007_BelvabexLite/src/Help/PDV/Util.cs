@@ -45,5 +45,57 @@ namespace Belvabex.Lite.Help
             using var db = Banco.Conexao();
             return db.Promocao.Where(x => x.ProdutoId == produtoId).OrderBy(x => x.Id).ToList().LastOrDefault();
         }
+    
+        /// <summary>Opens the partner's support chat (WhatsApp), as frmPrincipalPDV's support button does.</summary>
+        public static void ChamarSuporte()
+        {
+            OpenUrl("https://api.whatsapp.com/send?phone=55" + Dados.Parceiro.Whatsapp + "&text=Bom%20dia%2C%20tudo%20bem%3F%0AEstou%20precisando%20de%20um%20aux%C3%ADlio");
+        }
+
+        private static readonly string[] Unidades = { "", "um", "dois", "três", "quatro", "cinco", "seis", "sete", "oito", "nove", "dez", "onze", "doze", "treze", "quatorze", "quinze", "dezesseis", "dezessete", "dezoito", "dezenove" };
+        private static readonly string[] Dezenas = { "", "", "vinte", "trinta", "quarenta", "cinquenta", "sessenta", "setenta", "oitenta", "noventa" };
+        private static readonly string[] Centenas = { "", "cento", "duzentos", "trezentos", "quatrocentos", "quinhentos", "seiscentos", "setecentos", "oitocentos", "novecentos" };
+
+        /// <summary>The amount in words for the promissory note, e.g. 1234.56 gives "um mil, duzentos e trinta e quatro reais e cinquenta e seis centavos".</summary>
+        public static string ValorPorExtenso(decimal valor)
+        {
+            valor = Math.Round(Math.Abs(valor), 2);
+            var inteiro = (long)Math.Truncate(valor);
+            var centavos = (int)((valor - inteiro) * 100);
+            var partes = new List<string>();
+            if (inteiro > 0)
+                partes.Add(Extenso(inteiro) + (inteiro == 1 ? " real" : " reais"));
+            if (centavos > 0)
+                partes.Add(Extenso(centavos) + (centavos == 1 ? " centavo" : " centavos"));
+            return partes.Count == 0 ? "zero reais" : string.Join(" e ", partes);
+        }
+
+        private static string Extenso(long n)
+        {
+            var grupos = new[] { (1000000000L, "bilhão", "bilhões"), (1000000L, "milhão", "milhões"), (1000L, "mil", "mil") };
+            var partes = new List<string>();
+            foreach (var (escala, singular, plural) in grupos)
+            {
+                if (n >= escala)
+                {
+                    var q = n / escala;
+                    partes.Add(Centena((int)q) + " " + (q == 1 ? singular : plural));
+                    n %= escala;
+                }
+            }
+            if (n > 0)
+                partes.Add(Centena((int)n));
+            return string.Join(", ", partes);
+        }
+
+        private static string Centena(int n)
+        {
+            if (n == 100) return "cem";
+            var partes = new List<string>();
+            if (n >= 100) { partes.Add(Centenas[n / 100]); n %= 100; }
+            if (n >= 20) { partes.Add(Dezenas[n / 10]); n %= 10; }
+            if (n > 0) partes.Add(Unidades[n]);
+            return string.Join(" e ", partes);
+        }
     }
 }

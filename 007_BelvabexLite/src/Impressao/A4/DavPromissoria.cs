@@ -267,13 +267,13 @@ namespace Belvabex.Lite.Impressao.A4
                         {
                             string Telefone = "";
                             // Phone1 is preferred. Phone2 is used only when Phone1 is empty.
-                            if (!string.IsNullOrEmpty(Empresa.Contato.Phone1))
+                            if (!string.IsNullOrEmpty(Dados.Empresa.Contato.Phone1))
                             {
-                                Telefone = Empresa.Contato.Phone1;
+                                Telefone = Dados.Empresa.Contato.Phone1;
                             }
-                            else if (!string.IsNullOrEmpty(Empresa.Contato.Phone2))
+                            else if (!string.IsNullOrEmpty(Dados.Empresa.Contato.Phone2))
                             {
-                                Telefone = Empresa.Contato.Phone2;
+                                Telefone = Dados.Empresa.Contato.Phone2;
                             }
 
                             // A formatting failure is logged, and the raw phone text is kept.
@@ -291,17 +291,17 @@ namespace Belvabex.Lite.Impressao.A4
 
                             string Endereco1 = "";
 
-                            if (Empresa.Endereco.Logradouro != string.Empty)
+                            if (Dados.Empresa.Endereco.Logradouro != string.Empty)
                             {
-                                Endereco1 += Empresa.Endereco.Logradouro;
+                                Endereco1 += Dados.Empresa.Endereco.Logradouro;
                             }
-                            if (Empresa.Endereco.Numero != string.Empty)
+                            if (Dados.Empresa.Endereco.Numero != string.Empty)
                             {
-                                Endereco1 += ", N° " + Empresa.Endereco.Numero;
+                                Endereco1 += ", N° " + Dados.Empresa.Endereco.Numero;
                             }
-                            if (Empresa.Endereco.Bairro != string.Empty)
+                            if (Dados.Empresa.Endereco.Bairro != string.Empty)
                             {
-                                Endereco1 += ", " + Empresa.Endereco.Bairro;
+                                Endereco1 += ", " + Dados.Empresa.Endereco.Bairro;
                             }
 
                             #region Empresa
@@ -309,12 +309,12 @@ namespace Belvabex.Lite.Impressao.A4
                             // With a logo, the header box is narrowed to MarginBounds.Width − 205
                             // so the 200-wide logo fits to its right. Without one, it spans the
                             // full print width.
-                            if (Config.DavImpLogo)
+                            if (Dados.Config.DavImpLogo)
                             {
-                                if (Config.Logo != null)
+                                if (Dados.Config.Logo != null)
                                 {
                                     MemoryStream ms = new MemoryStream();
-                                    ms.Write(Config.Logo, 0, Config.Logo.Length);
+                                    ms.Write(Dados.Config.Logo, 0, Dados.Config.Logo.Length);
                                     Image returnImage = Image.FromStream(ms);
 
                                     var Largura = 200;
@@ -351,7 +351,7 @@ namespace Belvabex.Lite.Impressao.A4
                             {
                                 try
                                 {
-                                    e.Graphics.DrawString(Empresa.Razao, FonteRegular, Brushes.Black, AlinhamentoEsquerdo + 5, i);
+                                    e.Graphics.DrawString(Dados.Empresa.Razao, FonteRegular, Brushes.Black, AlinhamentoEsquerdo + 5, i);
                                 }
                                 catch (Exception ex)
                                 {
@@ -364,7 +364,7 @@ namespace Belvabex.Lite.Impressao.A4
                             {
                                 try
                                 {
-                                    e.Graphics.DrawString(Empresa.Fantasia, FonteRegular, Brushes.Black, AlinhamentoEsquerdo + 5, i);
+                                    e.Graphics.DrawString(Dados.Empresa.Fantasia, FonteRegular, Brushes.Black, AlinhamentoEsquerdo + 5, i);
                                 }
                                 catch (Exception ex)
                                 {
@@ -374,11 +374,11 @@ namespace Belvabex.Lite.Impressao.A4
                                 EspacoPagina -= 20;
                             }
 
-                            e.Graphics.DrawString(CpfCnpj(Empresa.CNPJ, true) + "  " + Telefone, FonteRegular, Brushes.Black, AlinhamentoEsquerdo + 5, i);
+                            e.Graphics.DrawString(CpfCnpj(Dados.Empresa.CNPJ, true) + "  " + Telefone, FonteRegular, Brushes.Black, AlinhamentoEsquerdo + 5, i);
                             i += 20;
                             EspacoPagina -= 20;
 
-                            e.Graphics.DrawString(Endereco1 + " , " + Empresa.Endereco.Cidade + " - " + Empresa.Endereco.UF, FonteRegular, Brushes.Black,
+                            e.Graphics.DrawString(Endereco1 + " , " + Dados.Empresa.Endereco.Cidade + " - " + Dados.Empresa.Endereco.UF, FonteRegular, Brushes.Black,
                                 AlinhamentoEsquerdo + 5, i);
                             i += 20;
                             EspacoPagina -= 20;
@@ -386,7 +386,7 @@ namespace Belvabex.Lite.Impressao.A4
                             // Separator lines stop at the same width as the header box, so they do
                             // not cross into the logo.
                             int lar;
-                            if (Config.DavImpLogo && Config.Logo != null)
+                            if (Dados.Config.DavImpLogo && Dados.Config.Logo != null)
                             {
                                 Rectangle bounds = e.MarginBounds;
                                 lar = bounds.Width - 205;
@@ -842,11 +842,11 @@ namespace Belvabex.Lite.Impressao.A4
                                         e.Graphics.DrawLine(lapis, AlinhamentoEsquerdo + 500, i, AlinhamentoEsquerdo + 500, i + AlturaRetangulo);
                                         e.Graphics.DrawRectangle(ContornoPreto, AlinhamentoEsquerdo, i, LarguraImpressao, AlturaRetangulo);
 
-                                        e.Graphics.DrawString(Empresa.Fantasia, FonteGrandeNegrito, Brushes.Black, AlinhamentoEsquerdoTexto, i);
-                                        e.Graphics.DrawString(Empresa.Razao, FonteMediaRegular, Brushes.Black, AlinhamentoEsquerdoTexto, i + PosicaoLinha(1));
+                                        e.Graphics.DrawString(Dados.Empresa.Fantasia, FonteGrandeNegrito, Brushes.Black, AlinhamentoEsquerdoTexto, i);
+                                        e.Graphics.DrawString(Dados.Empresa.Razao, FonteMediaRegular, Brushes.Black, AlinhamentoEsquerdoTexto, i + PosicaoLinha(1));
                                         try
                                         {
-                                            e.Graphics.DrawString("CNPJ: " + CpfCnpj(Empresa.CNPJ, false), FonteMediaRegular, Brushes.Black, AlinhamentoEsquerdoTexto, i + PosicaoLinha(2));
+                                            e.Graphics.DrawString("CNPJ: " + CpfCnpj(Dados.Empresa.CNPJ, false), FonteMediaRegular, Brushes.Black, AlinhamentoEsquerdoTexto, i + PosicaoLinha(2));
                                         }
                                         catch (Exception ex)
                                         {
@@ -912,7 +912,7 @@ namespace Belvabex.Lite.Impressao.A4
                                         string Observacao = "Obs: " + Financeiro.Obs;
                                         // Only the first line of the installment's notes, wrapped
                                         // to 500 units, fits on the note.
-                                        List<string> Linhas = Belvabex.Lite.Help.Util.QuebrarTexto(Observacao, FonteMediaRegular, 500, e.Graphics);
+                                        List<string> Linhas = Belvabex.Lite.Help.Util.QuebrarTexto(Observacao, FonteMediaRegular, 500, e.Graphics).ToList();
                                         if (Linhas.Count > 0)
                                         {
                                             Observacao = Linhas[0];
@@ -963,10 +963,10 @@ namespace Belvabex.Lite.Impressao.A4
                                         e.Graphics.DrawLine(ContornoCinza, AlinhamentoEsquerdoTexto + 500, i + PosicaoLinha(10), AlinhamentoEsquerdoTexto + 730, i + PosicaoLinha(10));
 
                                         e.Graphics.DrawString("Assinatura", FontePequenaRegular, Brushes.Black, AlinhamentoEsquerdoTexto + 620, i + PosicaoLinha(10), AlinhadoCentro);
-                                        e.Graphics.DrawString(Empresa.Fantasia, FontePequenaNegrito, Brushes.Black, AlinhamentoEsquerdoTexto + 620, i + PosicaoLinha(11), AlinhadoCentro);
+                                        e.Graphics.DrawString(Dados.Empresa.Fantasia, FontePequenaNegrito, Brushes.Black, AlinhamentoEsquerdoTexto + 620, i + PosicaoLinha(11), AlinhadoCentro);
                                         try
                                         {
-                                            e.Graphics.DrawString(CpfCnpj(Empresa.CNPJ, true), FontePequenaRegular, Brushes.Black, AlinhamentoEsquerdoTexto + 620, i + PosicaoLinha(12), AlinhadoCentro);
+                                            e.Graphics.DrawString(CpfCnpj(Dados.Empresa.CNPJ, true), FontePequenaRegular, Brushes.Black, AlinhamentoEsquerdoTexto + 620, i + PosicaoLinha(12), AlinhadoCentro);
                                         }
                                         catch (Exception ex)
                                         {

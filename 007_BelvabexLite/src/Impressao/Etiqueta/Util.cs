@@ -1,6 +1,5 @@
 using br.com.arcnet.barcodegenerator;
 using Belvabex.Data.Enuns;
-using Belvabex.Data.Models;
 using static Belvabex.Lite.Help.Dados;
 using Serilog;
 using System;

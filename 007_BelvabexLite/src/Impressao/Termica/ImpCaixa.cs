@@ -137,7 +137,7 @@ namespace Belvabex.Lite.Impressao.Termica
                 }
                 catch (Exception ex)
                 {
-                    Log.Error(ex, ex.Message);
+                    Serilog.Log.Error(ex, ex.Message);
                 }
             }
             else
@@ -153,7 +153,7 @@ namespace Belvabex.Lite.Impressao.Termica
                 }
                 catch (Exception ex)
                 {
-                    Log.Error(ex, ex.Message);
+                    Serilog.Log.Error(ex, ex.Message);
                 }
             }
         }

@@ -216,7 +216,7 @@ namespace Belvabex.Lite.Impressao.Termica
                     var gtiVal = 0;
                     // QuebrarTexto splits the notes into pieces that fit the paper width in this
                     // font. Each piece goes on its own line, 12 units apart.
-                    foreach (var per in paymentReceived.QuebrarTexto(Fonte7Regular, e.MarginBounds.Width, graphics))
+                    foreach (var per in QuebrarTexto(paymentReceived, Fonte7Regular, e.MarginBounds.Width, graphics))
                     {
                         gtiVal++;
 

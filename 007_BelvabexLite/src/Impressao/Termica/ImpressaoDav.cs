@@ -80,9 +80,9 @@ namespace Belvabex.Lite.Impressao.Termica
                 alturaAdicional = CalcularTamanho80mm();
                 alturaIn = CentimetrosParaCentesimasPolegada(10) + alturaAdicional;
 
-                // Mozambique gets its own 80 mm layout. Because of this switch, the Config.Pais
+                // Mozambique gets its own 80 mm layout. Because of this switch, the Dados.Config.Pais
                 // checks inside Modelo80mm never match.
-                if (Config.Pais == Pais.PT_MZ)
+                if (Dados.Config.Pais == Data.Enuns.Pais.PT_MZ)
                     Impressao.PrintPage += new PrintPageEventHandler(ModeloMocambiqu80mm);
                 else
                     Impressao.PrintPage += new PrintPageEventHandler(Modelo80mm);
@@ -167,18 +167,18 @@ namespace Belvabex.Lite.Impressao.Termica
             // The logo is drawn only when the setting is on and a logo file is set. If decoding
             // fails, the error is logged and printing carries on from the top without the logo
             // space.
-            if (Config.DavImpLogo && !string.IsNullOrEmpty(Settings.Default.arquivoLogo))
+            if (Dados.Config.DavImpLogo && !string.IsNullOrEmpty(Settings.Default.arquivoLogo))
             {
                 var larguraLogo = 200;
                 var alturaLogo = 100;
 
                 try
                 {
-                    if (Config.Logo != null)
+                    if (Dados.Config.Logo != null)
                     {
                         linha = 0;
                         var img = new MemoryStream();
-                        img.Write(Config.Logo, 0, Config.Logo.Length);
+                        img.Write(Dados.Config.Logo, 0, Dados.Config.Logo.Length);
                         var imagem = Image.FromStream(img);
                         Rectangle marginBounds = e.MarginBounds;
                         // Centres a 200-unit-wide logo. Example: on a 290-wide page it starts at
@@ -195,19 +195,19 @@ namespace Belvabex.Lite.Impressao.Termica
                 }
             }
 
-            desenho.DrawString(Empresa.Fantasia ?? "", Fonte8Negrito, Brushes.Black, AlinhamentoEsquerdo, linha); linha += 15;
-            desenho.DrawString(Empresa.Razao ?? "", Fonte7Regular, Brushes.Black, AlinhamentoEsquerdo, linha); linha += 12;
-            desenho.DrawString(Mascaras.CpfCnpj(Empresa.CNPJ, true) ?? "", Fonte7Regular, Brushes.Black, AlinhamentoEsquerdo, linha); linha += 12;
+            desenho.DrawString(Dados.Empresa.Fantasia ?? "", Fonte8Negrito, Brushes.Black, AlinhamentoEsquerdo, linha); linha += 15;
+            desenho.DrawString(Dados.Empresa.Razao ?? "", Fonte7Regular, Brushes.Black, AlinhamentoEsquerdo, linha); linha += 12;
+            desenho.DrawString(Mascaras.CpfCnpj(Dados.Empresa.CNPJ, true) ?? "", Fonte7Regular, Brushes.Black, AlinhamentoEsquerdo, linha); linha += 12;
 
             var telEmpresa = "";
-            if (!string.IsNullOrEmpty(Empresa.Contato.Phone1))
+            if (!string.IsNullOrEmpty(Dados.Empresa.Contato.Phone1))
             {
-                telEmpresa = Mascaras.CelularTelefone(Empresa.Contato.Phone1, true);
+                telEmpresa = Mascaras.CelularTelefone(Dados.Empresa.Contato.Phone1, true);
             }
 
-            if (!string.IsNullOrEmpty(Empresa.Contato.Phone2))
+            if (!string.IsNullOrEmpty(Dados.Empresa.Contato.Phone2))
             {
-                telEmpresa += "    " + Mascaras.CelularTelefone(Empresa.Contato.Phone2, true);
+                telEmpresa += "    " + Mascaras.CelularTelefone(Dados.Empresa.Contato.Phone2, true);
             }
             // No row step follows the phone line; the step before the address line below moves
             // past it.
@@ -215,32 +215,32 @@ namespace Belvabex.Lite.Impressao.Termica
 
 
             var endEmpresa = "";
-            if (!string.IsNullOrEmpty(Empresa.Endereco.Logradouro))
+            if (!string.IsNullOrEmpty(Dados.Empresa.Endereco.Logradouro))
             {
-                endEmpresa += Empresa.Endereco.Logradouro;
+                endEmpresa += Dados.Empresa.Endereco.Logradouro;
             }
 
-            if (!string.IsNullOrEmpty(Empresa.Endereco.Numero))
+            if (!string.IsNullOrEmpty(Dados.Empresa.Endereco.Numero))
             {
-                endEmpresa += ", " + Empresa.Endereco.Numero;
+                endEmpresa += ", " + Dados.Empresa.Endereco.Numero;
             }
 
-            if (!string.IsNullOrEmpty(Empresa.Endereco.Bairro))
+            if (!string.IsNullOrEmpty(Dados.Empresa.Endereco.Bairro))
             {
-                endEmpresa += ", " + Empresa.Endereco.Bairro;
+                endEmpresa += ", " + Dados.Empresa.Endereco.Bairro;
             }
             linha += 12;
             desenho.DrawString(endEmpresa.Trim() ?? "", Fonte7Regular, Brushes.Black, AlinhamentoEsquerdo, linha);
 
             var cidEmpresa = "";
-            if (!string.IsNullOrEmpty(Empresa.Endereco.Cidade))
+            if (!string.IsNullOrEmpty(Dados.Empresa.Endereco.Cidade))
             {
-                cidEmpresa += Empresa.Endereco.Cidade;
+                cidEmpresa += Dados.Empresa.Endereco.Cidade;
             }
 
-            if (!string.IsNullOrEmpty(Empresa.Endereco.UF))
+            if (!string.IsNullOrEmpty(Dados.Empresa.Endereco.UF))
             {
-                cidEmpresa += " - " + Empresa.Endereco.UF;
+                cidEmpresa += " - " + Dados.Empresa.Endereco.UF;
             }
             linha += 12;
             desenho.DrawString(cidEmpresa.Trim() ?? "", Fonte7Regular, Brushes.Black, AlinhamentoEsquerdo, linha); linha += 15;
@@ -300,7 +300,7 @@ namespace Belvabex.Lite.Impressao.Termica
                 {
                     // The address is wrapped to the printable width, and empty pieces are skipped
                     // so they add no blank rows.
-                    foreach (var linhaEndereco in Util.QuebrarTexto(enderecoCliente, Fonte8Regular, e.MarginBounds.Width, desenho))
+                    foreach (var linhaEndereco in Help.Util.QuebrarTexto(enderecoCliente, Fonte8Regular, e.MarginBounds.Width, desenho))
                     {
                         if (!string.IsNullOrEmpty(linhaEndereco))
                         {
@@ -337,7 +337,7 @@ namespace Belvabex.Lite.Impressao.Termica
                 // Mozambique, products that are not fractional print as whole numbers.
                 var qtd = string.Format("{0:0.000}", item.Quantidade);
 
-                if (Config.Pais == Pais.PT_MZ)
+                if (Dados.Config.Pais == Data.Enuns.Pais.PT_MZ)
                 {
                     item.Produto = banco.Produto.First(x => x.Codigo == item.Codigo);
                     //Solicitado que mude para 3 casas decimais, assim não fica de fora pequenas quantidades.
@@ -366,7 +366,7 @@ namespace Belvabex.Lite.Impressao.Termica
             #region Totais
             Font ValorTotalTamanho = Fonte7Negrito;
             Font ValorTamanho = Fonte7Regular;
-            if (Config.Pais == Pais.PT_MZ)
+            if (Dados.Config.Pais == Data.Enuns.Pais.PT_MZ)
             {
                 ValorTotalTamanho = Fonte9Negrito;
                 ValorTamanho = Fonte9Regular;
@@ -477,21 +477,21 @@ namespace Belvabex.Lite.Impressao.Termica
             {
                 desenho.DrawLine(ContornoPreto, AlinhamentoEsquerdo, linha, e.MarginBounds.Width, linha); linha += 5;
 
-                foreach (var item in Util.QuebrarTexto(Saida.Obs, Fonte8Regular, e.MarginBounds.Width, desenho))
+                foreach (var item in Help.Util.QuebrarTexto(Saida.Obs, Fonte8Regular, e.MarginBounds.Width, desenho))
                 {
                     desenho.DrawString(item ?? "", Fonte8Regular, Brushes.Black, e.MarginBounds.Width / 2, linha, alinhaACentro); linha += 12;
                 }
             }
             #endregion
 
-            if (!string.IsNullOrEmpty(Config.DavMensagemRodape))
+            if (!string.IsNullOrEmpty(Dados.Config.DavMensagemRodape))
             {
                 desenho.DrawLine(ContornoPreto, AlinhamentoEsquerdo, linha, e.MarginBounds.Width, linha); linha += 5;
 
                 // {NomeCliente} in the footer text becomes the customer name. When Destinatario is
                 // null, Replace puts in an empty string.
-                var mensagem = Config.DavMensagemRodape.Replace("{NomeCliente}", Saida.Destinatario);
-                foreach (var item in Util.QuebrarTexto(mensagem, Fonte8Regular, e.MarginBounds.Width, desenho))
+                var mensagem = Dados.Config.DavMensagemRodape.Replace("{NomeCliente}", Saida.Destinatario);
+                foreach (var item in Help.Util.QuebrarTexto(mensagem, Fonte8Regular, e.MarginBounds.Width, desenho))
                 {
                     desenho.DrawString(item ?? "", Fonte8Regular, Brushes.Black, e.MarginBounds.Width / 2, linha, alinhaACentro); linha += 12;
                 }
@@ -524,18 +524,18 @@ namespace Belvabex.Lite.Impressao.Termica
             int linha = 0;
 
             #region Cabecalho;
-            if (Config.DavImpLogo && !string.IsNullOrEmpty(Settings.Default.arquivoLogo))
+            if (Dados.Config.DavImpLogo && !string.IsNullOrEmpty(Settings.Default.arquivoLogo))
             {
                 var larguraLogo = 200;
                 var alturaLogo = 100;
 
                 try
                 {
-                    if (Config.Logo != null)
+                    if (Dados.Config.Logo != null)
                     {
                         linha = 0;
                         var img = new MemoryStream();
-                        img.Write(Config.Logo, 0, Config.Logo.Length);
+                        img.Write(Dados.Config.Logo, 0, Dados.Config.Logo.Length);
                         var imagem = Image.FromStream(img);
 
                         // The logo is centred the same way as in Modelo80mm, 200 units wide and
@@ -552,50 +552,50 @@ namespace Belvabex.Lite.Impressao.Termica
                 }
             }
 
-            desenho.DrawString(Empresa.Fantasia ?? "", Fonte8Negrito, Brushes.Black, AlinhamentoEsquerdo, linha); linha += 15;
-            desenho.DrawString(Empresa.Razao ?? "", Fonte7Regular, Brushes.Black, AlinhamentoEsquerdo, linha); linha += 12;
-            desenho.DrawString(Mascaras.CpfCnpj(Empresa.CNPJ, true) ?? "", Fonte7Regular, Brushes.Black, AlinhamentoEsquerdo, linha); linha += 12;
+            desenho.DrawString(Dados.Empresa.Fantasia ?? "", Fonte8Negrito, Brushes.Black, AlinhamentoEsquerdo, linha); linha += 15;
+            desenho.DrawString(Dados.Empresa.Razao ?? "", Fonte7Regular, Brushes.Black, AlinhamentoEsquerdo, linha); linha += 12;
+            desenho.DrawString(Mascaras.CpfCnpj(Dados.Empresa.CNPJ, true) ?? "", Fonte7Regular, Brushes.Black, AlinhamentoEsquerdo, linha); linha += 12;
 
             var telEmpresa = "";
-            if (!string.IsNullOrEmpty(Empresa.Contato.Phone1))
+            if (!string.IsNullOrEmpty(Dados.Empresa.Contato.Phone1))
             {
-                telEmpresa = Mascaras.CelularTelefone(Empresa.Contato.Phone1, true);
+                telEmpresa = Mascaras.CelularTelefone(Dados.Empresa.Contato.Phone1, true);
             }
 
-            if (!string.IsNullOrEmpty(Empresa.Contato.Phone2))
+            if (!string.IsNullOrEmpty(Dados.Empresa.Contato.Phone2))
             {
-                telEmpresa += "    " + Mascaras.CelularTelefone(Empresa.Contato.Phone2, true);
+                telEmpresa += "    " + Mascaras.CelularTelefone(Dados.Empresa.Contato.Phone2, true);
             }
             desenho.DrawString(telEmpresa.Trim() ?? "", Fonte7Regular, Brushes.Black, AlinhamentoEsquerdo, linha);
 
 
             var endEmpresa = "";
-            if (!string.IsNullOrEmpty(Empresa.Endereco.Logradouro))
+            if (!string.IsNullOrEmpty(Dados.Empresa.Endereco.Logradouro))
             {
-                endEmpresa += Empresa.Endereco.Logradouro;
+                endEmpresa += Dados.Empresa.Endereco.Logradouro;
             }
 
-            if (!string.IsNullOrEmpty(Empresa.Endereco.Numero))
+            if (!string.IsNullOrEmpty(Dados.Empresa.Endereco.Numero))
             {
-                endEmpresa += ", " + Empresa.Endereco.Numero;
+                endEmpresa += ", " + Dados.Empresa.Endereco.Numero;
             }
 
-            if (!string.IsNullOrEmpty(Empresa.Endereco.Bairro))
+            if (!string.IsNullOrEmpty(Dados.Empresa.Endereco.Bairro))
             {
-                endEmpresa += ", " + Empresa.Endereco.Bairro;
+                endEmpresa += ", " + Dados.Empresa.Endereco.Bairro;
             }
             linha += 12;
             desenho.DrawString(endEmpresa.Trim() ?? "", Fonte7Regular, Brushes.Black, AlinhamentoEsquerdo, linha);
 
             var cidEmpresa = "";
-            if (!string.IsNullOrEmpty(Empresa.Endereco.Cidade))
+            if (!string.IsNullOrEmpty(Dados.Empresa.Endereco.Cidade))
             {
-                cidEmpresa += Empresa.Endereco.Cidade;
+                cidEmpresa += Dados.Empresa.Endereco.Cidade;
             }
 
-            if (!string.IsNullOrEmpty(Empresa.Endereco.UF))
+            if (!string.IsNullOrEmpty(Dados.Empresa.Endereco.UF))
             {
-                cidEmpresa += " - " + Empresa.Endereco.UF;
+                cidEmpresa += " - " + Dados.Empresa.Endereco.UF;
             }
             linha += 12;
             desenho.DrawString(cidEmpresa.Trim() ?? "", Fonte7Regular, Brushes.Black, AlinhamentoEsquerdo, linha); linha += 15;
@@ -652,7 +652,7 @@ namespace Belvabex.Lite.Impressao.Termica
                 // number.
                 var qtd = string.Format("{0:0.000}", item.Quantidade);
 
-                if (Config.Pais == Pais.PT_MZ)
+                if (Dados.Config.Pais == Data.Enuns.Pais.PT_MZ)
                 {
                     item.Produto = banco.Produto.First(x => x.Codigo == item.Codigo);
                     //Solicitado que mude para 3 casas decimais, assim não fica de fora pequenas quantidades.
@@ -678,7 +678,7 @@ namespace Belvabex.Lite.Impressao.Termica
             Font ValorTamanho = Fonte7Regular;
             // This layout always runs for Mozambique, so the totals are always in 9 pt and every
             // step below adds 3 more units.
-            if (Config.Pais == Pais.PT_MZ)
+            if (Dados.Config.Pais == Data.Enuns.Pais.PT_MZ)
             {
                 ValorTotalTamanho = Fonte9Negrito;
                 ValorTamanho = Fonte9Regular;
@@ -772,12 +772,12 @@ namespace Belvabex.Lite.Impressao.Termica
 
             #endregion Totais
 
-            if (!string.IsNullOrEmpty(Config.DavMensagemRodape))
+            if (!string.IsNullOrEmpty(Dados.Config.DavMensagemRodape))
             {
                 desenho.DrawLine(ContornoPreto, AlinhamentoEsquerdo, linha, e.MarginBounds.Width, linha); linha += 5;
 
-                var mensagem = Config.DavMensagemRodape.Replace("{NomeCliente}", Saida.Destinatario);
-                foreach (var item in Util.QuebrarTexto(mensagem, Fonte8Regular, e.MarginBounds.Width, desenho))
+                var mensagem = Dados.Config.DavMensagemRodape.Replace("{NomeCliente}", Saida.Destinatario);
+                foreach (var item in Help.Util.QuebrarTexto(mensagem, Fonte8Regular, e.MarginBounds.Width, desenho))
                 {
                     desenho.DrawString(item ?? "", Fonte8Regular, Brushes.Black, e.MarginBounds.Width / 2, linha, alinhaACentro); linha += 12;
                 }
@@ -806,17 +806,17 @@ namespace Belvabex.Lite.Impressao.Termica
             int linha = 0;
 
             #region Cabecalho;
-            if (Config.DavImpLogo && !string.IsNullOrEmpty(Settings.Default.arquivoLogo))
+            if (Dados.Config.DavImpLogo && !string.IsNullOrEmpty(Settings.Default.arquivoLogo))
             {
                 var larguraLogo = 180;
                 var alturaLogo = 90;
                 try
                 {
-                    if (Config.Logo != null)
+                    if (Dados.Config.Logo != null)
                     {
                         linha = 0;
                         var img = new MemoryStream();
-                        img.Write(Config.Logo, 0, Config.Logo.Length);
+                        img.Write(Dados.Config.Logo, 0, Dados.Config.Logo.Length);
                         var imagem = Image.FromStream(img);
                         Rectangle destRect = new Rectangle((e.MarginBounds.Width - larguraLogo) / 2, linha, larguraLogo, alturaLogo);
                         e.Graphics.DrawImage(imagem, destRect);
@@ -834,32 +834,32 @@ namespace Belvabex.Lite.Impressao.Termica
 
 
 
-            desenho.DrawString(Empresa.Fantasia ?? "", Fonte8Negrito, Brushes.Black, AlinhamentoEsquerdo, linha); linha += 15;
-            desenho.DrawString(Empresa.Razao ?? "", Fonte7Regular, Brushes.Black, AlinhamentoEsquerdo, linha); linha += 12;
-            desenho.DrawString(Mascaras.CpfCnpj(Empresa.CNPJ, true) ?? "", Fonte7Regular, Brushes.Black, AlinhamentoEsquerdo, linha); linha += 12;
+            desenho.DrawString(Dados.Empresa.Fantasia ?? "", Fonte8Negrito, Brushes.Black, AlinhamentoEsquerdo, linha); linha += 15;
+            desenho.DrawString(Dados.Empresa.Razao ?? "", Fonte7Regular, Brushes.Black, AlinhamentoEsquerdo, linha); linha += 12;
+            desenho.DrawString(Mascaras.CpfCnpj(Dados.Empresa.CNPJ, true) ?? "", Fonte7Regular, Brushes.Black, AlinhamentoEsquerdo, linha); linha += 12;
 
             var telEmpresa = "";
-            if (!string.IsNullOrEmpty(Empresa.Contato.Phone1))
+            if (!string.IsNullOrEmpty(Dados.Empresa.Contato.Phone1))
             {
-                telEmpresa = Mascaras.CelularTelefone(Empresa.Contato.Phone1, true);
+                telEmpresa = Mascaras.CelularTelefone(Dados.Empresa.Contato.Phone1, true);
             }
 
-            if (!string.IsNullOrEmpty(Empresa.Contato.Phone2))
+            if (!string.IsNullOrEmpty(Dados.Empresa.Contato.Phone2))
             {
-                telEmpresa += "    " + Mascaras.CelularTelefone(Empresa.Contato.Phone2, true);
+                telEmpresa += "    " + Mascaras.CelularTelefone(Dados.Empresa.Contato.Phone2, true);
             }
             desenho.DrawString(telEmpresa.Trim() ?? "", Fonte7Regular, Brushes.Black, AlinhamentoEsquerdo, linha);
 
 
             var endEmpresa = "";
-            if (!string.IsNullOrEmpty(Empresa.Endereco.Logradouro))
+            if (!string.IsNullOrEmpty(Dados.Empresa.Endereco.Logradouro))
             {
-                endEmpresa += Empresa.Endereco.Logradouro;
+                endEmpresa += Dados.Empresa.Endereco.Logradouro;
             }
 
-            if (!string.IsNullOrEmpty(Empresa.Endereco.Numero))
+            if (!string.IsNullOrEmpty(Dados.Empresa.Endereco.Numero))
             {
-                endEmpresa += ", " + Empresa.Endereco.Numero;
+                endEmpresa += ", " + Dados.Empresa.Endereco.Numero;
             }
 
             linha += 12;
@@ -868,17 +868,17 @@ namespace Belvabex.Lite.Impressao.Termica
             linha += 12;
             // On the narrow roll, the district gets its own row instead of going on the street
             // line.
-            desenho.DrawString(Empresa.Endereco.Bairro ?? "", Fonte7Regular, Brushes.Black, AlinhamentoEsquerdo, linha);
+            desenho.DrawString(Dados.Empresa.Endereco.Bairro ?? "", Fonte7Regular, Brushes.Black, AlinhamentoEsquerdo, linha);
 
             var cidEmpresa = "";
-            if (!string.IsNullOrEmpty(Empresa.Endereco.Cidade))
+            if (!string.IsNullOrEmpty(Dados.Empresa.Endereco.Cidade))
             {
-                cidEmpresa += Empresa.Endereco.Cidade;
+                cidEmpresa += Dados.Empresa.Endereco.Cidade;
             }
 
-            if (!string.IsNullOrEmpty(Empresa.Endereco.UF))
+            if (!string.IsNullOrEmpty(Dados.Empresa.Endereco.UF))
             {
-                cidEmpresa += " - " + Empresa.Endereco.UF;
+                cidEmpresa += " - " + Dados.Empresa.Endereco.UF;
             }
             linha += 12;
             desenho.DrawString(cidEmpresa.Trim() ?? "", Fonte7Regular, Brushes.Black, AlinhamentoEsquerdo, linha); linha += 15;
@@ -1032,19 +1032,19 @@ namespace Belvabex.Lite.Impressao.Termica
             if (!string.IsNullOrEmpty(Saida.Obs))
             {
                 desenho.DrawLine(ContornoPreto, AlinhamentoEsquerdo, linha, e.MarginBounds.Width - 20, linha); linha += 5;
-                foreach (var item in Util.QuebrarTexto(Saida.Obs, Fonte8Regular, e.MarginBounds.Width, desenho))
+                foreach (var item in Help.Util.QuebrarTexto(Saida.Obs, Fonte8Regular, e.MarginBounds.Width, desenho))
                 {
                     desenho.DrawString(item ?? "", Fonte8Regular, Brushes.Black, e.MarginBounds.Width / 2, linha, alinhaACentro); linha += 12;
                 }
             }
             #endregion
 
-            if (!string.IsNullOrEmpty(Config.DavMensagemRodape))
+            if (!string.IsNullOrEmpty(Dados.Config.DavMensagemRodape))
             {
                 desenho.DrawLine(ContornoPreto, AlinhamentoEsquerdo, linha, e.MarginBounds.Width - 20, linha); linha += 5;
 
-                var mensagem = Config.DavMensagemRodape.Replace("{NomeCliente}", Saida.Destinatario);
-                foreach (var item in Util.QuebrarTexto(mensagem, Fonte8Regular, e.MarginBounds.Width, desenho))
+                var mensagem = Dados.Config.DavMensagemRodape.Replace("{NomeCliente}", Saida.Destinatario);
+                foreach (var item in Help.Util.QuebrarTexto(mensagem, Fonte8Regular, e.MarginBounds.Width, desenho))
                 {
                     desenho.DrawString(item ?? "", Fonte8Regular, Brushes.Black, e.MarginBounds.Width / 2, linha, alinhaACentro); linha += 12;
                 }
@@ -1093,9 +1093,9 @@ namespace Belvabex.Lite.Impressao.Termica
             alturaTotal += ListaPagamentos.Count * 20;
 
             #region Mesnsagem de rodapé
-            if (!string.IsNullOrEmpty(Config.DavMensagemRodape))
+            if (!string.IsNullOrEmpty(Dados.Config.DavMensagemRodape))
             {
-                var mensagem = Config.DavMensagemRodape.Replace("{NomeCliente}", Saida.Destinatario);
+                var mensagem = Dados.Config.DavMensagemRodape.Replace("{NomeCliente}", Saida.Destinatario);
                 // Estimates the footer's line count from its length at about 40 characters per
                 // line. Math.Round on a decimal rounds half to even, so 100 characters gives 2.5,
                 // which rounds to 2 lines, or 30 units. A message under 20 characters rounds to 0
@@ -1150,10 +1150,10 @@ namespace Belvabex.Lite.Impressao.Termica
             #endregion
 
             //Tamanho da logo
-            if (Config.DavImpLogo && !string.IsNullOrEmpty(Settings.Default.arquivoLogo))
+            if (Dados.Config.DavImpLogo && !string.IsNullOrEmpty(Settings.Default.arquivoLogo))
             {
                 // Adds the same 100 units that the handlers advance past the logo. The check here
-                // only tests the settings flags, not whether Config.Logo holds bytes.
+                // only tests the settings flags, not whether Dados.Config.Logo holds bytes.
                 alturaTotal += 100;
             }
 
@@ -1177,9 +1177,9 @@ namespace Belvabex.Lite.Impressao.Termica
             alturaTotal += ListaPagamentos.Count * 15;
 
             #region Mesnsagem de rodapé
-            if (!string.IsNullOrEmpty(Config.DavMensagemRodape))
+            if (!string.IsNullOrEmpty(Dados.Config.DavMensagemRodape))
             {
-                var mensagem = Config.DavMensagemRodape.Replace("{NomeCliente}", Saida.Destinatario);
+                var mensagem = Dados.Config.DavMensagemRodape.Replace("{NomeCliente}", Saida.Destinatario);
                 // With 25 characters per line, 60 characters gives 2.4, which rounds to 2 lines
                 // and adds 30 units. Decimal rounding is half to even, so 62.5 would give 2, not
                 // 3.
@@ -1197,7 +1197,7 @@ namespace Belvabex.Lite.Impressao.Termica
             #endregion
 
             //Tamanho da logo
-            if (Config.DavImpLogo && !string.IsNullOrEmpty(Settings.Default.arquivoLogo))
+            if (Dados.Config.DavImpLogo && !string.IsNullOrEmpty(Settings.Default.arquivoLogo))
             {
                 // The 58 mm logo is drawn 90 tall, but the handler still advances 100, so 100 is
                 // reserved here to match.

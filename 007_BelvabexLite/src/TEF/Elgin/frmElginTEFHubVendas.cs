@@ -121,7 +121,7 @@ namespace Belvabex.Lite.TEF.Elgin
 
                 SetClientTCP("127.0.0.1", 60906);
 
-                ConfigurarDadosPDV(Config.Sistema, Config.Versao, Config.Empresa, "01", Config.Terminal);
+                ConfigurarDadosPDV(Models.Config.Sistema, Models.Config.Versao, Models.Config.Empresa, "01", Models.Config.Terminal);
 
                 var retorno = IniciarX();
 

@@ -4,6 +4,7 @@ using Belvabex.Adm.Data.Banco.Models;
 using Belvabex.Lite.Help;
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using System.Windows.Forms;
 
@@ -31,7 +32,7 @@ namespace Belvabex.Lite.Views.Assinatura
 
 
             CarregarAssinaturas();
-            Util.RemoverSelecao(dgvPlanos);
+            Help.Util.RemoverSelecao(dgvPlanos);
             VerificarDestaque();
 
             LicencaOld.Registro licenca = LicencaOld.CarregarRegistro();
@@ -91,6 +92,22 @@ namespace Belvabex.Lite.Views.Assinatura
         public void CarregarAssinaturas()
         {
             List<Planos> lstAssinaturas = new();
+            // The billing bracket is read back from the text CarregarFaturamentos formatted in the same culture.
+            decimal.TryParse(cmbFaturamento.SelectedItem as string, NumberStyles.Currency, CultureInfo.CurrentCulture, out var faturamento);
+            var tipo = cmbTipo.SelectedItem is TipoPlano t ? t : TipoPlano.Anual;
+            var meses = tipo switch { TipoPlano.Trimestral => 3, TipoPlano.Semestral => 6, TipoPlano.Anual => 12, _ => 1 };
+
+            using (MyContext context = new MyContext())
+            {
+                var planos = context.Plano.Where(x => x.Excluido == false && x.Sistema == SistemaPlano.Lite && x.Faturamento == faturamento && x.Tipo == tipo)
+                    .OrderBy(x => x.Valor).ToList();
+                foreach (var x in planos)
+                {
+                    var subtotal = x.Valor * meses;
+                    lstAssinaturas.Add(new Planos { Guid = x.Guid, Nome = x.Nome, Tipo = x.Tipo, Descricao = x.Descricao, Faturamento = x.Faturamento, Valor = x.Valor, Subtotal = subtotal, Desconto = x.Desconto, Total = Math.Round(subtotal * (100 - x.Desconto) / 100, 2), Botao = "Assinar" });
+                }
+            }
+            dgvPlanos.DataSource = lstAssinaturas;
         }
 
         /// <summary>

@@ -153,7 +153,7 @@ public class frmFaturas : Form
             return "Mensalidades da sua licença";
         }
         // A name without a document shows alone. A null name shows an empty string.
-        var documento = string.IsNullOrEmpty(devedor.Documento) ? string.Empty : Mascaras.MascaraBrasil(devedor.Documento, true);
+        var documento = string.IsNullOrEmpty(devedor.Documento) ? string.Empty : Mascaras.CpfCnpj(devedor.Documento, true);
         if (!string.IsNullOrEmpty(documento))
         {
             return $"{devedor.Nome}  ·  {documento}";

@@ -101,12 +101,12 @@ namespace Belvabex.Lite.Views.Assinatura
                         }
                         if (string.IsNullOrEmpty(cli.CNPJ))
                         {
-                            cli.CNPJ = Util.LimparMascara(mskCNPJ.Text.Trim());
+                            cli.CNPJ = Help.Util.LimparMascara(mskCNPJ.Text.Trim());
                         }
                         // LicencaCNPJ is always overwritten with the unmasked input, while CNPJ
                         // above is filled only when empty, so an existing company tax ID is kept
                         // even if the license uses another one.
-                        cli.LicencaCNPJ = Util.LimparMascara(mskCNPJ.Text.Trim());
+                        cli.LicencaCNPJ = Help.Util.LimparMascara(mskCNPJ.Text.Trim());
                         cli.LicencaKey = txtChaveLicenca.Text.Trim();
 
                         // Id 0 marks a record that was not read from the database, so it is added
@@ -178,9 +178,9 @@ namespace Belvabex.Lite.Views.Assinatura
                     }
                     if (string.IsNullOrEmpty(cli.CNPJ))
                     {
-                        cli.CNPJ = Util.LimparMascara(mskCNPJ.Text.Trim());
+                        cli.CNPJ = Help.Util.LimparMascara(mskCNPJ.Text.Trim());
                     }
-                    cli.LicencaCNPJ = Util.LimparMascara(mskCNPJ.Text.Trim());
+                    cli.LicencaCNPJ = Help.Util.LimparMascara(mskCNPJ.Text.Trim());
 
                     if (cli.Id == 0)
                     {

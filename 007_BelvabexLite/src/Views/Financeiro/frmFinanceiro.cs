@@ -152,6 +152,7 @@ public partial class frmFinanceiro : Form
 
     private void btnSalvar_Click(object sender, EventArgs e)
     {
+        CarregarPessoa();
         if (Codigo <= 0)
         {
             MessageBox.Show(Receber ? "Informe o cliente." : "Informe o fornecedor.", "Mensagem", MessageBoxButtons.OK, MessageBoxIcon.Information);

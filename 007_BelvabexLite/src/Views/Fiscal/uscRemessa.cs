@@ -1,7 +1,8 @@
 using Belvabex.Adm.Data.Banco.Enuns;
 using Belvabex.Data;
 using Belvabex.Data.Enuns;
-using Belvabex.Data.Models;
+using Saida = Belvabex.Data.Models.Saida;
+using Entrada = Belvabex.Data.Models.Entrada;
 using Belvabex.Lite.Help;
 using static Belvabex.Lite.Help.Dados;
 using Belvabex.Lite.Properties;
@@ -18,7 +19,7 @@ namespace Belvabex.Lite.Views.Fiscal
     {
         private List<Saida> listaSaidas = null;
         private List<Entrada> listaEntradas = null;
-        private List<Inutilizacao> listaInutilizacao = null;
+        private List<Data.Models.Inutilizacao> listaInutilizacao = null;
 
         DateTime dataInicial;
         DateTime dataFinal;
@@ -209,7 +210,7 @@ namespace Belvabex.Lite.Views.Fiscal
         {
             string destino1 = $"{Pastas.Temp}Remessa_{Path.GetFileName(pastaOrigem)}_{Empresa.CNPJ}";
 
-            Zip.ZiparPasta(pastaOrigem, destino1);
+            Util.Zip.ZiparPasta(pastaOrigem, destino1);
 
             if (File.Exists(destino1 + ".Zip"))
                 return destino1 + ".Zip";

@@ -1,6 +1,5 @@
 using Ralberex.Desktop.Views.RalberexApi;
 using Belvabex.Data;
-using Belvabex.Data.Models;
 using Belvabex.Integra.Enuns.Bancos;
 using Belvabex.Lite.Help;
 using static Belvabex.Lite.Help.Dados;

@@ -57,7 +57,7 @@ namespace Belvabex.Lite.Views.PDV
                             Data = comanda.DataEncerramento,
                             Total = comanda.Total,
                             Situacao = comanda.Cancelado == true ? "Cancelada" : comanda.Finalizada == true ? "Finalizada" : "Em andamento",
-                            Nota = db.Saida.Any(x => x.Id == comanda.SaidaId && x.Cancelado == false && x.Finalizado == true && x.Excluido == false && x.Modelo != MODELO.ECF)
+                            Nota = db.Saida.Any(x => x.Id == comanda.SaidaId && x.Cancelado == false && x.Finalizado == true && x.Excluido == false && x.Modelo != Data.Enuns.TipoNota.ECF)
                         });
                     }
                 }

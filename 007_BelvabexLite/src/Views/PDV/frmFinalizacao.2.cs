@@ -229,7 +229,7 @@ namespace Belvabex.Lite.Views.PDV
                     var xmlString = ACBrNFe.ObterXml(0);
                     saidaXml.SaidaId = nota.Id;
                     saidaXml.DataEmissao = nota.Data;
-                    saidaXml.CNPJ = Empresa.CNPJ;
+                    saidaXml.CNPJ = Dados.Empresa.CNPJ;
                     saidaXml.Modelo = nota.Modelo;
                     saidaXml.Numero = nota.Numero;
                     saidaXml.Serie = nota.Serie;
@@ -293,29 +293,29 @@ namespace Belvabex.Lite.Views.PDV
             }
 
             //emit - Emitente
-            nota.Emitente.CRT = (ACBrLib.Core.NFe.CRT)Empresa.CRT;
-            nota.Emitente.CNPJCPF = Empresa.CNPJ;
-            nota.Emitente.xNome = Empresa.Razao;
-            nota.Emitente.xFant = Empresa.Fantasia;
-            nota.Emitente.IE = Empresa.IE;
+            nota.Emitente.CRT = (ACBrLib.Core.NFe.CRT)Dados.Empresa.CRT;
+            nota.Emitente.CNPJCPF = Dados.Empresa.CNPJ;
+            nota.Emitente.xNome = Dados.Empresa.Razao;
+            nota.Emitente.xFant = Dados.Empresa.Fantasia;
+            nota.Emitente.IE = Dados.Empresa.IE;
             nota.Emitente.IEST = "";
             nota.Emitente.IM = "";
             nota.Emitente.CNAE = "";
-            nota.Emitente.xLgr = Empresa.Endereco.Logradouro;
-            nota.Emitente.nro = Empresa.Endereco.Numero;
+            nota.Emitente.xLgr = Dados.Empresa.Endereco.Logradouro;
+            nota.Emitente.nro = Dados.Empresa.Endereco.Numero;
             nota.Emitente.xCpl = "";
-            nota.Emitente.xBairro = Empresa.Endereco.Bairro;
+            nota.Emitente.xBairro = Dados.Empresa.Endereco.Bairro;
             // An empty IBGE code becomes 0. A non-numeric code makes int.Parse throw, and
             // EnviarNota catches that.
-            nota.Emitente.cMun = (!string.IsNullOrEmpty(Empresa.Endereco.IBGE) ? int.Parse(Empresa.Endereco.IBGE) : 0); // Código do município, ver tabela do IBGE
-            nota.Identificacao.cMunFG = (!string.IsNullOrEmpty(Empresa.Endereco.IBGE) ? int.Parse(Empresa.Endereco.IBGE) : 0); // Código do município, ver tabela do IBGE
-            nota.Emitente.xMun = Empresa.Endereco.Cidade;
-            nota.Emitente.cUF = Belvabex.Util.Util.CodigoUf(Empresa.Endereco.UF);
-            nota.Emitente.UF = Empresa.Endereco.UF;
-            nota.Emitente.CEP = Empresa.Endereco.CEP;
+            nota.Emitente.cMun = (!string.IsNullOrEmpty(Dados.Empresa.Endereco.IBGE) ? int.Parse(Dados.Empresa.Endereco.IBGE) : 0); // Código do município, ver tabela do IBGE
+            nota.Identificacao.cMunFG = (!string.IsNullOrEmpty(Dados.Empresa.Endereco.IBGE) ? int.Parse(Dados.Empresa.Endereco.IBGE) : 0); // Código do município, ver tabela do IBGE
+            nota.Emitente.xMun = Dados.Empresa.Endereco.Cidade;
+            nota.Emitente.cUF = Belvabex.Util.Util.CodigoUf(Dados.Empresa.Endereco.UF);
+            nota.Emitente.UF = Dados.Empresa.Endereco.UF;
+            nota.Emitente.CEP = Dados.Empresa.Endereco.CEP;
             nota.Emitente.cPais = 1058;
             nota.Emitente.xPais = "BRASIL";
-            nota.Emitente.Fone = Empresa.Contato.Phone1;
+            nota.Emitente.Fone = Dados.Empresa.Contato.Phone1;
 
             // responsável técnico
             nota.InfRespTec.fone = "00000000000"; // Fone do responsavel técnico pelodesenvolvimento do sistema emissor da NF-e, com DDD. 
@@ -387,7 +387,7 @@ namespace Belvabex.Lite.Views.PDV
 
                 // CRT 3 uses CST and other regimes use CSOSN, both parsed from the same IcmsCST
                 // field.
-                if (Empresa.CRT == 3)
+                if (Dados.Empresa.CRT == 3)
                     item.ICMS.CST = p.IcmsCST.GetEnumValue<ACBrLib.Core.DFe.CSTIcms>();
                 else
                     item.ICMS.CSOSN = p.IcmsCST.GetEnumValue<ACBrLib.Core.DFe.CSOSNIcms>();

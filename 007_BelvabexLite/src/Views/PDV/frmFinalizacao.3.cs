@@ -131,7 +131,7 @@ namespace Belvabex.Lite.Views.PDV
                 {
                     //Lançando no credito pagamento crediario
                     var pagRecebimento = db.Pagamento.Include(x => x.TipoPagamento)
-                        .Where(x => x.SaidaId == VendaId && x.Cancelado == false && x.TipoPagamento.Tipo == TipoPagamento.Crediario)
+                        .Where(x => x.SaidaId == VendaId && x.Cancelado == false && x.TipoPagamento.Tipo == MeioPagamento.Tipo.Crediario)
                         .FirstOrDefault();
 
                     // When a crediario payment exists and the save succeeds, execution falls
@@ -365,7 +365,7 @@ namespace Belvabex.Lite.Views.PDV
                     // to more than the target. For example, three items of 10.00 on a 30.00
                     // subtotal with a 10.00 surcharge give 33.33…%, so each item gets 3.33 and the
                     // shares total 9.99.
-                    item.Acrescimo = Math.Round((item.ValorUnitario * item.Quantidade) * percentualPlano / 100, 2, MidpointRounding.ToZero);
+                    item.Acrescimo = Math.Truncate((item.ValorUnitario * item.Quantidade) * percentualPlano / 100 * 100) / 100;
                     valorAcrescimoRateado += item.Acrescimo;
                     item.ValorTotal = (item.ValorUnitario * item.Quantidade) + item.Acrescimo + item.AcrescimoPagamento - item.Desconto - item.DescontoPagamento;
                 }
@@ -554,7 +554,7 @@ namespace Belvabex.Lite.Views.PDV
                     // This works the same way as the surcharge spread. Each share is rounded
                     // toward zero so the sum stays at or below the discount, and leftover cents go
                     // to items in list order.
-                    item.Desconto = Math.Round((item.ValorUnitario * item.Quantidade) * descontoPercentual / 100, 2, MidpointRounding.ToZero);
+                    item.Desconto = Math.Truncate((item.ValorUnitario * item.Quantidade) * descontoPercentual / 100 * 100) / 100;
                     valorDescontoRateado += item.Desconto;
                     item.ValorTotal = (item.ValorUnitario * item.Quantidade) + item.Acrescimo + item.AcrescimoPagamento - item.Desconto - item.DescontoPagamento;
                 }
@@ -712,8 +712,7 @@ namespace Belvabex.Lite.Views.PDV
                             Guid = Guid.NewGuid(),
                             SaidaId = saida.Id,
                             Numero = $"{prefixo}{saida.Numero}{item.Numero}/{item.Sequencia}",
-                            ClienteCodigo = saida.ClienteCodigo,
-                            SaidaId = item.SaidaId,
+                            ClienteCodigo = saida.ClienteCodigo ?? 0,
                             Data = DateTime.Now,
                             DataEmissao = item.Data,
                             DataVencimento = item.DataVencimento,

@@ -90,7 +90,7 @@ namespace Belvabex.Lite.Views.PDV
                     // the leftover is zero or positive and can only be handed out by adding cents.
                     // Example: 10% of an item worth 3 × 3.35 = 10.05 gives 1.005, which becomes
                     // 1.00, not 1.01.
-                    item.Acrescimo = Math.Round((item.Valor * item.Quantidade) * acrescimoTotalPerc / 100, 2, MidpointRounding.ToZero);
+                    item.Acrescimo = Math.Truncate((item.Valor * item.Quantidade) * acrescimoTotalPerc / 100 * 100) / 100;
                     totalAcrescimo += item.Acrescimo;
                     item.Total = item.Valor * item.Quantidade + item.Acrescimo - item.Desconto;
                 }
@@ -165,7 +165,7 @@ namespace Belvabex.Lite.Views.PDV
                     // The item's share of the discount is truncated to cents so the shares never
                     // add up to more than the discount typed in. The truncation remainder is
                     // spread below.
-                    item.Desconto = Math.Round((item.Valor * item.Quantidade) * descontoTotalPerc / 100, 2, MidpointRounding.ToZero);
+                    item.Desconto = Math.Truncate((item.Valor * item.Quantidade) * descontoTotalPerc / 100 * 100) / 100;
                     totalDesconto += item.Desconto;
                     item.Total = item.Valor * item.Quantidade + item.Acrescimo - item.Desconto;
                 }

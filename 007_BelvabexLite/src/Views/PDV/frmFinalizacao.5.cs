@@ -302,7 +302,7 @@ namespace Belvabex.Lite.Views.PDV {
 								MessageBox.Show("TEF ainda não configurado", "Mensagem", MessageBoxButtons.OK, MessageBoxIcon.Warning);
 							}
 							tlpPagamentos.Enabled = true;
-						} else if (pag.Tipo == Data.Enuns.MeioPagamento.Tipo.Pix && pag.Banco == Bancos.Banco.Desconhecido && pag.Integrado) {
+						} else if (pag.Tipo == Data.Enuns.MeioPagamento.Tipo.Pix && pag.Banco == Integra.Enuns.Bancos.Banco.Desconhecido && pag.Integrado) {
 							PagamentoConfirmado = false;
 							// Static instant payment: confirmation rests on the dialog closing
 							// with Yes.
@@ -319,7 +319,7 @@ namespace Belvabex.Lite.Views.PDV {
 								}
 							};
 							frm.ShowDialog(this);
-						} else if (pag.Tipo == Data.Enuns.MeioPagamento.Tipo.Pix && pag.Banco == Bancos.Banco.Zallarel && pag.Integrado) {
+						} else if (pag.Tipo == Data.Enuns.MeioPagamento.Tipo.Pix && pag.Banco == Integra.Enuns.Bancos.Banco.Zallarel && pag.Integrado) {
 							PagamentoConfirmado = false;
 
 							Guid guid = nota != null ? nota.Guid : (c?.Guid ?? Guid.Empty);
@@ -367,7 +367,7 @@ namespace Belvabex.Lite.Views.PDV {
 								}
 							};
 							frm.ShowDialog(this);
-						} else if (pag.Tipo == Data.Enuns.MeioPagamento.Tipo.Pix && pag.Banco != Bancos.Banco.Desconhecido && pag.Integrado) {
+						} else if (pag.Tipo == Data.Enuns.MeioPagamento.Tipo.Pix && pag.Banco != Integra.Enuns.Bancos.Banco.Desconhecido && pag.Integrado) {
 							PagamentoConfirmado = false;
 							frmPix frm = new frmPix(ValorPagamento, pagamento.TxId, $"{nota.Modelo} Id:{nota.Id}");
 							Control BackgroundBlur = this.TopLevelControl;

@@ -312,7 +312,7 @@ namespace Belvabex.Lite.Views.PDV
                 {
                     // Same list as above, minus the internal credit method.
                     var tipos = db.TipoPagamento.Where(x => x.Excluido == false && x.Ativo &&
-                                (x.Tipo != FormaPagamento.CrediárioInterno)).OrderBy(x => x.Ordem).Select(x => new { Id = x.Id, Descricao = x.Descricao }).ToList();
+                                (x.Tipo != MeioPagamento.Tipo.Credito)).OrderBy(x => x.Ordem).Select(x => new { Id = x.Id, Descricao = x.Descricao }).ToList();
                     cmbFormaPagamento.DisplayMember = "Descricao";
                     cmbFormaPagamento.ValueMember = "Id";
                     cmbFormaPagamento.DataSource = tipos;

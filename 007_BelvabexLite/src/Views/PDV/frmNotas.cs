@@ -666,7 +666,7 @@ namespace Belvabex.Lite.Views.PDV
                                     notaNova.xPais = "BRASIL";
 
                                     // Credit ("Fiado") payments are not copied.
-                                    var pagamentos = con.Pagamento.Include(x => x.TipoPagamento).Where(x => x.SaidaId == notaSelecionada.Id && x.Cancelado == false && x.TipoPagamento.Tipo != Data.Enuns.TipoPagamento.Fiado).ToList();
+                                    var pagamentos = con.Pagamento.Include(x => x.TipoPagamento).Where(x => x.SaidaId == notaSelecionada.Id && x.Cancelado == false && x.TipoPagamento.Tipo != Data.Enuns.MeioPagamento.Tipo.Crediario).ToList();
 
                                     // New payments continue the sequence after the open sale's
                                     // non-cancelled payments; with 2 already there, copies get 3,

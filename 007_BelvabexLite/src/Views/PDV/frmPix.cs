@@ -55,7 +55,7 @@ namespace Belvabex.Lite.Views.PDV
                         {
                             // The certificate has to be set before the token request, which uses
                             // it.
-                            SOAuth.SetCertificate(this.cfgRalberex.Certificado, Util.DeCriptografar(this.cfgRalberex.Senha));
+                            SOAuth.SetCertificate(this.cfgRalberex.Certificado, Help.Util.DeCriptografar(this.cfgRalberex.Senha));
                             if (!SOAuth.SetToken(this.cfgRalberex.ClientId, this.cfgRalberex.ClientSecret, "boleto-cobranca.read boleto-cobranca.write cob.write cob.read pix.read webhook.read"))
                             {
                                 MessageBox.Show("Não foi possível iniciar o Pix", "Falha", MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -90,7 +90,7 @@ namespace Belvabex.Lite.Views.PDV
         #region METODOS PRIVADOS
         private async Task<bool> Confirmar()
         {
-            using (MyContext conRalberex = new MyContext())
+            using (Ralberex.Data.MyContext conRalberex = new Ralberex.Data.MyContext())
             {
                 Ralberex.Data.Models.Pix? pIx = await conRalberex.Pix.Where(x => x.Guid == this.RalberexId).FirstOrDefaultAsync();
 
@@ -118,7 +118,7 @@ namespace Belvabex.Lite.Views.PDV
 
         private async Task<bool> Cancelar()
         {
-            using (MyContext conRalberex = new MyContext())
+            using (Ralberex.Data.MyContext conRalberex = new Ralberex.Data.MyContext())
             {
                 Ralberex.Data.Models.Pix? pIx = await conRalberex.Pix.Where(x => x.Guid == this.RalberexId).FirstOrDefaultAsync();
 

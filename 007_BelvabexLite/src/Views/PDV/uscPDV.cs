@@ -195,7 +195,7 @@ namespace Belvabex.Lite.Views.PDV
                 .Where(x => x.Cancelado == false
                             && x.Excluido == false
                             && x.Finalizado == true
-                            && x.Modelo != Modelos.Dav
+                            && x.Modelo != TipoNota.DAV
                             && x.Data >= inicio)
                 .SumAsync(x => (decimal?)x.ValorTotal);
             Vendas12Meses = somaTotal ?? 0;
@@ -366,7 +366,7 @@ namespace Belvabex.Lite.Views.PDV
                 // Only the user's own open sale is resumed. Sales that are waiting, cancelled,
                 // deleted or are quotes are ignored. If several match, the first one returned is
                 // used.
-                Saida? vendaEmCurso = con.Saida.Where(x => x.UsuarioId == Dados.Usuario.Id && x.Finalizado == false && x.Cancelado == false && x.Excluido == false && x.Aguardando == false && x.Modelo != Modelos.Orcamento).FirstOrDefault();
+                Saida? vendaEmCurso = con.Saida.Where(x => x.UsuarioId == Dados.Usuario.Id && x.Finalizado == false && x.Cancelado == false && x.Excluido == false && x.Aguardando == false && x.Modelo != TipoNota.Orcamento).FirstOrDefault();
 
                 if (vendaEmCurso != null)
                 {
@@ -451,7 +451,7 @@ namespace Belvabex.Lite.Views.PDV
                     List<CaixaMovimentacao> caixaMovimentacao = con.CaixaMovimentacao
                         .Include(x => x.Caixa)
                         .Include(x => x.TipoPagamento)
-                        .Where(x => x.CaixaId == Dados.CaixaAtual.Id && x.TipoPagamento.Tipo == TipoTipoPagamento.Dinheiro).ToList();
+                        .Where(x => x.CaixaId == Dados.CaixaAtual.Id && x.TipoPagamento.Tipo == MeioPagamento.Tipo.Dinheiro).ToList();
 
                     // A closed register, or one with no cash yet, needs no withdrawal warning.
                     if (caixaMovimentacao.Count == 0 || caixaMovimentacao.Select(x => x.Caixa).First().Fechado)

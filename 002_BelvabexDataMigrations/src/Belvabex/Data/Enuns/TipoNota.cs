@@ -25,6 +25,7 @@ namespace Belvabex.Data.Enuns
 		NFS = NFSe,
 		ECF = DAV,
 		NFE = NFe,
-		NFCE = NFCe
+		NFCE = NFCe,
+		NFeSimplificada = NFCe
     }
 }

@@ -284,6 +284,11 @@ namespace Belvabex.Data.Models
         public string NumeroLote { get; set; }
         public string Unidade { get; set; }
         public string Obs { get; set; }
+        public Produto Produto { get; set; }
+        public DateTime? CanceladoDataHora { get; set; }
+        public int CanceladoUsuarioId { get; set; }
+        public DateTime? BaixadoDataHora { get; set; }
+        public int BaixadoUsuarioId { get; set; }
     }
     public partial class MonitorXml
     {
@@ -349,7 +354,7 @@ namespace Belvabex.Data.Models
         public string Obs { get; set; }
         public int SaidaId { get; set; }
         public Enuns.StatusProducao Status { get; set; }
-        public DateTime DataFinalizacao { get; set; }
+        public DateTime? DataFinalizacao { get; set; }
         public ICollection<ProducaoItem> ProducaoItem { get; set; }
         public DateTime CanceladoData { get; set; }
         public int CanceladoUsuarioId { get; set; }

@@ -219,7 +219,7 @@ namespace Belvabex.Data.Models
         public int Parcelas { get; set; }
         public string TxId { get; set; }
         public int Sequencia { get; set; }
-        public int ComandaId { get; set; }
+        public int? ComandaId { get; set; }
         public bool Dinamico { get; set; }
         public DateTime CanceladoData { get; set; }
         public int CanceladoUsuarioId { get; set; }

@@ -38,7 +38,7 @@ namespace Belvabex.Lite.Impressao.Etiqueta.EPL
                 // The expiry date is today plus DiasValidade. It is printed only when DiasValidade
                 // is greater than 0.
                 string dataVal = DateTime.Now.AddDays(etiqueta.Produto.DiasValidade).ToString("dd/MM/yy");
-                string barras = Impressao.Util.BarrasBalanca(etiqueta);
+                string barras = Util.BarrasBalanca(etiqueta);
                 // Weight is formatted before the zero-quantity substitution below, so an item with
                 // no weight still prints 0.000.
                 string peso = string.Format("{0:0.000}", etiqueta.Quantidade);

@@ -116,7 +116,6 @@ namespace Belvabex.Lite.Views.Cadastros.Clientes
                         DataCadastro = DateTime.Now,
                         Codigo = (db.Cliente.OrderBy(x => x.Codigo).LastOrDefault()?.Codigo ?? 0) + 1
                     };
-                    db.Cliente.Add(cliente);
                 }
 
                 cliente.Fisica = rdbFisica.Checked;
@@ -133,13 +132,13 @@ namespace Belvabex.Lite.Views.Cadastros.Clientes
                 cliente.Obs = txtObs.Text.Trim();
                 cliente.Ativo = ckbAtivo.Checked;
 
-                cliente.Contato ??= new Contato { Guid = Guid.NewGuid() };
+                cliente.Contato ??= new Contato();
                 cliente.Contato.Phone1 = Help.Util.LimparMascara(txtTelefone1.Text.Trim());
                 cliente.Contato.Phone2 = Help.Util.LimparMascara(txtTelefone2.Text.Trim());
                 cliente.Contato.Email = txtEmail.Text.Trim();
                 cliente.Contato.Instagram = txtInstagram.Text.Trim();
 
-                cliente.Endereco ??= new Endereco { Guid = Guid.NewGuid() };
+                cliente.Endereco ??= new Endereco();
                 cliente.Endereco.CEP = Help.Util.LimparMascara(txtCEP.Text.Trim());
                 cliente.Endereco.Logradouro = txtLogradouro.Text.Trim();
                 cliente.Endereco.Numero = txtNumero.Text.Trim();
@@ -149,6 +148,8 @@ namespace Belvabex.Lite.Views.Cadastros.Clientes
                 cliente.Endereco.Complemento = txtComplemento.Text.Trim();
                 cliente.Endereco.IBGE = txtIBGE.Text.Trim();
 
+                if (cliente.Id == 0)
+                    db.Cliente.Add(cliente);
                 db.SaveChanges();
                 Codigo = cliente.Codigo;
             }

@@ -42,7 +42,7 @@ namespace Belvabex.Lite.Views.Cadastros.Colaboradores
                 .Select(x => new
                 {
                     x.Id,
-                    Nome = string.Format("{0} {1}", x.Nome, x.Sobrenome),
+                    Nome = x.Nome + " " + x.Sobrenome,
                     x.Obs,
                     x.Ativo,
                     x.Data,

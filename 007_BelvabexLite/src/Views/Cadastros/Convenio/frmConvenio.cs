@@ -102,16 +102,16 @@ namespace Belvabex.Lite.Views.Cadastros.Convenio
 
             using (Belvabex.Data.IDbContext c = Banco.Conexao())
             {
-                // Deactivation proceeds only when more than one active, non-deleted Grupo row
+                // Deactivation proceeds only when more than one active, non-deleted Convenio row
                 // exists; with one or none, a warning is shown and nothing is saved.
-                var grupos = c.Grupo.Where(x => x.Ativo && !x.Excluido).ToList();
+                var grupos = c.Convenio.Where(x => x.Ativo && !x.Excluido).ToList();
                 if (grupos.Count > 1)
                 {
                     return true;
                 }
             }
 
-            MessageBox.Show("Não é possível desativar este grupo", "Mensagem", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            MessageBox.Show("Não é possível desativar este convênio", "Mensagem", MessageBoxButtons.OK, MessageBoxIcon.Warning);
             return false;
         }
     }

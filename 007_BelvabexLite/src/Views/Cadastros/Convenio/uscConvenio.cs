@@ -150,7 +150,7 @@ namespace Belvabex.Lite.Views.Cadastros.Convenio
                         }
                     } else
                     {
-                        MessageBox.Show("Não é possível excluir Grupos com produtos vinculados.", "Mensagem", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                        MessageBox.Show("Não é possível excluir Convênios com clientes vinculados.", "Mensagem", MessageBoxButtons.OK, MessageBoxIcon.Information);
                   
                     }
 
@@ -165,20 +165,20 @@ namespace Belvabex.Lite.Views.Cadastros.Convenio
         }
 
         /// <summary>
-        /// Returns true only when more than one active, non-deleted Grupo exists. Otherwise it
+        /// Returns true only when more than one active, non-deleted Convenio exists. Otherwise it
         /// shows a warning and returns false.
         /// </summary>
         private bool VerificarExclusao()
         {
             using (var con = Belvabex.Data.Banco.Conexao())
             {
-                if (con.Grupo.Where(x => x.Excluido == false && x.Ativo).ToList().Count > 1)
+                if (con.Convenio.Where(x => x.Excluido == false && x.Ativo).ToList().Count > 1)
                 {
                     return true;
                 }
             }
 
-            MessageBox.Show("Não é possível excluir este grupo", "Mensagem", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            MessageBox.Show("Não é possível excluir este convênio", "Mensagem", MessageBoxButtons.OK, MessageBoxIcon.Warning);
             return false;
         }
 

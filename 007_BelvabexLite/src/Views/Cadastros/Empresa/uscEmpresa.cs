@@ -9,7 +9,6 @@ using Belvabex.Data;
 using System.Linq;
 using Belvabex.Lite.Help.WS;
 using Belvabex.Util.WS.Estados;
-using Belvabex.Lite.Web.Apis;
 using Belvabex.Data.Enuns;
 
 namespace Belvabex.Lite.Views.Cadastros.Empresa

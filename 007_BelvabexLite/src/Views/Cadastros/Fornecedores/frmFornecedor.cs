@@ -103,7 +103,6 @@ namespace Belvabex.Lite.Views.Cadastros.Fornecedores
                         DataCadastro = DateTime.Now,
                         Codigo = (db.Fornecedor.OrderBy(x => x.Codigo).LastOrDefault()?.Codigo ?? 0) + 1
                     };
-                    db.Fornecedor.Add(fornecedor);
                 }
 
                 fornecedor.Fisica = rdbFisica.Checked;
@@ -114,12 +113,12 @@ namespace Belvabex.Lite.Views.Cadastros.Fornecedores
                 fornecedor.Obs = txtObs.Text.Trim();
                 fornecedor.Ativo = ckbAtivo.Checked;
 
-                fornecedor.Contato ??= new Contato { Guid = Guid.NewGuid() };
+                fornecedor.Contato ??= new Contato();
                 fornecedor.Contato.Phone1 = Help.Util.LimparMascara(txtTelefone1.Text.Trim());
                 fornecedor.Contato.Phone2 = Help.Util.LimparMascara(txtTelefone2.Text.Trim());
                 fornecedor.Contato.Email = txtEmail.Text.Trim();
 
-                fornecedor.Endereco ??= new Endereco { Guid = Guid.NewGuid() };
+                fornecedor.Endereco ??= new Endereco();
                 fornecedor.Endereco.CEP = Help.Util.LimparMascara(txtCEP.Text.Trim());
                 fornecedor.Endereco.Logradouro = txtLogradouro.Text.Trim();
                 fornecedor.Endereco.Numero = txtNumero.Text.Trim();
@@ -129,6 +128,8 @@ namespace Belvabex.Lite.Views.Cadastros.Fornecedores
                 fornecedor.Endereco.Complemento = txtComplemento.Text.Trim();
                 fornecedor.Endereco.IBGE = txtIBGE.Text.Trim();
 
+                if (fornecedor.Id == 0)
+                    db.Fornecedor.Add(fornecedor);
                 db.SaveChanges();
                 Codigo = fornecedor.Codigo;
             }

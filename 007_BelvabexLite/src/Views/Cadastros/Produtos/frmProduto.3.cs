@@ -2,6 +2,7 @@ using Belvabex.Data;
 using Belvabex.Data.Models;
 using Belvabex.InterApi;
 using static Belvabex.Lite.Help.Dados;
+using Belvabex.Lite.Views.Cadastros.Alimentacao;
 using Belvabex.Util;
 using Microsoft.EntityFrameworkCore;
 using Microsoft.VisualBasic;

@@ -1,6 +1,5 @@
 using Belvabex.Data;
 using Belvabex.Data.Models;
-using Belvabex.Lite.Views.Cadastros.Produtos.Modals;
 using Belvabex.Util.Utils;
 using Belvabex.Util.Utils.Enums;
 using Belvabex.Util.Utils.Extensions;

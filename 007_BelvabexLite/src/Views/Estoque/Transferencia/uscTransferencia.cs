@@ -869,7 +869,7 @@ namespace Belvabex.Lite.Views.Estoque.Transferencia
         private void txtTotal_TextChanged(object sender, EventArgs e)
         {
             TextBox txt = ((TextBox)sender);
-            Util.DuasDecimais(ref txt);
+            Help.Util.DuasDecimais(ref txt);
         }
 
         #endregion Formatações

@@ -1,4 +1,9 @@
 #pragma warning disable 8602
+using Belvabex.Adm.Data.Banco.Enuns;
+using Belvabex.Data;
+using Belvabex.Lite.Help;
+using Microsoft.EntityFrameworkCore;
+using Serilog;
 
 namespace Belvabex.Lite.Views.Estoque.Validade;
 

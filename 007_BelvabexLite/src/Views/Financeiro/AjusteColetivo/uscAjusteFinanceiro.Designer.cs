@@ -300,6 +300,7 @@ namespace Belvabex.Lite.Views.Financeiro.AjusteColetivo
             BackColor = Color.WhiteSmoke;
             Font = new Font("Segoe UI", 9F);
             Size = new Size(1193, 487);
+            Name = "uscAjusteFinanceiro";
             Load += uscAjusteFinanceiro_Load;
             panFiltros.ResumeLayout(false);
             panFiltros.PerformLayout();

@@ -446,6 +446,7 @@ namespace Belvabex.Lite.Views.Financeiro.Credito
             Font = new Font("Segoe UI", 9F);
             Size = new Size(1193, 487);
             Tag = "Crédito de clientes";
+            Name = "uscCredito";
             Load += uscCredito_Load;
             panMenu.ResumeLayout(false);
             panMenu.PerformLayout();

@@ -96,6 +96,7 @@ public partial class uscCredito : UserControl
     private void btnLancar_Click(object sender, EventArgs e)
     {
         decimal.TryParse(txtValor.Text, out decimal valor);
+        CarregarCliente();
         if (Codigo <= 0 || string.IsNullOrEmpty(txtCliente.Text))
         {
             MessageBox.Show("Informe o cliente.", "Mensagem", MessageBoxButtons.OK, MessageBoxIcon.Information);

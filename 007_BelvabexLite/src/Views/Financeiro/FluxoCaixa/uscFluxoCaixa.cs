@@ -30,6 +30,41 @@ namespace Belvabex.Lite.Views.Financeiro.FluxoCaixa
             this.CarregarContas();
         }
 
+        /// <summary>
+        /// The last months chosen (this one included), one column each, oldest first (MesId counts the months back):
+        /// the sales taken in the tills, the receivables and the payables settled in each month, and the balance.
+        /// </summary>
+        private void CarregarContas()
+        {
+            int meses = new[] { 3, 6, 12, 24, 36 }[Math.Max(0, this.cmbMeses.SelectedIndex)];
+            var inicio = new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1).AddMonths(1 - meses);
+            int MesId(DateTime data) => (DateTime.Today.Year - data.Year) * 12 + DateTime.Today.Month - data.Month;
+
+            using (var con = Belvabex.Data.Banco.Conexao())
+            {
+                var vendas = con.CaixaMovimentacao.Where(x => x.Descricao == DescricaoMovimento.Venda && x.Tipo == TipoFinanceiro.Entrada && x.Cancelado == false && x.Excluido == false && x.Data >= inicio)
+                    .Select(x => new { x.Data, x.Valor }).ToList();
+                var baixados = con.Financeiro.Where(x => x.Baixado && x.Excluido == false && x.Cancelado == false && x.DataPagamento >= inicio)
+                    .Select(x => new { x.Tipo, Data = x.DataPagamento.Value, x.ValorPagamento }).ToList();
+
+                LstDados = new List<ModelDados>();
+                for (int i = 0; i < meses; i++)
+                {
+                    var mes = inicio.AddMonths(i);
+                    var fim = mes.AddMonths(1);
+                    decimal entradaVendas = vendas.Where(x => x.Data >= mes && x.Data < fim).Sum(x => x.Valor);
+                    decimal recebido = baixados.Where(x => x.Tipo == TipoFinanceiro.Contas_A_Receber && x.Data >= mes && x.Data < fim).Sum(x => x.ValorPagamento);
+                    decimal pago = baixados.Where(x => x.Tipo == TipoFinanceiro.Contas_a_Pagar && x.Data >= mes && x.Data < fim).Sum(x => x.ValorPagamento);
+                    LstDados.Add(new ModelDados { MesId = MesId(mes), Data = mes, Descricao = "Vendas", Valor = entradaVendas });
+                    LstDados.Add(new ModelDados { MesId = MesId(mes), Data = mes, Descricao = "Recebimentos", Valor = recebido });
+                    LstDados.Add(new ModelDados { MesId = MesId(mes), Data = mes, Descricao = "Pagamentos", Valor = -pago });
+                    LstDados.Add(new ModelDados { MesId = MesId(mes), Data = mes, Descricao = "Saldo", Valor = entradaVendas + recebido - pago });
+                }
+            }
+
+            this.dgvLista.DataSource = MontarFluxoCaixa(LstDados);
+        }
+
         private void AplicarCores()
         {
             foreach (DataGridViewRow row in this.dgvLista.Rows)

@@ -698,6 +698,7 @@ namespace Belvabex.Lite.Views.Financeiro.Pagamentos
             Font = new Font("Segoe UI", 9F);
             Size = new Size(1193, 487);
             Tag = "Pagamentos";
+            Name = "uscPagamentos";
             Load += uscPagamentos_Load;
             panMenu.ResumeLayout(false);
             panMenu.PerformLayout();

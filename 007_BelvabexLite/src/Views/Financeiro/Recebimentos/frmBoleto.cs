@@ -14,9 +14,12 @@ using System.Linq;
 using System.Windows.Forms;
 using Cliente = Belvabex.Data.Models.Cliente;
 using ConfigRalberex = Belvabex.Data.Models.ConfigRalberex;
+using MyContext = Ralberex.Data.MyContext;
 
 
 namespace Belvabex.Lite.Views.Financeiro.Recebimentos;
+
+using Util = Belvabex.Lite.Help.Util;
 
 public partial class frmBoleto : Form
 {
@@ -280,15 +283,85 @@ public partial class frmBoleto : Form
         }
     }
 
+    /// <summary>The receivables of the selected rows that the bank registered (they hold a NossoNumero).</summary>
+    private List<Belvabex.Data.Models.Financeiro> Registrados(IDbContext con)
+    {
+        var guids = dgvLista.SelectedRows.Cast<DataGridViewRow>().Select(x => (Guid)x.Cells["cGuid"].Value).ToList();
+        return con.Financeiro.Where(x => guids.Contains(x.Guid) && x.NossoNumero != null && x.NossoNumero != "").ToList();
+    }
+
     private void btnImprimir_Click(object sender, EventArgs e)
     {
+        try
+        {
+            using var con = Belvabex.Data.Banco.Conexao();
+            foreach (var financeiro in Registrados(con))
+            {
+                var arquivo = System.IO.Path.Combine(System.IO.Path.GetTempPath(), $"Boleto_{financeiro.NossoNumero}.pdf");
+                System.IO.File.WriteAllBytes(arquivo, SBoletos.GetPdf(financeiro.NossoNumero));
+                Util.OpenUrl(arquivo);
+            }
+        }
+        catch (Exception ex)
+        {
+            Log.Error(ex, ex.Message);
+            MessageBox.Show(ex.Message, "Falha", MessageBoxButtons.OK, MessageBoxIcon.Error);
+        }
     } //Metodo imprimir
 
+    /// <summary>Takes the selected boletos off the bank's register and clears their codes from the receivables.</summary>
     private void btnCancelar_Click(object sender, EventArgs e)
     {
+        if (MessageBox.Show("Deseja mesmo cancelar os boletos selecionados no banco?", "Confirmação", MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
+            return;
+        try
+        {
+            using var con = Belvabex.Data.Banco.Conexao();
+            using var ralberex = new MyContext();
+            foreach (var financeiro in Registrados(con))
+            {
+                SBoletos.CancelBoleto(financeiro.NossoNumero, "APEDIDODOCLIENTE");
+                var boleto = ralberex.Boleto.FirstOrDefault(x => x.Guid == financeiro.Guid);
+                if (boleto != null)
+                    boleto.Confirmado = false;
+                financeiro.NossoNumero = financeiro.LinhaDigitavel = financeiro.CodigoBarras = null;
+            }
+            ralberex.SaveChanges();
+            con.SaveChanges();
+        }
+        catch (Exception ex)
+        {
+            Log.Error(ex, ex.Message);
+            MessageBox.Show(ex.Message, "Falha", MessageBoxButtons.OK, MessageBoxIcon.Error);
+        }
     } //Metodo cancelar boleto
 
+    /// <summary>Asks the bank about the selected boletos; each one paid settles its receivable with what the bank received.</summary>
     private void btnBaixar_Click(object sender, EventArgs e)
     {
+        try
+        {
+            int baixados = 0;
+            using var con = Belvabex.Data.Banco.Conexao();
+            foreach (var financeiro in Registrados(con).Where(x => !x.Baixado))
+            {
+                var situacao = SBoletos.GetBoleto(financeiro.NossoNumero);
+                if (situacao.Situacao == "PAGO")
+                {
+                    financeiro.Baixado = true;
+                    financeiro.DataPagamento = situacao.DataHoraSituacao ?? DateTime.Now;
+                    financeiro.ValorPagamento = situacao.ValorTotalRecebimento;
+                    financeiro.ValorAtualizado = situacao.ValorTotalRecebimento;
+                    baixados++;
+                }
+            }
+            con.SaveChanges();
+            MessageBox.Show($"{baixados} boleto(s) pago(s) baixado(s).", "Baixa", MessageBoxButtons.OK, MessageBoxIcon.Information);
+        }
+        catch (Exception ex)
+        {
+            Log.Error(ex, ex.Message);
+            MessageBox.Show(ex.Message, "Falha", MessageBoxButtons.OK, MessageBoxIcon.Error);
+        }
     } //Metodo baixar boleto
 }

@@ -343,8 +343,8 @@ public partial class uscRecebimentos : UserControl
                         // Records created from this entry point back to it through OrigemId =
                         // Guid. They are soft-deleted and their register movements reversed, up to
                         // six levels in this chain, with each level repeating the same OrigemId
-                        // lookup.
-                        Financeiro flabelo = db.Financeiro.FirstOrDefault(x => x.OrigemId == financeiro.Guid);
+                        // lookup for the next one not yet deleted.
+                        Financeiro flabelo = db.Financeiro.FirstOrDefault(x => x.OrigemId == financeiro.Guid && x.Excluido == false);
 
                         if (flabelo != null)
                         {
@@ -357,7 +357,7 @@ public partial class uscRecebimentos : UserControl
                             
                             //Agora o segundo registro 
                             
-                            Financeiro labelo = db.Financeiro.FirstOrDefault(x => x.OrigemId == financeiro.Guid);
+                            Financeiro labelo = db.Financeiro.FirstOrDefault(x => x.OrigemId == financeiro.Guid && x.Excluido == false);
 
                             if (labelo != null)
                             {
@@ -370,7 +370,7 @@ public partial class uscRecebimentos : UserControl
 
                                 //Agora o terceiro registro 
 
-                                Financeiro label = db.Financeiro.FirstOrDefault(x => x.OrigemId == financeiro.Guid);
+                                Financeiro label = db.Financeiro.FirstOrDefault(x => x.OrigemId == financeiro.Guid && x.Excluido == false);
 
                                 if (label != null)
                                 {
@@ -383,7 +383,7 @@ public partial class uscRecebimentos : UserControl
 
                                     //Quarto registro
 
-                                    Financeiro fin = db.Financeiro.FirstOrDefault(x => x.OrigemId == financeiro.Guid);
+                                    Financeiro fin = db.Financeiro.FirstOrDefault(x => x.OrigemId == financeiro.Guid && x.Excluido == false);
 
                                     if (fin != null)
                                     {
@@ -395,7 +395,7 @@ public partial class uscRecebimentos : UserControl
                                         EstornarLancamentoCaixa(fin.Id);
                                         //Quinto Registro
                                         
-                                        Financeiro la = db.Financeiro.FirstOrDefault(x => x.OrigemId == financeiro.Guid);
+                                        Financeiro la = db.Financeiro.FirstOrDefault(x => x.OrigemId == financeiro.Guid && x.Excluido == false);
 
                                         if (la != null)
                                         {
@@ -407,7 +407,7 @@ public partial class uscRecebimentos : UserControl
                                             EstornarLancamentoCaixa(la.Id);
                                             //Sexto Registro
                                             
-                                            Financeiro lama = db.Financeiro.FirstOrDefault(x => x.OrigemId == financeiro.Guid);
+                                            Financeiro lama = db.Financeiro.FirstOrDefault(x => x.OrigemId == financeiro.Guid && x.Excluido == false);
 
                                             if (lama != null)
                                             {

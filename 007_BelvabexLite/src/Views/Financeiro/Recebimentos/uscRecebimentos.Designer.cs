@@ -767,6 +767,7 @@ namespace Belvabex.Lite.Views.Financeiro.Recebimentos
             Font = new Font("Segoe UI", 9F);
             Size = new Size(1193, 487);
             Tag = "Recebimentos";
+            Name = "uscRecebimentos";
             Load += uscRecebimentos_Load;
             panMenu.ResumeLayout(false);
             panMenu.PerformLayout();

@@ -93,7 +93,7 @@ namespace Belvabex.Lite.Views.Fiscal.Monitor
                 {
                     using (var acbr = new ACBrNFe(Dados.ConfigACBr))
                     {
-                        var resposta = acbr.DistribuicaoDFePorChave(Util.CodigoUf(Dados.Empresa.Endereco.UF), Dados.Empresa.CNPJ, chave);
+                        var resposta = acbr.DistribuicaoDFePorChave(Util.Util.CodigoUf(Dados.Empresa.Endereco.UF), Dados.Empresa.CNPJ, chave);
                         // Items are stored only for this status. Any other status is shown to the
                         // user and nothing is written.
                         if (resposta.CStat == 138)

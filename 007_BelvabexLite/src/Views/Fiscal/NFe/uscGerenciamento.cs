@@ -867,7 +867,7 @@ namespace Belvabex.Lite.Views.Fiscal.NFe
                                 // is printed for them.
                                 if (nota.Inutilizada)
                                 {
-                                    Inutilizacao temp = db.Inutilizacao.Where(x => x.SaidaId == id).FirstOrDefault();
+                                    Data.Models.Inutilizacao temp = db.Inutilizacao.Where(x => x.SaidaId == id).FirstOrDefault();
                                     if (temp != null)
                                     {
                                         //Gravar o arquivo temporário do xml da nota a partir do xml gravado na tabela
@@ -997,10 +997,10 @@ namespace Belvabex.Lite.Views.Fiscal.NFe
                                                 // SaidaId.
                                                 if (db.ChangeTracker.HasChanges() && db.SaveChanges() > 0)
                                                 {
-                                                    Inutilizacao temp = db.Inutilizacao.Where(x => x.SaidaId == nota.Id).FirstOrDefault();
+                                                    Data.Models.Inutilizacao temp = db.Inutilizacao.Where(x => x.SaidaId == nota.Id).FirstOrDefault();
                                                     if (temp == null)
                                                     {
-                                                        temp = new Inutilizacao();
+                                                        temp = new Data.Models.Inutilizacao();
                                                         temp.Guid = Guid.NewGuid();
                                                     }
 

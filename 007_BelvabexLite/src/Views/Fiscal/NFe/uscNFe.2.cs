@@ -125,7 +125,7 @@ public partial class uscNFe : UserControl
                 int.TryParse(cmbTipoConsumidor.SelectedValue?.ToString(), out consumidor);
                 nota.indFinal = consumidor;
 
-                nota.verProc = $"{Util.Versao()}";
+                nota.verProc = $"{Help.Util.Versao()}";
 
                 var modFrete = 0;
                 int.TryParse(cmbFrete.SelectedValue?.ToString(), out modFrete);
@@ -356,13 +356,13 @@ public partial class uscNFe : UserControl
     {
         if (rdbCliente.Checked)
         {
-            var codigo = Util.PesquisadorCliente(this);
+            var codigo = Help.Util.PesquisadorCliente(this);
             if (codigo > 0)
                 CarregarCliente(codigo);
         }
         else
         {
-            var codigo = Util.PesquisadorFornecedor(this);
+            var codigo = Help.Util.PesquisadorFornecedor(this);
             if (codigo > 0)
                 CarregarFornecedor(codigo);
         }

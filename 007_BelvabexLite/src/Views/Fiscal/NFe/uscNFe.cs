@@ -287,7 +287,7 @@ namespace Belvabex.Lite.Views.Fiscal.NFe
                 {
                     var linhas = contexto.Pagamento
                         .Where(x => x.SaidaId == SaidaId && x.AVista == false)
-                        .Select(x => new { x.Id, x.Numero, x.Descricao, x.Valor })
+                        .Select(x => new { x.Id, x.Numero, x.Descricao, x.DataVencimento, x.Valor })
                         .ToList();
 
                     dgvFaturas.DataSource = linhas.ToList();
@@ -341,7 +341,7 @@ namespace Belvabex.Lite.Views.Fiscal.NFe
                         Combo.CarregarConsumidorFinal(cmbTipoConsumidor, n.indFinal.ToString());
                         Combo.CarregarFrete(cmbFrete, n.modFrete.ToString());
 
-                        Help.Tributacao.Comb.CarregarTPag(cmbPagamento, n.indPag.ToString());
+                        Help.Tributacao.Comb.CarregarTPag(cmbPagamento, n.indPag.ToString("00"));
                     }
                 }
             }

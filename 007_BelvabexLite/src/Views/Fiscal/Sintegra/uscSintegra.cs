@@ -5,6 +5,7 @@ using Belvabex.Data.Models;
 using Microsoft.EntityFrameworkCore;
 using Belvabex.Lite.Help;
 using Belvabex.Util;
+using ModeloNota = Belvabex.Data.Enuns.TipoNota;
 
 namespace Belvabex.Lite.Views.Fiscal.Sintegra;
 
@@ -101,6 +102,9 @@ public partial class uscSintegra : UserControl
         }
 
         Classes.Sintegra sintegra = new Classes.Sintegra(int.Parse(tipoFinalidade), txtNomeContato.Text.Trim());
+        CarregarDados();
+        sintegra.CarregarTabelas(listaSaidas, listaEntradas);
+        pgbPrincipal.Visible = false;
 
         // A generation error is shown to the user and the text box is left empty, since the
         // Processar click clears it before calling this.

@@ -130,7 +130,7 @@ namespace Belvabex.Lite.Views.Estoque.Notas.Digitada
                     // Rounding toward zero means the shares can only fall short of the total,
                     // never go over it. Example: 3 items of 100.00 at 3.333…% get 3.33 each, which
                     // adds up to 9.99.
-                    itemEntrada.vAcrescimo = Math.Round((itemEntrada.vUnitario * (decimal)itemEntrada.Quantidade * percentualAcrescimo) / 100, 2, MidpointRounding.ToZero);
+                    itemEntrada.vAcrescimo = Math.Truncate(itemEntrada.vUnitario * (decimal)itemEntrada.Quantidade * percentualAcrescimo) / 100;
                     rateadoAcrescimoAcumulador += (decimal)itemEntrada.vAcrescimo;
                     itemEntrada.vTotal = ((decimal)itemEntrada.vUnitario * (decimal)itemEntrada.Quantidade) + (decimal)itemEntrada.vAcrescimo - (decimal)itemEntrada.vDesconto;
                 }
@@ -193,7 +193,7 @@ namespace Belvabex.Lite.Views.Estoque.Notas.Digitada
                 {
                     // Rounded toward zero, so the shortfall left over is never negative. The loop
                     // below then spreads it one cent at a time.
-                    itemEntrada.vDesconto = Math.Round((itemEntrada.vUnitario * itemEntrada.Quantidade * percentualDesconto) / 100, 2, MidpointRounding.ToZero);
+                    itemEntrada.vDesconto = Math.Truncate(itemEntrada.vUnitario * itemEntrada.Quantidade * percentualDesconto) / 100;
                     rateadoDescontoAcumulador = rateadoDescontoAcumulador + itemEntrada.vDesconto;
                     itemEntrada.vTotal = ((decimal)itemEntrada.vUnitario * (decimal)itemEntrada.Quantidade) + (decimal)itemEntrada.vAcrescimo - (decimal)itemEntrada.vDesconto;
                 }

@@ -155,7 +155,7 @@ namespace Belvabex.Lite.Views.Estoque.Notas.Importacao
         private void txtValores_TextChanged(object sender, EventArgs e)
         {
             TextBox txt = (TextBox)sender;
-            Util.DuasDecimais(ref txt);
+            Help.Util.DuasDecimais(ref txt);
         }
 
         /// <summary>

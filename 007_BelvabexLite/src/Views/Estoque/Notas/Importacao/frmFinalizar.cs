@@ -61,7 +61,7 @@ namespace Belvabex.Lite.Views.Estoque.Notas.Importacao
                 var fornecedor = db.Fornecedor.Where(x => x.Codigo == codFor).FirstOrDefault();
                 // Boleto payment type is preferred; otherwise the first type found is used. If
                 // none exist, tipoPagamento is null.
-                var tipoPagamento = db.TipoPagamento.Where(x => x.Tipo == TipoPagamento.Enum.Boleto).FirstOrDefault();
+                var tipoPagamento = db.TipoPagamento.Where(x => x.Tipo == MeioPagamento.Tipo.Boleto).FirstOrDefault();
 
                 if (tipoPagamento == null)
                     tipoPagamento = db.TipoPagamento.FirstOrDefault();
@@ -78,7 +78,7 @@ namespace Belvabex.Lite.Views.Estoque.Notas.Importacao
                         // false.
                         foreach (var d in NotaFiscal.Duplicatas)
                         {
-                            var financeiro = new Financeiro
+                            var financeiro = new Data.Models.Financeiro
                             {
                                 Guid = Guid.NewGuid(),
                                 Data = DateTime.Now,
@@ -109,7 +109,7 @@ namespace Belvabex.Lite.Views.Estoque.Notas.Importacao
                     }
                     else if (NotaFiscal.Fatura.nFat != null)
                     {
-                        var financeiro = new Financeiro
+                        var financeiro = new Data.Models.Financeiro
                         {
                             Guid = Guid.NewGuid(),
                             Data = DateTime.Now,

@@ -873,13 +873,13 @@ namespace Belvabex.Lite.Views.Estoque.Notas.Importacao
         private void txtNotaQuant_TextChanged(object sender, EventArgs e)
         {
             TextBox tb = (TextBox)sender;
-            Util.TresDecimais(ref tb);
+            Help.Util.TresDecimais(ref tb);
         }
 
         private void txtProporcaoPara_TextChanged(object sender, EventArgs e)
         {
             TextBox tb = (TextBox)sender;
-            Util.QuatroDecimais(ref tb);
+            Help.Util.QuatroDecimais(ref tb);
 
             // Recalculation runs only when the user is typing here. Changes made by code also fire
             // TextChanged, and without this check the calculations would keep triggering one
@@ -895,7 +895,7 @@ namespace Belvabex.Lite.Views.Estoque.Notas.Importacao
         private void txtPreco_TextChanged(object sender, EventArgs e)
         {
             TextBox tb = (TextBox)sender;
-            Util.DuasDecimais(ref tb);
+            Help.Util.DuasDecimais(ref tb);
 
             // Only user edits of the price recompute margin and markup. This keeps programmatic
             // price changes from looping back.
@@ -920,14 +920,14 @@ namespace Belvabex.Lite.Views.Estoque.Notas.Importacao
             if (Fracionado)
             {
                 TextBox tb = (TextBox)sender;
-                Util.TresDecimais(ref tb);
+                Help.Util.TresDecimais(ref tb);
             }
         }
 
         private void txtCusto_TextChanged(object sender, EventArgs e)
         {
             TextBox tb = (TextBox)sender;
-            Util.DuasDecimais(ref tb);
+            Help.Util.DuasDecimais(ref tb);
         }
 
         private void txtProporcaoPara_KeyDown(object sender, KeyEventArgs e)
@@ -1179,7 +1179,7 @@ namespace Belvabex.Lite.Views.Estoque.Notas.Importacao
         private void txtMarkup_TextChanged(object sender, EventArgs e)
         {
             TextBox tb = (TextBox)sender;
-            Util.DuasDecimais(ref tb);
+            Help.Util.DuasDecimais(ref tb);
 
             // Markup typed by the user drives margin and price. The focus check keeps the derived
             // fields from re-triggering this handler.
@@ -1194,7 +1194,7 @@ namespace Belvabex.Lite.Views.Estoque.Notas.Importacao
         private void txtMargem_TextChanged(object sender, EventArgs e)
         {
             TextBox tb = (TextBox)sender;
-            Util.DuasDecimais(ref tb);
+            Help.Util.DuasDecimais(ref tb);
 
             // Margin typed by the user drives markup and price, following the same focus rule as
             // the markup field.

@@ -856,25 +856,25 @@ namespace Belvabex.Lite.Views.Estoque.Notas.Importacao
         private void txtSubtotal_TextChanged(object sender, EventArgs e)
         {
             TextBox tb = (TextBox)sender;
-            Util.DuasDecimais(ref tb);
+            Help.Util.DuasDecimais(ref tb);
         }
 
         private void txtDesconto_TextChanged(object sender, EventArgs e)
         {
             TextBox tb = (TextBox)sender;
-            Util.DuasDecimais(ref tb);
+            Help.Util.DuasDecimais(ref tb);
         }
 
         private void txtAcrescimo_TextChanged(object sender, EventArgs e)
         {
             TextBox tb = (TextBox)sender;
-            Util.DuasDecimais(ref tb);
+            Help.Util.DuasDecimais(ref tb);
         }
 
         private void txtTotal_TextChanged(object sender, EventArgs e)
         {
             TextBox tb = (TextBox)sender;
-            Util.DuasDecimais(ref tb);
+            Help.Util.DuasDecimais(ref tb);
         }
 
         private void dgvLista_SelectionChanged(object sender, EventArgs e)
@@ -1025,7 +1025,7 @@ namespace Belvabex.Lite.Views.Estoque.Notas.Importacao
         {
             try
             {
-                Util.OpenUrl("https://www.nfe.fazenda.gov.br/portal/consultaRecaptcha.aspx?tipoConsulta=resumo&tipoConteudo=7PhJ+gAVw2g=");
+                Help.Util.OpenUrl("https://www.nfe.fazenda.gov.br/portal/consultaRecaptcha.aspx?tipoConsulta=resumo&tipoConteudo=7PhJ+gAVw2g=");
             }
             catch (Exception ex)
             {

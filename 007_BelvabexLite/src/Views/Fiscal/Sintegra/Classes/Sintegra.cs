@@ -12,7 +12,7 @@ using System.Text.RegularExpressions;
 
 namespace Belvabex.Lite.Views.Fiscal.Sintegra.Classes
 {
-    public class Sintegra
+    public partial class Sintegra
     {
         /// <summary>
         /// One inventory row per product, built by TabelaInventario and read by the 74 and 75

@@ -2,7 +2,7 @@ using Belvabex.Data;
 using Belvabex.Data.Models;
 using Belvabex.Lite.Help;
 
-namespace Belvabex.Lite.Views.Cadastros.Produtos.Modals
+namespace Belvabex.Lite.Views.Cadastros.Alimentacao
 {
     /// <summary>
     /// Adds a component to a kit (itemId 0) or edits one: the component product and how much of
@@ -105,7 +105,7 @@ namespace Belvabex.Lite.Views.Cadastros.Produtos.Modals
         private void txtQuantidade_TextChanged(object sender, EventArgs e)
         {
             var txt = (TextBox)sender;
-            Util.TresDecimais(ref txt);
+            Help.Util.TresDecimais(ref txt);
             Calcular();
         }
     }

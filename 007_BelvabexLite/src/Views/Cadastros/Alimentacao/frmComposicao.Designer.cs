@@ -1,4 +1,4 @@
-namespace Belvabex.Lite.Views.Cadastros.Produtos.Modals
+namespace Belvabex.Lite.Views.Cadastros.Alimentacao
 {
     partial class frmComposicao
     {

@@ -1,0 +1,266 @@
+using System.Reflection;
+using System.Windows.Forms;
+using Belvabex.Data;
+using Belvabex.Data.Enuns;
+using Belvabex.Data.Models;
+using Belvabex.Lite.Help;
+using Belvabex.Lite.Properties;
+using Belvabex.Lite.Views.PDV;
+
+namespace Belvabex.Lite.Tests
+{
+    /// <summary>
+    /// Sales rung up in uscPDV and paid and finished in frmFinalizacao, as the PDV runs them, on a new SQLite file and
+    /// a new MariaDB schema seeded as frmLoading does. Modal windows are answered from a timer (Respostas).
+    /// </summary>
+    public class PDVTests
+    {
+        public static IEnumerable<object[]> Bancos => new[] { new object[] { "SQLite" }, new object[] { "MariaDB" } };
+
+        private static void NovoBanco(string banco)
+        {
+            Thread.CurrentThread.CurrentCulture = Thread.CurrentThread.CurrentUICulture = new System.Globalization.CultureInfo("pt-BR");
+            if (banco == "SQLite")
+            {
+                Banco.useMySql = false;
+                Environment.CurrentDirectory = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "belvabexpdv-" + Guid.NewGuid().ToString("N"))).FullName;
+            }
+            else
+            {
+                Banco.useMySql = true;
+                MyContext.isMigration = MyContext.isTeste = false;
+                MyContext.bancoHost = "127.0.0.1";
+                MyContext.bancoPort = "3306";
+                MyContext.bancoUser = MyContext.bancoPass = "erp";
+                MyContext.bancoSchema = "belvabexlite_pdv";
+                using var db = Banco.Conexao();
+                db.Database.EnsureDeleted();
+            }
+            using (var db = Banco.Conexao())
+                db.Database.EnsureCreated();
+            Assert.True(Instalacao.VerificarCadastros());
+            // No printer dialog: the receipts go to a named printer.
+            Settings.Default.davImpPadrao = "PDV";
+            Settings.Default.gavetaModelo = 0;
+            using (var db = Banco.Conexao())
+            {
+                Dados.Usuario = db.Usuario.First(x => x.Login == "Caixa01");
+                Dados.Usuario.CaPdvDescontoMaximo = 10;
+                Dados.Config = db.Config.First();
+                Dados.Config.DavImpPerguntar = false;
+                Dados.ConfigTEF = db.ConfigTEF.First();
+                Dados.ConfigFinanceiro = db.ConfigFinanceiro.First();
+                Dados.ConfigBalanca = db.ConfigBalanca.First();
+                Dados.Empresa = db.Empresa.First();
+                db.Produto.Add(NovoProduto(db, 101, "CAFE 500G", 10m));
+                db.Produto.Add(NovoProduto(db, 102, "PAO DE QUEIJO", 2.5m));
+                db.Cliente.Add(new Cliente { Guid = Guid.NewGuid(), Contato = new Contato { Guid = Guid.NewGuid() }, Endereco = new Endereco { Guid = Guid.NewGuid() }, Codigo = 7, NomeRazao = "Maria Cliente", CpfCnpj = "12345678909", Fisica = true, Ativo = true, CreditoLimite = 1000, DataCadastro = DateTime.Now });
+                db.SaveChanges();
+            }
+        }
+
+        private static Produto NovoProduto(IDbContext db, int codigo, string descricao, decimal preco) => new Produto
+        {
+            Guid = Guid.NewGuid(), Codigo = codigo, Descricao = descricao, Preco1 = preco, Ativo = true,
+            UnidadeId = db.Unidade.First().Id, GrupoId = db.Grupo.First().Id, SubgrupoId = db.Subgrupo.First().Id, MarcaId = db.Marca.First().Id,
+        };
+
+        private static void AbrirCaixa()
+        {
+            using var db = Banco.Conexao();
+            db.Caixa.Add(new Caixa { Guid = Guid.NewGuid(), Data = DateTime.Now, DataAbertura = DateTime.Now, UsuarioId = Dados.Usuario.Id });
+            db.SaveChanges();
+        }
+
+        /// <summary>Answers message boxes (Yes/OK, or No where told) and hands other modal windows to Dialogo.</summary>
+        private sealed class Respostas : IDisposable
+        {
+            public readonly List<string> Mensagens = new List<string>();
+            public DialogResult RespostaSimNao = DialogResult.Yes;
+            public Func<Form, bool> Dialogo;
+            private readonly System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 150 };
+
+            public Respostas()
+            {
+                timer.Tick += (s, e) =>
+                {
+                    foreach (var frm in Application.OpenForms.Cast<Form>().ToList())
+                    {
+                        var campos = frm.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic);
+                        if (frm.GetType().Name == "MessageBoxForm")
+                        {
+                            Mensagens.Add(string.Join(" ", campos.Where(x => x.FieldType == typeof(string)).Select(x => x.GetValue(frm))));
+                            frm.DialogResult = campos.Any(x => x.FieldType == typeof(MessageBoxButtons) && (MessageBoxButtons)x.GetValue(frm) == MessageBoxButtons.YesNo) ? RespostaSimNao : DialogResult.OK;
+                        }
+                        else if (frm.Modal && Dialogo != null)
+                        {
+                            var d = Dialogo;
+                            Dialogo = null;
+                            if (!d(frm))
+                                Dialogo = d;
+                        }
+                    }
+                };
+                timer.Start();
+            }
+
+            public void Dispose() => timer.Dispose();
+        }
+
+        private static T Campo<T>(object alvo, string nome) => (T)alvo.GetType().GetField(nome, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(alvo);
+
+        private static void Chamar(object alvo, string metodo, params object[] args) =>
+            alvo.GetType().GetMethod(metodo, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(alvo, args);
+
+        private static uscPDV AbrirPDV()
+        {
+            var frm = new Form { Width = 1100, Height = 700 };
+            var usc = new uscPDV(true) { Dock = DockStyle.Fill };
+            frm.Controls.Add(usc);
+            frm.Show();
+            Application.DoEvents();
+            return usc;
+        }
+
+        private static void Digitar(uscPDV usc, string campo, string texto)
+        {
+            var txt = Campo<TextBox>(usc, campo);
+            txt.Text = texto;
+            Chamar(usc, campo + "_KeyDown", txt, new KeyEventArgs(Keys.Enter));
+        }
+
+        /// <summary>Pays the sale in frmFinalizacao with the given method and amount, then finishes it (F1).</summary>
+        private static Func<Form, bool> Pagar(string forma, string valor, Action<Form> antes = null) => frm =>
+        {
+            if (frm is not frmFinalizacao fin)
+                return false;
+            antes?.Invoke(fin);
+            var cmb = Campo<ComboBox>(fin, "cmbFormaPagamento");
+            cmb.SelectedIndex = cmb.FindStringExact(forma);
+            Campo<TextBox>(fin, "txtValorPendente").Text = valor;
+            Campo<Button>(fin, "btnAdicionar").PerformClick();
+            Campo<Button>(fin, "btnFinalizar").PerformClick();
+            if (!fin.IsDisposed)
+                fin.Close();
+            return true;
+        };
+
+        [Theory, MemberData(nameof(Bancos))]
+        public void Venda_de_dois_itens_em_dinheiro_baixa_o_estoque_e_lanca_no_caixa(string banco)
+        {
+            NovoBanco(banco);
+            AbrirCaixa();
+            using var respostas = new Respostas();
+            var usc = AbrirPDV();
+
+            Digitar(usc, "txtQuantidade", "2");
+            Digitar(usc, "txtCodigo", "101");
+            Digitar(usc, "txtCodigo", "102");
+            Assert.Contains("22,50", Campo<Label>(usc, "lblSubtotal").Text);
+
+            respostas.Dialogo = Pagar("Dinheiro", "5000");
+            Chamar(usc, "btnDav_Click", usc, EventArgs.Empty);
+
+            using var db = Banco.Conexao();
+            var venda = db.Saida.Single();
+            Assert.True(venda.Finalizado);
+            Assert.Equal(TipoNota.DAV, venda.Modelo);
+            Assert.Equal(22.50m, venda.ValorTotal);
+            var pagamento = db.Pagamento.Single(x => x.SaidaId == venda.Id);
+            Assert.Equal(22.50m, pagamento.Valor);
+            Assert.Equal(27.50m, pagamento.Troco);
+            Assert.Equal(22.50m, db.CaixaMovimentacao.Single(x => x.SaidaId == venda.Id).Valor);
+            var estoque = Dados.Config.DavEstoqueId;
+            Assert.Equal(-2m, db.ProdutoEstoque.Single(x => x.Codigo == 101 && x.EstoqueId == estoque).Saldo);
+            Assert.Equal(-1m, db.ProdutoEstoque.Single(x => x.Codigo == 102 && x.EstoqueId == estoque).Saldo);
+            // The screen is ready for the next sale and shows the change of the last one.
+            Assert.Equal(0, usc.VendaAtualId);
+            Assert.Contains("27,50", Campo<Label>(usc, "lblTroco").Text);
+        }
+
+        [Fact]
+        public void Venda_no_crediario_cria_as_parcelas_a_receber()
+        {
+            NovoBanco("SQLite");
+            AbrirCaixa();
+            using var respostas = new Respostas();
+            var usc = AbrirPDV();
+            Digitar(usc, "txtCodigo", "101");
+            Digitar(usc, "txtClienteCodigo", "7");
+
+            respostas.Dialogo = Pagar("Crediário", "1000", fin =>
+            {
+                // frmParcelamento opens modally from btnAdicionar: three instalments.
+                respostas.Dialogo = parc =>
+                {
+                    if (parc is not frmParcelamento)
+                        return false;
+                    Campo<NumericUpDown>(parc, "nudParcelas").Value = 3;
+                    Campo<Button>(parc, "btnConfirmar").PerformClick();
+                    return true;
+                };
+            });
+            Chamar(usc, "btnDav_Click", usc, EventArgs.Empty);
+
+            using var db = Banco.Conexao();
+            var venda = db.Saida.Single();
+            Assert.True(venda.Finalizado);
+            var receber = db.Financeiro.Where(x => x.SaidaId == venda.Id).OrderBy(x => x.Parcela).ToList();
+            Assert.Equal(new[] { 3.34m, 3.33m, 3.33m }, receber.Select(x => x.Valor).ToArray());
+            Assert.All(receber, x => Assert.Equal(7, x.ClienteCodigo));
+            Assert.Equal(DateTime.Today.AddDays(60), receber[1].DataVencimento.Date);
+        }
+
+        [Fact]
+        public void Sem_caixa_aberto_o_produto_nao_entra_na_venda()
+        {
+            NovoBanco("SQLite");
+            using var respostas = new Respostas { RespostaSimNao = DialogResult.No };
+            var usc = AbrirPDV();
+            Digitar(usc, "txtCodigo", "101");
+
+            Assert.Contains(respostas.Mensagens, x => x.Contains("Não há caixa aberto"));
+            using var db = Banco.Conexao();
+            Assert.Empty(db.SaidaItem.ToList());
+        }
+
+        [Fact]
+        public void Produto_de_preco_zero_e_recusado()
+        {
+            NovoBanco("SQLite");
+            AbrirCaixa();
+            using (var db = Banco.Conexao())
+            {
+                db.Produto.Add(NovoProduto(db, 103, "BRINDE", 0m));
+                db.SaveChanges();
+            }
+            using var respostas = new Respostas();
+            var usc = AbrirPDV();
+            Digitar(usc, "txtCodigo", "103");
+
+            Assert.Contains(respostas.Mensagens, x => x.Contains("Valor ou quantidade inválida"));
+            using var dbv = Banco.Conexao();
+            Assert.Empty(dbv.SaidaItem.ToList());
+        }
+
+        [Fact]
+        public void Desconto_acima_do_limite_sem_autorizacao_nao_finaliza()
+        {
+            NovoBanco("SQLite");
+            AbrirCaixa();
+            using var respostas = new Respostas();
+            var usc = AbrirPDV();
+            Digitar(usc, "txtCodigo", "101");
+
+            // 5,00 of 10,00 is 50 %, above the user's 10 %: the supervisor window is refused.
+            respostas.Dialogo = Pagar("Dinheiro", "500", fin =>
+            {
+                Campo<TextBox>(fin, "txtDesconto").Text = "500";
+                respostas.Dialogo = f => { f.DialogResult = DialogResult.No; return true; };
+            });
+            Chamar(usc, "btnDav_Click", usc, EventArgs.Empty);
+            using var db = Banco.Conexao();
+            Assert.False(db.Saida.Single().Finalizado);
+        }
+    }
+}

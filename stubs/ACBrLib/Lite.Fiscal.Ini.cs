@@ -30,7 +30,9 @@ namespace ACBrLib.NFe
             return nota;
         }
 
-        static IEnumerable<PropertyInfo> Campos(object obj) => obj.GetType().GetProperties(BindingFlags.Public | BindingFlags.Instance);
+        /// <summary>The fields and groups of a part: its auto-properties (a computed property is no field of the layout).</summary>
+        static IEnumerable<PropertyInfo> Campos(object obj) => obj.GetType().GetProperties(BindingFlags.Public | BindingFlags.Instance)
+            .Where(p => p.GetMethod.IsDefined(typeof(System.Runtime.CompilerServices.CompilerGeneratedAttribute)));
 
         static bool Simples(Type t) => t.IsPrimitive || t.IsEnum || t == typeof(string) || t == typeof(decimal) || t == typeof(DateTime) || Nullable.GetUnderlyingType(t) != null;
 

@@ -1,5 +1,5 @@
 // Stand-in for the vendor's Zallarel server: runs Servidor until Ctrl+C.
-//   dotnet ZallarelServer.dll [--url http://127.0.0.1:5099/] [--pasta PASTA]
+//   dotnet ZallarelServer.dll (or mono ZallarelServer.exe, net48) [--url http://127.0.0.1:5099/] [--pasta PASTA]
 using ZallarelServer;
 
 string Valor(string nome, string padrao) => Array.IndexOf(args, nome) is var i and >= 0 && i + 1 < args.Length ? args[i + 1] : padrao;

@@ -119,8 +119,9 @@ namespace Belvabex.Lite.Tests
                 var pendente = aoAbrir.FirstOrDefault(x => x.tipo == frm.GetType());
                 if (pendente.acao != null && frm.Visible)
                 {
+                    // Run after this tick, so a message box the action opens is answered by the next one.
                     aoAbrir.Remove(pendente);
-                    pendente.acao(frm);
+                    frm.BeginInvoke(new Action(() => pendente.acao(frm)));
                     return;
                 }
             }

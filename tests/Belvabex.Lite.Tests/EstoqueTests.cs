@@ -101,7 +101,8 @@ namespace Belvabex.Lite.Tests
                 if (pendente.acao != null && frm.Visible)
                 {
                     aoAbrir.Remove(pendente);
-                    pendente.acao(frm);
+                    // Run after this tick returns, so a message box the action opens is answered by the next tick.
+                    frm.BeginInvoke(new Action(() => pendente.acao(frm)));
                     return;
                 }
             }

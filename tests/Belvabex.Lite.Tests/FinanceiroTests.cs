@@ -8,6 +8,7 @@ using Belvabex.Lite.Help;
 using Belvabex.Lite.Views.Financeiro;
 using Belvabex.Lite.Views.Financeiro.AjusteColetivo;
 using Belvabex.Lite.Views.Financeiro.Caixa;
+using Belvabex.Lite.Views.Financeiro.ContaPix;
 using Belvabex.Lite.Views.Financeiro.Credito;
 using Belvabex.Lite.Views.Financeiro.FluxoCaixa;
 using Belvabex.Lite.Views.Financeiro.Pagamentos;
@@ -563,6 +564,26 @@ namespace Belvabex.Lite.Tests
             Esperar(() => servidor.Mensagens.Count == 1);
             Assert.Equal("5571998765432", servidor.Mensagens[0].Telefone);
             Assert.Equal("Olá Maria Cliente, a parcela de R$ 80,00 vence em 10/05/2030.", servidor.Mensagens[0].Texto.Replace('\u00a0', ' '));
+        }
+
+        [Fact]
+        public void Conta_Pix_mostra_os_recebimentos_do_periodo_com_os_saldos()
+        {
+            NovoBanco("SQLite");
+            Dados.Empresa = new Empresa { LicencaKey = "CHAVE-TESTE" };
+            using var servidor = new ZallarelServer.Servidor("http://127.0.0.1:5099/", Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "zallarel-" + Guid.NewGuid().ToString("N"))).FullName);
+            var paga = Zallarel.Pix.Criar("V1", 25, "Venda 1", 600).GetAwaiter().GetResult().Dados;
+            Zallarel.Pix.Criar("V2", 40, "Venda 2", 600).GetAwaiter().GetResult();
+            servidor.Pagar(paga.Id);
+            using var janelas = new Janelas();
+
+            var usc = Mostrar(new uscContaPix());
+            var dgv = Campo<DataGridView>(usc, "dgvLista");
+            Esperar(() => dgv.Rows.Count > 0);
+            Assert.Equal("V1", dgv.Rows.Cast<DataGridViewRow>().Single().Cells["cReferencia"].Value);
+            Assert.Equal(25m, dgv.Rows[0].Cells["cEntrada"].Value);
+            Assert.Equal("R$ 25,00", Campo<Label>(usc, "lblEntradas").Text.Replace('\u00a0', ' '));
+            Assert.Empty(janelas.Mensagens);
         }
 
         [Theory, MemberData(nameof(Bancos))]

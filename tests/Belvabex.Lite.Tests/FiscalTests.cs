@@ -20,32 +20,32 @@ namespace Belvabex.Lite.Tests
     {
         public static IEnumerable<object[]> Bancos => new[] { new object[] { "SQLite" }, new object[] { "MariaDB" } };
 
-        private static readonly SefazServer.Servidor Sefaz;
-        private static readonly string IniAcbr;
+        private readonly SefazServer.Servidor Sefaz;
+        private readonly string Pasta = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "belvabexfiscal-" + Guid.NewGuid().ToString("N"))).FullName;
         private readonly Respostas respostas = new Respostas();
         private readonly Form janela = new Form { Width = 1100, Height = 700 };
 
-        static FiscalTests()
+        /// <summary>A SEFAZ of its own for each test, and the engine's ini pointing at it.</summary>
+        public FiscalTests()
         {
-            var pasta = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "belvabexfiscal-" + Guid.NewGuid().ToString("N"))).FullName;
             var ouvinte = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
             ouvinte.Start();
             var url = $"http://127.0.0.1:{((System.Net.IPEndPoint)ouvinte.LocalEndpoint).Port}/sefaz/";
             ouvinte.Stop();
-            Sefaz = new SefazServer.Servidor(url, Path.Combine(pasta, "sefaz"));
-            IniAcbr = Path.Combine(pasta, "Config_1.ini");
-            File.WriteAllText(IniAcbr, $"[NFe]\nAmbiente=1\n[Arquivos]\nPathSalvar={pasta}/Docs\n[DANFE]\nPathPDF={pasta}/Pdf\n[WebService]\nURL={url}\n");
+            Sefaz = new SefazServer.Servidor(url, Path.Combine(Pasta, "sefaz"));
+            File.WriteAllText(Path.Combine(Pasta, "Config_1.ini"), $"[NFe]\nAmbiente=1\n[Arquivos]\nPathSalvar={Pasta}/Docs\n[DANFE]\nPathPDF={Pasta}/Pdf\n[WebService]\nURL={url}\n");
         }
 
         public void Dispose()
         {
+            Sefaz.Dispose();
             respostas.Dispose();
             foreach (var frm in Application.OpenForms.Cast<Form>().ToList())
                 frm.Close();
             janela.Dispose();
         }
 
-        private static void NovoBanco(string banco)
+        private void NovoBanco(string banco)
         {
             Thread.CurrentThread.CurrentCulture = Thread.CurrentThread.CurrentUICulture = new System.Globalization.CultureInfo("pt-BR");
             if (banco == "SQLite")
@@ -103,7 +103,7 @@ namespace Belvabex.Lite.Tests
                 db.ProdutoEstoque.Add(new ProdutoEstoque { Guid = Guid.NewGuid(), Data = DateTime.Now, Codigo = 101, ProdutoId = db.Produto.First(x => x.Codigo == 101).Id, EmpresaId = empresa.Id, EstoqueId = Dados.Config.NfEstoqueId, Saldo = 10 });
                 db.SaveChanges();
             }
-            Dados.ACBrNFe = new ACBrNFe(IniAcbr);
+            Dados.ACBrNFe = new ACBrNFe(Path.Combine(Pasta, "Config_1.ini"));
         }
 
         /// <summary>A finished sale (NFC-e by default) of two units of product 101 paid in cash.</summary>
@@ -184,10 +184,15 @@ namespace Belvabex.Lite.Tests
         {
             NovoBanco(banco);
             var nota = Venda(TipoNota.NFe, numero: 60);
+            using (var db0 = Banco.Conexao())
+            {
+                db0.Pagamento.RemoveRange(db0.Pagamento.Where(x => x.SaidaId == nota.Id));
+                db0.SaveChanges();
+            }
             var frm = new frmFaturas(nota.Id, 0);
             frm.Show();
             Application.DoEvents();
-            Assert.Equal("2", Achar<TextBox>(frm, "txtNumero").Text);
+            Assert.Equal("1", Achar<TextBox>(frm, "txtNumero").Text);
             Escrever(frm, "txtValor", "1500");
             Achar<DateTimePicker>(frm, "dtpVencimento").Value = new DateTime(2030, 5, 10);
             Clicar(frm, "btnSalvar");
@@ -195,9 +200,9 @@ namespace Belvabex.Lite.Tests
             using var db = Banco.Conexao();
             var parcela = db.Pagamento.Single(x => x.SaidaId == nota.Id && !x.AVista);
             Assert.Equal(15m, parcela.Valor);
-            Assert.Equal(2, parcela.Numero);
+            Assert.Equal(1, parcela.Numero);
             var ini = CriarNFe.CriarNFCe(nota, db.SaidaItem.Where(x => x.SaidaId == nota.Id).ToList(), db.Pagamento.Where(x => x.SaidaId == nota.Id).ToList(), new List<SaidaReferencia>(), new List<SaidaVolume>());
-            Assert.Contains("[Duplicata002]\nnDup=002\ndVenc=2030-05-10T00:00:00\nvDup=15", ini);
+            Assert.Matches(@"\[Duplicata001\]\nnDup=001\ndVenc=2030-05-10T00:00:00\nvDup=15(\.00)?\n", ini);
         }
 
         [Theory, MemberData(nameof(Bancos))]

@@ -9,6 +9,7 @@ using Belvabex.InterApi;
 using Belvabex.Lite.Help;
 using Belvabex.Lite.Help.Controls;
 using LicencaMetodos = Belvabex.Lite.Help.Licenca.Metodos;
+using Dados = Belvabex.Lite.Help.Dados;
 using Belvabex.Lite.Zallarel;
 using Belvabex.Lite.Views.Assinatura;
 using Belvabex.Lite.Views.Cadastros.Empresa;
@@ -18,7 +19,6 @@ using Belvabex.Lite.Views.Ferramentas;
 using Belvabex.Lite.Views.Home.PMS;
 using Belvabex.Lite.Views.Menu;
 using Belvabex.Lite.Views.PDV;
-using Belvabex.Lite.Views.PDV.TEF.API;
 using Belvabex.Lite.Views.Restaurante;
 using Belvabex.Util;
 using System;
@@ -58,7 +58,7 @@ namespace Belvabex.Lite.Views
             string Modelo = DadosLicenca.Dados.LicencaPro? "Pro":"Free";
 
             // Atualizar nome
-            Text = $"{Dados.NomeSistema} {Util.Versao()} - {Modelo}";
+            Text = $"{Dados.NomeSistema} {Help.Util.Versao()} - {Modelo}";
             Icon = Properties.Resources.IconeERP; 
 
             // Personalizar o sistema
@@ -621,7 +621,7 @@ namespace Belvabex.Lite.Views
 
         private void btnSuporte_Click(object sender, EventArgs e)
         {
-            Util.OpenUrl("https://wa.me/message/EXEMPLO0000");
+            Help.Util.OpenUrl("https://wa.me/message/EXEMPLO0000");
         }
 
         private void lblAssinatura_Click(object sender, EventArgs e)
@@ -716,7 +716,7 @@ namespace Belvabex.Lite.Views
         {
             try
             {
-                Util.OpenUrl("https://" + Dados.Parceiro.Site + "/");
+                Help.Util.OpenUrl("https://" + Dados.Parceiro.Site + "/");
             }
             catch (Exception erro)
             {
@@ -765,7 +765,7 @@ namespace Belvabex.Lite.Views
             {
                 // 55 is Brazil's country calling code, prefixed to the partner number. The message
                 // text is already URL-encoded.
-                Util.OpenUrl("https://api.whatsapp.com/send?phone=55" + Dados.Parceiro.Whatsapp + "&text=Bom%20dia%2C%20tudo%20bem%3F%0AEstou%20precisando%20de%20um%20aux%C3%ADlio");
+                Help.Util.OpenUrl("https://api.whatsapp.com/send?phone=55" + Dados.Parceiro.Whatsapp + "&text=Bom%20dia%2C%20tudo%20bem%3F%0AEstou%20precisando%20de%20um%20aux%C3%ADlio");
             }
             catch (Exception erro)
             {
@@ -778,7 +778,7 @@ namespace Belvabex.Lite.Views
             try
             {
                 // The Youtube value is a channel handle appended after "@".
-                Util.OpenUrl("https://www.youtube.com/@" + Dados.Parceiro.Youtube);
+                Help.Util.OpenUrl("https://www.youtube.com/@" + Dados.Parceiro.Youtube);
             }
             catch (Exception erro)
             {
@@ -938,7 +938,7 @@ namespace Belvabex.Lite.Views
                     Cnpj = Dados.Empresa.CNPJ;
 
                 // Removes every "v" from the version text, e.g. "v1.4.2" becomes "1.4.2".
-                await Metodos.Avisar(Cnpj, Dados.NomeSistema, Util.Versao().Replace("v", ""));
+                await Metodos.Avisar(Cnpj, Dados.NomeSistema, Help.Util.Versao().Replace("v", ""));
 
                 await LeadsPendentes.Reenviar();
             }

@@ -4,7 +4,6 @@ using ControliD;
 using Belvabex.Data;
 using Belvabex.Data.Models;
 using Belvabex.Lite.Help;
-using Belvabex.Lite.Help.ACBrLibNFe;
 using Belvabex.Lite.Views.Cadastros.Colaboradores;
 using Belvabex.Lite.Views.Cadastros.Empresa;
 using Belvabex.Lite.Views.Cadastros.Pontos;
@@ -46,11 +45,11 @@ namespace Belvabex.Lite.Views
         public frmPrincipalID()
         {
             InitializeComponent();
-            Text = "EletronicID " + Util.Versao();
+            Text = "EletronicID " + Help.Util.Versao();
             Icon = Properties.Resources.eID;
             if (Properties.Settings.Default.pontoBandeja)
             {
-                this.notifyIcon1.Text = "EletronicID " + Util.Versao();
+                this.notifyIcon1.Text = "EletronicID " + Help.Util.Versao();
                 this.WindowState = FormWindowState.Maximized;
             }
         }

@@ -21,7 +21,7 @@ public partial class frmPrincipalPDV : Form
         Icon = Resources.IconePDV;
         InitializeComponent();
         var versao = DadosLicenca.Dados.LicencaPro ? "Pro" : "Free";
-        Text = $"{Dados.NomeSistema} {Util.Versao()} - {versao}";
+        Text = $"{Dados.NomeSistema} {Help.Util.Versao()} - {versao}";
         linkSite.Text = Dados.Parceiro.Site;
         // Partner colours are applied only when a partner logo exists. Otherwise the designer
         // colours are kept.
@@ -47,7 +47,7 @@ public partial class frmPrincipalPDV : Form
 
     private void frmPrincipalPDV_Load(object sender, EventArgs e)
     {
-        Licenca.Metodos.AtualizarCreditoLocal();
+        Help.Licenca.Metodos.AtualizarCreditoLocal();
         using (IDbContext db = Banco.Conexao())
         {
             try
@@ -230,7 +230,7 @@ public partial class frmPrincipalPDV : Form
     {
         try
         {
-            Util.OpenUrl("https://api.whatsapp.com/send?phone=55" + Dados.Parceiro.Whatsapp + "&text=Bom%20dia%2C%20tudo%20bem%3F%0AEstou%20precisando%20de%20um%20aux%C3%ADlio");
+            Help.Util.OpenUrl("https://api.whatsapp.com/send?phone=55" + Dados.Parceiro.Whatsapp + "&text=Bom%20dia%2C%20tudo%20bem%3F%0AEstou%20precisando%20de%20um%20aux%C3%ADlio");
         }
         catch (Exception ex)
         {

@@ -239,7 +239,8 @@ namespace Belvabex.Lite.Views.PDV
                     Data = DateTime.Now,
                     Guid = Guid.NewGuid(),
                     UsuarioId = Help.Dados.Usuario.Id,
-                    EmpresaId = Help.Dados.Empresa.Id
+                    EmpresaId = Help.Dados.Empresa.Id,
+                    Modelo = Data.Enuns.TipoNota.DAV
                 };
 
                 con.Saida.Add(nota);

@@ -348,6 +348,9 @@ namespace Belvabex.Lite.Views.PDV
                     saida.Guid = Guid.NewGuid();
                     saida.UsuarioId = Dados.Usuario.Id;
                     saida.EmpresaId = Dados.Empresa.Id;
+                    // An open sale is a DAV until it is finished as something else; the default 0 would be NFC-e,
+                    // which the open-sale queries leave out.
+                    saida.Modelo = TipoNota.DAV;
 
                     context.Saida.Add(saida);
 

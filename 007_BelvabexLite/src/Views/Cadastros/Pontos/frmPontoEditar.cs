@@ -2,7 +2,7 @@ using Belvabex.Data;
 using Belvabex.Data.Enuns;
 using Belvabex.Data.Models;
 using Belvabex.Lite.Help;
-using Belvabex.Lite.Help.Dados;
+using static Belvabex.Lite.Help.Dados;
 using Belvabex.Util;
 using Microsoft.EntityFrameworkCore;
 using Serilog;

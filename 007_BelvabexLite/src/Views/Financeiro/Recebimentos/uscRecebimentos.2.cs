@@ -589,7 +589,7 @@ public partial class uscRecebimentos : UserControl
                 {
                     // Only entries that came from a sale have a SaidaId. For others the button
                     // does nothing.
-                    if (conta.SaidaId != null)
+                    if (conta.SaidaId > 0)
                     {
                         var frm = new frmNota((int)conta.SaidaId);
                         var ctrl = this.TopLevelControl;

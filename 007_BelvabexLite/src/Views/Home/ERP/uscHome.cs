@@ -72,7 +72,7 @@ namespace Belvabex.Lite.Views.Home.ERP
             // both bounds inclusive and measured from the current time. Example: at 10:00 on day
             // 10, anything due between 10:00 on day 7 and 10:00 on day 40.
             var lista = await dbPedido.Financeiro
-                .Where(x => x.Excluido == false && x.Cancelado == false && x.Tipo == Data.Models.EnumTipoContaBancaria.Receber && x.Baixado == false && x.DataVencimento >= DateTime.Now.AddDays(-3) && x.DataVencimento <= DateTime.Now.AddDays(30))
+                .Where(x => x.Excluido == false && x.Cancelado == false && x.Tipo == Data.Enuns.TipoFinanceiro.Receber && x.Baixado == false && x.DataVencimento >= DateTime.Now.AddDays(-3) && x.DataVencimento <= DateTime.Now.AddDays(30))
                 .Select(x => new
                 {
                     x.Id,
@@ -85,7 +85,7 @@ namespace Belvabex.Lite.Views.Home.ERP
 
             // Client names are fetched in one extra query for the distinct non-null codes rather
             // than once per row.
-            var codigos = lista.Where(x => x.ClienteCodigo != null).Select(x => x.ClienteCodigo.Value).Distinct().ToList();
+            var codigos = lista.Where(x => x.ClienteCodigo != null).Select(x => x.ClienteCodigo).Distinct().ToList();
             var clientes = await dbPedido.Cliente
                     .Where(x => codigos.Contains(x.Codigo))
                     .Select(x => new { x.Codigo, x.NomeRazao })
@@ -103,7 +103,7 @@ namespace Belvabex.Lite.Views.Home.ERP
             {
                 x.Id,
                 Cliente = x.ClienteCodigo == null ? null :
-                _clientes.ContainsKey(x.ClienteCodigo.Value) ? _clientes[x.ClienteCodigo.Value] : null,
+                _clientes.ContainsKey(x.ClienteCodigo) ? _clientes[x.ClienteCodigo] : null,
                 Data = x.DataVencimento,
                 x.Valor
             }).ToList();
@@ -128,7 +128,7 @@ namespace Belvabex.Lite.Views.Home.ERP
             // Uses the same -3 to +30 day window as the receivables list, restricted to open
             // payables.
             var lista = await dbPedido.Financeiro
-                .Where(x => x.Excluido == false && x.Cancelado == false && x.Tipo == Data.Models.EnumTipoContaBancaria.Pagar && x.Baixado == false && x.DataVencimento >= DateTime.Now.AddDays(-3) && x.DataVencimento <= DateTime.Now.AddDays(30))
+                .Where(x => x.Excluido == false && x.Cancelado == false && x.Tipo == Data.Enuns.TipoFinanceiro.Pagar && x.Baixado == false && x.DataVencimento >= DateTime.Now.AddDays(-3) && x.DataVencimento <= DateTime.Now.AddDays(30))
                 .Select(x => new
                 {
                     x.Id,
@@ -139,7 +139,7 @@ namespace Belvabex.Lite.Views.Home.ERP
                 .OrderBy(x => x.DataVencimento)
                 .ToListAsync();
 
-            var codigos = lista.Where(x => x.FornecedorCodigo != null).Select(x => x.FornecedorCodigo.Value)
+            var codigos = lista.Where(x => x.FornecedorCodigo != null).Select(x => x.FornecedorCodigo)
                 .Distinct().ToList();
             var fornecedores = await dbPedido.Fornecedor
                 .Where(x => codigos.Contains(x.Codigo))
@@ -154,7 +154,7 @@ namespace Belvabex.Lite.Views.Home.ERP
             {
                 x.Id,
                 Fornecedor = x.FornecedorCodigo == null ? null :
-                _fornecedores.ContainsKey(x.FornecedorCodigo.Value) ? _fornecedores[x.FornecedorCodigo.Value] : null,
+                _fornecedores.ContainsKey(x.FornecedorCodigo) ? _fornecedores[x.FornecedorCodigo] : null,
                 Data = x.DataVencimento,
                 x.Valor
             }).ToList();
@@ -276,7 +276,7 @@ namespace Belvabex.Lite.Views.Home.ERP
         {
             try
             {
-                Util.OpenUrl("https://play.google.com/store/apps/details?id=APP_ID_PLACEHOLDER");
+                Help.Util.OpenUrl("https://play.google.com/store/apps/details?id=APP_ID_PLACEHOLDER");
 
             }
             catch (Exception exUpload)

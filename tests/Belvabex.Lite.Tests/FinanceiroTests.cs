@@ -529,15 +529,26 @@ namespace Belvabex.Lite.Tests
                 Assert.True(boleto.Confirmado && boleto.Guid == local.Guid && boleto.NossoNumero == local.NossoNumero && boleto.CodigoBarras == local.CodigoBarras);
             }
 
+            // Cancelled at the bank, the codes leave the receivable; registered again, it gets new ones.
+            Clicar(frm, "btnCancelar");
+            Assert.Equal("CANCELADO", (string)registrado["situacao"]);
+            using (var db = Banco.Conexao())
+            using (var ralberex = new Ralberex.Data.MyContext())
+                Assert.True(db.Financeiro.Single().NossoNumero == null && !ralberex.Boleto.Single().Confirmado);
+            Clicar(frm, "btnGerar");
+            using (var db = Banco.Conexao())
+                Esperar(() => db.Financeiro.AsNoTracking().Single().NossoNumero != null);
+            var novo = servidor.Boletos.Values.Single(x => (string)x["situacao"] == "EMABERTO");
+
             // Still open at the bank: nothing settles; paid: the receivable is settled with what the bank received.
             Clicar(frm, "btnBaixar");
-            servidor.Pagar((string)registrado["nossoNumero"], 150);
+            servidor.Pagar((string)novo["nossoNumero"], 150);
             Clicar(frm, "btnBaixar");
-            Assert.Equal(new[] { "0 boleto(s) pago(s) baixado(s).", "1 boleto(s) pago(s) baixado(s)." }, janelas.Mensagens.Select(x => x.Substring(0, x.IndexOf('.') + 1)));
+            Assert.Equal(new[] { "0 boleto(s) pago(s) baixado(s).", "1 boleto(s) pago(s) baixado(s)." }, janelas.Mensagens.Skip(1).Select(x => x.Substring(0, x.IndexOf('.') + 1)));
             using (var db = Banco.Conexao())
             {
                 var local = db.Financeiro.Single();
-                Assert.True(local.Baixado && local.ValorPagamento == 150);
+                Assert.True(local.Baixado && local.ValorPagamento == 150 && local.NossoNumero == (string)novo["nossoNumero"]);
             }
         }
 

@@ -1727,7 +1727,7 @@ namespace Belvabex.Lite.Help
                     for (int i = 1; i < 11; i++)
                     {
                         
-                        Quarto quarto = new Quarto();
+                        Data.Models.Quarto quarto = new Data.Models.Quarto();
                         quarto.Guid = Guid.NewGuid();
                         quarto.DataCadastro = DateTime.Now;
                         quarto.Opcionais.Clear();

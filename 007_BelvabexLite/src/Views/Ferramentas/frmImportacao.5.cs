@@ -1,20 +1,14 @@
-using Belvabex.Adm.Data.Model;
-using Belvabex.Adm.Data.Model.Positivo;
-using Belvabex.Data.Model;
 using Belvabex.Data;
 using Belvabex.Util.Enums;
 using Belvabex.Lite.Help;
-using Belvabex.Lite.Views.Vendas;
 using Belvabex.Util.Modelos;
 using Microsoft.EntityFrameworkCore;
 using MySql.Data.MySqlClient;
 using System;
 using System.Collections.Generic;
-using System.Data.OleDb;
 using System.Windows.Forms;
 using static Belvabex.Lite.Help.LimparObjetos;
 using static Belvabex.Util.Util;
-using static Belvabex.Util.Validacoes;
 
 namespace Belvabex.Lite.Views.Ferramentas
 {
@@ -442,19 +436,6 @@ namespace Belvabex.Lite.Views.Ferramentas
             // RunWorkerAsync throws InvalidOperationException while the worker is busy. The IsBusy
             // check turns a second click during a run into a no-op.
             if (!bgwPrincipal.IsBusy) { bgwPrincipal.RunWorkerAsync(); }
-        }
-
-        /// <summary>
-        /// Releases the designer-created components only on an explicit dispose, then lets the base
-        /// form release its own resources.
-        /// </summary>
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && components != null)
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
         }
     }
 }

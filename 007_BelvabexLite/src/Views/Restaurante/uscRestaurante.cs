@@ -930,7 +930,7 @@ namespace Belvabex.Lite.Views.Restaurante
 
         private void btnF8_Click(object sender, EventArgs e)
         {
-            var returnCli = Util.PesquisadorCliente(this);
+            var returnCli = Help.Util.PesquisadorCliente(this);
             // A search result of 0 or less means nothing was chosen, and the customer is left
             // unchanged.
             if (returnCli > 0)

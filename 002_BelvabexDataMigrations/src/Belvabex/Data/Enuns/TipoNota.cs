@@ -19,13 +19,13 @@ namespace Belvabex.Data.Enuns
 		CTe,
 		Venda,
 		NaoFiscal,
-		RESTAURANTE,
 		Orcamento = Orc,
 		NFce = NFCe,
 		NFS = NFSe,
 		ECF = DAV,
 		NFE = NFe,
 		NFCE = NFCe,
-		NFeSimplificada = NFCe
+		NFeSimplificada = NFCe,
+		RESTAURANTE = Comanda
     }
 }

@@ -145,7 +145,7 @@ namespace Belvabex.Lite.Views.Cadastros.Pontos
                                     Tipo = Movimento,
                                     Data = System.DateTime.Now,
                                     ColaboradorId = pontoAtual.ColaboradorId,
-                                    UsuarioId = Usuario.Id,
+                                    UsuarioId = Dados.Usuario.Id,
                                     DataHoraPonto = dtpPontoAtual.Value,
                                     Obs = txtObs.Text.Trim() ?? ""
                                 };

@@ -21,7 +21,12 @@ namespace ACBrLib.Core
             return ini;
         }
 
-        public static ACBrIni Arquivo(string caminho) => Ler(File.Exists(caminho) ? File.ReadAllText(caminho) : "");
+        public static ACBrIni Arquivo(string caminho)
+        {
+            var ini = Ler(File.Exists(caminho) ? File.ReadAllText(caminho) : "");
+            ini.Caminho = caminho;
+            return ini;
+        }
 
         public IEnumerable<string> Secoes(string prefixo) => secoes.Keys.Where(x => x.StartsWith(prefixo, StringComparison.OrdinalIgnoreCase));
 

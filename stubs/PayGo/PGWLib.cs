@@ -98,6 +98,8 @@ namespace Belvabex.Lite.TEF.PayGo.CustomObjects
         public string parameterName { get; set; }
         public int parameterCode { get; set; }
         public string parameterValue { get; set; }
+
+        public override string ToString() => parameterName + " = " + parameterValue;
     }
 }
 
@@ -105,7 +107,7 @@ namespace Belvabex.Lite.TEF.PayGo.Enums
 {
     public enum E_PWOPER { PWOPER_NULL = 0, PWOPER_INSTALL = 1, PWOPER_ADMIN = 32, PWOPER_SALE = 33 }
 
-    public enum E_PWRET { PWRET_OK = 0, PWRET_FROMHOST = -2599, PWRET_NOTINST = -2598, PWRET_CNFREQ = -2597, PWRET_PENDING = -2596 }
+    public enum E_PWRET { PWRET_OK = 0, PWRET_FROMHOST = -2599, PWRET_NOTINST = -2598, PWRET_CNFREQ = -2597, PWRET_PENDING = -2596, PWRET_TRNPEND = -2595, PWRET_MOREDATA = -2594 }
 
     public enum E_PWCNF { PWCNF_CNF_AUTO = 0x121, PWCNF_REV_ABORT = 0x31 }
 
@@ -115,6 +117,8 @@ namespace Belvabex.Lite.TEF.PayGo.Enums
         PWINFO_MERCHCNPJCPF = 28, PWINFO_AUTCAP = 36, PWINFO_TOTAMNT = 37, PWINFO_CURRENCY = 38, PWINFO_RESULTMSG = 66,
         PWINFO_RCPTFULL = 83, PWINFO_RCPTMERCH = 84, PWINFO_CNFREQMSG = 116, PWINFO_PNDINSTVAL = 200, PWINFO_PNDAUTHSYST = 201,
         PWINFO_PNDVIRTMERCH = 202, PWINFO_PNDREQNUM = 203, PWINFO_PNDAUTLOCREF = 204, PWINFO_PNDAUTEXTREF = 205,
+        PWINFO_REVERSAL = 206, PWINFO_DISPMSG = 207, PWINFO_DISPMENU = 208, PWINFO_NFCEMERCHADDR = 209, PWINFO_RCPTCHSHORT = 210,
+        PWINFO_RCPTCUST = 211, PWINFO_RCPTVIA = 212, PWINFO_RCPTPRN = 213,
         PWINFO_USINGPINPAD = 32513, PWINFO_DSPQRPREF = 32592
     }
 }

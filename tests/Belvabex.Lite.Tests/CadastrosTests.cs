@@ -1,7 +1,6 @@
 using System.Windows.Forms;
 using Belvabex.Data;
 using Belvabex.Lite.Help;
-using Belvabex.Lite.Views.Cadastros.Alimentacao;
 using Belvabex.Lite.Views.Cadastros.Clientes;
 using Belvabex.Lite.Views.Cadastros.Colaboradores;
 using Belvabex.Lite.Views.Cadastros.Convenio;
@@ -14,7 +13,6 @@ using Belvabex.Lite.Views.Cadastros.Marcas;
 using Belvabex.Lite.Views.Cadastros.Opcionais;
 using Belvabex.Lite.Views.Cadastros.PlanoContas;
 using Belvabex.Lite.Views.Cadastros.Planos;
-using Belvabex.Lite.Views.Cadastros.Produtos;
 using Belvabex.Lite.Views.Cadastros.Quartos;
 using Belvabex.Lite.Views.Cadastros.Subgrupos;
 using Belvabex.Lite.Views.Cadastros.Tabelas;
@@ -45,7 +43,7 @@ namespace Belvabex.Lite.Tests
     /// Each register's jobs through its screens as the menu opens them: the list hosted in a window, its buttons
     /// pressed, the edit form filled and saved, the database read. Message boxes are answered by a timer (Yes).
     /// </summary>
-    public abstract class CadastrosTests : IDisposable
+    public abstract partial class CadastrosTests : IDisposable
     {
         private static readonly HashSet<bool> Preparados = new();
         private static readonly string PastaSQLite = Path.Combine(Path.GetTempPath(), "belvabexlite-cad-" + Guid.NewGuid().ToString("N"));
@@ -363,124 +361,17 @@ namespace Belvabex.Lite.Tests
                 Assert.True(db.Fornecedor.Single(x => x.Codigo == codigo).Excluido);
         }
 
-        private int NovoProduto(uscProdutos lista, string descricao, string barras, string preco)
-        {
-            Clicar(lista, "btnNovo");
-            var frm = Aberto<frmProduto>();
-            Escrever(frm, "txtDescricao", descricao);
-            Escrever(frm, "txtBarras", barras);
-            Escrever(frm, "txtPreco1", preco);
-            Clicar(frm, "btnSalvar");
-            using var db = Db();
-            return db.Produto.Where(x => x.Descricao == descricao && !x.Excluido).Select(x => x.Codigo).FirstOrDefault();
-        }
-
-        [Fact]
-        public void Produto_novo_pesquisa_copia_exclusao()
-        {
-            var lista = Abrir(new uscProdutos());
-            var sufixo = Guid.NewGuid().ToString("N").Substring(0, 6);
-            var codigo = NovoProduto(lista, "Caneta azul " + sufixo, "789" + sufixo, "3,50");
-            Assert.True(codigo > 0);
-            using (var db = Db())
-            {
-                var produto = db.Produto.Single(x => x.Codigo == codigo);
-                Assert.Equal((3.50m, true), (produto.Preco1, produto.Ativo));
-                Assert.Equal(db.Produto.Max(x => x.Codigo), codigo);
-            }
-
-            Escrever(lista, "txtDescricao", "789" + sufixo);
-            Clicar(lista, "btnPesquisar");
-            Selecionar(lista, "cCodigo", codigo);
-            Clicar(lista, "btnCopiar");
-            var frm = Aberto<frmProduto>();
-            Assert.Equal("", Achar<TextBox>(frm, "txtCodigo").Text);
-            Escrever(frm, "txtDescricao", "Caneta preta " + sufixo);
-            Escrever(frm, "txtBarras", "790" + sufixo);
-            Clicar(frm, "btnSalvar");
-            using (var db = Db())
-            {
-                var copia = db.Produto.Single(x => x.Descricao == "Caneta preta " + sufixo);
-                Assert.Equal((codigo + 1, 3.50m), (copia.Codigo, copia.Preco1));
-            }
-
-            Selecionar(lista, "cCodigo", codigo);
-            Clicar(lista, "btnExcluir");
-            using (var db = Db())
-                Assert.True(db.Produto.Single(x => x.Codigo == codigo).Excluido);
-        }
-
-        [Fact]
-        public void Produto_com_descricao_ou_barras_de_outro_nao_e_gravado()
-        {
-            var lista = Abrir(new uscProdutos());
-            var sufixo = Guid.NewGuid().ToString("N").Substring(0, 6);
-            Assert.True(NovoProduto(lista, "Caderno " + sufixo, "555" + sufixo, "1,00") > 0);
-            NovoProduto(lista, "CADERNO " + sufixo.ToUpper(), "", "1,00");
-            Assert.StartsWith("Já existe um produto cadastrado com essa descrição.", Mensagens.Last());
-            Aberto<frmProduto>().Close();
-            NovoProduto(lista, "Borracha " + sufixo, "555" + sufixo, "1,00");
-            Assert.StartsWith("Já existe um produto cadastrado com este código de barras.", Mensagens.Last());
-            Aberto<frmProduto>().Close();
-            using (var db = Db())
-            {
-                Assert.Equal(1, db.Produto.Count(x => x.Barras == "555" + sufixo && !x.Excluido));
-                Assert.False(db.Produto.Any(x => x.Descricao == "Borracha " + sufixo));
-            }
-        }
-
-        [Fact]
-        public void Composicao_do_produto_inclui_e_remove_componentes()
-        {
-            var lista = Abrir(new uscProdutos());
-            var sufixo = Guid.NewGuid().ToString("N").Substring(0, 6);
-            var kit = NovoProduto(lista, "Kit " + sufixo, "", "10,00");
-            var componente = NovoProduto(lista, "Peça " + sufixo, "", "2,00");
-
-            Escrever(lista, "txtDescricao", "Kit " + sufixo);
-            Clicar(lista, "btnPesquisar");
-            Selecionar(lista, "cCodigo", kit);
-            Clicar(lista, "btnEditar");
-            var frm = Aberto<frmProduto>();
-            var abas = Achar<TabControl>(frm, "tbcProduto");
-            abas.SelectedTab = abas.TabPages["tabComposicao"];
-            Application.DoEvents();
-            AoAbrir<frmComposicao>(c =>
-            {
-                Achar<ComboBox>(c, "cmbProduto").SelectedValue = componente;
-                Escrever(c, "txtQuantidade", "2500");
-                Clicar(c, "btnSalvar");
-            });
-            Clicar(frm, "btnAdicionar");
-            using (var db = Db())
-            {
-                var item = db.ProdutoComposicao.Single(x => x.CodigoComposto == kit && !x.Excluido);
-                Assert.Equal((componente, componente, 2.5m), (item.Codigo, item.CodigoComponente, item.Quantidade));
-            }
-            var grade = Grade(frm, "dgvComposicao");
-            Assert.Equal("Peça " + sufixo, grade.Rows[0].Cells["cProdutos"].Value);
-
-            // The same component twice is refused.
-            AoAbrir<frmComposicao>(c =>
-            {
-                Achar<ComboBox>(c, "cmbProduto").SelectedValue = componente;
-                Escrever(c, "txtQuantidade", "1000");
-                Clicar(c, "btnSalvar");
-                c.Close();
-            });
-            Clicar(frm, "btnAdicionar");
-            Assert.Contains("Este produto já faz parte da composição.", Mensagens);
-
-            grade.CurrentCell = grade.Rows[0].Cells["cProdutos"];
-            Clicar(frm, "btnRemover");
-            using (var db = Db())
-                Assert.False(db.ProdutoComposicao.Any(x => x.CodigoComposto == kit && !x.Excluido));
-        }
-
         [Fact]
         public void Tributacao_nova_copia_e_exclusao_recusada_com_produto()
         {
-            var produto = NovoProduto(Abrir(new uscProdutos()), "Refrigerante " + Guid.NewGuid().ToString("N").Substring(0, 6), "", "5,00");
+            int produto;
+            using (var db = Db())
+            {
+                produto = db.Produto.Select(x => x.Codigo).DefaultIfEmpty().Max() + 1;
+                db.Produto.Add(new Data.Models.Produto { Guid = Guid.NewGuid(), Codigo = produto, Descricao = "Refrigerante " + produto, Data = DateTime.Now, Ativo = true,
+                    GrupoId = db.Grupo.First().Id, SubgrupoId = db.Subgrupo.First().Id, MarcaId = db.Marca.First().Id, UnidadeId = db.Unidade.First().Id });
+                db.SaveChanges();
+            }
             var lista = Abrir(new uscTributacao());
             var nome = "ICMS " + Guid.NewGuid().ToString("N").Substring(0, 6);
             Clicar(lista, "btnNovo");
@@ -582,6 +473,11 @@ namespace Belvabex.Lite.Tests
             Escrever(lista, "txtNome", nome.ToLower());
             Clicar(lista, "btnPesquisar");
             Selecionar(lista, "cId", id);
+            // The badge: the chosen layout drawn with the name and the QR code of the staff member.
+            Clicar(lista, "btnCracha");
+            var cracha = Aberto<frmColaboradorChave>();
+            Assert.NotNull(Achar<PictureBox>(cracha, "pcbFoto").Image);
+            cracha.Close();
             Clicar(lista, "btnExcluir");
             Assert.Contains("Não é possível excluir Colaboradores com Pontos vinculados.", Mensagens);
             using (var db = Db())

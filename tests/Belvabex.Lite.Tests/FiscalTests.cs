@@ -206,18 +206,232 @@ namespace Belvabex.Lite.Tests
         }
 
         [Theory, MemberData(nameof(Bancos))]
+        public void NFe_de_uma_venda_importada_transmitida_autorizada_e_cancelada(string banco)
+        {
+            NovoBanco(banco);
+            var venda = Venda(TipoNota.NFCe, numero: 5);
+            using (var db = Banco.Conexao())
+            {
+                db.Saida.Single(x => x.Id == venda.Id).ChaveDFe = venda.ChaveDFe = "35261211222333000181650010000000051123456785";
+                db.SaveChanges();
+            }
+            var controle = Abrir(new uscControl());
+            Clicar(controle, "btnAdicionar");
+            var editor = (uscNFe)controle.Controls[0];
+            Clicar(editor, "btnImportar");
+            var importacao = Application.OpenForms.OfType<frmImportacao>().Single();
+            Selecionar(Grade(importacao), venda.Id);
+            Clicar(importacao, "btnImportar");
+            Assert.Equal("Maria Cliente", Achar<TextBox>(editor, "txtDestinatario").Text);
+            Assert.Equal(1, Grade(editor).Rows.Count);
+            Clicar(editor, "btnSalvar");
+            Assert.Contains("Alterações salvas", respostas.Ultima());
+            Clicar(editor, "btnSair");
+
+            int id;
+            using (var db = Banco.Conexao())
+            {
+                var nota = db.Saida.Single(x => x.Modelo == TipoNota.NFe);
+                id = nota.Id;
+                Assert.Equal((1, 7, 20m), (nota.Numero, nota.ClienteCodigo.Value, nota.ValorTotal));
+                Assert.Equal((venda.ChaveDFe, "65", 5), db.SaidaReferencia.Where(x => x.SaidaId == id).Select(x => ValueTuple.Create(x.Chave, x.Modelo, x.Numero)).Single());
+            }
+            var lista = (Control)controle.Controls[0];
+            Selecionar(Grade(lista), id);
+            Clicar(lista, "btnTransmitir");
+            using (var db = Banco.Conexao())
+            {
+                var nota = db.Saida.Single(x => x.Id == id);
+                Assert.True(nota.Finalizado);
+                Assert.Equal(100, nota.CStat);
+                Assert.Matches("^35[0-9]{2}[0-9]{2}1122233300018155001000000001[0-9]{10}$", nota.ChaveDFe);
+                Assert.False(string.IsNullOrEmpty(nota.Protocolo));
+                var xml = ArquivoBlob.ByteEmString(db.SaidaXml.Single(x => x.SaidaId == id).Xml);
+                Assert.Contains("<nProt>" + nota.Protocolo + "</nProt>", xml);
+                Assert.Contains("<dest><CPF>12345678909</CPF><xNome>Maria Cliente</xNome>", xml);
+                Assert.Equal(8m, db.ProdutoEstoque.Single(x => x.Codigo == 101 && x.EstoqueId == Dados.Config.NfEstoqueId).Saldo);
+                Assert.True(File.Exists(Path.Combine(Sefaz.Pasta, "nfe", nota.ChaveDFe + ".xml")));
+            }
+
+            // A justification under 15 characters keeps the dialog open and sends nothing.
+            Selecionar(Grade(lista), id);
+            var tentativas = 0;
+            respostas.Dialogo = f =>
+            {
+                Escrever(f, "txtCancelamento", ++tentativas == 1 ? "desistiu" : "Cliente desistiu da compra");
+                Clicar(f, "btnCancelar");
+                return tentativas > 1;
+            };
+            Clicar(lista, "btnCancelar");
+            Assert.Contains(respostas.Mensagens, m => m.Contains("15 caracteres"));
+            using (var db = Banco.Conexao())
+            {
+                var nota = db.Saida.Single(x => x.Id == id);
+                Assert.True(nota.Cancelado);
+                Assert.Contains("<tpEvento>110111</tpEvento>", ArquivoBlob.ByteEmString(db.SaidaXml.Single(x => x.SaidaId == id).XmlCancelamento));
+                Assert.Equal(10m, db.ProdutoEstoque.Single(x => x.Codigo == 101 && x.EstoqueId == Dados.Config.NfEstoqueId).Saldo);
+                Assert.Single(Directory.GetFiles(Path.Combine(Sefaz.Pasta, "eventos"), nota.ChaveDFe + "-110111-1.xml"));
+            }
+        }
+
+        [Theory, MemberData(nameof(Bancos))]
+        public void Item_lancado_pelo_frmProduto_com_a_tributacao_do_produto(string banco)
+        {
+            NovoBanco(banco);
+            var controle = Abrir(new uscControl());
+            Clicar(controle, "btnAdicionar");
+            var editor = (uscNFe)controle.Controls[0];
+            Clicar(editor, "btnAdicionar");
+            var item = Application.OpenForms.OfType<frmProduto>().Single();
+            Escrever(item, "txtCodigo", "101");
+            item.GetType().GetMethod("txtCodigo_KeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(item, new object[] { null, new KeyEventArgs(Keys.Enter) });
+            Escrever(item, "txtQuantidade", "3");
+            Clicar(item, "btnSalvar");
+            item.Close();
+            Application.DoEvents();
+
+            using var db = Banco.Conexao();
+            var linha = db.SaidaItem.Single();
+            Assert.Equal((101, 3m, 10m, "5102", "102", "09012100", 30m), (linha.Codigo, linha.Quantidade, linha.ValorUnitario, linha.CFOP, linha.IcmsCST, linha.NCM, linha.ValorTotal));
+            Assert.Equal(30m, db.Saida.Single(x => x.Id == linha.SaidaId).ValorTotal);
+        }
+
+        [Theory, MemberData(nameof(Bancos))]
+        public void Nota_rejeitada_pela_SEFAZ_continua_em_digitacao(string banco)
+        {
+            NovoBanco(banco);
+            var nota = Venda(TipoNota.NFe, numero: 9, ncm: "");
+            var controle = Abrir(new uscControl());
+            var lista = (Control)controle.Controls[0];
+            Selecionar(Grade(lista), nota.Id);
+            Clicar(lista, "btnTransmitir");
+
+            Assert.Contains("Rejeição: Falha no Schema XML da NFe (det[1]/NCM)", respostas.Ultima());
+            using var db = Banco.Conexao();
+            var salva = db.Saida.Single(x => x.Id == nota.Id);
+            Assert.False(salva.Finalizado);
+            Assert.Equal(44, salva.ChaveDFe.Length);
+            Assert.Equal(10m, db.ProdutoEstoque.Single(x => x.Codigo == 101).Saldo);
+        }
+
+        [Theory, MemberData(nameof(Bancos))]
+        public void Faixa_inutilizada_e_faixa_com_numero_usado_recusada(string banco)
+        {
+            NovoBanco(banco);
+            NFeAutorizada();
+            var tela = Abrir(new Views.Fiscal.Inutilizacao.uscInutilizacoes());
+            respostas.Dialogo = f => { Escrever(f, "txtCancelamento", "Numeracao pulada por falha do sistema"); Clicar(f, "btnCancelar"); return true; };
+            Escrever(tela, "txtSerie", "1");
+            Escrever(tela, "txtInicial", "45");
+            Escrever(tela, "txtFinal", "55");
+            Clicar(tela, "btnInutilizar");
+            Assert.Contains("Um número da faixa já foi utilizado", respostas.Ultima());
+
+            respostas.Dialogo = f => { Escrever(f, "txtCancelamento", "Numeracao pulada por falha do sistema"); Clicar(f, "btnCancelar"); return true; };
+            Escrever(tela, "txtInicial", "51");
+            Escrever(tela, "txtFinal", "53");
+            Clicar(tela, "btnInutilizar");
+            Assert.Contains("Inutilização de número homologado", respostas.Ultima());
+
+            using var db = Banco.Conexao();
+            var faixa = db.Inutilizacao.Single();
+            Assert.Equal((TipoNota.NFe, 1, 51, 53, 1), (faixa.Modelo, faixa.Serie, faixa.nNFIni, faixa.nNFFin, faixa.tpAmb));
+            Assert.Contains("<cStat>102</cStat>", ArquivoBlob.ByteEmString(faixa.Xml));
+            Assert.Equal(1, Grade(tela).Rows.Count);
+        }
+
+        [Theory, MemberData(nameof(Bancos))]
+        public void Monitor_da_ciencia_e_baixa_a_nota_do_fornecedor(string banco)
+        {
+            NovoBanco(banco);
+            // A supplier's note to this company, authorised at the SEFAZ stand-in by the supplier's own engine.
+            var fornecedor = new NotaFiscal();
+            fornecedor.Identificacao.natOp = "Venda";
+            fornecedor.Identificacao.modelo = ACBrLib.Core.NFe.ModeloNFe.moNFe;
+            fornecedor.Identificacao.Serie = "1";
+            fornecedor.Identificacao.nNF = 321;
+            fornecedor.Identificacao.cNF = 7654321;
+            fornecedor.Identificacao.dhEmi = DateTime.Now;
+            fornecedor.Identificacao.tpAmb = ACBrLib.Core.DFe.TipoAmbiente.taHomologacao;
+            fornecedor.Emitente.CNPJCPF = "33000167000101";
+            fornecedor.Emitente.xNome = "Distribuidora Fornecedora";
+            fornecedor.Emitente.IE = "110042490114";
+            fornecedor.Emitente.UF = "SP";
+            fornecedor.Emitente.cUF = 35;
+            fornecedor.Destinatario.CNPJCPF = Dados.Empresa.CNPJ;
+            fornecedor.Destinatario.xNome = Dados.Empresa.Razao;
+            fornecedor.Produtos.Add(new ProdutoNFe { nItem = 1, cProd = "9", xProd = "ACUCAR", NCM = "17019900", CFOP = "5102", qCom = 5, vUnCom = 4, vProd = 20 });
+            fornecedor.Total.vProd = fornecedor.Total.vNF = 20;
+            var acbr = new ACBrNFe(Path.Combine(Pasta, "Config_1.ini"));
+            acbr.CarregarINI(fornecedor.ToString());
+            acbr.Assinar();
+            var chave = acbr.Enviar(indSinc: 1, imprimir: false, zipar: false).Envio.ItemResposta.chDFe;
+            using (var db = Banco.Conexao())
+            {
+                db.MonitorXml.Add(new MonitorXml { Guid = Guid.NewGuid(), Data = DateTime.Now, Chave = chave, Modelo = 55, dhEmi = DateTime.Now, Valor = 20, xNome = "Distribuidora Fornecedora", UsuarioId = Dados.Usuario.Id, CNPJDestinatario = Dados.Empresa.CNPJ });
+                db.SaveChanges();
+            }
+
+            var tela = Abrir(new Views.Fiscal.Monitor.uscMonitor());
+            Clicar(tela, "btnManifestar");
+
+            using (var db = Banco.Conexao())
+            {
+                var monitor = db.MonitorXml.Single();
+                Assert.True(monitor.Manifestada);
+                Assert.True(monitor.Baixada);
+                Assert.Equal((321, 1, 20m), (monitor.Numero, monitor.Serie, monitor.Valor));
+                Assert.Contains("<xNome>Distribuidora Fornecedora</xNome>", ArquivoBlob.ByteEmString(monitor.Xml));
+            }
+            Assert.Single(Directory.GetFiles(Path.Combine(Sefaz.Pasta, "eventos"), chave + "-210210-1.xml"));
+        }
+
+        [Theory, MemberData(nameof(Bancos))]
+        public void NFCe_em_contingencia_enviada_sai_da_contingencia(string banco)
+        {
+            NovoBanco(banco);
+            var venda = Venda(TipoNota.NFCe, numero: 30, contingencia: true);
+            using (var db = Banco.Conexao())
+            {
+                // The NFC-e as the PDV keeps it in contingency: built, signed, not sent.
+                var ini = CriarNFe.CriarNFCe(venda, db.SaidaItem.Where(x => x.SaidaId == venda.Id).ToList(), db.Pagamento.Where(x => x.SaidaId == venda.Id).ToList(), new List<SaidaReferencia>(), new List<SaidaVolume>())
+                    .Replace("modelo=55", "modelo=65").Replace("tpEmis=1", "tpEmis=9");
+                Dados.ACBrNFe.LimparLista();
+                Dados.ACBrNFe.CarregarINI(ini);
+                Dados.ACBrNFe.Assinar();
+                var chave = Dados.ACBrNFe.ObterNFe().InfNFe.ID.Substring(3);
+                db.Saida.Single(x => x.Id == venda.Id).ChaveDFe = chave;
+                db.SaidaXml.Add(new SaidaXml { Guid = Guid.NewGuid(), Data = DateTime.Now, SaidaId = venda.Id, Modelo = TipoNota.NFCe, ChaveDFe = chave, Xml = ArquivoBlob.StringEmByte(Dados.ACBrNFe.ObterXml()) });
+                db.SaveChanges();
+            }
+
+            var tela = Abrir(new Views.Fiscal.uscContingencia());
+            Assert.Equal(1, Grade(tela).Rows.Count);
+            Clicar(tela, "btnEnviar");
+
+            Assert.Equal(0, Grade(tela).Rows.Count);
+            using (var db = Banco.Conexao())
+            {
+                var nota = db.Saida.Single(x => x.Id == venda.Id);
+                Assert.False(nota.Contingencia);
+                Assert.Equal(100, nota.CStat);
+                Assert.Contains("<nProt>" + nota.Protocolo + "</nProt>", ArquivoBlob.ByteEmString(db.SaidaXml.Single(x => x.SaidaId == venda.Id).Xml));
+            }
+        }
+
+        [Theory, MemberData(nameof(Bancos))]
         public void Sintegra_do_mes_com_seus_registros(string banco)
         {
             NovoBanco(banco);
             NFeAutorizada();
             Venda(TipoNota.NFCe, numero: 7);
             Venda(TipoNota.NFCe, numero: 8);
-            using var db = Banco.Conexao();
-            var inicio = new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1);
-            var sintegra = new Sintegra(1, "Joao Contador");
-            sintegra.CarregarTabelas(db.Saida.Where(x => x.Finalizado).ToList(), new List<Entrada>());
-            var linhas = sintegra.GerarArquivoSintegra(inicio, inicio.AddMonths(1).AddDays(-1), Dados.Config.NfEstoqueId)
-                .Split(new[] { Environment.NewLine }, StringSplitOptions.RemoveEmptyEntries);
+            var tela = Abrir(new Views.Fiscal.Sintegra.uscSintegra());
+            Achar<DateTimePicker>(tela, "dtpPeriodo").Value = DateTime.Today;
+            Achar<ComboBox>(tela, "cmbEstoque").SelectedValue = Dados.Config.NfEstoqueId;
+            Escrever(tela, "txtNomeContato", "Joao Contador");
+            Clicar(tela, "btnProcessar");
+            var linhas = Achar<TextBox>(tela, "txtSintegra").Text.Split(new[] { Environment.NewLine }, StringSplitOptions.RemoveEmptyEntries);
 
             Assert.All(linhas, l => Assert.Equal(126, l.Length));
             Assert.Equal(new[] { "10", "11", "54", "61", "61", "74", "75", "90", "90", "90", "90", "90" }, linhas.Select(l => l.Substring(0, 2)).ToArray());
@@ -226,6 +440,62 @@ namespace Belvabex.Lite.Tests
             Assert.Equal("0000000004000", linhas[3].Substring(57, 13));
             Assert.Equal("0000000004000" + "0000000000004000", linhas[4].Substring(23, 29));
             Assert.Equal("00000012", linhas.Last().Substring(32, 8));
+        }
+
+        [Theory, MemberData(nameof(Bancos))]
+        public void Livro_de_inventario_com_o_custo_medio_das_entradas(string banco)
+        {
+            NovoBanco(banco);
+            using (var db = Banco.Conexao())
+            {
+                var produto = db.Produto.First(x => x.Codigo == 101);
+                foreach (var (quantidade, valor) in new[] { (10m, 50m), (5m, 40m) })
+                {
+                    var entrada = new Entrada { Guid = Guid.NewGuid(), Data = DateTime.Now, DataChegada = DateTime.Now, DataEmissao = DateTime.Now, Finalizado = true, EmpresaId = Dados.Empresa.Id, EstoqueId = Dados.Config.NfEstoqueId, UsuarioId = Dados.Usuario.Id, vTotal = valor };
+                    db.Entrada.Add(entrada);
+                    db.SaveChanges();
+                    db.EntradaItem.Add(new EntradaItem { Guid = Guid.NewGuid(), Data = DateTime.Now, EntradaId = entrada.Id, ProdutoId = produto.Id, Codigo = 101, Quantidade = quantidade, vTotal = valor, UsuarioId = Dados.Usuario.Id });
+                }
+                db.SaveChanges();
+            }
+
+            var tela = Abrir(new Views.Fiscal.Inventario.uscInventario());
+            Achar<ComboBox>(tela, "cmbEstoque").SelectedValue = Dados.Config.NfEstoqueId;
+            Clicar(tela, "btnPesquisar");
+
+            var relatorio = (Microsoft.Reporting.WinForms.ReportViewer)tela.GetType().GetField("rpvPrincipal", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(tela);
+            var item = ((System.Collections.IEnumerable)relatorio.LocalReport.DataSources.Single(x => x.Name == "TabelaEstoque").Value).Cast<object>().Single();
+            decimal V(object o, string nome) => (decimal)o.GetType().GetProperty(nome).GetValue(o);
+            Assert.Equal((6m, 10m, 60m), (V(item, "CustoUnitario"), V(item, "Estoque"), V(item, "CustoTotal")));
+            var total = ((System.Collections.IEnumerable)relatorio.LocalReport.DataSources.Single(x => x.Name == "TabelaTotais").Value).Cast<object>().Single();
+            Assert.Equal(60m, V(total, "Valor"));
+        }
+
+        [Theory, MemberData(nameof(Bancos))]
+        public void Remessa_do_mes_zipada_para_a_contabilidade(string banco)
+        {
+            NovoBanco(banco);
+            var nota = NFeAutorizada();
+            using (var db = Banco.Conexao())
+            {
+                db.Inutilizacao.Add(new Data.Models.Inutilizacao { Guid = Guid.NewGuid(), Modelo = TipoNota.NFe, Serie = 1, nNFIni = 70, nNFFin = 71, Ano = DateTime.Today.Year, CNPJ = Dados.Empresa.CNPJ, tpAmb = 1, xJust = "Numeracao pulada", Data = DateTime.Now, UsuarioId = Dados.Usuario.Id, Xml = ArquivoBlob.StringEmByte("<ProcInutNFe/>") });
+                db.SaveChanges();
+            }
+            var destino = Directory.CreateDirectory(Path.Combine(Pasta, "contabilidade")).FullName;
+            var tela = Abrir(new Views.Fiscal.uscRemessa());
+            Achar<DateTimePicker>(tela, "dtpPeriodo").Value = DateTime.Today;
+            Escrever(tela, "txtLocalExportacao", destino);
+            Clicar(tela, "btnExportar");
+            for (var i = 0; i < 300 && !respostas.Mensagens.Any(m => m.Contains("Processamento concluído")); i++)
+            {
+                Thread.Sleep(50);
+                Application.DoEvents();
+            }
+
+            var zip = Directory.GetFiles(destino, "Remessa_*.Zip").Single();
+            using var arquivo = new ICSharpCode.SharpZipLib.Zip.ZipFile(zip);
+            var nomes = arquivo.Cast<ICSharpCode.SharpZipLib.Zip.ZipEntry>().Where(x => x.IsFile).Select(x => x.Name).OrderBy(x => x).ToArray();
+            Assert.Equal(new[] { "Inutilizacao/NFe_70_71.xml", $"Saidas/NFe/Validas/{nota.ChaveDFe}.xml" }, nomes);
         }
 
         /// <summary>Answers message boxes (Yes/OK, keeping their text) and hands other modal windows to Dialogo.</summary>
@@ -262,6 +532,24 @@ namespace Belvabex.Lite.Tests
             public string Ultima() => Mensagens.LastOrDefault() ?? "";
 
             public void Dispose() => timer.Dispose();
+        }
+
+        private T Abrir<T>(T tela) where T : Control
+        {
+            janela.Controls.Clear();
+            tela.Dock = DockStyle.Fill;
+            janela.Controls.Add(tela);
+            if (!janela.Visible)
+                janela.Show();
+            Application.DoEvents();
+            return tela;
+        }
+
+        /// <summary>Puts the grid on the row of the id (column cId), as a click on it does.</summary>
+        private static void Selecionar(DataGridView grade, int id)
+        {
+            var linha = grade.Rows.Cast<DataGridViewRow>().First(x => Convert.ToInt32(x.Cells["cId"].Value) == id);
+            grade.CurrentCell = linha.Cells.Cast<DataGridViewCell>().First(x => x.Visible);
         }
 
         private static T Achar<T>(Control raiz, string nome) where T : Control => (T)raiz.Controls.Find(nome, true).First();

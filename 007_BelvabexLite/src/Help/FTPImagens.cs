@@ -5,21 +5,19 @@ using System.Linq;
 using System.Net;
 using System.Threading;
 using System.Threading.Tasks;
-using Belvabex.Lite.Dados;
 using Belvabex.Data.Models;
 using static Belvabex.Lite.Views.Estoque.Imagens.uscImagens;
 using Belvabex.Adm.Data.Banco.Models;
 using Microsoft.EntityFrameworkCore;
 using Belvabex.Adm.Data;
 using Belvabex.Lite.Views.Estoque.Imagens;
-using Belvabex.Data.Enuns.Parametros;
 using Belvabex.Util;
 
 namespace Belvabex.Lite.Help
 {
     /// <summary>
     /// Fetches product images by barcode from the FTP image store. Each image is saved to the
-    /// products folder or to the database, depending on Config.ImagemBanco.
+    /// products folder or to the database, depending on Dados.Config.ImagemBanco.
     /// </summary>
     public class FTPImagens
     {
@@ -122,7 +120,7 @@ namespace Belvabex.Lite.Help
             {
                 // When this is true, the image is buffered in memory and stored in ProdutoImagem,
                 // and localDirectory is ignored.
-                if(Config.ImagemBanco)
+                if(Dados.Config.ImagemBanco)
                 {
                     var ftpRequest22 = CreateFtpRequest(remoteDirectory, remoteFileName);
 
@@ -189,11 +187,11 @@ namespace Belvabex.Lite.Help
         }
         /// <summary>
         /// Keeps one image row per product: it updates the existing row or inserts a new one. Does
-        /// nothing unless Config.ImagemBanco is true.
+        /// nothing unless Dados.Config.ImagemBanco is true.
         /// </summary>
         private async Task SalvarImagemBanco(int produtoId, byte[] imagemByte)
         {
-            if (Config.ImagemBanco)
+            if (Dados.Config.ImagemBanco)
             {
                 using (var con = Data.Banco.Conexao())
                 {

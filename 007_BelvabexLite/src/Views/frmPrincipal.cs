@@ -199,7 +199,7 @@ namespace Belvabex.Lite.Views
 
                         // Primeiro acesso
                         if (Dados.Parceiro.Fantasia == "Belvabex Sistemas" && DadosLicenca.Dados.LicencaPro == false && (string.IsNullOrEmpty(emp.Contato.Phone1) || string.IsNullOrEmpty(emp.Responsavel)) )
-                            new frmInicial().ShowDialog(this);
+                            using (var inicial = new frmInicial()) inicial.ShowDialog(this);
                     }
                     else
                         Dados.Empresa = new Empresa();
@@ -627,9 +627,9 @@ namespace Belvabex.Lite.Views
         private void lblAssinatura_Click(object sender, EventArgs e)
         {
             if (Dados.Sistema == Sistema.PMS)
-                new frmAssinaturaPMS().ShowDialog(this);
+                using (var assinatura = new frmAssinaturaPMS()) assinatura.ShowDialog(this);
             else
-                new frmAssinaturaERP().ShowDialog(this);
+                using (var assinatura = new frmAssinaturaERP()) assinatura.ShowDialog(this);
         }
 
         private void btnConfig_Click(object sender, EventArgs e)

@@ -1,5 +1,4 @@
 using Belvabex.Lite.Views.Configuracoes.Integracoes;
-using Belvabex.Lite.Views.Geral;
 using System;
 using System.Windows.Forms;
 

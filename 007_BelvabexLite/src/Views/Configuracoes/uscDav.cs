@@ -57,8 +57,8 @@ namespace Belvabex.Lite.Views.Configuracoes
                                };
 
                 // The members are set before DataSource so the bound list picks them up.
-                cmbEstoque!.ValueMember = nameof(Estoque.Id);
-                cmbEstoque.DisplayMember = nameof(Estoque.Nome);
+                cmbEstoque!.ValueMember = nameof(Data.Models.Estoque.Id);
+                cmbEstoque.DisplayMember = nameof(Data.Models.Estoque.Nome);
 
                 cmbEstoque.DataSource = consulta.ToList();
             }
@@ -76,7 +76,7 @@ namespace Belvabex.Lite.Views.Configuracoes
                     {
                         cmbImpressora!.Text = Settings.Default.davImpPadrao;
                         cmbEstoque!.SelectedValue = config.DavEstoqueId;
-                        ckbPerguntar!.Checked = config.DavImpPerguntar.GetValueOrDefault();
+                        ckbPerguntar!.Checked = config.DavImpPerguntar;
                         rdbPerguntarPadraoSim!.Checked = config.DavImpPerguntarPadrao;
                         // Both buttons are set so that exactly one answer is checked, whatever the
                         // previous state.

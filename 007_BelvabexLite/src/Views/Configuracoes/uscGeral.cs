@@ -37,7 +37,7 @@ namespace Belvabex.Lite.Views.Configuracoes
                         // goes to user settings, and as bytes in the config row.
                         if (pcbLogo.Image != null)
                         {
-                            imagem = pcbLogo.Image.ImagemParaByte();
+                            imagem = TratarImagem.ImagemParaByte(pcbLogo.Image);
                             var arquivo = Util.Pastas.Imagens + "Logo.png";
                             Help.ArquivoBlob.ByteEmArquivo(arquivo ?? "", imagem);
                             Properties.Settings.Default.arquivoLogo = arquivo;
@@ -115,7 +115,7 @@ namespace Belvabex.Lite.Views.Configuracoes
                     // throws and the remaining fields are not loaded.
                     cmbGaveta.SelectedIndex = Properties.Settings.Default.gavetaModelo;
                     cmbSkin.SelectedItem = config.PdvSkin;
-                    pcbLogo.Image = config.Logo != null ? config.Logo.ByteParaImagem() : null;
+                    pcbLogo.Image = config.Logo != null ? TratarImagem.ByteParaImagem(config.Logo) : null;
                     ckb5Imagem.Checked = config.PdvImagemPrduto;
                     ckb3Comandas.Checked = config.ControleComanda;
                     ckb4FiscalMovCaixa.Checked = config.NfMovCaixa ?? false;

@@ -90,7 +90,7 @@ namespace Belvabex.Lite.Views.Configuracoes
                         rdbPerguntarPadraoNao.Checked = (!regConfig.NFCeImpPerguntarPadrao);
                         ckbImprimirLogo.Checked = regConfig.NFCeImpLogo;
                         ckbDesconto.Checked = regConfig.NFCeImpDescAcre;
-                        ckbProdutoUmaLinha.Checked = regConfig.NFCeImpItemUmaLinha.GetValueOrDefault();
+                        ckbProdutoUmaLinha.Checked = regConfig.NFCeImpItemUmaLinha;
                     }
                 }
             }

@@ -181,7 +181,7 @@ namespace Belvabex.Lite.Views.Configuracoes
 
         private void btnPortal_Click(object sender, EventArgs e)
         {
-            Util.OpenUrl("https://belvabex.smarttef.mobi/auth/signin");
+            Help.Util.OpenUrl("https://belvabex.smarttef.mobi/auth/signin");
         }
 
         private async void btnTestar_Click(object sender, EventArgs e)

@@ -33,8 +33,8 @@ namespace Belvabex.Lite.Views.Ferramentas
         private DateTime TempoInicial { get; set; }
         private DataTable ListaDadosCsv { get; set; }
         private List<string> ListaColunas = new List<string>();
-        private List<Estoque> EstoquesOrigem = new List<Estoque>();
-        private List<Estoque> EstoquesDestino = new List<Estoque>();
+        private List<Data.Models.Estoque> EstoquesOrigem = new List<Data.Models.Estoque>();
+        private List<Data.Models.Estoque> EstoquesDestino = new List<Data.Models.Estoque>();
         private Tabela TipoMigracao { get; set; }
         private bool Atualizar { get; set; }
         public frmImportacao()

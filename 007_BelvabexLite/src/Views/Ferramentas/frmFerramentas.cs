@@ -2,7 +2,6 @@ using Belvabex.Data.Zallarel;
 using Belvabex.Lite.Help;
 using Belvabex.Lite.Help.Balanca;
 using Belvabex.Lite.Help.ePrice;
-using Belvabex.Lite.Help.DadosLicenca;
 using Belvabex.Lite.Views.Cadastros.Pontos;
 using Serilog;
 
@@ -36,7 +35,7 @@ public partial class frmFerramentas : Form
     {
         // Pro licences drop the small Pro badge icon set in the designer, leaving only the
         // background image.
-        if (Dados.LicencaPro) {
+        if (DadosLicenca.Dados.LicencaPro) {
             btnCargaBalanca.Image = null;
         }
     }

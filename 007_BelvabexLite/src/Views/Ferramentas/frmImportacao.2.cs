@@ -1,7 +1,5 @@
 using Belvabex.Data;
-using Belvabex.Data.Controller;
 using Belvabex.Data.Models;
-using Belvabex.Lite.Models;
 using Belvabex.Util;
 using Microsoft.EntityFrameworkCore;
 using System;
@@ -17,10 +15,10 @@ namespace Belvabex.Lite.Views.Ferramentas
 		private List<Produto> lstProdutos { get; set; }
 		private List<Cliente> lstCliente { get; set; }
 		private List<Fornecedor> lstFornecedor { get; set; }
-		private List<Financeiro> lstRecebimentos { get; set; }
-		private List<Financeiro> lstPagamentos { get; set; }
+		private List<Data.Models.Financeiro> lstRecebimentos { get; set; }
+		private List<Data.Models.Financeiro> lstPagamentos { get; set; }
 		private List<ProdutoEstoque> lstEstoqueProduto { get; set; }
-		private List<Estoque> lstEstoque { get; set; }
+		private List<Data.Models.Estoque> lstEstoque { get; set; }
 
 		/// <summary>
 		/// Relabels the source column captions for the selected table and sets TipoMigracao; all 32
@@ -319,7 +317,7 @@ namespace Belvabex.Lite.Views.Ferramentas
 				EstoquesDestino = [];
 				foreach (CheckBox ckb in gpbEstoqueDestino.Controls)
 					if (ckb.Checked)
-						EstoquesDestino.Add((Estoque)ckb.Tag);
+						EstoquesDestino.Add((Data.Models.Estoque)ckb.Tag);
 				// In file mode Total is a row count of the loaded file, so each row is imported
 				// once per selected destination stock; with 3 rows and 2 destinations the progress
 				// total becomes 6. With no destination checked Total becomes zero.
@@ -351,12 +349,12 @@ namespace Belvabex.Lite.Views.Ferramentas
 				{
 					// Receivables and payables share the Financeiro table and are told apart only
 					// by Tipo.
-					lstRecebimentos = banco.Financeiro.Where(x => x.Tipo == Financeiro.Tipos.Receita).Include(x => x.TipoPagamento).ToList();
+					lstRecebimentos = banco.Financeiro.Where(x => x.Tipo == Data.Enuns.TipoFinanceiro.Receber).Include(x => x.TipoPagamento).ToList();
 					Total = lstRecebimentos.Count;
 				}
 				else if (TipoMigracao == Tabela.Pagamentos)
 				{
-					lstPagamentos = banco.Financeiro.Where(x => x.Tipo == Financeiro.Tipos.Despesa).Include(x => x.TipoPagamento).ToList();
+					lstPagamentos = banco.Financeiro.Where(x => x.Tipo == Data.Enuns.TipoFinanceiro.Pagar).Include(x => x.TipoPagamento).ToList();
 					Total = lstPagamentos.Count;
 				}
 				else if (TipoMigracao == Tabela.Estoque)
@@ -367,11 +365,11 @@ namespace Belvabex.Lite.Views.Ferramentas
 					EstoquesOrigem = [];
 					foreach (CheckBox ckb in gpbEstoqueOrigem.Controls)
 						if (ckb.Checked)
-							EstoquesOrigem.Add((Estoque)ckb.Tag);
+							EstoquesOrigem.Add((Data.Models.Estoque)ckb.Tag);
 					EstoquesDestino = [];
 					foreach (CheckBox ckb in gpbEstoqueDestino.Controls)
 						if (ckb.Checked)
-							EstoquesDestino.Add((Estoque)ckb.Tag);
+							EstoquesDestino.Add((Data.Models.Estoque)ckb.Tag);
 
 					// Carrega os estoques produtos de origem
 					lstEstoqueProduto = [];

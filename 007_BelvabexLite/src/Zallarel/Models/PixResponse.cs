@@ -28,7 +28,7 @@ public class PixErroResponse
 }
 
 /// <summary>Cobrança Pix do Zallarel (POST/GET /pix/cobrancas).</summary>
-public class PixCobrancaResponse
+public partial class PixCobrancaResponse
 {
     [JsonPropertyName("id")] public string? Id { get; set; }
     [JsonPropertyName("referencia")] public string? Referencia { get; set; }

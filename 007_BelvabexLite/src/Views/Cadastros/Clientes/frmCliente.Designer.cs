@@ -189,26 +189,26 @@ namespace Belvabex.Lite.Views.Cadastros.Clientes
             // 
             // rdbFisica
             // 
-            rdbFisica.AutoSize = true;
             rdbFisica.Location = new Point(250, 28);
             rdbFisica.Name = "rdbFisica";
+            rdbFisica.Size = new Size(80, 23);
             rdbFisica.Text = "Física";
             rdbFisica.TabIndex = 2;
             rdbFisica.CheckedChanged += rdbFisica_CheckedChanged;
             // 
             // rdbJuridica
             // 
-            rdbJuridica.AutoSize = true;
-            rdbJuridica.Location = new Point(330, 28);
+            rdbJuridica.Location = new Point(335, 28);
             rdbJuridica.Name = "rdbJuridica";
+            rdbJuridica.Size = new Size(90, 23);
             rdbJuridica.Text = "Jurídica";
             rdbJuridica.TabIndex = 3;
             // 
             // ckbAtivo
             // 
-            ckbAtivo.AutoSize = true;
             ckbAtivo.Location = new Point(430, 28);
             ckbAtivo.Name = "ckbAtivo";
+            ckbAtivo.Size = new Size(80, 23);
             ckbAtivo.Text = "Ativo";
             ckbAtivo.TabIndex = 4;
             // 
@@ -281,6 +281,7 @@ namespace Belvabex.Lite.Views.Cadastros.Clientes
             dtpNascimento.Name = "dtpNascimento";
             dtpNascimento.Size = new Size(120, 23);
             dtpNascimento.Format = DateTimePickerFormat.Short;
+            dtpNascimento.ShowCheckBox = true;
             dtpNascimento.TabIndex = 9;
             // 
             // label8
@@ -418,8 +419,8 @@ namespace Belvabex.Lite.Views.Cadastros.Clientes
             // 
             btnCep.Location = new Point(118, 265);
             btnCep.Name = "btnCep";
-            btnCep.Size = new Size(40, 23);
-            btnCep.Text = "...";
+            btnCep.Size = new Size(45, 23);
+            btnCep.Text = "Buscar";
             btnCep.UseVisualStyleBackColor = true;
             btnCep.TabIndex = 19;
             btnCep.Click += btnCep_Click;
@@ -427,15 +428,15 @@ namespace Belvabex.Lite.Views.Cadastros.Clientes
             // label17
             // 
             label17.AutoSize = true;
-            label17.Location = new Point(165, 248);
+            label17.Location = new Point(170, 248);
             label17.Name = "label17";
             label17.Text = "Logradouro";
             // 
             // txtLogradouro
             // 
-            txtLogradouro.Location = new Point(165, 266);
+            txtLogradouro.Location = new Point(170, 266);
             txtLogradouro.Name = "txtLogradouro";
-            txtLogradouro.Size = new Size(330, 23);
+            txtLogradouro.Size = new Size(325, 23);
             txtLogradouro.TabIndex = 20;
             // 
             // label18

@@ -34,6 +34,7 @@ namespace Belvabex.Lite.Views.Cadastros.Clientes
                 {
                     rdbFisica.Checked = true;
                     ckbAtivo.Checked = true;
+                    dtpNascimento.Checked = false;
                 }
             }
         }
@@ -49,7 +50,8 @@ namespace Belvabex.Lite.Views.Cadastros.Clientes
             txtApelidoFantasia.Text = cliente.ApelidoFantasia;
             txtCpfCnpj.Text = cliente.CpfCnpj;
             txtRgIe.Text = cliente.RgIe;
-            if (cliente.Nascimento > dtpNascimento.MinDate)
+            dtpNascimento.Checked = cliente.Nascimento > dtpNascimento.MinDate;
+            if (dtpNascimento.Checked)
                 dtpNascimento.Value = cliente.Nascimento;
             cmbGenero.Text = cliente.Genero;
             txtNacionalidade.Text = cliente.Nacionalidade;
@@ -123,7 +125,7 @@ namespace Belvabex.Lite.Views.Cadastros.Clientes
                 cliente.ApelidoFantasia = txtApelidoFantasia.Text.Trim();
                 cliente.CpfCnpj = documento;
                 cliente.RgIe = Help.Util.LimparMascara(txtRgIe.Text.Trim());
-                cliente.Nascimento = dtpNascimento.Value.Date;
+                cliente.Nascimento = dtpNascimento.Checked ? dtpNascimento.Value.Date : default;
                 cliente.Genero = cmbGenero.Text.Trim();
                 cliente.Nacionalidade = txtNacionalidade.Text.Trim();
                 cliente.ConvenioId = (int)cmbConvenio.SelectedValue > 0 ? (int)cmbConvenio.SelectedValue : null;

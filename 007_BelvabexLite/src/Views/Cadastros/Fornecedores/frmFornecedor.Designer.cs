@@ -165,26 +165,26 @@ namespace Belvabex.Lite.Views.Cadastros.Fornecedores
             // 
             // rdbFisica
             // 
-            rdbFisica.AutoSize = true;
             rdbFisica.Location = new Point(250, 28);
             rdbFisica.Name = "rdbFisica";
+            rdbFisica.Size = new Size(80, 23);
             rdbFisica.Text = "Física";
             rdbFisica.TabIndex = 2;
             rdbFisica.CheckedChanged += rdbFisica_CheckedChanged;
             // 
             // rdbJuridica
             // 
-            rdbJuridica.AutoSize = true;
-            rdbJuridica.Location = new Point(330, 28);
+            rdbJuridica.Location = new Point(335, 28);
             rdbJuridica.Name = "rdbJuridica";
+            rdbJuridica.Size = new Size(90, 23);
             rdbJuridica.Text = "Jurídica";
             rdbJuridica.TabIndex = 3;
             // 
             // ckbAtivo
             // 
-            ckbAtivo.AutoSize = true;
             ckbAtivo.Location = new Point(430, 28);
             ckbAtivo.Name = "ckbAtivo";
+            ckbAtivo.Size = new Size(80, 23);
             ckbAtivo.Text = "Ativo";
             ckbAtivo.TabIndex = 4;
             // 
@@ -304,8 +304,8 @@ namespace Belvabex.Lite.Views.Cadastros.Fornecedores
             // 
             btnCep.Location = new Point(118, 217);
             btnCep.Name = "btnCep";
-            btnCep.Size = new Size(40, 23);
-            btnCep.Text = "...";
+            btnCep.Size = new Size(45, 23);
+            btnCep.Text = "Buscar";
             btnCep.UseVisualStyleBackColor = true;
             btnCep.TabIndex = 13;
             btnCep.Click += btnCep_Click;
@@ -313,15 +313,15 @@ namespace Belvabex.Lite.Views.Cadastros.Fornecedores
             // label11
             // 
             label11.AutoSize = true;
-            label11.Location = new Point(165, 200);
+            label11.Location = new Point(170, 200);
             label11.Name = "label11";
             label11.Text = "Logradouro";
             // 
             // txtLogradouro
             // 
-            txtLogradouro.Location = new Point(165, 218);
+            txtLogradouro.Location = new Point(170, 218);
             txtLogradouro.Name = "txtLogradouro";
-            txtLogradouro.Size = new Size(330, 23);
+            txtLogradouro.Size = new Size(325, 23);
             txtLogradouro.TabIndex = 14;
             // 
             // label12

@@ -56,7 +56,7 @@ namespace Belvabex.Lite.Views.Configuracoes.Integracoes
                         {
                             // The certificate must be set before SetToken, because the token
                             // request is made with this certificate.
-                            SOAuth.SetCertificate(cfgRalberex.Certificado, Util.DeCriptografar(cfgRalberex.Senha));
+                            SOAuth.SetCertificate(cfgRalberex.Certificado, Help.Util.DeCriptografar(cfgRalberex.Senha));
 
                             if (!SOAuth.SetToken(cfgRalberex.ClientId, cfgRalberex.ClientSecret, "boleto-cobranca.read boleto-cobranca.write cob.write cob.read pix.read webhook.read"))
                             {
@@ -86,7 +86,7 @@ namespace Belvabex.Lite.Views.Configuracoes.Integracoes
 
         private bool CriarPagamento()
         {
-            using (MyContext conRalberex = new MyContext())
+            using (Ralberex.Data.MyContext conRalberex = new Ralberex.Data.MyContext())
             {
                 // The next number is the highest stored Numero plus one, starting at 1 on an empty
                 // table; two sales saving at the same moment could read the same highest value.
@@ -105,7 +105,7 @@ namespace Belvabex.Lite.Views.Configuracoes.Integracoes
                 // charge sent to the bank in GetPix always expires after 86400 seconds (24 hours).
                 boleto.DataVencimento = boleto.Data.AddSeconds(cfgRalberex.PixValidade);
                 boleto.Sistema = "BelvabexERP";
-                boleto.SistemaVersao = Util.Versao();
+                boleto.SistemaVersao = Help.Util.Versao();
                 boleto.PixId = TxId;
                 conRalberex.Pix.Add(boleto);
 
@@ -119,7 +119,7 @@ namespace Belvabex.Lite.Views.Configuracoes.Integracoes
         }
         private async Task<bool> Confirmar()
         {
-            using (MyContext conRalberex = new MyContext())
+            using (Ralberex.Data.MyContext conRalberex = new Ralberex.Data.MyContext())
             {
                 Pix pix = await conRalberex.Pix.Where(x => x.Guid == RalberexId).FirstOrDefaultAsync();
                 if (pix != null)
@@ -141,7 +141,7 @@ namespace Belvabex.Lite.Views.Configuracoes.Integracoes
         }
         private async Task<bool> Cancelar()
         {
-            using (MyContext conRalberex = new MyContext())
+            using (Ralberex.Data.MyContext conRalberex = new Ralberex.Data.MyContext())
             {
                 Pix pix = await conRalberex.Pix.Where(x => x.Guid == RalberexId).FirstOrDefaultAsync();
                 if (pix != null)
@@ -170,7 +170,7 @@ namespace Belvabex.Lite.Views.Configuracoes.Integracoes
                     // The charge is sent with the TxId given to the constructor, which is the same
                     // id that is polled later.
                     var res = SPixImediato.Put(GetPix(TxId, Dados.Empresa.Razao, NumeroVenda));
-                    using (MyContext conRalberex = new MyContext())
+                    using (Ralberex.Data.MyContext conRalberex = new Ralberex.Data.MyContext())
                     {
                         // The row is found by RalberexId, which CriarPagamento sets; if it never
                         // ran, the Guid is empty and no row is updated.

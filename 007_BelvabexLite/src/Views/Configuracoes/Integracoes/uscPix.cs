@@ -57,7 +57,7 @@ namespace Belvabex.Lite.Views.Configuracoes.Integracoes
                     cmbBanco.SelectedItem = config.Banco;
                     Certificado = config.Certificado;
                     // The password is stored encrypted and is decrypted only to fill the box.
-                    txtSenha.Text = Util.DeCriptografar(config.Senha);
+                    txtSenha.Text = Help.Util.DeCriptografar(config.Senha);
                     txtClienteId.Text = config.ClientId;
                     txtClientSecret.Text = config.ClientSecret;
                     txtChavePixDinamico.Text = config.Chave;
@@ -122,7 +122,7 @@ namespace Belvabex.Lite.Views.Configuracoes.Integracoes
                 // cleared from here.
                 if (!string.IsNullOrEmpty(txtSenha.Text))
                 {
-                    config.Senha = Util.Criptografar(txtSenha.Text);
+                    config.Senha = Help.Util.Criptografar(txtSenha.Text);
                 }
                 config.ClientId = txtClienteId.Text.Trim();
                 config.ClientSecret = txtClientSecret.Text.Trim();

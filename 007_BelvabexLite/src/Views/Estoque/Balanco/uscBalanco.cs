@@ -193,6 +193,7 @@ namespace Belvabex.Lite.Views.Estoque.Balanco
             gpbBalanco.Controls.Add(lblBalanco);
             gpbBalanco.Dock = DockStyle.Top;
             gpbBalanco.Size = new Size(900, 92);
+            gpbBalanco.Name = "gpbBalanco";
             gpbBalanco.Text = "Balanço";
             // 
             // gpbContagem
@@ -222,6 +223,7 @@ namespace Belvabex.Lite.Views.Estoque.Balanco
             gpbContagem.Controls.Add(lblProduto);
             gpbContagem.Dock = DockStyle.Top;
             gpbContagem.Size = new Size(900, 92);
+            gpbContagem.Name = "gpbContagem";
             gpbContagem.Text = "Contagem";
             // 
             // dgvLista

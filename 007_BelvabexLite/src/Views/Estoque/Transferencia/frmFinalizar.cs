@@ -438,12 +438,11 @@ namespace Belvabex.Lite.Views.Estoque.Transferencia
                                 }
 
                                 // flaLancar is set to true for every control and never cleared, so
-                                // the EntradaTemp row with Id equal to TransferenciaId is marked
-                                // Finalizado whenever the user chose to book, even if
-                                // LancarTransferencia failed.
+                                // the transfer is marked Finalizado whenever the user chose to
+                                // book, even if LancarTransferencia failed.
                                 if (flaLancar)
                                 {
-                                    var trans = db.EntradaTemp.First(x => x.Id == TransferenciaId);
+                                    var trans = db.Transferencia.First(x => x.Id == TransferenciaId);
                                     trans.Finalizado = true;
                                     db.SaveChanges();
                                 }

@@ -63,7 +63,8 @@ namespace Belvabex.Lite.Views.Estoque.Transferencia
             var id = produto.Id;
             txtDescricao.Text = produto.Descricao;
             txtSaldo.Text = db.ProdutoEstoque.Where(x => x.ProdutoId == id && x.EstoqueId == EstoqueOrigemId).Select(x => x.Saldo).FirstOrDefault().ToString("N3");
-            txtValor.Text = produto.Custo.ToString("N2");
+            if (txtValor.Text.Length == 0)
+                txtValor.Text = produto.Custo.ToString("N2");
             return true;
         }
 
@@ -71,9 +72,10 @@ namespace Belvabex.Lite.Views.Estoque.Transferencia
 
         private void btnSalvar_Click(object sender, EventArgs e)
         {
+            var achou = CarregarProduto();
             decimal.TryParse(txtQuantidade.Text, out decimal quantidade);
             decimal.TryParse(txtValor.Text, out decimal valor);
-            if (!CarregarProduto() || quantidade <= 0)
+            if (!achou || quantidade <= 0)
             {
                 MessageBox.Show("Informe o produto e a quantidade.", "Mensagem", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return;

@@ -250,7 +250,7 @@ namespace Belvabex.Lite.Views.Financeiro.Credito
             // rdbDebito
             // 
             rdbDebito.AutoSize = true;
-            rdbDebito.Location = new Point(100, 36);
+            rdbDebito.Location = new Point(120, 36);
             rdbDebito.Text = "Uso de crédito";
             rdbDebito.UseVisualStyleBackColor = true;
             rdbDebito.TabIndex = 10;
@@ -259,14 +259,14 @@ namespace Belvabex.Lite.Views.Financeiro.Credito
             // lblValor
             // 
             lblValor.AutoSize = true;
-            lblValor.Location = new Point(230, 18);
+            lblValor.Location = new Point(250, 18);
             lblValor.Text = "Valor";
             lblValor.TabIndex = 11;
             lblValor.Name = "lblValor";
             // 
             // txtValor
             // 
-            txtValor.Location = new Point(230, 35);
+            txtValor.Location = new Point(250, 35);
             txtValor.Size = new Size(110, 23);
             txtValor.TextAlign = HorizontalAlignment.Right;
             txtValor.Text = "0,00";
@@ -277,14 +277,14 @@ namespace Belvabex.Lite.Views.Financeiro.Credito
             // lblDescricaoLanc
             // 
             lblDescricaoLanc.AutoSize = true;
-            lblDescricaoLanc.Location = new Point(346, 18);
+            lblDescricaoLanc.Location = new Point(366, 18);
             lblDescricaoLanc.Text = "Descrição";
             lblDescricaoLanc.TabIndex = 13;
             lblDescricaoLanc.Name = "lblDescricaoLanc";
             // 
             // txtDescricaoLancamento
             // 
-            txtDescricaoLancamento.Location = new Point(346, 35);
+            txtDescricaoLancamento.Location = new Point(366, 35);
             txtDescricaoLancamento.Size = new Size(260, 23);
             txtDescricaoLancamento.TabIndex = 14;
             txtDescricaoLancamento.Name = "txtDescricaoLancamento";
@@ -292,21 +292,21 @@ namespace Belvabex.Lite.Views.Financeiro.Credito
             // lblObs
             // 
             lblObs.AutoSize = true;
-            lblObs.Location = new Point(612, 18);
+            lblObs.Location = new Point(632, 18);
             lblObs.Text = "Observação";
             lblObs.TabIndex = 15;
             lblObs.Name = "lblObs";
             // 
             // txtObs
             // 
-            txtObs.Location = new Point(612, 35);
+            txtObs.Location = new Point(632, 35);
             txtObs.Size = new Size(260, 23);
             txtObs.TabIndex = 16;
             txtObs.Name = "txtObs";
             // 
             // btnLancar
             // 
-            btnLancar.Location = new Point(878, 32);
+            btnLancar.Location = new Point(898, 32);
             btnLancar.Size = new Size(110, 28);
             btnLancar.Text = "Lançar";
             btnLancar.UseVisualStyleBackColor = true;

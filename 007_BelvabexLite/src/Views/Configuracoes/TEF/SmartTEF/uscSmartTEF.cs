@@ -104,7 +104,7 @@ namespace Belvabex.Lite.Views.Configuracoes.TEF.SmartTEF {
         }
 
         private void button1_Click(object sender, EventArgs e) {
-            Util.OpenUrl("https://tef-portal.example/auth/signin");
+            Help.Util.OpenUrl("https://tef-portal.example/auth/signin");
         }
 
         private void btnCriar_Click(object sender, EventArgs e) {

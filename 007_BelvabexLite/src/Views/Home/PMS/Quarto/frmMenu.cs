@@ -20,7 +20,7 @@ public partial class frmMenu : Form
     }
     private bool Status(StatusQuarto.Status sts)
     {
-        using MyContext _ctx = new MyContext();
+        using IDbContext _ctx = Banco.Conexao();
         // First throws if no room has IdQuarto, so this method either returns true or throws.
         Data.Models.Quarto Q = _ctx.Quarto.First(x => x.Id == IdQuarto);
         Q.Status = sts;

@@ -214,7 +214,7 @@ namespace Belvabex.Lite.Views.Home.PMS.Quarto
         private void txtDesconto_TextChanged(object sender, EventArgs e)
         {
             var isParse = sender as TextBox;
-            Util.DuasDecimais(ref isParse);
+            Help.Util.DuasDecimais(ref isParse);
             // Totals are recalculated only while the user is typing in this box; the text set by
             // CarregarReserva also raises TextChanged but must not trigger a recalculation.
             if (txtDesconto.ContainsFocus)
@@ -232,7 +232,7 @@ namespace Belvabex.Lite.Views.Home.PMS.Quarto
         private void txtAcrescimo_TextChanged(object sender, EventArgs e)
         {
             var isParse = sender as TextBox;
-            Util.DuasDecimais(ref isParse);
+            Help.Util.DuasDecimais(ref isParse);
             // Same rule as the discount box: recalculate only on user input, and keep the old
             // surcharge when the text does not parse.
             if (txtAcrescimo.ContainsFocus)
@@ -248,7 +248,7 @@ namespace Belvabex.Lite.Views.Home.PMS.Quarto
         private void txtAdiantamento_TextChanged(object sender, EventArgs e)
         {
             var isParse = sender as TextBox;
-            Util.DuasDecimais(ref isParse);
+            Help.Util.DuasDecimais(ref isParse);
             // The typed payment value is not part of the totals; this only redraws them while the
             // box has focus.
             if (txtValorPagamento.ContainsFocus)

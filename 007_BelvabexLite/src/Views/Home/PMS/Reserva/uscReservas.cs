@@ -1,7 +1,7 @@
 using Belvabex.Data;
 using Belvabex.Data.Models;
 using Belvabex.Lite.Help;
-using Belvabex.Lite.Help.Dados;
+using static Belvabex.Lite.Help.Dados;
 using Microsoft.EntityFrameworkCore;
 
 namespace Belvabex.Lite.Views.Home.PMS.Reserva
@@ -242,7 +242,7 @@ namespace Belvabex.Lite.Views.Home.PMS.Reserva
                         // flag.
                         res.Confirmada = true;
                         res.ConfirmadaData = DateTime.Now;
-                        res.ConfirmadaUsuarioId = Usuario.Id;
+                        res.ConfirmadaUsuarioId = Dados.Usuario.Id;
                         banco.SaveChanges();
                         Carregar();
                     }

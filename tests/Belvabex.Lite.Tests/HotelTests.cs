@@ -1,0 +1,449 @@
+using System.Diagnostics;
+using System.Reflection;
+using System.Windows.Forms;
+using Belvabex.Data;
+using Belvabex.Data.Enuns;
+using Belvabex.Data.Models;
+using Belvabex.Lite.Help;
+using Belvabex.Lite.Properties;
+using Belvabex.Lite.Views.Cadastros.Pontos;
+using Belvabex.Lite.Views.Home.PMS.Quarto;
+using Belvabex.Lite.Views.Home.PMS.Reserva;
+using Belvabex.Lite.Views.PDV;
+using Belvabex.Lite.Views.Restaurante;
+
+namespace Belvabex.Lite.Tests
+{
+    /// <summary>
+    /// The hotel (bookings, the room board, the guest account), the restaurant tables and the time clock, driven
+    /// through their screens on a new SQLite file and a new MariaDB schema seeded as frmLoading does. Message boxes
+    /// and modal windows are answered from a timer (Respostas); the fingerprint reader is the stubs/ControliD
+    /// stand-in, fed through its file, and the camera the stubs/AForge one.
+    /// </summary>
+    public class HotelTests
+    {
+        public static IEnumerable<object[]> Bancos => new[] { new object[] { "SQLite" }, new object[] { "MariaDB" } };
+
+        private static void NovoBanco(string banco)
+        {
+            Thread.CurrentThread.CurrentCulture = Thread.CurrentThread.CurrentUICulture = new System.Globalization.CultureInfo("pt-BR");
+            Environment.CurrentDirectory = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "belvabexhotel-" + Guid.NewGuid().ToString("N"))).FullName;
+            Banco.useMySql = banco == "MariaDB";
+            if (Banco.useMySql)
+            {
+                MyContext.isMigration = MyContext.isTeste = false;
+                MyContext.bancoHost = "127.0.0.1";
+                MyContext.bancoPort = "3306";
+                MyContext.bancoUser = MyContext.bancoPass = "erp";
+                MyContext.bancoSchema = "belvabexlite_hotel";
+                using var db = Banco.Conexao();
+                db.Database.EnsureDeleted();
+            }
+            using (var db = Banco.Conexao())
+                db.Database.EnsureCreated();
+            Assert.True(Instalacao.VerificarCadastros());
+            Settings.Default.cameraPadrao = 0;
+            using (var db = Banco.Conexao())
+            {
+                Dados.Usuario = db.Usuario.First(x => x.Login == "Admin");
+                Dados.Config = db.Config.First();
+                Dados.Empresa = db.Empresa.First();
+                Dados.ConfigTEF = db.ConfigTEF.First();
+                Dados.ConfigFinanceiro = db.ConfigFinanceiro.First();
+                Dados.ConfigBalanca = db.ConfigBalanca.First();
+                foreach (var (codigo, descricao, preco) in new[] { (101, "REFRIGERANTE LATA", 6m), (102, "PORCAO DE FRITAS", 25m) })
+                    db.Produto.Add(new Produto
+                    {
+                        Guid = Guid.NewGuid(), Codigo = codigo, Descricao = descricao, Preco1 = preco, Ativo = true,
+                        UnidadeId = db.Unidade.First().Id, GrupoId = db.Grupo.First().Id, SubgrupoId = db.Subgrupo.First().Id, MarcaId = db.Marca.First().Id,
+                    });
+                db.SaveChanges();
+            }
+        }
+
+        /// <summary>Answers message boxes (Yes/OK) and hands other modal windows to Dialogo.</summary>
+        private sealed class Respostas : IDisposable
+        {
+            public readonly List<string> Mensagens = new List<string>();
+            public Func<Form, bool> Dialogo;
+            private readonly System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 150 };
+
+            public Respostas()
+            {
+                timer.Tick += (s, e) =>
+                {
+                    foreach (var frm in Application.OpenForms.Cast<Form>().ToList())
+                    {
+                        var campos = frm.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic);
+                        if (frm.GetType().Name == "MessageBoxForm")
+                        {
+                            Mensagens.Add(string.Join(" ", campos.Where(x => x.FieldType == typeof(string)).Select(x => x.GetValue(frm))));
+                            frm.DialogResult = campos.Any(x => x.FieldType == typeof(MessageBoxButtons) && (MessageBoxButtons)x.GetValue(frm) == MessageBoxButtons.YesNo) ? DialogResult.Yes : DialogResult.OK;
+                        }
+                        else if (frm.Modal && Dialogo != null)
+                        {
+                            var d = Dialogo;
+                            Dialogo = null;
+                            if (!d(frm))
+                                Dialogo = d;
+                        }
+                    }
+                };
+                timer.Start();
+            }
+
+            public void Dispose() => timer.Dispose();
+        }
+
+        private static T Campo<T>(object alvo, string nome) => (T)alvo.GetType().GetField(nome, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(alvo);
+
+        private static void Clicar(object alvo, string botao) => Campo<Button>(alvo, botao).PerformClick();
+
+        private static void Enter(object alvo, string campo, string texto, string tratador = null)
+        {
+            var txt = Campo<TextBox>(alvo, campo);
+            txt.Text = texto;
+            alvo.GetType().GetMethod(tratador ?? campo + "_KeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(alvo, new object[] { txt, new KeyEventArgs(Keys.Enter) });
+        }
+
+        private static void Esperar(Func<bool> condicao, int segundos = 15)
+        {
+            var relogio = Stopwatch.StartNew();
+            while (!condicao())
+            {
+                Assert.True(relogio.Elapsed.TotalSeconds < segundos, "tempo esgotado");
+                Application.DoEvents();
+                Thread.Sleep(20);
+            }
+        }
+
+        private static T Aberto<T>() where T : Form
+        {
+            T frm = null;
+            Esperar(() => (frm = Application.OpenForms.OfType<T>().FirstOrDefault()) != null);
+            return frm;
+        }
+
+        private static T Mostrar<T>(T usc) where T : Control
+        {
+            var frm = new Form { Width = 1100, Height = 700 };
+            usc.Dock = DockStyle.Fill;
+            frm.Controls.Add(usc);
+            frm.Show();
+            Application.DoEvents();
+            return usc;
+        }
+
+        private static int NovaReserva(int numeroQuarto, DateTime checkin, int noites, bool checkinFeito = false)
+        {
+            using var db = Banco.Conexao();
+            var quarto = db.Quarto.First(x => x.Numero == numeroQuarto);
+            var reserva = new Reserva
+            {
+                Codigo = db.Reserva.Count() + 1, DataCadastro = DateTime.Now, HospedeNome = "Carlos Hospede", QuartoId = quarto.Id, Descricao = $"{quarto.Numero} - {quarto.Descricao}",
+                DataCheckin = checkin, DataCheckout = checkin.AddDays(noites), ValorQuartos = 200 * noites, ValorSubtotal = 200 * noites, ValorTotal = 200 * noites, Checkin = checkinFeito
+            };
+            db.Reserva.Add(reserva);
+            db.SaveChanges();
+            return reserva.Id;
+        }
+
+        private static void PreencherReserva(frmReserva frm, int numeroQuarto, DateTime checkin, DateTime checkout)
+        {
+            using var db = Banco.Conexao();
+            Campo<TextBox>(frm, "txtHospede").Text = "Ana Hospede";
+            Campo<ComboBox>(frm, "cmbQuarto").SelectedValue = db.Quarto.First(x => x.Numero == numeroQuarto).Id;
+            Campo<DateTimePicker>(frm, "dtpCheckin").Value = checkin;
+            Campo<DateTimePicker>(frm, "dtpCheckout").Value = checkout;
+        }
+
+        [Theory, MemberData(nameof(Bancos))]
+        public void Reserva_nova_pela_lista_de_reservas_e_precificada_pelo_plano(string banco)
+        {
+            NovoBanco(banco);
+            using var respostas = new Respostas();
+            var usc = Mostrar(new uscReservas());
+            Clicar(usc, "btnNovo");
+            var frm = Aberto<frmReserva>();
+            PreencherReserva(frm, 3, DateTime.Today.AddHours(14), DateTime.Today.AddDays(2).AddHours(12));
+            Campo<NumericUpDown>(frm, "nudAcompanhantes").Value = 1;
+            Clicar(frm, "btnSalvar");
+
+            Assert.True(frm.IsDisposed);
+            using var db = Banco.Conexao();
+            var reserva = db.Reserva.Single();
+            Assert.Equal((1, "Ana Hospede", "3 - Ap"), (reserva.Codigo, reserva.HospedeNome, reserva.Descricao));
+            // Two nights of the seeded plan (200 a night).
+            Assert.Equal(400m, reserva.ValorQuartos);
+            Assert.Equal(400m, reserva.ValorTotal);
+            Assert.Equal(1, db.Acompanhante.Count(x => x.ReservaId == reserva.Id));
+            Assert.Equal(1, Campo<DataGridView>(usc, "dgvReservas").Rows.Count);
+        }
+
+        [Fact]
+        public void Quarto_ja_reservado_no_periodo_e_recusado_e_livre_apos_o_checkout()
+        {
+            NovoBanco("SQLite");
+            NovaReserva(3, DateTime.Today.AddHours(14), 2);
+            using var respostas = new Respostas();
+
+            var frm = new frmReserva(0);
+            frm.Show();
+            PreencherReserva(frm, 3, DateTime.Today.AddDays(1).AddHours(14), DateTime.Today.AddDays(3).AddHours(12));
+            Clicar(frm, "btnSalvar");
+            Esperar(() => respostas.Mensagens.Count > 0);
+            Assert.Contains("já está reservado", respostas.Mensagens[0]);
+            using (var db = Banco.Conexao())
+                Assert.Equal(1, db.Reserva.Count());
+
+            // From the day the stay ends the room is free again.
+            Campo<DateTimePicker>(frm, "dtpCheckin").Value = DateTime.Today.AddDays(2).AddHours(14);
+            Clicar(frm, "btnSalvar");
+            using (var db = Banco.Conexao())
+                Assert.Equal(2, db.Reserva.Count());
+        }
+
+        [Theory, MemberData(nameof(Bancos))]
+        public void Checkin_consumo_cobrado_e_checkout_na_conta_do_hospede(string banco)
+        {
+            NovoBanco(banco);
+            int id = NovaReserva(2, DateTime.Today.AddHours(14), 1);
+            using var respostas = new Respostas();
+            var frm = new frmQuarto(id);
+            frm.Show();
+            Application.DoEvents();
+
+            Clicar(frm, "btnCheckin");
+            Clicar(frm, "btnAdicionarConsumo");
+            var produto = Aberto<frmProduto>();
+            Enter(produto, "txtCodigo", "101");
+            Campo<NumericUpDown>(produto, "nudQuantidade").Value = 2;
+            Clicar(produto, "btnSalvar");
+            Assert.Contains("212,00", Campo<TextBox>(frm, "txtTotal").Text);
+
+            var cmb = Campo<ComboBox>(frm, "cmbFormaPagamento");
+            cmb.SelectedIndex = cmb.FindStringExact("Dinheiro");
+            Campo<TextBox>(frm, "txtValorPagamento").Text = "212,00";
+            Clicar(frm, "btnAdicionarFp");
+            Clicar(frm, "btnCheckout");
+
+            Assert.Contains(respostas.Mensagens, x => x.Contains("Check-out realizado"));
+            using var db = Banco.Conexao();
+            var reserva = db.Reserva.Single(x => x.Id == id);
+            Assert.True(reserva.Checkin && reserva.Checkout);
+            Assert.Equal((12m, 212m), (reserva.ValorConsumo, reserva.ValorTotal));
+            Assert.Equal(12m, db.ReservaItem.Single(x => x.ReservaId == id).ValorTotal);
+            var pagamento = db.Pagamento.Single(x => x.ReservaId == id);
+            Assert.Equal(212m, pagamento.Valor);
+            Assert.Equal($"R{id}/1", db.CaixaMovimentacao.Single(x => x.PagamentoId == pagamento.Id).Numero);
+            Assert.Equal(StatusQuarto.Status.Livre, db.Quarto.Single(x => x.Id == reserva.QuartoId).Status);
+        }
+
+        [Fact]
+        public void Checkout_com_a_conta_em_aberto_e_recusado()
+        {
+            NovoBanco("SQLite");
+            int id = NovaReserva(2, DateTime.Today.AddHours(14), 1, checkinFeito: true);
+            using var respostas = new Respostas();
+            var frm = new frmQuarto(id);
+            frm.Show();
+            Clicar(frm, "btnCheckout");
+
+            Assert.Contains(respostas.Mensagens, x => x.Contains("não foi completamente paga"));
+            using var db = Banco.Conexao();
+            Assert.False(db.Reserva.Single().Checkout);
+        }
+
+        [Fact]
+        public void Quadro_de_quartos_mostra_a_reserva_e_o_menu_marca_o_quarto_sujo()
+        {
+            NovoBanco("SQLite");
+            NovaReserva(4, DateTime.Today.AddHours(14), 1);
+            var usc = Mostrar(new uscQuartos());
+            var cartoes = Campo<FlowLayoutPanel>(usc, "flpQuartos").Controls.Cast<Control>().ToList();
+            Assert.Equal(10, cartoes.Count);
+            var cartao = cartoes[3];
+            Assert.Equal("4 - Ap", cartao.Controls["panStatus"].Controls["lblNumero"].Text);
+            Assert.Equal("Carlos Hospede", cartao.Controls["panCliente"].Controls["lblCliente"].Text);
+            Assert.True(cartao.Controls["panIcones"].Controls["btnQuarto"].Visible);
+            Assert.False(cartoes[0].Controls["panIcones"].Controls["btnQuarto"].Visible);
+
+            int quartoId;
+            using (var db = Banco.Conexao())
+                quartoId = db.Quarto.First(x => x.Numero == 4).Id;
+            var menu = new frmMenu(0, 0, quartoId) { uscQ = usc };
+            menu.Show();
+            Clicar(menu, "btnSujo");
+
+            using (var db = Banco.Conexao())
+                Assert.Equal(StatusQuarto.Status.Sujo, db.Quarto.Single(x => x.Id == quartoId).Status);
+            var recarregado = Campo<FlowLayoutPanel>(usc, "flpQuartos").Controls[3];
+            Assert.Equal(StatusCor.Cor(StatusQuarto.Status.Sujo), recarregado.Controls["panStatus"].BackColor);
+        }
+
+        [Theory, MemberData(nameof(Bancos))]
+        public void Mesa_aberta_com_dois_itens_e_finalizada(string banco)
+        {
+            NovoBanco(banco);
+            using var respostas = new Respostas();
+            var usc = Mostrar(new uscRestaurante());
+            ((Button)Campo<FlowLayoutPanel>(usc, "flpMesas").Controls["btnMesa5"]).PerformClick();
+            Campo<NumericUpDown>(usc, "nudPessoas").Value = 3;
+            Campo<TextBox>(usc, "txtCliente").Text = "Mesa do João";
+            Clicar(usc, "btnIniciar");
+            foreach (var (codigo, quantidade) in new[] { ("101", 2m), ("102", 1m) })
+            {
+                Clicar(usc, "btnAdicionar");
+                var produto = Aberto<frmProduto>();
+                Enter(produto, "txtCodigo", codigo);
+                Campo<NumericUpDown>(produto, "nudQuantidade").Value = quantidade;
+                Clicar(produto, "btnSalvar");
+            }
+            Assert.Contains("37,00", Campo<TextBox>(usc, "txtTotal").Text);
+
+            respostas.Dialogo = frm =>
+            {
+                if (frm is not frmFinalizacao fin)
+                    return false;
+                var cmb = Campo<ComboBox>(fin, "cmbFormaPagamento");
+                cmb.SelectedIndex = cmb.FindStringExact("Dinheiro");
+                Campo<TextBox>(fin, "txtValorPendente").Text = "3700";
+                Clicar(fin, "btnAdicionar");
+                Clicar(fin, "btnFinalizar");
+                if (!fin.IsDisposed)
+                    fin.Close();
+                return true;
+            };
+            Clicar(usc, "btnFinalizar");
+
+            using var db = Banco.Conexao();
+            var comanda = db.Comanda.Single();
+            Assert.Equal((5, 3, "Mesa do João"), (comanda.Numero, comanda.Pessoas, comanda.Cliente));
+            Assert.True(comanda.Finalizada);
+            Assert.Equal(37m, comanda.Total);
+            Assert.Equal(2, db.ComandaItem.Count(x => x.ComandaId == comanda.Id && !x.Cancelado));
+            Assert.Equal(37m, db.Pagamento.Single(x => x.ComandaId == comanda.Id).Valor);
+            Assert.Equal("Finalizada", Campo<TextBox>(usc, "txtSituacao").Text);
+        }
+
+        private static Colaborador NovoColaborador(IDbContext db, string chave = null, Guid? biometria = null)
+        {
+            var colaborador = new Colaborador { Guid = Guid.NewGuid(), Nome = "Ana", Sobrenome = "Silva", Ocupacao = "Camareira", Chave = chave, BiometriaGuid = biometria, Ativo = true, Data = DateTime.Now, HoraExtra = 20 };
+            db.Colaborador.Add(colaborador);
+            db.SaveChanges();
+            return colaborador;
+        }
+
+        private static void Fechar(frmPonto frm)
+        {
+            frm.Close();
+            Esperar(() => frm.IsDisposed);
+        }
+
+        [Theory, MemberData(nameof(Bancos))]
+        public void Ponto_pela_chave_grava_entrada_e_depois_saida_com_a_hora_e_a_foto(string banco)
+        {
+            NovoBanco(banco);
+            using (var db = Banco.Conexao())
+                NovoColaborador(db, chave: "1234");
+            using var respostas = new Respostas();
+            var frm = new frmPonto(null);
+            frm.Show();
+            Esperar(() => Campo<PictureBox>(frm, "pcbCamera").Image != null);
+
+            foreach (var _ in new[] { 1, 2 })
+            {
+                Enter(frm, "txtChave", "1234", "txtPonto_KeyDown");
+                Assert.Equal("Ana Silva", Campo<TextBox>(frm, "txtNome").Text);
+                Clicar(frm, "btnConfirmar");
+            }
+            Fechar(frm);
+
+            using var dbv = Banco.Conexao();
+            var pontos = dbv.ColaboradorPonto.OrderBy(x => x.Id).ToList();
+            Assert.Equal(new[] { TipoMovimento.Entrada, TipoMovimento.Saida }, pontos.Select(x => x.Tipo));
+            Assert.All(pontos, x => Assert.True(Math.Abs((DateTime.Now - x.DataHoraPonto).TotalMinutes) < 2));
+            Assert.All(pontos, x => Assert.NotNull(x.Foto));
+            Assert.Equal("1234", pontos[0].Chave);
+        }
+
+        [Theory, MemberData(nameof(Bancos))]
+        public void Ponto_pela_digital_identifica_so_a_digital_cadastrada(string banco)
+        {
+            NovoBanco(banco);
+            Environment.SetEnvironmentVariable("CIDBIO_DEDO", Path.Combine(Environment.CurrentDirectory, "dedo.txt"));
+            var guid = Guid.NewGuid();
+            using (var db = Banco.Conexao())
+            {
+                db.Biometria.Add(new Biometria { Guid = guid, IndicadorTemplate = "TEMPLATE-ANA", DataInicio = DateTime.Now, DataFim = DateTime.Now.AddYears(1), UsuarioId = Dados.Usuario.Id });
+                db.SaveChanges();
+                NovoColaborador(db, biometria: guid);
+            }
+            using var respostas = new Respostas();
+            var frm = new frmPonto(null);
+            frm.Show();
+            var status = Campo<TextBox>(frm, "lblBiometria");
+            Esperar(() => status.Text == "Aguardando leitura.");
+
+            File.WriteAllText(ControliD.CIDBio.ArquivoDedo, "TEMPLATE-DESCONHECIDO");
+            Esperar(() => !File.Exists(ControliD.CIDBio.ArquivoDedo));
+            var ate = DateTime.Now.AddSeconds(1);
+            Esperar(() => DateTime.Now > ate);
+            Assert.Equal("", Campo<TextBox>(frm, "txtCodigo").Text);
+            File.WriteAllText(ControliD.CIDBio.ArquivoDedo, "TEMPLATE-ANA");
+            Esperar(() => Campo<TextBox>(frm, "txtNome").Text == "Ana Silva");
+            Clicar(frm, "btnConfirmar");
+            Fechar(frm);
+
+            using var dbv = Banco.Conexao();
+            var ponto = dbv.ColaboradorPonto.Single();
+            Assert.Equal(TipoMovimento.Entrada, ponto.Tipo);
+            Assert.True(Math.Abs((DateTime.Now - ponto.DataHoraPonto).TotalMinutes) < 2);
+        }
+
+        [Theory, MemberData(nameof(Bancos))]
+        public void Ponto_editado_na_lista_recalcula_as_horas_e_fora_dos_vizinhos_e_recusado(string banco)
+        {
+            NovoBanco(banco);
+            int id12;
+            using (var db = Banco.Conexao())
+            {
+                var colaborador = NovoColaborador(db);
+                var pontos = new[] { 8, 12, 13, 17 }.Select((h, i) => new ColaboradorPonto
+                {
+                    Guid = Guid.NewGuid(), ColaboradorId = colaborador.Id, Data = DateTime.Now, DataHoraPonto = DateTime.Today.AddHours(h),
+                    Tipo = i % 2 == 0 ? TipoMovimento.Entrada : TipoMovimento.Saida, UsuarioId = Dados.Usuario.Id, Obs = ""
+                }).ToList();
+                db.ColaboradorPonto.AddRange(pontos);
+                db.SaveChanges();
+                id12 = pontos[1].Id;
+            }
+            using var respostas = new Respostas();
+            var usc = Mostrar(new uscPontos());
+            Assert.Equal("08:00", Campo<TextBox>(usc, "txtHorasTrabalhadas").Text);
+
+            var grade = Campo<DataGridView>(usc, "dgvLista");
+            foreach (var hora in new[] { 12.5, 13.5 })
+            {
+                grade.CurrentCell = grade.Rows.Cast<DataGridViewRow>().Single(x => (int)x.Cells["cId"].Value == id12).Cells[1];
+                respostas.Dialogo = frm =>
+                {
+                    if (frm is not frmPontoEditar editar)
+                        return false;
+                    Campo<DateTimePicker>(editar, "dtpPontoAtual").Value = DateTime.Today.AddHours(hora);
+                    Clicar(editar, "btnSalvar");
+                    if (!editar.IsDisposed)
+                        editar.Close();
+                    return true;
+                };
+                Clicar(usc, "btnEditar");
+            }
+
+            // 12:30 lies between 08:00 and 13:00; 13:30 passes the next punch and is refused.
+            Assert.Contains(respostas.Mensagens, x => x.Contains("não deve ser menor que o anterior"));
+            using var dbv = Banco.Conexao();
+            Assert.Equal(DateTime.Today.AddHours(12.5), dbv.ColaboradorPonto.Single(x => x.Id == id12).DataHoraPonto);
+            Assert.Equal("08:30", Campo<TextBox>(usc, "txtHorasTrabalhadas").Text);
+        }
+    }
+}

@@ -1,5 +1,6 @@
 // Stand-in pieces of ACBrLib that the stock's import of a supplier's NF-e reads: the authorisation of the loaded note
-// (its access key, the infNFe Id less "NFe") and the helper that gives an enum member's layout value.
+// (its access key, the infNFe Id less "NFe"), the FCP fields of an item and of the totals, and the helper that gives an
+// enum member's layout value.
 using System.Reflection;
 using ACBrLib.Core;
 
@@ -13,6 +14,23 @@ namespace ACBrLib.NFe
     public partial class ProcNFe
     {
         public string chNFe { get; set; }
+    }
+
+    public partial class ICMSProduto
+    {
+        public decimal? vBCFCP { get; set; }
+        public decimal? pFCP { get; set; }
+        public decimal? vFCP { get; set; }
+        public decimal? vBCFCPST { get; set; }
+        public decimal? pFCPST { get; set; }
+        public decimal? vFCPST { get; set; }
+    }
+
+    public partial class TotalNFe
+    {
+        public decimal? vFCP { get; set; }
+        public decimal? vFCPST { get; set; }
+        public decimal? vFCPSTRet { get; set; }
     }
 }
 

@@ -134,10 +134,10 @@ namespace ACBrLib.NFe
         public string uTrib { get; set; }
         public decimal qTrib { get; set; }
         public decimal vUnTrib { get; set; }
-        public decimal vFrete { get; set; }
-        public decimal vSeg { get; set; }
-        public decimal vDesc { get; set; }
-        public decimal vOutro { get; set; }
+        public decimal? vFrete { get; set; }
+        public decimal? vSeg { get; set; }
+        public decimal? vDesc { get; set; }
+        public decimal? vOutro { get; set; }
         public IndicadorTotal indTot { get; set; }
         public decimal vTotTrib { get; set; }
         public string infAdProd { get; set; }
@@ -153,12 +153,12 @@ namespace ACBrLib.NFe
         public int orig { get; set; }
         public CSTIcms CST { get; set; }
         public CSOSNIcms CSOSN { get; set; }
-        public decimal vBC { get; set; }
-        public decimal pICMS { get; set; }
-        public decimal vICMS { get; set; }
-        public decimal vBCST { get; set; }
-        public decimal pICMSST { get; set; }
-        public decimal vICMSST { get; set; }
+        public decimal? vBC { get; set; }
+        public decimal? pICMS { get; set; }
+        public decimal? vICMS { get; set; }
+        public decimal? vBCST { get; set; }
+        public decimal? pICMSST { get; set; }
+        public decimal? vICMSST { get; set; }
         public decimal vBCSTRet { get; set; }
         public decimal pST { get; set; }
         public decimal vICMSSubstituto { get; set; }
@@ -169,27 +169,27 @@ namespace ACBrLib.NFe
     {
         public string cEnq { get; set; }
         public CSTIPI CST { get; set; }
-        public decimal vBC { get; set; }
-        public decimal pIPI { get; set; }
-        public decimal vIPI { get; set; }
+        public decimal? vBC { get; set; }
+        public decimal? pIPI { get; set; }
+        public decimal? vIPI { get; set; }
     }
 
     public partial class PISProduto
     {
         public CSTPIS CST { get; set; }
-        public decimal vBC { get; set; }
-        public decimal pPIS { get; set; }
+        public decimal? vBC { get; set; }
+        public decimal? pPIS { get; set; }
         public decimal vAliqProd { get; set; }
-        public decimal vPIS { get; set; }
+        public decimal? vPIS { get; set; }
     }
 
     public partial class COFINSProduto
     {
         public CSTCofins CST { get; set; }
-        public decimal vBC { get; set; }
-        public decimal pCOFINS { get; set; }
+        public decimal? vBC { get; set; }
+        public decimal? pCOFINS { get; set; }
         public decimal vAliqProd { get; set; }
-        public decimal vCOFINS { get; set; }
+        public decimal? vCOFINS { get; set; }
     }
 
     public partial class IBSCBSProduto
@@ -320,7 +320,7 @@ namespace ACBrLib.NFe
     public partial class DuplicataNFe
     {
         public string nDup { get; set; }
-        public DateTime? dVenc { get; set; }
+        public DateTime dVenc { get; set; }
         public decimal vDup { get; set; }
     }
 

@@ -64,7 +64,7 @@ namespace ACBrLib.NFe
                     V("nVol", v.nVol), V("pesoL", v.pesoL), V("pesoB", v.pesoB)))),
                 string.IsNullOrEmpty(n.Fatura.nFat) && n.Duplicatas.Count == 0 ? null : E("cobr",
                     string.IsNullOrEmpty(n.Fatura.nFat) ? null : E("fat", V("nFat", n.Fatura.nFat), V("vOrig", n.Fatura.vOrig), V("vDesc", n.Fatura.vDesc), V("vLiq", n.Fatura.vLiq)),
-                    n.Duplicatas.Select(x => E("dup", V("nDup", x.nDup), V("dVenc", x.dVenc?.ToString("yyyy-MM-dd")), V("vDup", x.vDup)))),
+                    n.Duplicatas.Select(x => E("dup", V("nDup", x.nDup), V("dVenc", x.dVenc.ToString("yyyy-MM-dd")), V("vDup", x.vDup)))),
                 E("pag", n.Pagamentos.Select(p => E("detPag", V("indPag", p.indPag), V("tPag", p.tPag), V("vPag", p.vPag),
                     p.tpIntegra == TpIntegra.tiNaoInformado ? null : E("card", V("tpIntegra", p.tpIntegra), V("CNPJ", p.CNPJ), V("tBand", p.tBand), V("cAut", p.cAut))))),
                 string.IsNullOrEmpty(n.DadosAdicionais.infCpl) ? null : E("infAdic", V("infCpl", n.DadosAdicionais.infCpl)),

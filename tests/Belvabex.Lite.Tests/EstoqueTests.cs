@@ -6,6 +6,7 @@ using Belvabex.Lite.Properties;
 using Belvabex.Lite.Views.Estoque.Balanco;
 using Belvabex.Lite.Views.Estoque.Etiqueta;
 using Belvabex.Lite.Views.Estoque.Notas.Digitada;
+using Belvabex.Lite.Views.Estoque.Notas.Importacao;
 using Belvabex.Lite.Views.Estoque.Perdas;
 using Belvabex.Lite.Views.Estoque.Producao;
 using Belvabex.Lite.Views.Estoque.Transferencia;
@@ -207,6 +208,49 @@ namespace Belvabex.Lite.Tests
             using var db2 = Banco.Conexao();
             Assert.Equal(2, db2.Entrada.Count(x => x.Numero == 321 && x.FornecedorCodigo == fornecedor && !x.Excluido));
             Assert.Equal(0, tela.EntradaId);
+        }
+
+        /// <summary>A supplier's NF-e as SEFAZ distributes it: one line, ICMS 00, one instalment.</summary>
+        private static string XmlFornecedor(string chave, string cnpj, int numero) =>
+            $@"<?xml version=""1.0"" encoding=""UTF-8""?><nfeProc xmlns=""http://www.portalfiscal.inf.br/nfe"" versao=""4.00""><NFe><infNFe Id=""NFe{chave}"" versao=""4.00"">
+<ide><cUF>35</cUF><natOp>VENDA</natOp><mod>55</mod><serie>1</serie><nNF>{numero}</nNF><dhEmi>2026-11-02T10:00:00-03:00</dhEmi><tpNF>1</tpNF><finNFe>1</finNFe></ide>
+<emit><CNPJ>{cnpj}</CNPJ><xNome>Distribuidora Teste Ltda</xNome><xFant>Distribuidora</xFant><enderEmit><xLgr>Rua A</xLgr><nro>10</nro><xBairro>Centro</xBairro><cMun>3550308</cMun><xMun>Sao Paulo</xMun><UF>SP</UF><CEP>01001000</CEP><fone>1133334444</fone></enderEmit><IE>123456789</IE></emit>
+<det nItem=""1""><prod><cProd>00042</cProd><cEAN>SEM GTIN</cEAN><xProd>Cafe 500g</xProd><NCM>09012100</NCM><CFOP>5102</CFOP><uCom>UN</uCom><qCom>10.0000</qCom><vUnCom>12.50</vUnCom><vProd>125.00</vProd><vDesc>5.00</vDesc></prod>
+<imposto><ICMS><ICMS00><orig>0</orig><CST>00</CST><vBC>120.00</vBC><pICMS>18.00</pICMS><vICMS>21.60</vICMS></ICMS00></ICMS><PIS><PISAliq><CST>01</CST><vBC>120.00</vBC><pPIS>1.65</pPIS><vPIS>1.98</vPIS></PISAliq></PIS><COFINS><COFINSAliq><CST>01</CST><vBC>120.00</vBC><pCOFINS>7.60</pCOFINS><vCOFINS>9.12</vCOFINS></COFINSAliq></COFINS></imposto></det>
+<total><ICMSTot><vBC>120.00</vBC><vICMS>21.60</vICMS><vBCST>0</vBCST><vST>0</vST><vProd>125.00</vProd><vFrete>0</vFrete><vDesc>5.00</vDesc><vIPI>0</vIPI><vPIS>1.98</vPIS><vCOFINS>9.12</vCOFINS><vOutro>0</vOutro><vNF>120.00</vNF></ICMSTot></total>
+<cobr><fat><nFat>{numero}</nFat><vOrig>120.00</vOrig><vLiq>120.00</vLiq></fat><dup><nDup>001</nDup><dVenc>2026-12-02</dVenc><vDup>120.00</vDup></dup></cobr>
+</infNFe></NFe><protNFe versao=""4.00""><infProt><chNFe>{chave}</chNFe><nProt>135260000000001</nProt><cStat>100</cStat></infProt></protNFe></nfeProc>";
+
+        [Fact]
+        public void Nota_XML_do_fornecedor_importada_do_monitor_cria_a_entrada()
+        {
+            var numero = new Random().Next(1000, 99999);
+            var cnpj = "11" + numero.ToString("000000") + "000190";
+            var chave = ("3526" + cnpj + "55001" + numero.ToString("000000000") + "1").PadRight(44, '0');
+            using (var db = Banco.Conexao())
+            {
+                db.MonitorXml.Add(new MonitorXml { Guid = Guid.NewGuid(), Data = DateTime.Now, NFe = true, Chave = chave, Numero = numero, Serie = 1, Modelo = 55, xNome = "Distribuidora Teste Ltda", CNPJ = cnpj, Valor = 120, dhEmi = DateTime.Today, Xml = ArquivoBlob.StringEmByte(XmlFornecedor(chave, cnpj, numero)) });
+                db.SaveChanges();
+            }
+            var tela = Abrir(new uscNota());
+            AoAbrir<frmMonitor>(frm =>
+            {
+                Selecionar(frm, "Chave", chave);
+                Clicar(frm, "btnSelecionar");
+            });
+            Clicar(tela, "btnMonitor");
+
+            using var db2 = Banco.Conexao();
+            var fornecedor = db2.Fornecedor.Single(x => x.CNPJ == cnpj);
+            Assert.Equal("Distribuidora Teste Ltda", fornecedor.Razao);
+            var nota = db2.EntradaTemp.Single(x => x.Numero == numero && x.FornecedorCodigo == fornecedor.Codigo);
+            Assert.True(nota.Importada);
+            Assert.Equal(120m, nota.vTotal);
+            Assert.Equal(5m, nota.vDesconto);
+            var item = db2.EntradaTempItem.Single(x => x.EntradaTempId == nota.Id);
+            Assert.Equal(("42", "Cafe 500g", "", 10m, 12.5m, 0, 120m), (item.CodigoFornecedor, item.Descricao, item.Barras, item.Quantidade, item.vUnitario, item.CstIcms, item.vTotal));
+            Assert.Equal(21.60m, item.vIcms);
+            Assert.Equal(1, Achar<DataGridView>(tela, "dgvLista").Rows.Count);
         }
 
         [Fact]

@@ -361,7 +361,7 @@ namespace Belvabex.Lite.Tests
 
             using var dbv = Banco.Conexao();
             var pontos = dbv.ColaboradorPonto.OrderBy(x => x.Id).ToList();
-            Assert.Equal(new[] { TipoMovimento.Entrada, TipoMovimento.Saida }, pontos.Select(x => x.Tipo));
+            Assert.Equal((TipoMovimento.Entrada, TipoMovimento.Saida), (pontos[0].Tipo, pontos[1].Tipo));
             Assert.All(pontos, x => Assert.True(Math.Abs((DateTime.Now - x.DataHoraPonto).TotalMinutes) < 2));
             Assert.All(pontos, x => Assert.NotNull(x.Foto));
             Assert.Equal("1234", pontos[0].Chave);

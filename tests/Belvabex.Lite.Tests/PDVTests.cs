@@ -1,4 +1,6 @@
+using System.Diagnostics;
 using System.Reflection;
+using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using Belvabex.Data;
 using Belvabex.Data.Enuns;
@@ -6,6 +8,7 @@ using Belvabex.Data.Models;
 using Belvabex.Lite.Help;
 using Belvabex.Lite.Properties;
 using Belvabex.Lite.Views.PDV;
+using Microsoft.EntityFrameworkCore;
 
 namespace Belvabex.Lite.Tests
 {
@@ -39,8 +42,9 @@ namespace Belvabex.Lite.Tests
             using (var db = Banco.Conexao())
                 db.Database.EnsureCreated();
             Assert.True(Instalacao.VerificarCadastros());
-            // No printer dialog: the receipts go to a named printer.
+            // No printer dialog: the receipts go to a named printer, CUPS's PDF printer (build/start-cups.sh).
             Settings.Default.davImpPadrao = "PDV";
+            IniciarCups();
             Settings.Default.gavetaModelo = 0;
             using (var db = Banco.Conexao())
             {
@@ -51,12 +55,28 @@ namespace Belvabex.Lite.Tests
                 Dados.ConfigTEF = db.ConfigTEF.First();
                 Dados.ConfigFinanceiro = db.ConfigFinanceiro.First();
                 Dados.ConfigBalanca = db.ConfigBalanca.First();
-                Dados.Empresa = db.Empresa.First();
+                Dados.Empresa = db.Empresa.Include(x => x.Contato).Include(x => x.Endereco).First();
                 db.Produto.Add(NovoProduto(db, 101, "CAFE 500G", 10m));
                 db.Produto.Add(NovoProduto(db, 102, "PAO DE QUEIJO", 2.5m));
                 db.Cliente.Add(new Cliente { Guid = Guid.NewGuid(), Contato = new Contato { Guid = Guid.NewGuid() }, Endereco = new Endereco { Guid = Guid.NewGuid() }, Codigo = 7, NomeRazao = "Maria Cliente", CpfCnpj = "12345678909", Fisica = true, Ativo = true, CreditoLimite = 1000, DataCadastro = DateTime.Now });
                 db.SaveChanges();
             }
+        }
+
+        private static void IniciarCups([CallerFilePath] string fonte = "") =>
+            Process.Start("bash", $"\"{Path.Combine(Path.GetDirectoryName(fonte), "..", "..", "build", "start-cups.sh")}\" PDV").WaitForExit();
+
+        /// <summary>The PDF files CUPS-PDF wrote since the given time (in ~/PDF of the user printing), waiting a few seconds for them.</summary>
+        private static List<string> PdfsDesde(DateTime inicio)
+        {
+            var pasta = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), "PDF");
+            for (var i = 0; i < 50; i++, Thread.Sleep(200))
+            {
+                var pdfs = Directory.Exists(pasta) ? Directory.GetFiles(pasta, "*.pdf").Where(x => File.GetLastWriteTime(x) >= inicio).ToList() : new List<string>();
+                if (pdfs.Count > 0)
+                    return pdfs;
+            }
+            return new List<string>();
         }
 
         private static Produto NovoProduto(IDbContext db, int codigo, string descricao, decimal preco) => new Produto
@@ -72,12 +92,12 @@ namespace Belvabex.Lite.Tests
             db.SaveChanges();
         }
 
-        /// <summary>Answers message boxes (Yes/OK, or No where told) and hands other modal windows to Dialogo.</summary>
+        /// <summary>Answers message boxes (Yes/OK, or No where told) and runs what a test set for a window of a type, after the tick.</summary>
         private sealed class Respostas : IDisposable
         {
             public readonly List<string> Mensagens = new List<string>();
             public DialogResult RespostaSimNao = DialogResult.Yes;
-            public Func<Form, bool> Dialogo;
+            private readonly List<(Type tipo, Action<Form> acao)> aoAbrir = new();
             private readonly System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 150 };
 
             public Respostas()
@@ -87,22 +107,23 @@ namespace Belvabex.Lite.Tests
                     foreach (var frm in Application.OpenForms.Cast<Form>().ToList())
                     {
                         var campos = frm.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic);
+                        var pendente = aoAbrir.FirstOrDefault(x => x.tipo == frm.GetType());
                         if (frm.GetType().Name == "MessageBoxForm")
                         {
                             Mensagens.Add(string.Join(" ", campos.Where(x => x.FieldType == typeof(string)).Select(x => x.GetValue(frm))));
                             frm.DialogResult = campos.Any(x => x.FieldType == typeof(MessageBoxButtons) && (MessageBoxButtons)x.GetValue(frm) == MessageBoxButtons.YesNo) ? RespostaSimNao : DialogResult.OK;
                         }
-                        else if (frm.Modal && Dialogo != null)
+                        else if (pendente.acao != null && frm.Visible)
                         {
-                            var d = Dialogo;
-                            Dialogo = null;
-                            if (!d(frm))
-                                Dialogo = d;
+                            aoAbrir.Remove(pendente);
+                            frm.BeginInvoke(new Action(() => pendente.acao(frm)));
                         }
                     }
                 };
                 timer.Start();
             }
+
+            public void AoAbrir<F>(Action<F> acao) where F : Form => aoAbrir.Add((typeof(F), f => acao((F)f)));
 
             public void Dispose() => timer.Dispose();
         }
@@ -130,10 +151,8 @@ namespace Belvabex.Lite.Tests
         }
 
         /// <summary>Pays the sale in frmFinalizacao with the given method and amount, then finishes it (F1).</summary>
-        private static Func<Form, bool> Pagar(string forma, string valor, Action<Form> antes = null) => frm =>
+        private static Action<frmFinalizacao> Pagar(string forma, string valor, Action<frmFinalizacao> antes = null) => fin =>
         {
-            if (frm is not frmFinalizacao fin)
-                return false;
             antes?.Invoke(fin);
             var cmb = Campo<ComboBox>(fin, "cmbFormaPagamento");
             cmb.SelectedIndex = cmb.FindStringExact(forma);
@@ -142,7 +161,6 @@ namespace Belvabex.Lite.Tests
             Campo<Button>(fin, "btnFinalizar").PerformClick();
             if (!fin.IsDisposed)
                 fin.Close();
-            return true;
         };
 
         [Theory, MemberData(nameof(Bancos))]
@@ -158,7 +176,8 @@ namespace Belvabex.Lite.Tests
             Digitar(usc, "txtCodigo", "102");
             Assert.Contains("22,50", Campo<Label>(usc, "lblSubtotal").Text);
 
-            respostas.Dialogo = Pagar("Dinheiro", "5000");
+            respostas.AoAbrir(Pagar("Dinheiro", "5000"));
+            var inicio = DateTime.Now.AddSeconds(-1);
             Chamar(usc, "btnDav_Click", usc, EventArgs.Empty);
 
             using var db = Banco.Conexao();
@@ -176,6 +195,8 @@ namespace Belvabex.Lite.Tests
             // The screen is ready for the next sale and shows the change of the last one.
             Assert.Equal(0, usc.VendaAtualId);
             Assert.Contains("27,50", Campo<Label>(usc, "lblTroco").Text);
+            // The receipt was printed: CUPS-PDF wrote it as a PDF.
+            Assert.NotEmpty(PdfsDesde(inicio));
         }
 
         [Fact]
@@ -188,18 +209,15 @@ namespace Belvabex.Lite.Tests
             Digitar(usc, "txtCodigo", "101");
             Digitar(usc, "txtClienteCodigo", "7");
 
-            respostas.Dialogo = Pagar("Crediário", "1000", fin =>
+            respostas.AoAbrir(Pagar("Crediário", "1000", fin =>
             {
                 // frmParcelamento opens modally from btnAdicionar: three instalments.
-                respostas.Dialogo = parc =>
+                respostas.AoAbrir<frmParcelamento>(parc =>
                 {
-                    if (parc is not frmParcelamento)
-                        return false;
                     Campo<NumericUpDown>(parc, "nudParcelas").Value = 3;
                     Campo<Button>(parc, "btnConfirmar").PerformClick();
-                    return true;
-                };
-            });
+                });
+            }));
             Chamar(usc, "btnDav_Click", usc, EventArgs.Empty);
 
             using var db = Banco.Conexao();
@@ -253,11 +271,11 @@ namespace Belvabex.Lite.Tests
             Digitar(usc, "txtCodigo", "101");
 
             // 5,00 of 10,00 is 50 %, above the user's 10 %: the supervisor window is refused.
-            respostas.Dialogo = Pagar("Dinheiro", "500", fin =>
+            respostas.AoAbrir(Pagar("Dinheiro", "500", fin =>
             {
                 Campo<TextBox>(fin, "txtDesconto").Text = "500";
-                respostas.Dialogo = f => { f.DialogResult = DialogResult.No; return true; };
-            });
+                respostas.AoAbrir<Views.Acesso.frmControleAcesso>(f => f.DialogResult = DialogResult.No);
+            }));
             Chamar(usc, "btnDav_Click", usc, EventArgs.Empty);
             using var db = Banco.Conexao();
             Assert.False(db.Saida.Single().Finalizado);

@@ -1,4 +1,4 @@
-using Belvabex.Data.Banco;
+using Belvabex.Data;
 using Belvabex.Data.Models;
 using Belvabex.Integra.Api.ePrice.Arquivo;
 using Belvabex.Integra.Api.ePrice.Metodos;

@@ -417,10 +417,10 @@ namespace Belvabex.Lite.Views.Cadastros.Clientes
             // 
             // btnCep
             // 
-            btnCep.Location = new Point(118, 265);
+            btnCep.Location = new Point(118, 266);
             btnCep.Name = "btnCep";
-            btnCep.Size = new Size(45, 23);
-            btnCep.Text = "Buscar";
+            btnCep.Size = new Size(23, 23);
+            btnCep.Image = Lite.Properties.Resources.Search16_1;
             btnCep.UseVisualStyleBackColor = true;
             btnCep.TabIndex = 19;
             btnCep.Click += btnCep_Click;
@@ -428,15 +428,15 @@ namespace Belvabex.Lite.Views.Cadastros.Clientes
             // label17
             // 
             label17.AutoSize = true;
-            label17.Location = new Point(170, 248);
+            label17.Location = new Point(148, 248);
             label17.Name = "label17";
             label17.Text = "Logradouro";
             // 
             // txtLogradouro
             // 
-            txtLogradouro.Location = new Point(170, 266);
+            txtLogradouro.Location = new Point(148, 266);
             txtLogradouro.Name = "txtLogradouro";
-            txtLogradouro.Size = new Size(325, 23);
+            txtLogradouro.Size = new Size(347, 23);
             txtLogradouro.TabIndex = 20;
             // 
             // label18

@@ -302,10 +302,10 @@ namespace Belvabex.Lite.Views.Cadastros.Fornecedores
             // 
             // btnCep
             // 
-            btnCep.Location = new Point(118, 217);
+            btnCep.Location = new Point(118, 218);
             btnCep.Name = "btnCep";
-            btnCep.Size = new Size(45, 23);
-            btnCep.Text = "Buscar";
+            btnCep.Size = new Size(23, 23);
+            btnCep.Image = Lite.Properties.Resources.Search16_1;
             btnCep.UseVisualStyleBackColor = true;
             btnCep.TabIndex = 13;
             btnCep.Click += btnCep_Click;
@@ -313,15 +313,15 @@ namespace Belvabex.Lite.Views.Cadastros.Fornecedores
             // label11
             // 
             label11.AutoSize = true;
-            label11.Location = new Point(170, 200);
+            label11.Location = new Point(148, 200);
             label11.Name = "label11";
             label11.Text = "Logradouro";
             // 
             // txtLogradouro
             // 
-            txtLogradouro.Location = new Point(170, 218);
+            txtLogradouro.Location = new Point(148, 218);
             txtLogradouro.Name = "txtLogradouro";
-            txtLogradouro.Size = new Size(325, 23);
+            txtLogradouro.Size = new Size(347, 23);
             txtLogradouro.TabIndex = 14;
             // 
             // label12

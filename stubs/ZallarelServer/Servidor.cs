@@ -83,7 +83,7 @@ public sealed partial class Servidor : IDisposable
             resposta.ContentLength64 = bytes.Length - inicio;
             resposta.OutputStream.Write(bytes, (int)inicio, (int)(bytes.Length - inicio));
         }
-        else if (!ResponderLite(pedido, resposta, caminho, corpo))
+        else if (!ResponderLite(pedido, resposta, caminho, corpo) && !ResponderBi(pedido, resposta, caminho, corpo))
             Texto(resposta, 404, "Caminho desconhecido: " + caminho);
     }
 

@@ -10,6 +10,7 @@ using Belvabex.Lite.Views.Estoque.Notas.Importacao;
 using Belvabex.Lite.Views.Estoque.Perdas;
 using Belvabex.Lite.Views.Estoque.Producao;
 using Belvabex.Lite.Views.Estoque.Transferencia;
+using Belvabex.Lite.Views.Estoque.Validade;
 using frmFinalizarNota = Belvabex.Lite.Views.Estoque.Notas.Digitada.frmFinalizar;
 using frmFinalizarTransferencia = Belvabex.Lite.Views.Estoque.Transferencia.frmFinalizar;
 using frmFinalizarBalanco = Belvabex.Lite.Views.Estoque.Balanco.frmFinalizar;
@@ -205,9 +206,47 @@ namespace Belvabex.Lite.Tests
 
             Assert.Equal(3, Saldo(produto.Id, estoque1));
             Assert.Equal(3, Saldo(produto.Id, estoque2));
+            int entradaTempId;
+            using (var db = Banco.Conexao())
+            {
+                Assert.Equal(2, db.Entrada.Count(x => x.Numero == 321 && x.FornecedorCodigo == fornecedor && !x.Excluido));
+                Assert.True(db.ConfigSincronizador.Single().SincProdutoEstoque);
+                entradaTempId = db.EntradaTemp.Single(x => x.Numero == 321 && x.FornecedorCodigo == fornecedor).Id;
+            }
+            Assert.Equal(0, tela.EntradaId);
+
+            // Posted again (the update the dialog offers), the earlier posting is reversed first: the stock is not counted twice.
+            using (var frm = new frmFinalizarNota(entradaTempId))
+            {
+                AoAbrir<frmFinalizarNota>(f => Clicar(f, "btnFinalizar"));
+                frm.ShowDialog(janela);
+            }
+            Assert.Equal(3, Saldo(produto.Id, estoque1));
+            Assert.Equal(3, Saldo(produto.Id, estoque2));
             using var db2 = Banco.Conexao();
             Assert.Equal(2, db2.Entrada.Count(x => x.Numero == 321 && x.FornecedorCodigo == fornecedor && !x.Excluido));
-            Assert.Equal(0, tela.EntradaId);
+        }
+
+        [Fact]
+        public void Lote_com_validade_cadastrado_e_baixado()
+        {
+            var produto = NovoProduto();
+            var tela = Abrir(new uscLoteValidade());
+            Clicar(tela, "btnAdicionar");
+            var frm = Application.OpenForms.OfType<frmLoteValidadeProduto>().Single();
+            Escrever(frm, "txtCodigo", produto.Codigo.ToString());
+            Escrever(frm, "txtLote", "L-2026-11");
+            Achar<DateTimePicker>(frm, "dtpFinal").Value = DateTime.Today.AddDays(30);
+            Clicar(frm, "btnSalvar");
+            frm.Close();
+            Application.DoEvents();
+
+            Selecionar(tela, "cCodigo", produto.Codigo);
+            Clicar(tela, "btnBaixar");
+            using var db = Banco.Conexao();
+            var lote = db.LoteValidade.Single(x => x.ProdutoId == produto.Id);
+            Assert.Equal(("L-2026-11", DateTime.Today.AddDays(30), true), (lote.NumeroLote, lote.DataValidade.Date, lote.Baixado));
+            Assert.Equal(Dados.Usuario.Id, lote.BaixadoUsuarioId);
         }
 
         /// <summary>A supplier's NF-e as SEFAZ distributes it: one line, ICMS 00, one instalment.</summary>
@@ -251,6 +290,20 @@ namespace Belvabex.Lite.Tests
             Assert.Equal(("42", "Cafe 500g", "", 10m, 12.5m, 0, 120m), (item.CodigoFornecedor, item.Descricao, item.Barras, item.Quantidade, item.vUnitario, item.CstIcms, item.vTotal));
             Assert.Equal(21.60m, item.vIcms);
             Assert.Equal(1, Achar<DataGridView>(tela, "dgvLista").Rows.Count);
+
+            // The supplier's line related to an internal product (as frmRelacionamento saves it), the note is posted:
+            // the stock rises by the quantity in each stock ticked, and its instalment becomes a payable.
+            var produto = NovoProduto();
+            db2.Relacionamento.Add(new Relacionamento { Guid = Guid.NewGuid(), Data = DateTime.Now, CodFornecedor = fornecedor.Codigo, CodProdFornecedor = "42", CodProd = produto.Codigo, Proporcao = 1, UsuarioId = Dados.Usuario.Id });
+            db2.SaveChanges();
+            tela.CarregarItens(nota.Id);
+            AoAbrir<Belvabex.Lite.Views.Estoque.Notas.Importacao.frmFinalizar>(frm => Clicar(frm, "btnFinalizar"));
+            Clicar(tela, "btnFinalizar");
+            Assert.Equal(10, Saldo(produto.Id, estoque1));
+            Assert.Equal(10, Saldo(produto.Id, estoque2));
+            using var db3 = Banco.Conexao();
+            var pagar = db3.Financeiro.Single(x => x.FornecedorCodigo == fornecedor.Codigo && !x.Excluido);
+            Assert.Equal((120m, new DateTime(2026, 12, 2)), (pagar.Valor, pagar.DataVencimento.Date));
         }
 
         [Fact]

@@ -103,7 +103,8 @@ namespace Belvabex.Lite.Tests
                 db.ProdutoEstoque.Add(new ProdutoEstoque { Guid = Guid.NewGuid(), Data = DateTime.Now, Codigo = 101, ProdutoId = db.Produto.First(x => x.Codigo == 101).Id, EmpresaId = empresa.Id, EstoqueId = Dados.Config.NfEstoqueId, Saldo = 10 });
                 db.SaveChanges();
             }
-            Dados.ACBrNFe = new ACBrNFe(Path.Combine(Pasta, "Config_1.ini"));
+            Dados.ConfigACBr = Path.Combine(Pasta, "Config_1.ini");
+            Dados.ACBrNFe = new ACBrNFe(Dados.ConfigACBr);
         }
 
         /// <summary>A finished sale (NFC-e by default) of two units of product 101 paid in cash.</summary>
@@ -259,7 +260,7 @@ namespace Belvabex.Lite.Tests
             respostas.Dialogo = f =>
             {
                 Escrever(f, "txtCancelamento", ++tentativas == 1 ? "desistiu" : "Cliente desistiu da compra");
-                Clicar(f, "btnCancelar");
+                Depois(f, "btnCancelar");
                 return tentativas > 1;
             };
             Clicar(lista, "btnCancelar");
@@ -281,6 +282,7 @@ namespace Belvabex.Lite.Tests
             var controle = Abrir(new uscControl());
             Clicar(controle, "btnAdicionar");
             var editor = (uscNFe)controle.Controls[0];
+            Achar<TabControl>(editor, "tabControl1").SelectedIndex = 2;
             Clicar(editor, "btnAdicionar");
             var item = Application.OpenForms.OfType<frmProduto>().Single();
             Escrever(item, "txtCodigo", "101");
@@ -301,6 +303,11 @@ namespace Belvabex.Lite.Tests
         {
             NovoBanco(banco);
             var nota = Venda(TipoNota.NFe, numero: 9, ncm: "");
+            using (var db0 = Banco.Conexao())
+            {
+                db0.Saida.Single(x => x.Id == nota.Id).Finalizado = false;
+                db0.SaveChanges();
+            }
             var controle = Abrir(new uscControl());
             var lista = (Control)controle.Controls[0];
             Selecionar(Grade(lista), nota.Id);
@@ -320,14 +327,14 @@ namespace Belvabex.Lite.Tests
             NovoBanco(banco);
             NFeAutorizada();
             var tela = Abrir(new Views.Fiscal.Inutilizacao.uscInutilizacoes());
-            respostas.Dialogo = f => { Escrever(f, "txtCancelamento", "Numeracao pulada por falha do sistema"); Clicar(f, "btnCancelar"); return true; };
+            respostas.Dialogo = f => { Escrever(f, "txtCancelamento", "Numeracao pulada por falha do sistema"); Depois(f, "btnCancelar"); return true; };
             Escrever(tela, "txtSerie", "1");
             Escrever(tela, "txtInicial", "45");
             Escrever(tela, "txtFinal", "55");
             Clicar(tela, "btnInutilizar");
             Assert.Contains("Um número da faixa já foi utilizado", respostas.Ultima());
 
-            respostas.Dialogo = f => { Escrever(f, "txtCancelamento", "Numeracao pulada por falha do sistema"); Clicar(f, "btnCancelar"); return true; };
+            respostas.Dialogo = f => { Escrever(f, "txtCancelamento", "Numeracao pulada por falha do sistema"); Depois(f, "btnCancelar"); return true; };
             Escrever(tela, "txtInicial", "51");
             Escrever(tela, "txtFinal", "53");
             Clicar(tela, "btnInutilizar");
@@ -561,6 +568,9 @@ namespace Belvabex.Lite.Tests
             Achar<Button>(raiz, nome).PerformClick();
             Application.DoEvents();
         }
+
+        /// <summary>Clicks the button from the dialog's own message loop, not from inside the timer that found it.</summary>
+        private static void Depois(Control raiz, string nome) => raiz.BeginInvoke(new Action(() => Achar<Button>(raiz, nome).PerformClick()));
 
         private static DataGridView Grade(Control raiz, string nome = "dgvLista") => Achar<DataGridView>(raiz, nome);
     }

@@ -92,7 +92,7 @@ namespace Belvabex.Lite.Tests
             db.SaveChanges();
         }
 
-        /// <summary>Answers message boxes (Yes/OK, or No where told) and runs what a test set for a window of a type, after the tick.</summary>
+        /// <summary>Answers message boxes (Yes/OK, or No where told) and runs what a test set for a window of a type.</summary>
         private sealed class Respostas : IDisposable
         {
             public readonly List<string> Mensagens = new List<string>();
@@ -115,8 +115,11 @@ namespace Belvabex.Lite.Tests
                         }
                         else if (pendente.acao != null && frm.Visible)
                         {
+                            // Run from a timer of its own, after this tick: a window the action opens modally blocks only that timer.
                             aoAbrir.Remove(pendente);
-                            frm.BeginInvoke(new Action(() => pendente.acao(frm)));
+                            var depois = new System.Windows.Forms.Timer { Interval = 1 };
+                            depois.Tick += (a, b) => { depois.Stop(); pendente.acao(frm); };
+                            depois.Start();
                         }
                     }
                 };

@@ -38,8 +38,9 @@ namespace Belvabex.Lite.Tests
                 var abertos = Application.OpenForms.Cast<Form>().ToArray();
                 foreach (var caixa in abertos.Where(x => x.GetType().Name == "MessageBoxForm"))
                 {
-                    mensagens.Add(string.Join(" ", caixa.Controls.Cast<Control>().Select(x => x.Text)) + caixa.Text);
-                    caixa.Close();
+                    mensagens.Add(caixa.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(caixa) as string ?? caixa.Text);
+                    caixa.DialogResult = DialogResult.Yes;
+                    return;
                 }
                 try
                 {

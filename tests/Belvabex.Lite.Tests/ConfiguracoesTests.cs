@@ -231,22 +231,34 @@ namespace Belvabex.Lite.Tests
             var frm = new frmImportacao();
             frm.Show();
             Application.DoEvents();
-            var rdb = Campo<RadioButton>(frm, tabela);
-            rdb.Focus();
+            var rdb = Aba(Campo<RadioButton>(frm, tabela));
+            var foco = rdb.Focus();
+            Console.WriteLine("DEBUG foco " + foco + " " + rdb.ContainsFocus + " " + rdb.CanFocus + " " + frm.ContainsFocus);
             rdb.Checked = true;
             Application.DoEvents();
             return frm;
         }
 
+        /// <summary>The tab page holding the control brought to the front, as the user goes to it.</summary>
+        private static T Aba<T>(T ctl) where T : Control
+        {
+            for (Control c = ctl; c != null; c = c.Parent)
+                if (c is TabPage aba)
+                    ((TabControl)aba.Parent).SelectedTab = aba;
+            Application.DoEvents();
+            return ctl;
+        }
+
         private static void ImportarCsv(frmImportacao frm, string arquivo)
         {
             // The file chosen in the open dialog (btnSelecionar) is read with the chosen separator.
-            Campo<TextBox>(frm, "txtArquivo").Text = arquivo;
+            Aba(Campo<TextBox>(frm, "txtArquivo")).Text = arquivo;
             typeof(frmImportacao).GetMethod("CarregarArquivo", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(frm, new object[] { ";" });
             Clicar(frm, "btnMapear");
             Clicar(frm, "btnImportar");
             var bgw = (System.ComponentModel.BackgroundWorker)typeof(frmImportacao).GetField("bgwPrincipal", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(frm);
             Esperar(() => !bgw.IsBusy && !Campo<ProgressBar>(frm, "pgbPrincipal").Visible);
+            Console.WriteLine("DEBUG " + frm.Text + " | " + Campo<TextBox>(frm, "txtFalhas").Text + " | " + Campo<TextBox>(frm, "txtLocalizados").Text + " | " + Campo<TextBox>(frm, "txtOrigem1").Text + "," + Campo<TextBox>(frm, "txtOrigem2").Text);
         }
 
         [Theory, MemberData(nameof(Bancos))]
@@ -305,6 +317,7 @@ namespace Belvabex.Lite.Tests
             });
             var frm = AbrirImportacao("rdbProdutos");
             ImportarCsv(frm, arquivo);
+            Console.WriteLine("DEBUG msgs " + string.Join(" || ", janelas.Mensagens));
             Assert.Equal("Importados: 2", Campo<TextBox>(frm, "txtImportados").Text);
             Assert.Equal("Falhas: 2", Campo<TextBox>(frm, "txtFalhas").Text);
             using (var db = Banco.Conexao())

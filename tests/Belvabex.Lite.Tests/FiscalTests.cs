@@ -252,6 +252,11 @@ namespace Belvabex.Lite.Tests
                 Assert.Contains("<dest><CPF>12345678909</CPF><xNome>Maria Cliente</xNome>", xml);
                 Assert.Equal(8m, db.ProdutoEstoque.Single(x => x.Codigo == 101 && x.EstoqueId == Dados.Config.NfEstoqueId).Saldo);
                 Assert.True(File.Exists(Path.Combine(Sefaz.Pasta, "nfe", nota.ChaveDFe + ".xml")));
+                Selecionar(Grade(lista), id);
+                Clicar(lista, "btnImprimir");
+                var danfe = File.ReadAllText(Path.Combine(Pasta, "Pdf", nota.ChaveDFe + "-nfe.pdf"), System.Text.Encoding.GetEncoding(1252));
+                Assert.StartsWith("%PDF-1.4", danfe);
+                Assert.Contains("Protocolo de autorizacao: " + nota.Protocolo, danfe);
             }
 
             // A justification under 15 characters keeps the dialog open and sends nothing.

@@ -207,6 +207,12 @@ namespace Belvabex.Lite.Tests
         {
             NovoBanco("SQLite");
             AbrirCaixa();
+            using (var db = Banco.Conexao())
+            {
+                // As the shop sets it in the payment method's register: up to 12 instalments.
+                db.TipoPagamento.Single(x => x.Descricao == "Crediário").ParcelamentoMaximo = 12;
+                db.SaveChanges();
+            }
             using var respostas = new Respostas();
             var usc = AbrirPDV();
             Digitar(usc, "txtCodigo", "101");

@@ -77,7 +77,7 @@ namespace Belvabex.Lite.Tests
 
         private static void Clicar(Control c, string nome)
         {
-            Campo<Button>(c, nome).PerformClick();
+            Aba(Campo<Button>(c, nome)).PerformClick();
             Application.DoEvents();
         }
 
@@ -232,8 +232,7 @@ namespace Belvabex.Lite.Tests
             frm.Show();
             Application.DoEvents();
             var rdb = Aba(Campo<RadioButton>(frm, tabela));
-            var foco = rdb.Focus();
-            Console.WriteLine("DEBUG foco " + foco + " " + rdb.ContainsFocus + " " + rdb.CanFocus + " " + frm.ContainsFocus);
+            rdb.Focus();
             rdb.Checked = true;
             Application.DoEvents();
             return frm;
@@ -258,7 +257,6 @@ namespace Belvabex.Lite.Tests
             Clicar(frm, "btnImportar");
             var bgw = (System.ComponentModel.BackgroundWorker)typeof(frmImportacao).GetField("bgwPrincipal", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(frm);
             Esperar(() => !bgw.IsBusy && !Campo<ProgressBar>(frm, "pgbPrincipal").Visible);
-            Console.WriteLine("DEBUG " + frm.Text + " | " + Campo<TextBox>(frm, "txtFalhas").Text + " | " + Campo<TextBox>(frm, "txtLocalizados").Text + " | " + Campo<TextBox>(frm, "txtOrigem1").Text + "," + Campo<TextBox>(frm, "txtOrigem2").Text);
         }
 
         [Theory, MemberData(nameof(Bancos))]
@@ -317,18 +315,21 @@ namespace Belvabex.Lite.Tests
             });
             var frm = AbrirImportacao("rdbProdutos");
             ImportarCsv(frm, arquivo);
-            Console.WriteLine("DEBUG msgs " + string.Join(" || ", janelas.Mensagens));
             Assert.Equal("Importados: 2", Campo<TextBox>(frm, "txtImportados").Text);
             Assert.Equal("Falhas: 2", Campo<TextBox>(frm, "txtFalhas").Text);
             using (var db = Banco.Conexao())
                 Assert.Equal(new[] { "Arroz 5kg", "Feijão 1kg" }, db.Produto.Where(x => x.Codigo == 601 || x.Codigo == 602).OrderBy(x => x.Codigo).Select(x => x.Descricao).ToArray());
 
-            // A line with fewer fields than the header: the file is refused as a whole.
+            // A line with fewer fields than the header: the file is refused as a whole, nothing of it is imported.
             File.AppendAllText(arquivo, "603;Linha curta\n");
             Campo<TextBox>(frm, "txtArquivo").Text = arquivo;
             typeof(frmImportacao).GetMethod("CarregarArquivo", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(frm, new object[] { ";" });
             Esperar(() => janelas.Mensagens.Count > 0);
-            Assert.Equal(0, ((System.Data.DataTable)Campo<DataGridView>(frm, "dgvImportacao").DataSource).Rows.Count);
+            Clicar(frm, "btnImportar");
+            Esperar(() => !Campo<ProgressBar>(frm, "pgbPrincipal").Visible);
+            Assert.Equal("Importados: 0", Campo<TextBox>(frm, "txtImportados").Text);
+            using (var db = Banco.Conexao())
+                Assert.False(db.Produto.Any(x => x.Codigo == 603));
             FecharJanelas();
         }
 
@@ -542,3 +543,4 @@ namespace Belvabex.Lite.Tests
         }
     }
 }
+

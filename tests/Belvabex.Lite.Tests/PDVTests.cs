@@ -207,11 +207,11 @@ namespace Belvabex.Lite.Tests
         {
             NovoBanco("SQLite");
             AbrirCaixa();
-            using (var db = Banco.Conexao())
+            using (var dbt = Banco.Conexao())
             {
                 // As the shop sets it in the payment method's register: up to 12 instalments.
-                db.TipoPagamento.Single(x => x.Descricao == "Crediário").ParcelamentoMaximo = 12;
-                db.SaveChanges();
+                dbt.TipoPagamento.Single(x => x.Descricao == "Crediário").ParcelamentoMaximo = 12;
+                dbt.SaveChanges();
             }
             using var respostas = new Respostas();
             var usc = AbrirPDV();

@@ -12,8 +12,6 @@ using Belvabex.Lite.Views.Configuracoes;
 using Belvabex.Lite.Views.Ferramentas;
 using Belvabex.Lite.Views.Ponto;
 using Belvabex.Lite.Views.Ponto.Cadastros.Feriados;
-using Belvabex.Lite.Views.Ponto.Configuracoes;
-using Belvabex.Lite.Views.Ponto.Ferramentas;
 using Belvabex.Lite.Views.Relatorios.Ponto;
 using Serilog;
 using System;

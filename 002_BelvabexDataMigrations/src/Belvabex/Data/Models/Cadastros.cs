@@ -197,6 +197,8 @@ namespace Belvabex.Data.Models
         public int Id { get; set; }
         public bool Excluido { get; set; }
         public DateTime DataFeriado { get; set; }
+        public string Descricao { get; set; }
+        public Enuns.TipoFeriado Tipo { get; set; }
     }
     public partial class Fornecedor
     {

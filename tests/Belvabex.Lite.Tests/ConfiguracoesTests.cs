@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using Belvabex.Data;
 using Belvabex.Data.Enuns;
 using Belvabex.Data.Models;
-using Belvabex.Data.Zallarel;
 using Belvabex.Lite.Help;
 using Belvabex.Lite.Properties;
 using Belvabex.Lite.Views.Configuracoes;
@@ -27,9 +26,9 @@ namespace Belvabex.Lite.Tests
         {
             Thread.CurrentThread.CurrentCulture = Thread.CurrentThread.CurrentUICulture = new System.Globalization.CultureInfo("pt-BR");
             Banco.useMySql = banco == "MariaDB";
-            if (banco == "SQLite")
-                Environment.CurrentDirectory = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "belvabexcfg-" + Guid.NewGuid().ToString("N"))).FullName;
-            else
+            // A new working folder each time: the SQLite file and the ACBr ini the panels write stay there.
+            Environment.CurrentDirectory = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "belvabexcfg-" + Guid.NewGuid().ToString("N"))).FullName;
+            if (banco == "MariaDB")
             {
                 MyContext.isMigration = MyContext.isTeste = false;
                 MyContext.bancoHost = "127.0.0.1";
@@ -47,6 +46,21 @@ namespace Belvabex.Lite.Tests
                 Dados.Usuario = db.Usuario.First(x => x.Login == "Admin");
                 Dados.Config = db.Config.First();
                 Dados.Empresa = db.Empresa.First();
+            }
+        }
+
+        /// <summary>The user settings and the ACBr environment the panels save, put back afterwards for the other tests.</summary>
+        private sealed class Preservar : IDisposable
+        {
+            private readonly Dictionary<string, object> valores = Settings.Default.Properties.Cast<System.Configuration.SettingsProperty>().ToDictionary(x => x.Name, x => Settings.Default[x.Name]);
+            private readonly ACBrLib.Core.DFe.TipoAmbiente ambiente = Dados.ACBrNFe.Config.Ambiente;
+
+            public void Dispose()
+            {
+                foreach (var valor in valores)
+                    Settings.Default[valor.Key] = valor.Value;
+                Settings.Default.Save();
+                Dados.ACBrNFe.Config.Ambiente = ambiente;
             }
         }
 
@@ -103,6 +117,7 @@ namespace Belvabex.Lite.Tests
         private sealed class Janelas : IDisposable
         {
             public readonly List<string> Mensagens = new List<string>();
+            public Action<Form> Dialogo;
             private readonly System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
 
             public Janelas()
@@ -115,6 +130,8 @@ namespace Belvabex.Lite.Tests
                         Mensagens.Add(string.Join(" ", campos.Where(x => x.FieldType == typeof(string)).Select(x => x.GetValue(frm))));
                         frm.DialogResult = campos.Any(x => x.FieldType == typeof(MessageBoxButtons) && (MessageBoxButtons)x.GetValue(frm) == MessageBoxButtons.YesNo) ? DialogResult.Yes : DialogResult.OK;
                     }
+                    foreach (var frm in Application.OpenForms.Cast<Form>().Where(x => x.Modal && x.GetType().Name != "MessageBoxForm").ToList())
+                        Dialogo?.Invoke(frm);
                 };
                 timer.Start();
             }
@@ -141,6 +158,7 @@ namespace Belvabex.Lite.Tests
         public void Cada_painel_salva_o_que_mostra_e_le_de_volta(string banco)
         {
             NovoBanco(banco);
+            using var preservar = new Preservar();
             using var janelas = new Janelas();
 
             // The settings host creates every panel; Fiscal when its tab is first selected.
@@ -182,6 +200,11 @@ namespace Belvabex.Lite.Tests
             Assert.Equal(ACBrLib.Core.DFe.TipoAmbiente.taHomologacao, acbr.Ambiente);
             SalvarELer(() => new uscRemessaAutomatica(), u => { Campo<CheckBox>(u, "ckbAutomatica").Checked = true; Campo<TextBox>(u, "txtEmail").Text = "contador@escritorio.com.br"; },
                 u => Assert.Equal("contador@escritorio.com.br", Campo<TextBox>(u, "txtEmail").Text));
+            SalvarELer(() => new uscGeral(), u => { Campo<CheckBox>(u, "ckb10Orcamento").Checked = true; Campo<NumericUpDown>(u, "nudDiasValidadeOrcamento").Value = 15; },
+                u => { Assert.True(Campo<CheckBox>(u, "ckb10Orcamento").Checked); Assert.Equal(15, Campo<NumericUpDown>(u, "nudDiasValidadeOrcamento").Value); });
+            SalvarELer(() => new uscDav(), u => Campo<TextBox>(u, "txtMensagemRodape").Text = "Volte sempre", u => Assert.Equal("Volte sempre", Campo<TextBox>(u, "txtMensagemRodape").Text));
+            SalvarELer(() => new uscTEF(), u => { Campo<TextBox>(u, "txtIp").Text = "127.0.0.1"; Campo<CheckBox>(u, "ckbViaCliente").Checked = true; },
+                u => { Assert.Equal("127.0.0.1", Campo<TextBox>(u, "txtIp").Text); Assert.True(Campo<CheckBox>(u, "ckbViaCliente").Checked); });
             SalvarELer(() => new uscPix(), u => Campo<TextBox>(u, "txtEstaticoChave").Text = "pix@loja.com.br", u => Assert.Equal("pix@loja.com.br", Campo<TextBox>(u, "txtEstaticoChave").Text));
             Assert.DoesNotContain(janelas.Mensagens, x => x.Contains("Falha"));
         }
@@ -190,6 +213,7 @@ namespace Belvabex.Lite.Tests
         public void Banco_trocado_entre_SQLite_e_MariaDB_e_senha_errada_recusada()
         {
             NovoBanco("SQLite");
+            using var preservar = new Preservar();
             var usc = Mostrar(new uscBanco(false, null));
             Campo<CheckBox>(usc, "ckbMySql").Checked = true;
             Campo<TextBox>(usc, "txtHost").Text = "127.0.0.1";
@@ -221,8 +245,6 @@ namespace Belvabex.Lite.Tests
             Assert.True(usc.Testar());
             Clicar(usc, "btnSalvar");
             Assert.False(Settings.Default.bancoMySQL);
-            Settings.Default.bancoMySQL = true;
-            Settings.Default.Save();
             FecharJanelas();
         }
 
@@ -424,6 +446,7 @@ namespace Belvabex.Lite.Tests
                 (longo.Balanca, longo.CodigoBalanca) = (true, "12345");
                 db.SaveChanges();
             }
+            using var preservar = new Preservar();
             Settings.Default.balancaArquivo = Path.Combine(Path.GetTempPath(), "belvabexcfg-" + Guid.NewGuid().ToString("N"), "CARGA.TXT");
 
             // From Ferramentas it is a Pro job: refused under this licence, no file.
@@ -440,15 +463,13 @@ namespace Belvabex.Lite.Tests
                 "P000012001499001PAO FRANCES              ",
                 "U000345000450003BOLO DE LARANJA FATIA    ",
             }, File.ReadAllLines(Settings.Default.balancaArquivo));
-            Settings.Default.balancaArquivo = "";
         }
 
         private static ZallarelServer.Servidor Zallarel(out string pasta)
         {
             pasta = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "belvabexcfg-zallarel-" + Guid.NewGuid().ToString("N"))).FullName;
-            ApiZallarel.URL = "http://127.0.0.1:5199/api/v1/";
-            ApiZallarel.URLSegura = "http://127.0.0.1:5199/api/v2/";
-            return new ZallarelServer.Servidor("http://127.0.0.1:5199/", pasta);
+            // ApiZallarel points at this machine by default.
+            return new ZallarelServer.Servidor("http://127.0.0.1:5099/", pasta);
         }
 
         [Theory, MemberData(nameof(Bancos))]
@@ -541,6 +562,69 @@ namespace Belvabex.Lite.Tests
             Assert.Contains("Saldo da conta", janelas.Mensagens[0]);
             FecharJanelas();
         }
+    
+        [Fact]
+        public void Pix_de_teste_cobrado_no_Inter_e_confirmado_no_banco_Ralberex()
+        {
+            NovoBanco("SQLite");
+            Ralberex.Data.MyContext.bancoSchema = "ralberexdb_config";
+            using (var ralberex = new Ralberex.Data.MyContext())
+            {
+                ralberex.Database.EnsureDeleted();
+                ralberex.Database.EnsureCreated();
+            }
+            var certificado = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "cert-" + Guid.NewGuid().ToString("N"))).FullName;
+            foreach (var args in new[] { "req -x509 -newkey rsa:2048 -nodes -keyout k.pem -out c.pem -days 2 -subj /CN=belvabex", "pkcs12 -export -in c.pem -inkey k.pem -out c.pfx -passout pass:1234 -certpbe PBE-SHA1-3DES -keypbe PBE-SHA1-3DES -macalg sha1" })
+                using (var p = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("openssl", args) { WorkingDirectory = certificado, UseShellExecute = false, RedirectStandardError = true }))
+                {
+                    p.StandardError.ReadToEnd();
+                    p.WaitForExit();
+                }
+            using (var db = Banco.Conexao())
+            {
+                db.ConfigRalberex.Add(new ConfigRalberex { Guid = Guid.NewGuid(), Banco = Integra.Enuns.Bancos.Banco.BBBank, Certificado = File.ReadAllBytes(Path.Combine(certificado, "c.pfx")), Senha = Help.Util.Criptografar("1234"), ClientId = "cliente", ClientSecret = "segredo", PixValidade = 600, Ativo = true });
+                db.SaveChanges();
+            }
+            using var servidor = new InterServer.Servidor(Belvabex.InterApi.Service.SOAuth.Url, "cliente", "segredo");
+            using var janelas = new Janelas();
+            // The payer pays the charge once the bank has it.
+            janelas.Dialogo = frm => { if (frm is frmPix && servidor.Cobrancas.Count == 1) servidor.PagarPix(servidor.Cobrancas.Keys.Single()); };
+
+            // The cash-in test button is hidden in the designer; shown here, as a developer would.
+            var usc = Mostrar(new uscPix());
+            Campo<Button>(usc, "btnCashin").Visible = true;
+            Clicar(usc, "btnCashin");
+            Assert.Contains("Pagamento confirmado", Assert.Single(janelas.Mensagens));
+            using var con = new Ralberex.Data.MyContext();
+            var pix = con.Pix.Single();
+            Assert.Equal(servidor.Cobrancas.Keys.Single(), pix.PixId);
+            Assert.True(pix.Confirmado && pix.Baixado && pix.ValorPago == pix.ValorOriginal && pix.ValorOriginal > 1 && pix.ValorOriginal < 2);
+            Assert.False(string.IsNullOrEmpty(pix.PixCopiaCola));
+            FecharJanelas();
+        }
+    
+        [Fact]
+        public void EPrice_recebe_os_produtos_so_com_o_token_da_conta()
+        {
+            NovoBanco("SQLite");
+            using (var db = Banco.Conexao())
+            {
+                NovoProduto(db, 961, "Sabão em pó 1kg", 12.9m);
+                NovoProduto(db, 962, "Carne moída", 39.9m).Balanca = true;
+                db.SaveChanges();
+            }
+            using var servidor = new EPriceServer.Servidor(Belvabex.Integra.Api.ePrice.Metodos.FileUpload.Url, "tok-conta");
+            using var janelas = new Janelas();
+            foreach (var token in new[] { "tok-outro", "tok-conta" })
+            {
+                var usc = Mostrar(new uscEPrice());
+                Campo<TextBox>(usc, "txtToken").Text = token;
+                Clicar(usc, "btnSalvar");
+                Help.ePrice.Integracao.Enviar();
+                Assert.Equal(token == "tok-conta" ? 1 : 0, servidor.Arquivos.Count);
+            }
+            Assert.Equal(new[] { "codigo;descricao;preco;preco_original;promocao", "961;Sabão em pó 1kg;12.90;12.90;0" }, servidor.Arquivos.Single().Split(new[] { "\r\n", "\n" }, StringSplitOptions.RemoveEmptyEntries));
+            FecharJanelas();
+        }
     }
 }
-

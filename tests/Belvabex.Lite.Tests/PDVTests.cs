@@ -153,7 +153,19 @@ namespace Belvabex.Lite.Tests
             Chamar(usc, campo + "_KeyDown", txt, new KeyEventArgs(Keys.Enter));
         }
 
-        /// <summary>Pays the sale in frmFinalizacao with the given method and amount, then finishes it (F1).</summary>
+        private static string UrlLivre(string caminho = "")
+        {
+            var ouvinte = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+            ouvinte.Start();
+            var porta = ((System.Net.IPEndPoint)ouvinte.LocalEndpoint).Port;
+            ouvinte.Stop();
+            return $"http://127.0.0.1:{porta}/{caminho}";
+        }
+
+        /// <summary>
+        /// Pays the sale in frmFinalizacao with the given method and amount, waits while a card terminal answers (a
+        /// card payment approved finishes the sale by itself), then finishes it (F1).
+        /// </summary>
         private static Action<frmFinalizacao> Pagar(string forma, string valor, Action<frmFinalizacao> antes = null) => fin =>
         {
             antes?.Invoke(fin);
@@ -161,7 +173,10 @@ namespace Belvabex.Lite.Tests
             cmb.SelectedIndex = cmb.FindStringExact(forma);
             Campo<TextBox>(fin, "txtValorPendente").Text = valor;
             Campo<Button>(fin, "btnAdicionar").PerformClick();
-            Campo<Button>(fin, "btnFinalizar").PerformClick();
+            for (var i = 0; i < 500 && fin.Visible && !Campo<TableLayoutPanel>(fin, "tlpPagamentos").Enabled; i++, Thread.Sleep(20))
+                Application.DoEvents();
+            if (fin.Visible)
+                Campo<Button>(fin, "btnFinalizar").PerformClick();
             if (!fin.IsDisposed)
                 fin.Close();
         };
@@ -288,6 +303,93 @@ namespace Belvabex.Lite.Tests
             Chamar(usc, "btnDav_Click", usc, EventArgs.Empty);
             using var db = Banco.Conexao();
             Assert.False(db.Saida.Single().Finalizado);
+        }
+        [Theory, InlineData(true), InlineData(false)]
+        public void Cartao_pelo_SmartTEF_aprovado_finaliza_a_venda_e_recusado_nao_paga(bool aprovado)
+        {
+            NovoBanco("SQLite");
+            AbrirCaixa();
+            using var tef = new SmartTEFServer.Servidor(Settings.Default.tefSmartUrl = UrlLivre()) { Aprovar = aprovado };
+            Dados.ConfigTEF.TipoTEF = TipoTEF.SmartTEF;
+            Dados.ConfigTEF.TokenBearer = "jwt-da-loja";
+            Dados.ConfigTEF.TokenApim = "chave-apim";
+            Views.frmLoading.IntervaloTEF = 0;
+            using (var dbt = Banco.Conexao())
+            {
+                // As the payment method's register sets it for SmartTEF: credit, one card, the terminal's answer awaited.
+                var cartao = dbt.TipoPagamento.Single(x => x.Descricao == "Cartao Credito");
+                cartao.TEFTipoPagamento = "CREDIT";
+                cartao.TEFTipoCard = "CRD_UNICO";
+                cartao.ParcelamentoMaximo = 1;
+                dbt.SaveChanges();
+            }
+            using var respostas = new Respostas();
+            var usc = AbrirPDV();
+            Digitar(usc, "txtCodigo", "101");
+
+            respostas.AoAbrir(Pagar("Cartao Credito", "1000"));
+            Chamar(usc, "btnDav_Click", usc, EventArgs.Empty);
+
+            using var db = Banco.Conexao();
+            var venda = db.Saida.Single();
+            var pagamentos = db.Pagamento.Where(x => x.SaidaId == venda.Id).ToList();
+            Assert.Equal(aprovado, venda.Finalizado);
+            if (aprovado)
+            {
+                var pagamento = Assert.Single(pagamentos);
+                Assert.True(pagamento.TEF);
+                Assert.Equal(10m, pagamento.Valor);
+                Assert.Equal("000001", pagamento.TefNSU);
+                Assert.False(string.IsNullOrEmpty(pagamento.TefPagamentoId));
+            }
+            else
+                Assert.Empty(pagamentos);
+        }
+
+        [Fact]
+        public void Venda_em_NFCe_e_autorizada_na_SEFAZ()
+        {
+            NovoBanco("SQLite");
+            AbrirCaixa();
+            var pasta = Environment.CurrentDirectory;
+            var url = UrlLivre("sefaz/");
+            using var sefaz = new SefazServer.Servidor(url, Path.Combine(pasta, "sefaz"));
+            File.WriteAllText(Dados.ConfigACBr = Path.Combine(pasta, "Config_1.ini"), $"[NFe]\nAmbiente=1\n[Arquivos]\nPathSalvar={pasta}/Docs\n[DANFE]\nPathPDF={pasta}/Pdf\n[WebService]\nURL={url}\n");
+            Dados.ACBrNFe = new ACBrLib.NFe.ACBrNFe(Dados.ConfigACBr);
+            Settings.Default.nfceImpPadrao = "PDV";
+            Dados.Config.NFCeImpPerguntar = false;
+            using (var dbe = Banco.Conexao())
+            {
+                var empresa = dbe.Empresa.Include(x => x.Endereco).Include(x => x.Contato).First();
+                empresa.CNPJ = "11222333000181";
+                empresa.IE = "110042490114";
+                empresa.Razao = empresa.Fantasia = "Mercado Exemplo Ltda";
+                empresa.CRT = 1;
+                (empresa.Endereco.UF, empresa.Endereco.IBGE, empresa.Endereco.Cidade, empresa.Endereco.CEP) = ("SP", "3550308", "Sao Paulo", "01001000");
+                (empresa.Endereco.Logradouro, empresa.Endereco.Numero, empresa.Endereco.Bairro) = ("Rua Um", "10", "Centro");
+                dbe.ConfigFaixa.Add(new ConfigFaixa { NFCeSerieH = 1 });
+                var produto = dbe.Produto.Single(x => x.Codigo == 101);
+                produto.NCM = "09012100";
+                produto.TributacaoId = dbe.Tributacao.First(x => x.Descricao == "Tributado").Id;
+                dbe.SaveChanges();
+                Dados.Empresa = empresa;
+            }
+            using var respostas = new Respostas();
+            var usc = AbrirPDV();
+            Digitar(usc, "txtCodigo", "101");
+
+            // frmFinalizacao for an NFC-e, as uscPDV's NFC-e button opens it (the button first asks for the fiscal Pro
+            // licence, which the licence stand-in never grants).
+            respostas.AoAbrir(Pagar("Dinheiro", "1000"));
+            new frmFinalizacao(usc.VendaAtualId, TipoNota.NFCe).ShowDialog(usc);
+
+            using var db = Banco.Conexao();
+            var venda = db.Saida.Single();
+            Assert.True(venda.Finalizado);
+            Assert.Equal(TipoNota.NFCe, venda.Modelo);
+            Assert.Equal(100, venda.CStat);
+            Assert.False(string.IsNullOrEmpty(venda.Protocolo));
+            Assert.Equal(venda.ChaveDFe, db.SaidaXml.Single(x => x.SaidaId == venda.Id).ChaveDFe);
         }
     }
 }

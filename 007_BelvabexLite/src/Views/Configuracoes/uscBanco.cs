@@ -14,13 +14,11 @@ namespace Belvabex.Lite.Views.Configuracoes
     public partial class uscBanco : UserControl
     {
         private readonly bool Inicio;
-        private readonly frmPrincipalID? PrincipalID;
 
         public uscBanco(bool inicio, frmPrincipalID? piD)
         {
             InitializeComponent();
             Inicio = inicio;
-            PrincipalID = piD;
         }
 
         private void uscBanco_Load(object sender, EventArgs e)

@@ -67,6 +67,7 @@ namespace Belvabex.Lite.Views.Configuracoes.Integracoes
                         {
                             MessageBox.Show("Certificado não definido ou inválido", "Falha no certificado", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                         }
+                        CriarPagamento();
                     }
                     else
                     {
@@ -184,6 +185,7 @@ namespace Belvabex.Lite.Views.Configuracoes.Integracoes
                     GerarQrCode(res.pixCopiaECola);
                     if (await ConsultarRetornoAsync(TxId))
                     {
+                        await Confirmar();
                         MessageBox.Show("Pagamento confirmado", "Confirmado", MessageBoxButtons.OK, MessageBoxIcon.Information);
 
                         DialogResult = DialogResult.Yes;

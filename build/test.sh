@@ -12,7 +12,9 @@ RUNNER="$(ls -d ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net472)/xunit
 for dll in tests/*/bin/Debug/net48/*.Tests.dll; do
   [ -f "$dll" ] || continue
   n=$(basename "$dll" .dll)
-  (cd "$(dirname "$dll")" && xvfb-run -a mono "$RUNNER" "$(basename "$dll")" -xml "$OUT/$n.xml" -noshadow) || true
+  # A test stuck on a window is stopped after 40 minutes; its assembly then counts as one failure.
+  (cd "$(dirname "$dll")" && xvfb-run -a timeout -k 10 2400 mono "$RUNNER" "$(basename "$dll")" -xml "$OUT/$n.xml" -noshadow)
+  [ $? -eq 124 ] && echo "$n" >> "$OUT/timeout.txt"
 done
 for p in tests/*/*.csproj; do
   grep -q '<TargetFramework>net48' "$p" && continue
@@ -28,6 +30,9 @@ for x in glob.glob(sys.argv[1] + "/*.trx"):
     for c in ET.parse(x).getroot().iter():
         if c.tag.endswith("Counters"):
             p += int(c.get("passed", 0)); f += int(c.get("failed", 0)) + int(c.get("error", 0))
+import os
+t = sys.argv[1] + "/timeout.txt"
+if os.path.exists(t): f += len(open(t).read().split())
 print(f"{p} passed, {f} failed")
 sys.exit(1 if f or not p else 0)
 PY

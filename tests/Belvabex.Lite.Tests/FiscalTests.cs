@@ -327,6 +327,33 @@ namespace Belvabex.Lite.Tests
         }
 
         [Theory, MemberData(nameof(Bancos))]
+        public void Nota_autorizada_sem_retorno_e_recuperada_sem_novo_envio(string banco)
+        {
+            NovoBanco(banco);
+            var nota = NFeAutorizada();
+            using (var db = Banco.Conexao())
+            {
+                // The program stopped after SEFAZ authorised the note and before it recorded the answer.
+                var salva = db.Saida.Single(x => x.Id == nota.Id);
+                salva.Finalizado = false;
+                salva.Protocolo = null;
+                db.SaveChanges();
+            }
+            var controle = Abrir(new uscControl());
+            var lista = (Control)controle.Controls[0];
+            Selecionar(Grade(lista), nota.Id);
+            Clicar(lista, "btnTransmitir");
+
+            Assert.Contains("já estava autorizada na SEFAZ e foi recuperada", respostas.Ultima());
+            using var db2 = Banco.Conexao();
+            var recuperada = db2.Saida.Single(x => x.Id == nota.Id);
+            Assert.True(recuperada.Finalizado);
+            Assert.Equal(nota.Protocolo, recuperada.Protocolo);
+            Assert.Equal(8m, db2.ProdutoEstoque.Single(x => x.Codigo == 101 && x.EstoqueId == Dados.Config.NfEstoqueId).Saldo);
+            Assert.Single(Directory.GetFiles(Path.Combine(Sefaz.Pasta, "nfe")));
+        }
+
+        [Theory, MemberData(nameof(Bancos))]
         public void Faixa_inutilizada_e_faixa_com_numero_usado_recusada(string banco)
         {
             NovoBanco(banco);
@@ -497,6 +524,8 @@ namespace Belvabex.Lite.Tests
             var tela = Abrir(new Views.Fiscal.uscRemessa());
             Achar<DateTimePicker>(tela, "dtpPeriodo").Value = DateTime.Today;
             Escrever(tela, "txtLocalExportacao", destino);
+            Clicar(tela, "btnXml");
+            Assert.Single(Achar<ListBox>(tela, "ltbAnexos").Items);
             Clicar(tela, "btnExportar");
             for (var i = 0; i < 300 && !respostas.Mensagens.Any(m => m.Contains("Processamento concluído")); i++)
             {
@@ -507,7 +536,7 @@ namespace Belvabex.Lite.Tests
             var zip = Directory.GetFiles(destino, "Remessa_*.Zip").Single();
             using var arquivo = new ICSharpCode.SharpZipLib.Zip.ZipFile(zip);
             var nomes = arquivo.Cast<ICSharpCode.SharpZipLib.Zip.ZipEntry>().Where(x => x.IsFile).Select(x => x.Name).OrderBy(x => x).ToArray();
-            Assert.Equal(new[] { "Inutilizacao/NFe_70_71.xml", $"Saidas/NFe/Validas/{nota.ChaveDFe}.xml" }, nomes);
+            Assert.Equal(new[] { "Inutilizacao/NFe_70_71.xml", $"Relatorio_{DateTime.Today.Month}_{DateTime.Today.Year}.pdf", $"Saidas/NFe/Validas/{nota.ChaveDFe}.xml" }, nomes);
         }
 
         /// <summary>Answers message boxes (Yes/OK, keeping their text) and hands other modal windows to Dialogo.</summary>

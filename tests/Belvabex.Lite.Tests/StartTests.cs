@@ -70,7 +70,7 @@ namespace Belvabex.Lite.Tests
         {
             login.Controls["txtUsuario"].Text = usuario;
             login.Controls["txtSenha"].Text = senha;
-            ((Button)login.Controls["btnEntrar"]).PerformClick();
+            Clicar((Button)login.Controls["btnEntrar"]);
         }
 
         [Fact]
@@ -84,6 +84,7 @@ namespace Belvabex.Lite.Tests
         public void Admin_semeado_entra_e_abre_o_frmPrincipal()
         {
             bool entrou = false;
+            string telefone = null;
             Iniciar(new[] { ((int)Sistema.ERP).ToString() }, f =>
             {
                 // The first access asks for the company's contact: answered, it is not asked again.
@@ -92,11 +93,16 @@ namespace Belvabex.Lite.Tests
                 {
                     inicial.Controls["txtResponsavel"].Text = "Maria";
                     inicial.Controls["txtTelefone"].Text = "11987654321";
-                    ((Button)inicial.Controls["btnSalvar"]).PerformClick();
+                    Clicar((Button)inicial.Controls["btnSalvar"]);
                     return false;
                 }
                 if (f.OfType<frmPrincipal>().Any())
+                {
+                    // Read here: the SQLite file is in the start's working folder.
+                    using var db = Banco.Conexao();
+                    telefone = db.Contato.Single(x => x.Guid == db.Empresa.First().ContatoGuid).Phone1;
                     return true;
+                }
                 if (!entrou && f.OfType<frmLogin>().Any())
                 {
                     entrou = true;
@@ -105,8 +111,7 @@ namespace Belvabex.Lite.Tests
                 return false;
             });
             Assert.Equal("Admin", Dados.Usuario.Login);
-            using var db = Banco.Conexao();
-            Assert.Equal("11987654321", db.Contato.Single(x => x.Guid == db.Empresa.First().ContatoGuid).Phone1);
+            Assert.Equal("11987654321", telefone);
         }
 
         [Fact]
@@ -141,18 +146,20 @@ namespace Belvabex.Lite.Tests
         public void Cada_entrada_do_menu_abre_sua_tela(Sistema sistema)
         {
             var falhas = new List<string>();
-            bool rodando = false;
+            bool rodando = false, feito = false;
             Iniciar(new[] { ((int)sistema).ToString() }, f =>
             {
-                // Clicks wait inside message boxes, where the timer ticks again: one pass at a time.
-                if (rodando) return false;
+                // The pass runs after the tick (BeginInvoke), where the timer ticks again and answers message boxes.
+                if (rodando) return feito;
                 var inicial = f.OfType<frmInicial>().FirstOrDefault();
                 if (inicial != null) { inicial.Close(); return false; }
                 var login = f.OfType<frmLogin>().FirstOrDefault();
                 if (login != null && login.Visible) { Entrar(login, "Admin", "admin"); return false; }
                 var principal = f.OfType<frmPrincipal>().FirstOrDefault();
                 if (principal == null) return false;
+                if (rodando) return feito;
                 rodando = true;
+                principal.BeginInvoke(new Action(() => {
 
                 var painel = (Panel)Controle(principal, "panPrincipal");
                 var lateral = (Panel)Controle(principal, "panMenuLateral");
@@ -181,7 +188,9 @@ namespace Belvabex.Lite.Tests
                     foreach (var janela in Application.OpenForms.Cast<Form>().Where(x => x != principal && !(x is frmLogin) && x.GetType().Name != "MessageBoxForm").ToList())
                         janela.Dispose();
                 }
-                return true;
+                feito = true;
+                }));
+                return false;
             });
             Assert.Empty(falhas);
         }
@@ -196,6 +205,9 @@ namespace Belvabex.Lite.Tests
             try { b.PerformClick(); }
             catch (Exception ex) { falhas.Add(b.Name + ": " + ex.Message); }
         }
+
+        /// <summary>Mono's timer does not tick while its own handler is on the stack: a click from the tick runs after it.</summary>
+        private static void Clicar(Button b) => b.BeginInvoke(new Action(b.PerformClick));
 
         private static Control Controle(Control pai, string nome) => pai.Controls.Find(nome, true).Single();
 

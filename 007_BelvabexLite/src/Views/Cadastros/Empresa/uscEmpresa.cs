@@ -75,17 +75,18 @@ namespace Belvabex.Lite.Views.Cadastros.Empresa
                     txtCodigo.Text = empresa.Id.ToString();
                     txtRazao.Text = empresa.Razao;
                     txtFantasia.Text = empresa.Fantasia;
-                    mskCNPJ.Text = empresa.CNPJ;
+                    // Mono's MaskedTextBox throws on a null Text, so empty fields are given as "".
+                    mskCNPJ.Text = empresa.CNPJ ?? "";
                     txtIE.Text = empresa.IE;
                     // An existing Empresa must have matching Contato and Endereco rows. First
                     // throws if either is missing, and nothing here catches it.
                     empresa.Contato = db.Contato.First(x => x.Guid == empresa.ContatoGuid);
-                    mskTelefone1.Text = empresa.Contato.Phone1;
-                    mskTelefone2.Text = empresa.Contato.Phone2;
-                    mskTelefone3.Text = empresa.Contato.Phone3;
+                    mskTelefone1.Text = empresa.Contato.Phone1 ?? "";
+                    mskTelefone2.Text = empresa.Contato.Phone2 ?? "";
+                    mskTelefone3.Text = empresa.Contato.Phone3 ?? "";
                     txtEmail.Text = empresa.Contato.Email;
                     empresa.Endereco = db.Endereco.First(x => x.Guid == empresa.EnderecoGuid);
-                    mskCEP.Text = empresa.Endereco.CEP;
+                    mskCEP.Text = empresa.Endereco.CEP ?? "";
                     txtLogradouro.Text = empresa.Endereco.Logradouro;
                     txtNumero.Text = empresa.Endereco.Numero;
                     txtBairro.Text = empresa.Endereco.Bairro;

@@ -235,7 +235,8 @@ namespace Belvabex.Lite.Views.PDV
                 // CFeSAT sales and sales without an id skip the check and are treated as approved.
                 if (VendaId > 0 && TipoNota != TipoNota.CFeSAT)
                 {
-                    var saida = db.Saida.Where(x => x.Id == VendaId).FirstOrDefault();
+                    // A tab's subtotal is on its Comanda (VendaId is the tab's id), a sale's on its Saida.
+                    var subtotal = TipoNota == TipoNota.Comanda ? db.Comanda.First(x => x.Id == VendaId).Subtotal : db.Saida.First(x => x.Id == VendaId).ValorSubtotal;
                     decimal.TryParse(txtDesconto.Text, out decimal descontoTmp);
 
                     decimal descontoPercentual = 0;
@@ -245,12 +246,12 @@ namespace Belvabex.Lite.Views.PDV
                     }
                     else
                     {
-                        if (saida.ValorSubtotal > 0)
+                        if (subtotal > 0)
                         {
                             // A fixed discount is turned into a percentage of the subtotal so it
                             // can be compared with the user's limit, e.g. 15.00 on 200.00 gives
                             // 7.50%.
-                            descontoPercentual = Math.Round(descontoTmp / saida.ValorSubtotal * 100, 2);
+                            descontoPercentual = Math.Round(descontoTmp / subtotal * 100, 2);
                         }
                     }
 

@@ -149,8 +149,17 @@ namespace Belvabex.Lite.Tests
             bool rodando = false, feito = false;
             Iniciar(new[] { ((int)sistema).ToString() }, f =>
             {
-                // The pass runs after the tick (BeginInvoke), where the timer ticks again and answers message boxes.
-                if (rodando) return feito;
+                // The pass runs after the tick (BeginInvoke), where the timer ticks again and answers message boxes;
+                // a window an entry opens as a dialog is its screen too: it is counted like a message and closed.
+                if (rodando)
+                {
+                    foreach (var dialogo in f.Where(x => x.Modal && !(x is frmPrincipal) && !(x is frmLogin)))
+                    {
+                        Mensagens.Add(dialogo.GetType().Name);
+                        dialogo.Close();
+                    }
+                    return feito;
+                }
                 var inicial = f.OfType<frmInicial>().FirstOrDefault();
                 if (inicial != null) { inicial.Close(); return false; }
                 var login = f.OfType<frmLogin>().FirstOrDefault();
@@ -159,13 +168,14 @@ namespace Belvabex.Lite.Tests
                 if (principal == null) return false;
                 if (rodando) return feito;
                 rodando = true;
-                principal.BeginInvoke(new Action(() => {
+                principal.BeginInvoke(new Action(() => { try {
 
                 var painel = (Panel)Controle(principal, "panPrincipal");
                 var lateral = (Panel)Controle(principal, "panMenuLateral");
                 foreach (var botao in new[] { "btnHome", "btnCadastros", "btnRelatorio", "btnDashboard", "btnFinanceiro", "btnRestaurante", "btnPDV", "btnEstoque", "btnFiscal", "btnConfig", "btnFerramentas", "btnTutoriais" })
                 {
-                    var b = (Button)Controle(principal, botao);
+                    // A screen or side menu can hold a button of the same name: the main window's own is outside them.
+                    var b = (Button)principal.Controls.Find(botao, true).Single(x => !painel.Contains(x) && !lateral.Contains(x));
                     if (!b.Visible) continue;
                     var antes = Estado(principal, painel, lateral);
                     Clicar(b, falhas);
@@ -179,7 +189,7 @@ namespace Belvabex.Lite.Tests
                             var antesEntrada = Estado(principal, painel, lateral);
                             int avisos = Mensagens.Count;
                             Clicar(entrada, falhas);
-                            // A refusal (Pro version, permission) is told in a message box: that is its screen.
+                            // A refusal (Pro version, permission) is told in a message box: that is its screen (as is a dialog).
                             if (Estado(principal, painel, lateral) == antesEntrada && Mensagens.Count == avisos)
                                 falhas.Add(botao + "/" + entrada.Name + ": nada abriu");
                             if (!lateral.Visible)
@@ -188,7 +198,10 @@ namespace Belvabex.Lite.Tests
                     foreach (var janela in Application.OpenForms.Cast<Form>().Where(x => x != principal && !(x is frmLogin) && x.GetType().Name != "MessageBoxForm").ToList())
                         janela.Dispose();
                 }
-                feito = true;
+                }
+                // An error of the pass itself ends it as a failure instead of leaving the start waiting.
+                catch (Exception ex) { falhas.Add(ex.Message); }
+                finally { feito = true; }
                 }));
                 return false;
             });

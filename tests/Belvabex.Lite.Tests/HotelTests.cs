@@ -221,6 +221,7 @@ namespace Belvabex.Lite.Tests
             Clicar(produto, "btnSalvar");
             Assert.Contains("212,00", Campo<TextBox>(frm, "txtTotal").Text);
 
+            Campo<TabControl>(frm, "tbcReserva").SelectedIndex = 1;
             var cmb = Campo<ComboBox>(frm, "cmbFormaPagamento");
             cmb.SelectedIndex = cmb.FindStringExact("Dinheiro");
             Campo<TextBox>(frm, "txtValorPagamento").Text = "212,00";
@@ -319,7 +320,7 @@ namespace Belvabex.Lite.Tests
             using var db = Banco.Conexao();
             var comanda = db.Comanda.Single();
             Assert.Equal((5, 3, "Mesa do João"), (comanda.Numero, comanda.Pessoas, comanda.Cliente));
-            Assert.True(comanda.Finalizada);
+            Assert.True(comanda.Finalizada, string.Join("|", respostas.Mensagens));
             Assert.Equal(37m, comanda.Total);
             Assert.Equal(2, db.ComandaItem.Count(x => x.ComandaId == comanda.Id && !x.Cancelado));
             Assert.Equal(37m, db.Pagamento.Single(x => x.ComandaId == comanda.Id).Valor);

@@ -176,8 +176,8 @@ namespace Belvabex.Lite.Views.PDV
         /// <returns></returns>
         public bool AtualizarNota()
         {
-            // Nothing is written for CFeSAT, and false is returned.
-            if (VendaId > 0 && TipoNota != TipoNota.CFeSAT)
+            // Nothing is written for CFeSAT or a tab (VendaId is then a Comanda id), and false is returned.
+            if (VendaId > 0 && TipoNota != TipoNota.CFeSAT && TipoNota != TipoNota.Comanda)
             {
                 using (var db = Banco.Conexao())
                 {
@@ -282,7 +282,7 @@ namespace Belvabex.Lite.Views.PDV
 
         public bool AtualizarItens()
         {
-            if (VendaId > 0 && TipoNota != TipoNota.CFeSAT)
+            if (VendaId > 0 && TipoNota != TipoNota.CFeSAT && TipoNota != TipoNota.Comanda)
             {
                 using (var db = Banco.Conexao())
                 {

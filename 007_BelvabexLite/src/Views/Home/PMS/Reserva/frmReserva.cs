@@ -26,8 +26,8 @@ namespace Belvabex.Lite.Views.Home.PMS.Reserva
             {
                 cmbQuarto.DisplayMember = "Descricao";
                 cmbQuarto.ValueMember = "Id";
-                cmbQuarto.DataSource = db.Quarto.Where(x => x.Ativo && x.Excluido == false).OrderBy(x => x.Numero)
-                    .Select(x => new { x.Id, Descricao = x.Numero + " - " + x.Descricao }).ToList();
+                cmbQuarto.DataSource = db.Quarto.Where(x => x.Ativo && x.Excluido == false).OrderBy(x => x.Numero).ToList()
+                    .Select(x => new { x.Id, Descricao = $"{x.Numero} - {x.Descricao}" }).ToList();
                 cmbQuarto.SelectedIndex = -1;
                 dtpCheckin.Value = DateTime.Today.AddHours(14);
                 dtpCheckout.Value = DateTime.Today.AddDays(1).AddHours(12);

@@ -1,3 +1,4 @@
+using Belvabex.Data.Zallarel;
 using System.Diagnostics;
 using System.Reflection;
 using System.Windows.Forms;
@@ -582,6 +583,9 @@ namespace Belvabex.Lite.Tests
         {
             NovoBanco("SQLite");
             Dados.Empresa = new Empresa { LicencaKey = "CHAVE-TESTE" };
+            // Other classes point the Zallarel addresses at servers of their own.
+            ApiZallarel.URL = Zallarel.Dados.URL = "http://127.0.0.1:5099/api/v1/";
+            ApiZallarel.URLSegura = "http://127.0.0.1:5099/api/v2/";
             using var servidor = new ZallarelServer.Servidor("http://127.0.0.1:5099/", Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "zallarel-" + Guid.NewGuid().ToString("N"))).FullName);
             var paga = Zallarel.Pix.Criar("V1", 25, "Venda 1", 600).GetAwaiter().GetResult().Dados;
             Zallarel.Pix.Criar("V2", 40, "Venda 2", 600).GetAwaiter().GetResult();

@@ -12,9 +12,14 @@ RUNNER="$(ls -d ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net472)/xunit
 for dll in tests/*/bin/Debug/net48/*.Tests.dll; do
   [ -f "$dll" ] || continue
   n=$(basename "$dll" .dll)
-  # A test stuck on a window is stopped after 40 minutes; its assembly then counts as one failure.
-  (cd "$(dirname "$dll")" && xvfb-run -a timeout -k 10 2400 mono "$RUNNER" "$(basename "$dll")" -xml "$OUT/$n.xml" -noshadow)
-  [ $? -eq 124 ] && echo "$n" >> "$OUT/timeout.txt"
+  # A test stuck on a window is stopped after 40 minutes.
+  # Mono itself sometimes crashes (SIGSEGV in native code): an assembly that wrote no results runs once more, and
+  # counts as one failure if it still has none.
+  for i in 1 2; do
+    (cd "$(dirname "$dll")" && xvfb-run -a timeout -k 10 2400 mono "$RUNNER" "$(basename "$dll")" -xml "$OUT/$n.xml" -noshadow)
+    [ -f "$OUT/$n.xml" ] && break
+  done
+  [ -f "$OUT/$n.xml" ] || echo "$n" >> "$OUT/timeout.txt"
 done
 for p in tests/*/*.csproj; do
   grep -q '<TargetFramework>net48' "$p" && continue

@@ -468,7 +468,9 @@ namespace Belvabex.Lite.Tests
         private static ZallarelServer.Servidor Zallarel(out string pasta)
         {
             pasta = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "belvabexcfg-zallarel-" + Guid.NewGuid().ToString("N"))).FullName;
-            // ApiZallarel points at this machine by default.
+            // Other classes point the Zallarel addresses at servers of their own.
+            Belvabex.Data.Zallarel.ApiZallarel.URL = Belvabex.Lite.Zallarel.Dados.URL = "http://127.0.0.1:5099/api/v1/";
+            Belvabex.Data.Zallarel.ApiZallarel.URLSegura = "http://127.0.0.1:5099/api/v2/";
             return new ZallarelServer.Servidor("http://127.0.0.1:5099/", pasta);
         }
 

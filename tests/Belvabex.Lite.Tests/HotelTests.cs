@@ -92,7 +92,13 @@ namespace Belvabex.Lite.Tests
                 timer.Start();
             }
 
-            public void Dispose() => timer.Dispose();
+            /// <summary>Also takes down any window a failed step left open, so it cannot hold up the next test.</summary>
+            public void Dispose()
+            {
+                timer.Dispose();
+                foreach (var frm in Application.OpenForms.Cast<Form>().ToList())
+                    frm.Dispose();
+            }
         }
 
         private static T Campo<T>(object alvo, string nome) => (T)alvo.GetType().GetField(nome, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(alvo);
@@ -309,10 +315,13 @@ namespace Belvabex.Lite.Tests
                 var cmb = Campo<ComboBox>(fin, "cmbFormaPagamento");
                 cmb.SelectedIndex = cmb.FindStringExact("Dinheiro");
                 Campo<TextBox>(fin, "txtValorPendente").Text = "3700";
-                Clicar(fin, "btnAdicionar");
-                Clicar(fin, "btnFinalizar");
-                if (!fin.IsDisposed)
-                    fin.Close();
+                fin.BeginInvoke(new Action(() =>
+                {
+                    Clicar(fin, "btnAdicionar");
+                    Clicar(fin, "btnFinalizar");
+                    if (!fin.IsDisposed)
+                        fin.Close();
+                }));
                 return true;
             };
             Clicar(usc, "btnFinalizar");
@@ -432,9 +441,13 @@ namespace Belvabex.Lite.Tests
                     if (frm is not frmPontoEditar editar)
                         return false;
                     Campo<DateTimePicker>(editar, "dtpPontoAtual").Value = DateTime.Today.AddHours(hora);
-                    Clicar(editar, "btnSalvar");
-                    if (!editar.IsDisposed)
-                        editar.Close();
+                    // Clicked after this tick, so the timer answers the confirmation the click asks for.
+                    editar.BeginInvoke(new Action(() =>
+                    {
+                        Clicar(editar, "btnSalvar");
+                        if (!editar.IsDisposed)
+                            editar.Close();
+                    }));
                     return true;
                 };
                 Clicar(usc, "btnEditar");

@@ -347,7 +347,7 @@ namespace Belvabex.Lite.Tests
         }
 
         [Fact]
-        public void Venda_em_NFCe_e_autorizada_na_SEFAZ()
+        public void Venda_em_NFCe_e_autorizada_na_SEFAZ_e_cancelada_pela_lista_de_notas()
         {
             NovoBanco("SQLite");
             AbrirCaixa();
@@ -390,6 +390,91 @@ namespace Belvabex.Lite.Tests
             Assert.Equal(100, venda.CStat);
             Assert.False(string.IsNullOrEmpty(venda.Protocolo));
             Assert.Equal(venda.ChaveDFe, db.SaidaXml.Single(x => x.SaidaId == venda.Id).ChaveDFe);
+
+            // Cancelled from the notes list (F3) as uscPDV opens it, with the justification asked by frmNFCeCancelamento.
+            Dados.Usuario.CaPdvCancelarVendaFinalizada = true;
+            respostas.AoAbrir<frmNotas>(notas =>
+            {
+                respostas.AoAbrir<frmNFCeCancelamento>(f =>
+                {
+                    Campo<TextBox>(f, "txtCancelamento").Text = "Cliente desistiu da compra";
+                    Campo<Button>(f, "btnCancelar").PerformClick();
+                });
+                Campo<Button>(notas, "btnCancelar").PerformClick();
+                notas.Close();
+            });
+            Chamar(usc, "btnNotas_Click", usc, EventArgs.Empty);
+            using var dbc = Banco.Conexao();
+            Assert.True(dbc.Saida.Single(x => x.Id == venda.Id).Cancelado);
+            var xml = dbc.SaidaXml.Single(x => x.SaidaId == venda.Id);
+            Assert.True(xml.Cancelada);
+            Assert.Equal("Cliente desistiu da compra", xml.xCancelamento);
+            Assert.Contains("<cStat>135</cStat>", Help.ArquivoBlob.ByteEmString(xml.XmlCancelamento));
+        }
+
+        [Fact]
+        public void Devolucao_pela_lista_de_notas_gera_credito_ao_cliente_e_devolve_o_estoque()
+        {
+            NovoBanco("SQLite");
+            AbrirCaixa();
+            using var respostas = new Respostas();
+            var usc = AbrirPDV();
+            Digitar(usc, "txtClienteCodigo", "7");
+            Digitar(usc, "txtCodigo", "101");
+            respostas.AoAbrir(Pagar("Dinheiro", "1000"));
+            Chamar(usc, "btnDav_Click", usc, EventArgs.Empty);
+
+            // F5 in the notes list: frmDevolucao returns every item (all ticked) into a new open sale, finished with a negative total.
+            respostas.AoAbrir<frmNotas>(notas =>
+            {
+                respostas.AoAbrir<frmDevolucao>(f => Campo<Button>(f, "btnDevolver").PerformClick());
+                Campo<Button>(notas, "btnDevolucao").PerformClick();
+            });
+            Chamar(usc, "btnNotas_Click", usc, EventArgs.Empty);
+            respostas.AoAbrir<frmFinalizacao>(fin => Campo<Button>(fin, "btnFinalizar").PerformClick());
+            Chamar(usc, "btnDav_Click", usc, EventArgs.Empty);
+
+            using var db = Banco.Conexao();
+            var devolucao = db.Saida.OrderBy(x => x.Id).ToList().Last();
+            Assert.True(devolucao.Finalizado);
+            Assert.Equal(-1m, db.SaidaItem.Single(x => x.SaidaId == devolucao.Id).Quantidade);
+            var credito = db.Credito.Single();
+            Assert.Equal((7, 10m, devolucao.Id), (credito.ClienteCodigo, credito.Valor, credito.SaidaId));
+            Assert.Equal(0m, db.ProdutoEstoque.Single(x => x.Codigo == 101 && x.EstoqueId == Dados.Config.DavEstoqueId).Saldo);
+        }
+
+        [Fact]
+        public void Comanda_importada_no_PDV_e_finalizada_em_dinheiro()
+        {
+            NovoBanco("SQLite");
+            AbrirCaixa();
+            using (var dbc = Banco.Conexao())
+            {
+                // A tab of table 5, still open, as the restaurant screen saves it.
+                var comanda = new Comanda { Guid = Guid.NewGuid(), Numero = 5, Cliente = "Mesa cinco", Data = DateTime.Now, UsuarioId = Dados.Usuario.Id };
+                dbc.Comanda.Add(comanda);
+                dbc.SaveChanges();
+                dbc.ComandaItem.Add(new ComandaItem { ComandaId = comanda.Id, Codigo = 102, Descricao = "PAO DE QUEIJO", Quantidade = 2, Valor = 2.5m, Total = 5m, Data = DateTime.Now, UsuarioId = Dados.Usuario.Id });
+                dbc.SaveChanges();
+            }
+            using var respostas = new Respostas();
+            var usc = AbrirPDV();
+            // F1 in the tabs window imports the selected tab, closing it first (answered Yes).
+            respostas.AoAbrir<frmComandas>(f => Campo<Button>(f, "btnImportar").PerformClick());
+            Chamar(usc, "btnComandas_Click", usc, EventArgs.Empty);
+            Assert.Contains("5,00", Campo<Label>(usc, "lblSubtotal").Text);
+            respostas.AoAbrir(Pagar("Dinheiro", "500"));
+            Chamar(usc, "btnDav_Click", usc, EventArgs.Empty);
+
+            using var db = Banco.Conexao();
+            var venda = db.Saida.Single();
+            Assert.True(venda.Finalizado);
+            Assert.Equal(5m, venda.ValorTotal);
+            var tab = db.Comanda.Single();
+            Assert.True(tab.Finalizada);
+            Assert.Equal(venda.Id, tab.SaidaId);
+            Assert.Equal(2m, db.SaidaItem.Single(x => x.SaidaId == venda.Id && x.Codigo == 102).Quantidade);
+            Assert.Equal(-2m, db.ProdutoEstoque.Single(x => x.Codigo == 102 && x.EstoqueId == Dados.Config.DavEstoqueId).Saldo);
         }
     }
 }

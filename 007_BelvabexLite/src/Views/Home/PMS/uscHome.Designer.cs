@@ -19,6 +19,8 @@ namespace Belvabex.Lite.Views.Home.PMS
         {
             this.panFiltro = new System.Windows.Forms.FlowLayoutPanel();
             this.btnAtualizar = new System.Windows.Forms.Button();
+            this.btnQuartos = new System.Windows.Forms.Button();
+            this.btnReservas = new System.Windows.Forms.Button();
             this.tlpGrades = new System.Windows.Forms.TableLayoutPanel();
             this.gpbChegadas = new System.Windows.Forms.GroupBox();
             this.dgvChegadas = new System.Windows.Forms.DataGridView();
@@ -36,6 +38,8 @@ namespace Belvabex.Lite.Views.Home.PMS
             // panFiltro
             // 
             this.panFiltro.Controls.Add(this.btnAtualizar);
+            this.panFiltro.Controls.Add(this.btnQuartos);
+            this.panFiltro.Controls.Add(this.btnReservas);
             this.panFiltro.Dock = System.Windows.Forms.DockStyle.Top;
             this.panFiltro.Name = "panFiltro";
             this.panFiltro.Padding = new System.Windows.Forms.Padding(5);
@@ -48,6 +52,22 @@ namespace Belvabex.Lite.Views.Home.PMS
             this.btnAtualizar.Text = "Atualizar";
             this.btnAtualizar.UseVisualStyleBackColor = true;
             this.btnAtualizar.Click += new System.EventHandler(this.btnAtualizar_Click);
+            // 
+            // btnQuartos
+            // 
+            this.btnQuartos.Name = "btnQuartos";
+            this.btnQuartos.Size = new System.Drawing.Size(110, 29);
+            this.btnQuartos.Text = "Quartos";
+            this.btnQuartos.UseVisualStyleBackColor = true;
+            this.btnQuartos.Click += new System.EventHandler(this.btnQuartos_Click);
+            // 
+            // btnReservas
+            // 
+            this.btnReservas.Name = "btnReservas";
+            this.btnReservas.Size = new System.Drawing.Size(110, 29);
+            this.btnReservas.Text = "Reservas";
+            this.btnReservas.UseVisualStyleBackColor = true;
+            this.btnReservas.Click += new System.EventHandler(this.btnReservas_Click);
             // 
             // tlpGrades
             // 
@@ -144,6 +164,8 @@ namespace Belvabex.Lite.Views.Home.PMS
 
         private System.Windows.Forms.FlowLayoutPanel panFiltro;
         private System.Windows.Forms.Button btnAtualizar;
+        private System.Windows.Forms.Button btnQuartos;
+        private System.Windows.Forms.Button btnReservas;
         private System.Windows.Forms.TableLayoutPanel tlpGrades;
         private System.Windows.Forms.GroupBox gpbChegadas;
         private System.Windows.Forms.DataGridView dgvChegadas;

@@ -24,6 +24,18 @@ namespace Belvabex.Lite.Views.Home.PMS
             Carregar();
         }
 
+        /// <summary>The room board (check-in, the account and check-out from each room's card).</summary>
+        private void btnQuartos_Click(object sender, EventArgs e)
+        {
+            (FindForm() as frmPrincipal)?.Painel(new Quarto.uscQuartos());
+        }
+
+        private void btnReservas_Click(object sender, EventArgs e)
+        {
+            var frmP = FindForm() as frmPrincipal;
+            frmP?.Painel(new Reserva.uscReservas { frmP = frmP });
+        }
+
         public void Carregar()
         {
             try

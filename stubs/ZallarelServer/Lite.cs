@@ -143,8 +143,14 @@ public sealed partial class Servidor
 
     private static JsonNode Situacao(JsonNode cobranca, Dictionary<string, DateTime> pagos)
     {
-        cobranca["status"] = pagos.ContainsKey((string)cobranca["id"]) ? "pago"
+        var pago = pagos.TryGetValue((string)cobranca["id"], out var quando);
+        cobranca["status"] = pago ? "pago"
             : DateTime.Parse((string)cobranca["expira_em"], null, DateTimeStyles.RoundtripKind) < DateTime.UtcNow ? "expirada" : "pendente";
+        if (pago)
+        {
+            cobranca["pago_em"] = quando.ToUniversalTime().ToString("o");
+            cobranca["end_to_end"] = "E" + (string)cobranca["id"];
+        }
         return cobranca;
     }
 

@@ -347,6 +347,44 @@ namespace Belvabex.Lite.Tests
         }
 
         [Fact]
+        public void Pix_pelo_Zallarel_pago_lanca_o_pagamento_com_end_to_end()
+        {
+            NovoBanco("SQLite");
+            AbrirCaixa();
+            var url = UrlLivre();
+            using var zallarel = new ZallarelServer.Servidor(url, Path.Combine(Environment.CurrentDirectory, "zallarel"));
+            Belvabex.Data.Zallarel.ApiZallarel.URL = url + "api/v1/";
+            Belvabex.Data.Zallarel.ApiZallarel.URLSegura = url + "api/v2/";
+            Dados.Empresa.LicencaKey = "CHAVE-DO-CLIENTE";
+            using (var dbt = Banco.Conexao())
+            {
+                var pix = dbt.TipoPagamento.Single(x => x.Descricao == "Pix");
+                (pix.Banco, pix.Integrado) = (Integra.Enuns.Bancos.Banco.Zallarel, true);
+                dbt.SaveChanges();
+            }
+            using var respostas = new Respostas();
+            var usc = AbrirPDV();
+            Digitar(usc, "txtCodigo", "101");
+
+            // frmPixZallarel shows the charge; the customer pays it and the screen's poll sees it paid.
+            respostas.AoAbrir(Pagar("Pix", "1000", fin => respostas.AoAbrir<frmPixZallarel>(pix =>
+            {
+                for (var i = 0; i < 500 && pix.Cobranca == null; i++, Thread.Sleep(20))
+                    Application.DoEvents();
+                zallarel.Pagar(pix.Cobranca.Id);
+            })));
+            Chamar(usc, "btnDav_Click", usc, EventArgs.Empty);
+
+            using var db = Banco.Conexao();
+            var venda = db.Saida.Single();
+            Assert.True(venda.Finalizado);
+            var pagamento = db.Pagamento.Single(x => x.SaidaId == venda.Id);
+            Assert.Equal("E" + pagamento.PixCobrancaId, pagamento.PixEndToEnd);
+            Assert.StartsWith(venda.Guid.ToString("N") + "-1000", pagamento.TxId);
+            Assert.Equal(DateTime.Today, pagamento.PixPagoEm?.Date);
+        }
+
+        [Fact]
         public void Venda_em_NFCe_e_autorizada_na_SEFAZ_e_cancelada_pela_lista_de_notas()
         {
             NovoBanco("SQLite");
@@ -419,8 +457,8 @@ namespace Belvabex.Lite.Tests
             AbrirCaixa();
             using var respostas = new Respostas();
             var usc = AbrirPDV();
-            Digitar(usc, "txtClienteCodigo", "7");
             Digitar(usc, "txtCodigo", "101");
+            Digitar(usc, "txtClienteCodigo", "7");
             respostas.AoAbrir(Pagar("Dinheiro", "1000"));
             Chamar(usc, "btnDav_Click", usc, EventArgs.Empty);
 
@@ -429,6 +467,9 @@ namespace Belvabex.Lite.Tests
             {
                 respostas.AoAbrir<frmDevolucao>(f => Campo<Button>(f, "btnDevolver").PerformClick());
                 Campo<Button>(notas, "btnDevolucao").PerformClick();
+                // The list closes itself when frmDevolucao ends with Yes; Mono ignores Close() on a window under a modal one.
+                if (!notas.IsDisposed)
+                    notas.Close();
             });
             Chamar(usc, "btnNotas_Click", usc, EventArgs.Empty);
             respostas.AoAbrir<frmFinalizacao>(fin => Campo<Button>(fin, "btnFinalizar").PerformClick());

@@ -75,7 +75,7 @@ namespace Belvabex.Assistente.Properties {
         
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("belvabex")]
+        [global::System.Configuration.DefaultSettingValueAttribute("belvabexlite")]
         public string bancoSchema {
             get {
                 return ((string)(this["bancoSchema"]));

@@ -1,6 +1,3 @@
-using System.Net;
-using System.Net.Sockets;
-using System.Reflection;
 using System.Text.Json;
 using System.Windows.Forms;
 using Belvabex.Data;
@@ -20,7 +17,7 @@ namespace Belvabex.Lite.Tests
     /// <summary>
     /// Licence, subscription, Pix and leads through the stand-in of the vendor's Zallarel server (stubs/ZallarelServer,
     /// on a free port of this machine; its licence answers always refuse), and the machine and plans in the vendor's
-    /// Adm base on this machine's MariaDB. Message boxes are answered by Janelas, which keeps their texts.
+    /// Adm base on this machine's MariaDB. Message boxes are answered (OK) by Respostas, which keeps their texts.
     /// </summary>
     public class AssinaturaTests : IDisposable
     {
@@ -69,7 +66,7 @@ namespace Belvabex.Lite.Tests
             Tela();
             // A licence loaded before as Pro with add-ons: the refusal must take every one of them away.
             DadosLicenca.Dados = new Help.Licenca.Models.Licenca { LicencaPro = true, Fiscal = true, TEF = true };
-            using var janelas = new Janelas();
+            using var janelas = new Respostas { RespostaSimNao = DialogResult.OK };
             using var frm = new frmLicenca();
             frm.Show();
             Campo<MaskedTextBox>(frm, "mskCNPJ").Text = "12345678000190";
@@ -145,7 +142,7 @@ namespace Belvabex.Lite.Tests
             }));
             var debito = new DebitoResponse { Id = "d9", Descricao = "Mensalidade", Valor = 50m, Pix = new PixDebitoResponse { CopiaECola = "00020126PIXDAFATURA" } };
             Tela();
-            using var janelas = new Janelas();
+            using var janelas = new Respostas { RespostaSimNao = DialogResult.OK };
             using var frm = new frmPagamentoPix(debito, "12345678000190");
             frm.Show();
             var jaPaguei = Campo<Button>(frm, "btnJaPaguei");
@@ -277,50 +274,5 @@ namespace Belvabex.Lite.Tests
 
         /// <summary>Direct calls run off the window's thread, so their awaits don't wait for it.</summary>
         private static T Rodar<T>(Func<Task<T>> chamada) => Task.Run(chamada).Result;
-
-        private static int PortaLivre()
-        {
-            var porta = new TcpListener(IPAddress.Loopback, 0);
-            porta.Start();
-            var numero = ((IPEndPoint)porta.LocalEndpoint).Port;
-            porta.Stop();
-            return numero;
-        }
-
-        private static void Esperar(Func<bool> condicao, int segundos = 15)
-        {
-            var fim = DateTime.Now.AddSeconds(segundos);
-            while (!condicao() && DateTime.Now < fim)
-            {
-                Application.DoEvents();
-                Thread.Sleep(20);
-            }
-            Assert.True(condicao(), "esperou " + segundos + " s");
-        }
-
-        private static T Campo<T>(object alvo, string nome) => (T)alvo.GetType().GetField(nome, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(alvo);
-
-        /// <summary>Answers every message box with OK and keeps its text.</summary>
-        private sealed class Janelas : IDisposable
-        {
-            public readonly List<string> Mensagens = new List<string>();
-            private readonly System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
-
-            public Janelas()
-            {
-                timer.Tick += (s, e) =>
-                {
-                    foreach (var frm in Application.OpenForms.Cast<Form>().Where(x => x.GetType().Name == "MessageBoxForm").ToList())
-                    {
-                        Mensagens.Add(string.Join(" ", frm.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic)
-                            .Where(x => x.FieldType == typeof(string)).Select(x => x.GetValue(frm))));
-                        frm.DialogResult = DialogResult.OK;
-                    }
-                };
-                timer.Start();
-            }
-
-            public void Dispose() => timer.Dispose();
-        }
     }
 }

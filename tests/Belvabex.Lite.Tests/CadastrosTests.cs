@@ -43,122 +43,13 @@ namespace Belvabex.Lite.Tests
     /// Each register's jobs through its screens as the menu opens them: the list hosted in a window, its buttons
     /// pressed, the edit form filled and saved, the database read. Message boxes are answered by a timer (Yes).
     /// </summary>
-    public abstract partial class CadastrosTests : IDisposable
+    public abstract partial class CadastrosTests : TelasTests
     {
-        private static readonly HashSet<bool> Preparados = new();
         private static readonly string PastaSQLite = Path.Combine(Path.GetTempPath(), "belvabexlite-cad-" + Guid.NewGuid().ToString("N"));
-        private readonly string pastaAnterior = Environment.CurrentDirectory;
-        private readonly Form janela = new Form { Width = 900, Height = 500 };
-        private readonly System.Windows.Forms.Timer vigia = new System.Windows.Forms.Timer { Interval = 50 };
-        private readonly List<(Type tipo, Action<Form> acao)> aoAbrir = new();
-        protected readonly List<string> Mensagens = new();
 
-        protected CadastrosTests(bool mySql)
-        {
-            Banco.useMySql = mySql;
-            if (mySql)
-            {
-                MyContext.isMigration = false;
-                MyContext.isTeste = false;
-                MyContext.bancoHost = "127.0.0.1";
-                MyContext.bancoPort = "3306";
-                MyContext.bancoUser = "erp";
-                MyContext.bancoPass = "erp";
-                MyContext.bancoSchema = "belvabexlite_cadastros";
-            }
-            else
-            {
-                Directory.CreateDirectory(PastaSQLite);
-                Environment.CurrentDirectory = PastaSQLite;
-            }
-
-            if (Preparados.Add(mySql))
-            {
-                using (var db = Banco.Conexao())
-                {
-                    db.Database.EnsureDeleted();
-                    db.Database.EnsureCreated();
-                }
-                Assert.True(Instalacao.VerificarCadastros());
-            }
-
-            using (var db = Banco.Conexao())
-            {
-                Dados.Usuario = db.Usuario.First(x => x.Login == "Admin");
-                Dados.Config = db.Config.First();
-                Dados.Empresa = db.Empresa.First();
-            }
-
-            vigia.Tick += (s, e) => Vigiar();
-            vigia.Start();
-        }
-
-        public void Dispose()
-        {
-            vigia.Stop();
-            foreach (var frm in Application.OpenForms.Cast<Form>().ToList())
-                frm.Close();
-            janela.Dispose();
-            Environment.CurrentDirectory = pastaAnterior;
-        }
-
-        /// <summary>Answers a message box (Yes, or OK) and keeps its text; runs the action waiting for a dialog.</summary>
-        private void Vigiar()
-        {
-            foreach (var frm in Application.OpenForms.Cast<Form>().ToList())
-            {
-                if (frm.GetType().Name == "MessageBoxForm")
-                {
-                    var texto = frm.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)?.GetValue(frm) as string;
-                    Mensagens.Add(texto ?? frm.Text);
-                    frm.DialogResult = DialogResult.Yes;
-                    return;
-                }
-                var pendente = aoAbrir.FirstOrDefault(x => x.tipo == frm.GetType());
-                if (pendente.acao != null && frm.Visible)
-                {
-                    // Run after this tick, so a message box the action opens is answered by the next one.
-                    aoAbrir.Remove(pendente);
-                    frm.BeginInvoke(new Action(() => pendente.acao(frm)));
-                    return;
-                }
-            }
-        }
-
-        /// <summary>What to do in a modal dialog of type F once it shows.</summary>
-        protected void AoAbrir<F>(Action<F> acao) where F : Form => aoAbrir.Add((typeof(F), f => acao((F)f)));
-
-        protected T Abrir<T>(T tela) where T : Control
-        {
-            janela.Controls.Clear();
-            tela.Dock = DockStyle.Fill;
-            janela.Controls.Add(tela);
-            if (!janela.Visible)
-                janela.Show();
-            Application.DoEvents();
-            return tela;
-        }
-
-        protected static T Achar<T>(Control raiz, string nome) where T : Control => (T)raiz.Controls.Find(nome, true).Single();
-
-        protected static void Clicar(Control raiz, string nome)
-        {
-            Achar<Button>(raiz, nome).PerformClick();
-            Application.DoEvents();
-        }
-
-        protected static void Escrever(Control raiz, string nome, string texto) => Achar<Control>(raiz, nome).Text = texto;
+        protected CadastrosTests(bool mySql) : base(mySql, "belvabexlite_cadastros", PastaSQLite) { }
 
         protected static F Aberto<F>() where F : Form => Application.OpenForms.OfType<F>().Single();
-
-        protected static DataGridView Grade(Control raiz, string nome = "dgvLista") => Achar<DataGridView>(raiz, nome);
-
-        /// <summary>Puts the grid on the row whose cell holds the value, as a click on it does.</summary>
-        protected static void Selecionar(Control raiz, string coluna, object valor, string grade = "dgvLista")
-        {
-            var dgv = Grade(raiz, grade);
-            dgv.CurrentCell = dgv.Rows.Cast<DataGridViewRow>().First(r => Equals(r.Cells[coluna].Value?.ToString(), valor.ToString())).Cells[coluna];
-        }
 
         protected static IDbContext Db() => Banco.Conexao();
 

@@ -24,23 +24,8 @@ namespace Belvabex.Lite.Tests
 
         private static void NovoBanco(string banco, string schema = "belvabexlite_config")
         {
-            Thread.CurrentThread.CurrentCulture = Thread.CurrentThread.CurrentUICulture = new System.Globalization.CultureInfo("pt-BR");
-            Banco.useMySql = banco == "MariaDB";
             // A new working folder each time: the SQLite file and the ACBr ini the panels write stay there.
-            Environment.CurrentDirectory = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "belvabexcfg-" + Guid.NewGuid().ToString("N"))).FullName;
-            if (banco == "MariaDB")
-            {
-                MyContext.isMigration = MyContext.isTeste = false;
-                MyContext.bancoHost = "127.0.0.1";
-                MyContext.bancoPort = "3306";
-                MyContext.bancoUser = MyContext.bancoPass = "erp";
-                MyContext.bancoSchema = schema;
-                using var db = Banco.Conexao();
-                db.Database.EnsureDeleted();
-            }
-            using (var db = Banco.Conexao())
-                db.Database.EnsureCreated();
-            Assert.True(Instalacao.VerificarCadastros());
+            Comum.NovoBanco(banco, schema, "belvabexcfg-");
             using (var db = Banco.Conexao())
             {
                 Dados.Usuario = db.Usuario.First(x => x.Login == "Admin");
@@ -77,81 +62,21 @@ namespace Belvabex.Lite.Tests
             return produto;
         }
 
-        private static T Mostrar<T>(T ctl) where T : Control
-        {
-            var frm = new Form { Width = 900, Height = 600 };
-            ctl.Dock = DockStyle.Fill;
-            frm.Controls.Add(ctl);
-            frm.Show();
-            Application.DoEvents();
-            return ctl;
-        }
-
-        private static T Campo<T>(Control c, string nome) where T : Control => (T)c.Controls.Find(nome, true).First();
-
         private static void Clicar(Control c, string nome)
         {
-            Aba(Campo<Button>(c, nome)).PerformClick();
+            Aba(Achar<Button>(c, nome)).PerformClick();
             Application.DoEvents();
-        }
-
-        private static void Esperar(Func<bool> pronto, int segundos = 60)
-        {
-            var fim = DateTime.Now.AddSeconds(segundos);
-            while (!pronto() && DateTime.Now < fim)
-            {
-                Application.DoEvents();
-                Thread.Sleep(20);
-            }
-            Assert.True(pronto(), "tempo esgotado");
-        }
-
-        private static void FecharJanelas()
-        {
-            foreach (var frm in Application.OpenForms.Cast<Form>().ToList())
-                frm.Close();
-            Application.DoEvents();
-        }
-
-        /// <summary>Answers each message box (Yes/OK) and keeps its text.</summary>
-        private sealed class Janelas : IDisposable
-        {
-            public readonly List<string> Mensagens = new List<string>();
-            public Action<Form> Dialogo;
-            private readonly System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
-
-            public Janelas()
-            {
-                timer.Tick += (s, e) =>
-                {
-                    foreach (var frm in Application.OpenForms.Cast<Form>().Where(x => x.GetType().Name == "MessageBoxForm").ToList())
-                    {
-                        var campos = frm.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic);
-                        Mensagens.Add(string.Join(" ", campos.Where(x => x.FieldType == typeof(string)).Select(x => x.GetValue(frm))));
-                        frm.DialogResult = campos.Any(x => x.FieldType == typeof(MessageBoxButtons) && (MessageBoxButtons)x.GetValue(frm) == MessageBoxButtons.YesNo) ? DialogResult.Yes : DialogResult.OK;
-                    }
-                    foreach (var frm in Application.OpenForms.Cast<Form>().Where(x => x.Modal && x.GetType().Name != "MessageBoxForm").ToList())
-                        Dialogo?.Invoke(frm);
-                };
-                timer.Start();
-            }
-
-            public void Dispose()
-            {
-                timer.Dispose();
-                FecharJanelas();
-            }
         }
 
         /// <summary>A panel filled and saved, then a new one shows what was saved.</summary>
         private static void SalvarELer<T>(Func<T> novo, Action<T> preencher, Action<T> conferir, string botao = "btnSalvar") where T : Control
         {
-            var usc = Mostrar(novo());
+            var usc = Mostrar(novo(), 900, 600);
             preencher(usc);
             Clicar(usc, botao);
             Application.DoEvents();
             usc.FindForm().Close();
-            conferir(Mostrar(novo()));
+            conferir(Mostrar(novo(), 900, 600));
         }
 
         [Theory, MemberData(nameof(Bancos))]
@@ -159,53 +84,53 @@ namespace Belvabex.Lite.Tests
         {
             NovoBanco(banco);
             using var preservar = new Preservar();
-            using var janelas = new Janelas();
+            using var janelas = new Respostas();
 
             // The settings host creates every panel; Fiscal when its tab is first selected.
-            var config = Mostrar(new uscConfig());
+            var config = Mostrar(new uscConfig(), 900, 600);
             IEnumerable<Control> Todos(Control c) => c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(Todos(x)));
             Assert.Equal(new[] { "uscBackup", "uscBalanca", "uscBanco", "uscCobranca", "uscDav", "uscEPrice", "uscFinanceiro", "uscGeral", "uscImpEtiqueta", "uscIntegracao", "uscManutencao", "uscNFCe", "uscRemessaAutomatica", "uscSincronizador", "uscTEF", "uscWhatsapp" },
                 Todos(config).OfType<UserControl>().Select(x => x.GetType().Name).OrderBy(x => x, StringComparer.Ordinal).ToArray());
-            var tbc = Campo<TabControl>(config, "tbcConfig");
-            tbc.SelectedTab = Campo<TabPage>(config, "tabFiscal");
+            var tbc = Achar<TabControl>(config, "tbcConfig");
+            tbc.SelectedTab = Achar<TabPage>(config, "tabFiscal");
             Application.DoEvents();
             Assert.Single(Todos(config).OfType<uscFiscal>());
             config.FindForm().Close();
 
-            SalvarELer(() => new uscCobranca(), u => { Campo<CheckBox>(u, "ckbWhatsapp").Checked = true; Campo<NumericUpDown>(u, "nudDias").Value = 3; Campo<TextBox>(u, "txtMensagem").Text = "Olá {ClienteFantasia}, vence {Vencimento}"; },
-                u => { Assert.True(Campo<CheckBox>(u, "ckbWhatsapp").Checked); Assert.Equal(3, Campo<NumericUpDown>(u, "nudDias").Value); Assert.Equal("Olá {ClienteFantasia}, vence {Vencimento}", Campo<TextBox>(u, "txtMensagem").Text); });
-            SalvarELer(() => new uscWhatsapp(), u => { Campo<ComboBox>(u, "cmbApi").SelectedItem = ApiWhatsapp.SMClick; Campo<TextBox>(u, "txtApiKey").Text = "inst-1"; },
-                u => { Assert.Equal(ApiWhatsapp.SMClick, Campo<ComboBox>(u, "cmbApi").SelectedItem); Assert.Equal("inst-1", Campo<TextBox>(u, "txtApiKey").Text); });
-            SalvarELer(() => new uscFinanceiro(), u => { Campo<CheckBox>(u, "ckbLancarPagamentosCaixa").Checked = true; Campo<NumericUpDown>(u, "nudAvisoSangria").Value = 500.5m; },
-                u => { Assert.True(Campo<CheckBox>(u, "ckbLancarPagamentosCaixa").Checked); Assert.Equal(500.5m, Campo<NumericUpDown>(u, "nudAvisoSangria").Value); });
+            SalvarELer(() => new uscCobranca(), u => { Achar<CheckBox>(u, "ckbWhatsapp").Checked = true; Achar<NumericUpDown>(u, "nudDias").Value = 3; Achar<TextBox>(u, "txtMensagem").Text = "Olá {ClienteFantasia}, vence {Vencimento}"; },
+                u => { Assert.True(Achar<CheckBox>(u, "ckbWhatsapp").Checked); Assert.Equal(3, Achar<NumericUpDown>(u, "nudDias").Value); Assert.Equal("Olá {ClienteFantasia}, vence {Vencimento}", Achar<TextBox>(u, "txtMensagem").Text); });
+            SalvarELer(() => new uscWhatsapp(), u => { Achar<ComboBox>(u, "cmbApi").SelectedItem = ApiWhatsapp.SMClick; Achar<TextBox>(u, "txtApiKey").Text = "inst-1"; },
+                u => { Assert.Equal(ApiWhatsapp.SMClick, Achar<ComboBox>(u, "cmbApi").SelectedItem); Assert.Equal("inst-1", Achar<TextBox>(u, "txtApiKey").Text); });
+            SalvarELer(() => new uscFinanceiro(), u => { Achar<CheckBox>(u, "ckbLancarPagamentosCaixa").Checked = true; Achar<NumericUpDown>(u, "nudAvisoSangria").Value = 500.5m; },
+                u => { Assert.True(Achar<CheckBox>(u, "ckbLancarPagamentosCaixa").Checked); Assert.Equal(500.5m, Achar<NumericUpDown>(u, "nudAvisoSangria").Value); });
             Assert.Equal(500.5m, Dados.ConfigFinanceiro.PdvAvisoSangria);
-            SalvarELer(() => new uscBalanca(), u => { Campo<NumericUpDown>(u, "nudDigitosCodigo").Value = 5; Campo<ComboBox>(u, "cmbTipoCodigo").SelectedItem = TipoCodigoBalanca.Balanca; Campo<TextBox>(u, "txtPorta").Text = "/dev/ttyS1"; },
-                u => { Assert.Equal(5, Campo<NumericUpDown>(u, "nudDigitosCodigo").Value); Assert.Equal(TipoCodigoBalanca.Balanca, Campo<ComboBox>(u, "cmbTipoCodigo").SelectedItem); Assert.Equal("/dev/ttyS1", Campo<TextBox>(u, "txtPorta").Text); });
-            SalvarELer(() => new uscBackup(null), u => Campo<CheckBox>(u, "ckbBackupAoSair").Checked = true, u => Assert.True(Campo<CheckBox>(u, "ckbBackupAoSair").Checked));
-            SalvarELer(() => new uscEPrice(), u => Campo<TextBox>(u, "txtToken").Text = "tok-9", u => Assert.Equal("tok-9", Campo<TextBox>(u, "txtToken").Text));
-            SalvarELer(() => new uscImpEtiqueta(), u => { Campo<ComboBox>(u, "cmbImpressora").Text = "Zebra"; var dgv = Campo<DataGridView>(u, "dgvModelos"); dgv.CurrentCell = dgv.Rows[6].Cells["Modelo"]; },
-                u => { Assert.Equal("Zebra", Campo<ComboBox>(u, "cmbImpressora").Text); Assert.Equal(7, Settings.Default.etiquetaSelecionada); Assert.Equal(6, Campo<DataGridView>(u, "dgvModelos").CurrentRow.Index); });
-            SalvarELer(() => new uscSistema(), u => { Campo<CheckBox>(u, "ckbAutoConfirmacao").Checked = true; Campo<ComboBox>(u, "cmbResolucao").SelectedIndex = 1; },
-                u => { Assert.True(Campo<CheckBox>(u, "ckbAutoConfirmacao").Checked); Assert.Equal(1, Campo<ComboBox>(u, "cmbResolucao").SelectedIndex); });
+            SalvarELer(() => new uscBalanca(), u => { Achar<NumericUpDown>(u, "nudDigitosCodigo").Value = 5; Achar<ComboBox>(u, "cmbTipoCodigo").SelectedItem = TipoCodigoBalanca.Balanca; Achar<TextBox>(u, "txtPorta").Text = "/dev/ttyS1"; },
+                u => { Assert.Equal(5, Achar<NumericUpDown>(u, "nudDigitosCodigo").Value); Assert.Equal(TipoCodigoBalanca.Balanca, Achar<ComboBox>(u, "cmbTipoCodigo").SelectedItem); Assert.Equal("/dev/ttyS1", Achar<TextBox>(u, "txtPorta").Text); });
+            SalvarELer(() => new uscBackup(null), u => Achar<CheckBox>(u, "ckbBackupAoSair").Checked = true, u => Assert.True(Achar<CheckBox>(u, "ckbBackupAoSair").Checked));
+            SalvarELer(() => new uscEPrice(), u => Achar<TextBox>(u, "txtToken").Text = "tok-9", u => Assert.Equal("tok-9", Achar<TextBox>(u, "txtToken").Text));
+            SalvarELer(() => new uscImpEtiqueta(), u => { Achar<ComboBox>(u, "cmbImpressora").Text = "Zebra"; var dgv = Achar<DataGridView>(u, "dgvModelos"); dgv.CurrentCell = dgv.Rows[6].Cells["Modelo"]; },
+                u => { Assert.Equal("Zebra", Achar<ComboBox>(u, "cmbImpressora").Text); Assert.Equal(7, Settings.Default.etiquetaSelecionada); Assert.Equal(6, Achar<DataGridView>(u, "dgvModelos").CurrentRow.Index); });
+            SalvarELer(() => new uscSistema(), u => { Achar<CheckBox>(u, "ckbAutoConfirmacao").Checked = true; Achar<ComboBox>(u, "cmbResolucao").SelectedIndex = 1; },
+                u => { Assert.True(Achar<CheckBox>(u, "ckbAutoConfirmacao").Checked); Assert.Equal(1, Achar<ComboBox>(u, "cmbResolucao").SelectedIndex); });
             // Fiscal: homologação's numbers and CSC; the environment goes to the ACBr engine's ini.
-            SalvarELer(() => new uscFiscal(), u => { Campo<ComboBox>(u, "cmbAmbiente").SelectedIndex = 1; Campo<NumericUpDown>(u, "nudNFCeNumero").Value = 41; Campo<TextBox>(u, "txtCsc").Text = "CSC-H"; },
-                u => { Assert.Equal(1, Campo<ComboBox>(u, "cmbAmbiente").SelectedIndex); Assert.Equal(41, Campo<NumericUpDown>(u, "nudNFCeNumero").Value); Assert.Equal("CSC-H", Campo<TextBox>(u, "txtCsc").Text); });
+            SalvarELer(() => new uscFiscal(), u => { Achar<ComboBox>(u, "cmbAmbiente").SelectedIndex = 1; Achar<NumericUpDown>(u, "nudNFCeNumero").Value = 41; Achar<TextBox>(u, "txtCsc").Text = "CSC-H"; },
+                u => { Assert.Equal(1, Achar<ComboBox>(u, "cmbAmbiente").SelectedIndex); Assert.Equal(41, Achar<NumericUpDown>(u, "nudNFCeNumero").Value); Assert.Equal("CSC-H", Achar<TextBox>(u, "txtCsc").Text); });
             using (var db = Banco.Conexao())
                 Assert.Equal(41, db.ConfigFaixa.OrderBy(x => x.Id).Last().NFCeNumeroH);
             // NFC-e (existing panel): the DANFE options reach the engine's ini.
-            SalvarELer(() => new uscNFCe(), u => { Campo<ComboBox>(u, "cmbTipoImpressora").SelectedIndex = 1; Campo<CheckBox>(u, "ckbProdutoUmaLinha").Checked = false; },
-                u => Assert.False(Campo<CheckBox>(u, "ckbProdutoUmaLinha").Checked));
+            SalvarELer(() => new uscNFCe(), u => { Achar<ComboBox>(u, "cmbTipoImpressora").SelectedIndex = 1; Achar<CheckBox>(u, "ckbProdutoUmaLinha").Checked = false; },
+                u => Assert.False(Achar<CheckBox>(u, "ckbProdutoUmaLinha").Checked));
             var acbr = new ACBrLib.NFe.ACBrNFe(Dados.ConfigACBr).Config;
             Assert.Equal(185, acbr.DANFe.NFCe.LarguraBobina);
             Assert.Equal(ACBrLib.Core.DFe.TipoAmbiente.taHomologacao, acbr.Ambiente);
-            SalvarELer(() => new uscRemessaAutomatica(), u => { Campo<CheckBox>(u, "ckbAutomatica").Checked = true; Campo<TextBox>(u, "txtEmail").Text = "contador@escritorio.com.br"; },
-                u => Assert.Equal("contador@escritorio.com.br", Campo<TextBox>(u, "txtEmail").Text));
-            SalvarELer(() => new uscGeral(), u => { Campo<CheckBox>(u, "ckb10Orcamento").Checked = true; Campo<NumericUpDown>(u, "nudDiasValidadeOrcamento").Value = 15; },
-                u => { Assert.True(Campo<CheckBox>(u, "ckb10Orcamento").Checked); Assert.Equal(15, Campo<NumericUpDown>(u, "nudDiasValidadeOrcamento").Value); });
-            SalvarELer(() => new uscDav(), u => Campo<TextBox>(u, "txtMensagemRodape").Text = "Volte sempre", u => Assert.Equal("Volte sempre", Campo<TextBox>(u, "txtMensagemRodape").Text));
-            SalvarELer(() => new uscTEF(), u => { Campo<TextBox>(u, "txtIp").Text = "127.0.0.1"; Campo<CheckBox>(u, "ckbViaCliente").Checked = true; },
-                u => { Assert.Equal("127.0.0.1", Campo<TextBox>(u, "txtIp").Text); Assert.True(Campo<CheckBox>(u, "ckbViaCliente").Checked); });
-            SalvarELer(() => new uscPix(), u => Campo<TextBox>(u, "txtEstaticoChave").Text = "pix@loja.com.br", u => Assert.Equal("pix@loja.com.br", Campo<TextBox>(u, "txtEstaticoChave").Text));
+            SalvarELer(() => new uscRemessaAutomatica(), u => { Achar<CheckBox>(u, "ckbAutomatica").Checked = true; Achar<TextBox>(u, "txtEmail").Text = "contador@escritorio.com.br"; },
+                u => Assert.Equal("contador@escritorio.com.br", Achar<TextBox>(u, "txtEmail").Text));
+            SalvarELer(() => new uscGeral(), u => { Achar<CheckBox>(u, "ckb10Orcamento").Checked = true; Achar<NumericUpDown>(u, "nudDiasValidadeOrcamento").Value = 15; },
+                u => { Assert.True(Achar<CheckBox>(u, "ckb10Orcamento").Checked); Assert.Equal(15, Achar<NumericUpDown>(u, "nudDiasValidadeOrcamento").Value); });
+            SalvarELer(() => new uscDav(), u => Achar<TextBox>(u, "txtMensagemRodape").Text = "Volte sempre", u => Assert.Equal("Volte sempre", Achar<TextBox>(u, "txtMensagemRodape").Text));
+            SalvarELer(() => new uscTEF(), u => { Achar<TextBox>(u, "txtIp").Text = "127.0.0.1"; Achar<CheckBox>(u, "ckbViaCliente").Checked = true; },
+                u => { Assert.Equal("127.0.0.1", Achar<TextBox>(u, "txtIp").Text); Assert.True(Achar<CheckBox>(u, "ckbViaCliente").Checked); });
+            SalvarELer(() => new uscPix(), u => Achar<TextBox>(u, "txtEstaticoChave").Text = "pix@loja.com.br", u => Assert.Equal("pix@loja.com.br", Achar<TextBox>(u, "txtEstaticoChave").Text));
             Assert.DoesNotContain(janelas.Mensagens, x => x.Contains("Falha"));
         }
 
@@ -214,16 +139,16 @@ namespace Belvabex.Lite.Tests
         {
             NovoBanco("SQLite");
             using var preservar = new Preservar();
-            var usc = Mostrar(new uscBanco(false, null));
-            Campo<CheckBox>(usc, "ckbMySql").Checked = true;
-            Campo<TextBox>(usc, "txtHost").Text = "127.0.0.1";
-            Campo<TextBox>(usc, "txtPorta").Text = "3306";
-            Campo<TextBox>(usc, "txtUsuario").Text = "erp";
-            Campo<TextBox>(usc, "txtSchema").Text = "belvabexlite_config";
-            Campo<TextBox>(usc, "txtSenha").Text = "errada";
+            var usc = Mostrar(new uscBanco(false, null), 900, 600);
+            Achar<CheckBox>(usc, "ckbMySql").Checked = true;
+            Achar<TextBox>(usc, "txtHost").Text = "127.0.0.1";
+            Achar<TextBox>(usc, "txtPorta").Text = "3306";
+            Achar<TextBox>(usc, "txtUsuario").Text = "erp";
+            Achar<TextBox>(usc, "txtSchema").Text = "belvabexlite_config";
+            Achar<TextBox>(usc, "txtSenha").Text = "errada";
             Assert.False(usc.Testar());
-            Assert.StartsWith("Falha na conexão", Campo<Label>(usc, "lblSituacao").Text);
-            Campo<TextBox>(usc, "txtSenha").Text = "erp";
+            Assert.StartsWith("Falha na conexão", Achar<Label>(usc, "lblSituacao").Text);
+            Achar<TextBox>(usc, "txtSenha").Text = "erp";
             Assert.True(usc.Testar());
             Clicar(usc, "btnSalvar");
 
@@ -238,10 +163,10 @@ namespace Belvabex.Lite.Tests
                 Assert.IsType<MyContext>(db);
 
             // And back to the local file.
-            usc = Mostrar(new uscBanco(false, null));
-            Assert.True(Campo<CheckBox>(usc, "ckbMySql").Checked);
-            Campo<CheckBox>(usc, "ckbMySql").Checked = false;
-            Assert.False(Campo<TextBox>(usc, "txtHost").Enabled);
+            usc = Mostrar(new uscBanco(false, null), 900, 600);
+            Assert.True(Achar<CheckBox>(usc, "ckbMySql").Checked);
+            Achar<CheckBox>(usc, "ckbMySql").Checked = false;
+            Assert.False(Achar<TextBox>(usc, "txtHost").Enabled);
             Assert.True(usc.Testar());
             Clicar(usc, "btnSalvar");
             Assert.False(Settings.Default.bancoMySQL);
@@ -253,7 +178,7 @@ namespace Belvabex.Lite.Tests
             var frm = new frmImportacao();
             frm.Show();
             Application.DoEvents();
-            var rdb = Aba(Campo<RadioButton>(frm, tabela));
+            var rdb = Aba(Achar<RadioButton>(frm, tabela));
             rdb.Focus();
             rdb.Checked = true;
             Application.DoEvents();
@@ -273,19 +198,19 @@ namespace Belvabex.Lite.Tests
         private static void ImportarCsv(frmImportacao frm, string arquivo)
         {
             // The file chosen in the open dialog (btnSelecionar) is read with the chosen separator.
-            Aba(Campo<TextBox>(frm, "txtArquivo")).Text = arquivo;
+            Aba(Achar<TextBox>(frm, "txtArquivo")).Text = arquivo;
             typeof(frmImportacao).GetMethod("CarregarArquivo", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(frm, new object[] { ";" });
             Clicar(frm, "btnMapear");
             Clicar(frm, "btnImportar");
             var bgw = (System.ComponentModel.BackgroundWorker)typeof(frmImportacao).GetField("bgwPrincipal", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(frm);
-            Esperar(() => !bgw.IsBusy && !Campo<ProgressBar>(frm, "pgbPrincipal").Visible);
+            Esperar(() => !bgw.IsBusy && !Achar<ProgressBar>(frm, "pgbPrincipal").Visible, 60);
         }
 
         [Theory, MemberData(nameof(Bancos))]
         public void Csv_de_produtos_e_de_clientes_importados(string banco)
         {
             NovoBanco(banco);
-            using var janelas = new Janelas();
+            using var janelas = new Respostas();
             var pasta = Path.Combine(Path.GetTempPath(), "belvabexcfg-csv-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(pasta);
             File.WriteAllLines(Path.Combine(pasta, "produtos.csv"), new[]
@@ -303,11 +228,11 @@ namespace Belvabex.Lite.Tests
 
             var frm = AbrirImportacao("rdbProdutos");
             ImportarCsv(frm, Path.Combine(pasta, "produtos.csv"));
-            Assert.Equal("Importados: 2", Campo<TextBox>(frm, "txtImportados").Text);
+            Assert.Equal("Importados: 2", Achar<TextBox>(frm, "txtImportados").Text);
             frm.Close();
             frm = AbrirImportacao("rdbClientes");
             ImportarCsv(frm, Path.Combine(pasta, "clientes.csv"));
-            Assert.Equal("Importados: 2", Campo<TextBox>(frm, "txtImportados").Text);
+            Assert.Equal("Importados: 2", Achar<TextBox>(frm, "txtImportados").Text);
             frm.Close();
 
             using var db = Banco.Conexao();
@@ -325,7 +250,7 @@ namespace Belvabex.Lite.Tests
         public void Linhas_ruins_do_csv_contam_como_falhas_e_as_outras_entram()
         {
             NovoBanco("SQLite");
-            using var janelas = new Janelas();
+            using var janelas = new Respostas();
             var arquivo = Path.Combine(Environment.CurrentDirectory, "produtos.csv");
             File.WriteAllLines(arquivo, new[]
             {
@@ -337,19 +262,19 @@ namespace Belvabex.Lite.Tests
             });
             var frm = AbrirImportacao("rdbProdutos");
             ImportarCsv(frm, arquivo);
-            Assert.Equal("Importados: 2", Campo<TextBox>(frm, "txtImportados").Text);
-            Assert.Equal("Falhas: 2", Campo<TextBox>(frm, "txtFalhas").Text);
+            Assert.Equal("Importados: 2", Achar<TextBox>(frm, "txtImportados").Text);
+            Assert.Equal("Falhas: 2", Achar<TextBox>(frm, "txtFalhas").Text);
             using (var db = Banco.Conexao())
                 Assert.Equal(new[] { "Arroz 5kg", "Feijão 1kg" }, db.Produto.Where(x => x.Codigo == 601 || x.Codigo == 602).OrderBy(x => x.Codigo).Select(x => x.Descricao).ToArray());
 
             // A line with fewer fields than the header: the file is refused as a whole, nothing of it is imported.
             File.AppendAllText(arquivo, "603;Linha curta\n");
-            Campo<TextBox>(frm, "txtArquivo").Text = arquivo;
+            Achar<TextBox>(frm, "txtArquivo").Text = arquivo;
             typeof(frmImportacao).GetMethod("CarregarArquivo", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(frm, new object[] { ";" });
-            Esperar(() => janelas.Mensagens.Count > 0);
+            Esperar(() => janelas.Mensagens.Count > 0, 60);
             Clicar(frm, "btnImportar");
-            Esperar(() => !Campo<ProgressBar>(frm, "pgbPrincipal").Visible);
-            Assert.Equal("Importados: 0", Campo<TextBox>(frm, "txtImportados").Text);
+            Esperar(() => !Achar<ProgressBar>(frm, "pgbPrincipal").Visible, 60);
+            Assert.Equal("Importados: 0", Achar<TextBox>(frm, "txtImportados").Text);
             using (var db = Banco.Conexao())
                 Assert.False(db.Produto.Any(x => x.Codigo == 603));
             FecharJanelas();
@@ -368,14 +293,14 @@ namespace Belvabex.Lite.Tests
             var local = Environment.CurrentDirectory;
             NovoBanco("MariaDB", "belvabexlite_config_migr");
             Environment.CurrentDirectory = local;
-            using var janelas = new Janelas();
+            using var janelas = new Respostas();
 
             var frm = AbrirImportacao("rdbProdutos");
-            Campo<CheckBox>(frm, "ckbBancoLocal").Checked = true;
+            Achar<CheckBox>(frm, "ckbBancoLocal").Checked = true;
             Clicar(frm, "btnImportar");
             var bgw = (System.ComponentModel.BackgroundWorker)typeof(frmImportacao).GetField("bgwPrincipal", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(frm);
-            Esperar(() => !bgw.IsBusy && !Campo<ProgressBar>(frm, "pgbPrincipal").Visible);
-            Assert.Equal("Importados: 1", Campo<TextBox>(frm, "txtImportados").Text);
+            Esperar(() => !bgw.IsBusy && !Achar<ProgressBar>(frm, "pgbPrincipal").Visible, 60);
+            Assert.Equal("Importados: 1", Achar<TextBox>(frm, "txtImportados").Text);
             FecharJanelas();
 
             using var mariadb = Banco.Conexao();
@@ -395,10 +320,10 @@ namespace Belvabex.Lite.Tests
 
             var frm = new frmBackup(false);
             frm.Show();
-            Campo<TextBox>(frm, "txtPasta").Text = pasta;
+            Achar<TextBox>(frm, "txtPasta").Text = pasta;
             Clicar(frm, "btnGerar");
-            Esperar(() => Campo<Label>(frm, "lblSituacao").Text.StartsWith("Cópia gerada") || Campo<Label>(frm, "lblSituacao").Text.StartsWith("Falha"), 120);
-            Assert.StartsWith("Cópia gerada", Campo<Label>(frm, "lblSituacao").Text);
+            Esperar(() => Achar<Label>(frm, "lblSituacao").Text.StartsWith("Cópia gerada") || Achar<Label>(frm, "lblSituacao").Text.StartsWith("Falha"), 120);
+            Assert.StartsWith("Cópia gerada", Achar<Label>(frm, "lblSituacao").Text);
             frm.Close();
 
             // Restored into a new place, the copy holds the product.
@@ -432,7 +357,7 @@ namespace Belvabex.Lite.Tests
         public void Arquivo_de_carga_da_balanca_com_dois_produtos(string banco)
         {
             NovoBanco(banco);
-            using var janelas = new Janelas();
+            using var janelas = new Respostas();
             using (var db = Banco.Conexao())
             {
                 var balanca = db.ConfigBalanca.First();
@@ -453,7 +378,7 @@ namespace Belvabex.Lite.Tests
             var frm = new frmFerramentas();
             frm.Show();
             Clicar(frm, "btnCargaBalanca");
-            Esperar(() => janelas.Mensagens.Count > 0);
+            Esperar(() => janelas.Mensagens.Count > 0, 60);
             Assert.Contains("versão Pro", janelas.Mensagens[0]);
             Assert.False(File.Exists(Settings.Default.balancaArquivo));
 
@@ -479,7 +404,7 @@ namespace Belvabex.Lite.Tests
         {
             NovoBanco(banco);
             using var servidor = Zallarel(out _);
-            using var janelas = new Janelas();
+            using var janelas = new Respostas();
             Guid guid;
             using (var db = Banco.Conexao())
             {
@@ -492,7 +417,7 @@ namespace Belvabex.Lite.Tests
 
             // Not enabled for the BI on the vendor's side: refused, nothing posted.
             Clicar(frm, "btnSincronizar");
-            Esperar(() => janelas.Mensagens.Count > 0);
+            Esperar(() => janelas.Mensagens.Count > 0, 60);
             Assert.Contains("não está liberado no Zallarel BI", janelas.Mensagens[0]);
             Assert.False(File.Exists(servidor.ArquivoBi("produtos")));
 
@@ -508,19 +433,19 @@ namespace Belvabex.Lite.Tests
                 Assert.NotNull(db.ConfigSincronizador.OrderBy(x => x.Id).Last().CargaInicial);
 
             // Refazer carga inicial (uscSincronizador) clears the load date.
-            var usc = Mostrar(new uscSincronizador());
+            var usc = Mostrar(new uscSincronizador(), 900, 600);
             Clicar(usc, "btnRefazer");
-            Esperar(() => janelas.Mensagens.Count > 2);
+            Esperar(() => janelas.Mensagens.Count > 2, 60);
             using (var db = Banco.Conexao())
                 Assert.Null(db.ConfigSincronizador.OrderBy(x => x.Id).Last().CargaInicial);
-            Assert.StartsWith("Carga inicial: pendente", Campo<Label>(usc, "lblSituacao").Text);
+            Assert.StartsWith("Carga inicial: pendente", Achar<Label>(usc, "lblSituacao").Text);
         }
 
         [Theory, MemberData(nameof(Bancos))]
         public void Manutencao_recalcula_saldo_e_custo(string banco)
         {
             NovoBanco(banco);
-            using var janelas = new Janelas();
+            using var janelas = new Respostas();
             int produtoId, estoqueId;
             using (var db = Banco.Conexao())
             {
@@ -536,12 +461,12 @@ namespace Belvabex.Lite.Tests
                 db.ProdutoCusto.Add(new ProdutoCusto { Guid = Guid.NewGuid(), Data = DateTime.Now, EntradaId = entrada.Id, ProdutoId = produtoId, EstoqueId = estoqueId, Quantidade = 1, Valor = 1 });
                 db.SaveChanges();
             }
-            var usc = Mostrar(new uscManutencao());
+            var usc = Mostrar(new uscManutencao(), 900, 600);
             Clicar(usc, "btnContagemIniciar");
             var bgw = (System.ComponentModel.BackgroundWorker)typeof(uscManutencao).GetField("bgwContagem", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(usc);
-            Esperar(() => janelas.Mensagens.Count > 0 && !bgw.IsBusy && Campo<ComboBox>(usc, "cmbEstoque").Enabled);
+            Esperar(() => janelas.Mensagens.Count > 0 && !bgw.IsBusy && Achar<ComboBox>(usc, "cmbEstoque").Enabled, 60);
             Clicar(usc, "btnCustoIniciar");
-            Esperar(() => janelas.Mensagens.Count > 1 && !bgw.IsBusy && Campo<ComboBox>(usc, "cmbEstoqueCustos").Enabled);
+            Esperar(() => janelas.Mensagens.Count > 1 && !bgw.IsBusy && Achar<ComboBox>(usc, "cmbEstoqueCustos").Enabled, 60);
             FecharJanelas();
 
             using var con = Banco.Conexao();
@@ -555,12 +480,12 @@ namespace Belvabex.Lite.Tests
         {
             NovoBanco("SQLite");
             using var servidor = Zallarel(out _);
-            using var janelas = new Janelas();
+            using var janelas = new Respostas();
             Dados.Empresa.LicencaKey = "CHAVE-PIX-1";
-            var usc = Mostrar(new uscPix());
-            Campo<ComboBox>(usc, "cmbBanco").SelectedItem = Belvabex.Integra.Enuns.Bancos.Banco.Zallarel;
+            var usc = Mostrar(new uscPix(), 900, 600);
+            Achar<ComboBox>(usc, "cmbBanco").SelectedItem = Belvabex.Integra.Enuns.Bancos.Banco.Zallarel;
             Clicar(usc, "btnTestar");
-            Esperar(() => janelas.Mensagens.Count > 0);
+            Esperar(() => janelas.Mensagens.Count > 0, 60);
             Assert.Contains("Saldo da conta", janelas.Mensagens[0]);
             FecharJanelas();
         }
@@ -588,13 +513,13 @@ namespace Belvabex.Lite.Tests
                 db.SaveChanges();
             }
             using var servidor = new InterServer.Servidor(Belvabex.InterApi.Service.SOAuth.Url, "cliente", "segredo");
-            using var janelas = new Janelas();
+            using var janelas = new Respostas();
             // The payer pays the charge once the bank has it.
-            janelas.Dialogo = frm => { if (frm is frmPix && servidor.Cobrancas.Count == 1) servidor.PagarPix(servidor.Cobrancas.Keys.Single()); };
+            janelas.Dialogo = frm => { if (frm is frmPix && servidor.Cobrancas.Count == 1) servidor.PagarPix(servidor.Cobrancas.Keys.Single()); return false; };
 
             // The cash-in test button is hidden in the designer; shown here, as a developer would.
-            var usc = Mostrar(new uscPix());
-            Campo<Button>(usc, "btnCashin").Visible = true;
+            var usc = Mostrar(new uscPix(), 900, 600);
+            Achar<Button>(usc, "btnCashin").Visible = true;
             Clicar(usc, "btnCashin");
             Assert.Contains("Pagamento confirmado", Assert.Single(janelas.Mensagens));
             using var con = new Ralberex.Data.MyContext();
@@ -616,11 +541,11 @@ namespace Belvabex.Lite.Tests
                 db.SaveChanges();
             }
             using var servidor = new EPriceServer.Servidor(Belvabex.Integra.Api.ePrice.Metodos.FileUpload.Url, "tok-conta");
-            using var janelas = new Janelas();
+            using var janelas = new Respostas();
             foreach (var token in new[] { "tok-outro", "tok-conta" })
             {
-                var usc = Mostrar(new uscEPrice());
-                Campo<TextBox>(usc, "txtToken").Text = token;
+                var usc = Mostrar(new uscEPrice(), 900, 600);
+                Achar<TextBox>(usc, "txtToken").Text = token;
                 Clicar(usc, "btnSalvar");
                 Help.ePrice.Integracao.Enviar();
                 Assert.Equal(token == "tok-conta" ? 1 : 0, servidor.Arquivos.Count);

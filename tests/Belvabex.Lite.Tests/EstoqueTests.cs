@@ -31,112 +31,17 @@ namespace Belvabex.Lite.Tests
     /// Each stock job through its screen hosted in a window as the menu opens it: fields filled, buttons pressed,
     /// the dialogs answered when they show (message boxes with Yes), the balances read back from the database.
     /// </summary>
-    public abstract class EstoqueTests : IDisposable
+    public abstract class EstoqueTests : TelasTests
     {
-        private static readonly HashSet<bool> Preparados = new();
         private static readonly string PastaSQLite = Path.Combine(Path.GetTempPath(), "belvabexlite-est-" + Guid.NewGuid().ToString("N"));
-        private readonly string pastaAnterior = Environment.CurrentDirectory;
-        private readonly Form janela = new Form { Width = 900, Height = 520 };
-        private readonly System.Windows.Forms.Timer vigia = new System.Windows.Forms.Timer { Interval = 50 };
-        private readonly List<(Type tipo, Action<Form> acao)> aoAbrir = new();
         private readonly int estoque1, estoque2;
 
-        protected EstoqueTests(bool mySql)
+        protected EstoqueTests(bool mySql) : base(mySql, "belvabexlite_estoque", PastaSQLite)
         {
-            Banco.useMySql = mySql;
-            if (mySql)
-            {
-                MyContext.isMigration = false;
-                MyContext.isTeste = false;
-                MyContext.bancoHost = "127.0.0.1";
-                MyContext.bancoPort = "3306";
-                MyContext.bancoUser = "erp";
-                MyContext.bancoPass = "erp";
-                MyContext.bancoSchema = "belvabexlite_estoque";
-            }
-            else
-            {
-                Directory.CreateDirectory(PastaSQLite);
-                Environment.CurrentDirectory = PastaSQLite;
-            }
-            if (Preparados.Add(mySql))
-            {
-                using (var db = Banco.Conexao())
-                {
-                    db.Database.EnsureDeleted();
-                    db.Database.EnsureCreated();
-                }
-                Assert.True(Instalacao.VerificarCadastros());
-            }
-            using (var db = Banco.Conexao())
-            {
-                Dados.Usuario = db.Usuario.First(x => x.Login == "Admin");
-                Dados.Config = db.Config.First();
-                Dados.Empresa = db.Empresa.First();
-                var estoques = db.Estoque.OrderBy(x => x.Ordem).Select(x => x.Id).ToList();
-                estoque1 = estoques[0];
-                estoque2 = estoques[1];
-            }
-            vigia.Tick += (s, e) => Vigiar();
-            vigia.Start();
-        }
-
-        public void Dispose()
-        {
-            vigia.Stop();
-            foreach (var frm in Application.OpenForms.Cast<Form>().ToList())
-                frm.Close();
-            janela.Dispose();
-            Environment.CurrentDirectory = pastaAnterior;
-        }
-
-        private void Vigiar()
-        {
-            foreach (var frm in Application.OpenForms.Cast<Form>().ToList())
-            {
-                if (frm.GetType().Name == "MessageBoxForm")
-                {
-                    frm.DialogResult = DialogResult.Yes;
-                    return;
-                }
-                var pendente = aoAbrir.FirstOrDefault(x => x.tipo == frm.GetType());
-                if (pendente.acao != null && frm.Visible)
-                {
-                    aoAbrir.Remove(pendente);
-                    // Run after this tick returns, so a message box the action opens is answered by the next tick.
-                    frm.BeginInvoke(new Action(() => pendente.acao(frm)));
-                    return;
-                }
-            }
-        }
-
-        private void AoAbrir<F>(Action<F> acao) where F : Form => aoAbrir.Add((typeof(F), f => acao((F)f)));
-
-        private T Abrir<T>(T tela) where T : Control
-        {
-            janela.Controls.Clear();
-            tela.Dock = DockStyle.Fill;
-            janela.Controls.Add(tela);
-            if (!janela.Visible)
-                janela.Show();
-            Application.DoEvents();
-            return tela;
-        }
-
-        private static T Achar<T>(Control raiz, string nome) where T : Control => (T)raiz.Controls.Find(nome, true).First();
-
-        private static void Clicar(Control raiz, string nome)
-        {
-            Achar<Button>(raiz, nome).PerformClick();
-            Application.DoEvents();
-        }
-
-        private static void Escrever(Control raiz, string nome, string texto) => Achar<Control>(raiz, nome).Text = texto;
-
-        private static void Selecionar(Control raiz, string coluna, object valor)
-        {
-            var dgv = Achar<DataGridView>(raiz, "dgvLista");
-            dgv.CurrentCell = dgv.Rows.Cast<DataGridViewRow>().First(r => Equals(r.Cells[coluna].Value?.ToString(), valor.ToString())).Cells[coluna];
+            using var db = Banco.Conexao();
+            var estoques = db.Estoque.OrderBy(x => x.Ordem).Select(x => x.Id).ToList();
+            estoque1 = estoques[0];
+            estoque2 = estoques[1];
         }
 
         private static Produto NovoProduto(decimal preco = 10, decimal custo = 4, string barras = "")

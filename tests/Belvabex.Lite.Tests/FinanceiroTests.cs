@@ -1,6 +1,5 @@
 using Belvabex.Data.Zallarel;
 using System.Diagnostics;
-using System.Reflection;
 using System.Windows.Forms;
 using Belvabex.Data;
 using Belvabex.Data.Enuns;
@@ -22,7 +21,7 @@ namespace Belvabex.Lite.Tests
     /// <summary>
     /// The finance jobs through their screens, as the menu opens them, each on a new SQLite file and a new MariaDB
     /// schema seeded as frmLoading does (Banco's settings are static: one class, run one test at a time).
-    /// Message boxes are answered by Janelas, which keeps their texts.
+    /// Message boxes are answered by Respostas, which keeps their texts.
     /// </summary>
     public class FinanceiroTests
     {
@@ -30,26 +29,7 @@ namespace Belvabex.Lite.Tests
 
         private static void NovoBanco(string banco)
         {
-            Thread.CurrentThread.CurrentCulture = Thread.CurrentThread.CurrentUICulture = new System.Globalization.CultureInfo("pt-BR");
-            if (banco == "SQLite")
-            {
-                Banco.useMySql = false;
-                Environment.CurrentDirectory = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "belvabexfin-" + Guid.NewGuid().ToString("N"))).FullName;
-            }
-            else
-            {
-                Banco.useMySql = true;
-                MyContext.isMigration = MyContext.isTeste = false;
-                MyContext.bancoHost = "127.0.0.1";
-                MyContext.bancoPort = "3306";
-                MyContext.bancoUser = MyContext.bancoPass = "erp";
-                MyContext.bancoSchema = "belvabexlite_fin";
-                using var db = Banco.Conexao();
-                db.Database.EnsureDeleted();
-            }
-            using (var db = Banco.Conexao())
-                db.Database.EnsureCreated();
-            Assert.True(Instalacao.VerificarCadastros());
+            Comum.NovoBanco(banco, "belvabexlite_fin", "belvabexfin-");
             using (var db = Banco.Conexao())
             {
                 // Caixa01 starts with no till; every finance permission is his, so no approval window opens.
@@ -87,25 +67,6 @@ namespace Belvabex.Lite.Tests
             return f;
         }
 
-        /// <summary>The control on a shown window, as the main window's panel shows it.</summary>
-        private static T Mostrar<T>(T ctl) where T : Control
-        {
-            var frm = new Form { Width = 1250, Height = 650 };
-            ctl.Dock = DockStyle.Fill;
-            frm.Controls.Add(ctl);
-            frm.Show();
-            Application.DoEvents();
-            return ctl;
-        }
-
-        private static T Campo<T>(Control c, string nome) where T : Control => (T)c.Controls.Find(nome, true).Single();
-
-        private static void Clicar(Control c, string nome)
-        {
-            Campo<Button>(c, nome).PerformClick();
-            Application.DoEvents();
-        }
-
         private static void Selecionar(DataGridView dgv, Func<DataGridViewRow, bool> quais)
         {
             dgv.ClearSelection();
@@ -119,64 +80,23 @@ namespace Belvabex.Lite.Tests
                 row.Selected = quais(row);
         }
 
-        private static void FecharJanelas()
-        {
-            foreach (var frm in Application.OpenForms.Cast<Form>().ToList())
-                frm.Close();
-            Application.DoEvents();
-        }
-
-        /// <summary>Answers each message box (Yes/OK) and keeps its text; Dialogo fills a modal window it finds.</summary>
-        private sealed class Janelas : IDisposable
-        {
-            public readonly List<string> Mensagens = new List<string>();
-            public Func<Form, bool> Dialogo;
-            private readonly System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 150 };
-
-            public Janelas()
-            {
-                timer.Tick += (s, e) =>
-                {
-                    foreach (var frm in Application.OpenForms.Cast<Form>().ToList())
-                    {
-                        if (frm.GetType().Name == "MessageBoxForm")
-                        {
-                            Mensagens.Add(string.Join(" ", frm.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic)
-                                .Where(x => x.FieldType == typeof(string)).Select(x => x.GetValue(frm))));
-                            frm.DialogResult = frm.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic).Any(x => x.FieldType == typeof(MessageBoxButtons) && (MessageBoxButtons)x.GetValue(frm) == MessageBoxButtons.YesNo)
-                                ? DialogResult.Yes : DialogResult.OK;
-                        }
-                        else if (frm.Modal && Dialogo != null && Dialogo(frm))
-                            Dialogo = null;
-                    }
-                };
-                timer.Start();
-            }
-
-            public void Dispose()
-            {
-                timer.Dispose();
-                FecharJanelas();
-            }
-        }
-
         [Theory, MemberData(nameof(Bancos))]
         public void Recebimento_lancado_em_parcelas_baixado_em_parte_e_restaurado(string banco)
         {
             NovoBanco(banco);
             var caixaId = AbrirCaixa();
-            using var janelas = new Janelas();
+            using var janelas = new Respostas();
 
-            var usc = Mostrar(new uscRecebimentos());
+            var usc = Mostrar(new uscRecebimentos(), 1250, 650);
             Clicar(usc, "btnNovo");
             var frm = Application.OpenForms.OfType<frmFinanceiro>().Single();
-            Campo<TextBox>(frm, "txtCodigo").Text = "7";
-            Campo<TextBox>(frm, "txtNumero").Text = "V100";
-            Campo<TextBox>(frm, "txtDescricao").Text = "Venda a prazo";
-            Campo<ComboBox>(frm, "cmbTipo").SelectedValue = TipoId("Crediário");
-            Campo<DateTimePicker>(frm, "dtpVencimento").Value = DateTime.Today.AddDays(10);
-            Campo<TextBox>(frm, "txtValor").Text = "30000";
-            Campo<NumericUpDown>(frm, "nudParcelas").Value = 3;
+            Achar<TextBox>(frm, "txtCodigo").Text = "7";
+            Achar<TextBox>(frm, "txtNumero").Text = "V100";
+            Achar<TextBox>(frm, "txtDescricao").Text = "Venda a prazo";
+            Achar<ComboBox>(frm, "cmbTipo").SelectedValue = TipoId("Crediário");
+            Achar<DateTimePicker>(frm, "dtpVencimento").Value = DateTime.Today.AddDays(10);
+            Achar<TextBox>(frm, "txtValor").Text = "30000";
+            Achar<NumericUpDown>(frm, "nudParcelas").Value = 3;
             Clicar(frm, "btnGerar");
             Clicar(frm, "btnSalvar");
             Assert.Empty(janelas.Mensagens);
@@ -191,14 +111,14 @@ namespace Belvabex.Lite.Tests
             }
 
             // The list shows them open; the first two settled with 150: 100 + 50 of the second, whose rest opens.
-            var dgv = Campo<DataGridView>(usc, "dgvLista");
+            var dgv = Achar<DataGridView>(usc, "dgvLista");
             Assert.Equal(3, dgv.Rows.Count);
-            Assert.Equal("R$ 300,00", Campo<TextBox>(usc, "txtEmAberto").Text.Replace('\u00a0', ' '));
+            Assert.Equal("R$ 300,00", Achar<TextBox>(usc, "txtEmAberto").Text.Replace('\u00a0', ' '));
             Selecionar(dgv, r => (string)r.Cells["cNumero"].Value != "V100/3");
             Clicar(usc, "btnBaixar");
             var baixar = Application.OpenForms.OfType<frmBaixar>().Single();
-            Campo<ComboBox>(baixar, "cmbTipo").SelectedValue = TipoId("Dinheiro");
-            Campo<TextBox>(baixar, "txtValor").Text = "15000";
+            Achar<ComboBox>(baixar, "cmbTipo").SelectedValue = TipoId("Dinheiro");
+            Achar<TextBox>(baixar, "txtValor").Text = "15000";
             Clicar(baixar, "btnBaixar");
 
             using (var db = Banco.Conexao())
@@ -218,7 +138,7 @@ namespace Belvabex.Lite.Tests
             Assert.Equal(new[] { "V100/2p", "V100/3" }, dgv.Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells["cNumero"].Value).OrderBy(x => x));
 
             // Restoring the second opens it again, deletes its rest and reverses its till entry.
-            Campo<ComboBox>(usc, "cmbSituacao").SelectedIndex = 0;
+            Achar<ComboBox>(usc, "cmbSituacao").SelectedIndex = 0;
             Clicar(usc, "btnPesquisar");
             Selecionar(dgv, r => (string)r.Cells["cNumero"].Value == "V100/2");
             Clicar(usc, "btnRestaurar");
@@ -244,10 +164,10 @@ namespace Belvabex.Lite.Tests
             NovoBanco("SQLite");
             using (var db = Banco.Conexao())
                 Receber(db, "R1", 100, DateTime.Today, TipoId("Crediário"));
-            using var janelas = new Janelas();
+            using var janelas = new Respostas();
 
-            var usc = Mostrar(new uscRecebimentos());
-            Selecionar(Campo<DataGridView>(usc, "dgvLista"), r => true);
+            var usc = Mostrar(new uscRecebimentos(), 1250, 650);
+            Selecionar(Achar<DataGridView>(usc, "dgvLista"), r => true);
             Clicar(usc, "btnBaixar");
             Assert.Empty(Application.OpenForms.OfType<frmBaixar>());
             Assert.Contains("Não há caixa aberto para o seu usuário", janelas.Mensagens.Single());
@@ -255,7 +175,7 @@ namespace Belvabex.Lite.Tests
             AbrirCaixa();
             Clicar(usc, "btnBaixar");
             var baixar = Application.OpenForms.OfType<frmBaixar>().Single();
-            Campo<TextBox>(baixar, "txtValor").Text = "10001";
+            Achar<TextBox>(baixar, "txtValor").Text = "10001";
             Clicar(baixar, "btnBaixar");
             Assert.Contains("maior que o total em aberto", janelas.Mensagens.Last());
             using (var db = Banco.Conexao())
@@ -272,19 +192,19 @@ namespace Belvabex.Lite.Tests
             AbrirCaixa();
             using (var db = Banco.Conexao())
                 Receber(db, "R1", 100, DateTime.Today, TipoId("Crediário"));
-            using var janelas = new Janelas();
-            var usc = Mostrar(new uscRecebimentos());
-            var dgv = Campo<DataGridView>(usc, "dgvLista");
+            using var janelas = new Respostas();
+            var usc = Mostrar(new uscRecebimentos(), 1250, 650);
+            var dgv = Achar<DataGridView>(usc, "dgvLista");
             // 100 paid 30, its rest 70 paid 20: two rests, both pointing at the first entry.
             foreach (var (numero, valor) in new[] { ("R1", "3000"), ("R1p", "2000") })
             {
                 Selecionar(dgv, r => (string)r.Cells["cNumero"].Value == numero);
                 Clicar(usc, "btnBaixar");
                 var baixar = Application.OpenForms.OfType<frmBaixar>().Single();
-                Campo<TextBox>(baixar, "txtValor").Text = valor;
+                Achar<TextBox>(baixar, "txtValor").Text = valor;
                 Clicar(baixar, "btnBaixar");
             }
-            Campo<ComboBox>(usc, "cmbSituacao").SelectedIndex = 0;
+            Achar<ComboBox>(usc, "cmbSituacao").SelectedIndex = 0;
             Clicar(usc, "btnPesquisar");
             Selecionar(dgv, r => (string)r.Cells["cNumero"].Value == "R1");
             Clicar(usc, "btnRestaurar");
@@ -300,7 +220,7 @@ namespace Belvabex.Lite.Tests
         public void Pagamento_das_parcelas_de_uma_nota_lancado_e_baixado(string banco)
         {
             NovoBanco(banco);
-            using var janelas = new Janelas();
+            using var janelas = new Respostas();
             var docs = new List<frmFinanceiro.Documento>
             {
                 new frmFinanceiro.Documento { Numero = "55-1/1", Parcela = 1, Valor = 60, Vencimento = DateTime.Today.AddDays(30) },
@@ -309,14 +229,14 @@ namespace Belvabex.Lite.Tests
             // Installments that don't add up to the note are refused.
             var errado = new frmFinanceiro(9, docs, "55-1", "55-1", DateTime.Today, 110, true);
             errado.Show();
-            Campo<ComboBox>(errado, "cmbTipo").SelectedValue = TipoId("Boleto");
+            Achar<ComboBox>(errado, "cmbTipo").SelectedValue = TipoId("Boleto");
             Clicar(errado, "btnSalvar");
             Assert.Contains("difere do total da nota", janelas.Mensagens.Single());
             errado.Close();
 
             var frm = new frmFinanceiro(9, docs, "55-1", "55-1", DateTime.Today, 100, true);
             frm.Show();
-            Campo<ComboBox>(frm, "cmbTipo").SelectedValue = TipoId("Boleto");
+            Achar<ComboBox>(frm, "cmbTipo").SelectedValue = TipoId("Boleto");
             Clicar(frm, "btnSalvar");
             using (var db = Banco.Conexao())
             {
@@ -325,8 +245,8 @@ namespace Belvabex.Lite.Tests
                 Assert.All(contas, x => Assert.True(x.Tipo == TipoFinanceiro.Contas_a_Pagar && x.FornecedorCodigo == 9 && x.NumeroNota == "55-1" && x.FornecedorGuid != null));
             }
 
-            var usc = Mostrar(new uscPagamentos());
-            var dgv = Campo<DataGridView>(usc, "dgvLista");
+            var usc = Mostrar(new uscPagamentos(), 1250, 650);
+            var dgv = Achar<DataGridView>(usc, "dgvLista");
             Assert.Equal(2, dgv.Rows.Count);
             Assert.Equal("Atacado Fornecedor", dgv.Rows[0].Cells["cFornecedor"].Value);
             Selecionar(dgv, r => (string)r.Cells["cNumero"].Value == "55-1/1");
@@ -339,16 +259,16 @@ namespace Belvabex.Lite.Tests
                 // ConfigFinanceiro.LancarPagamentosCaixa is off: no till entry.
                 Assert.Empty(db.CaixaMovimentacao.ToList());
             }
-            Assert.Equal("R$ 40,00", Campo<TextBox>(usc, "txtEmAberto").Text.Replace('\u00a0', ' '));
+            Assert.Equal("R$ 40,00", Achar<TextBox>(usc, "txtEmAberto").Text.Replace('\u00a0', ' '));
         }
 
         [Theory, MemberData(nameof(Bancos))]
         public void Caixa_aberto_suprido_sangrado_fechado_e_conferido(string banco)
         {
             NovoBanco(banco);
-            using var janelas = new Janelas();
-            var usc = Mostrar(new uscCaixa(false, 0));
-            Campo<TextBox>(usc, "txtTroco").Text = "10000";
+            using var janelas = new Respostas();
+            var usc = Mostrar(new uscCaixa(false, 0), 1250, 650);
+            Achar<TextBox>(usc, "txtTroco").Text = "10000";
             Clicar(usc, "btnAbrirFechar");
             int caixaId;
             using (var db = Banco.Conexao())
@@ -363,8 +283,8 @@ namespace Belvabex.Lite.Tests
                 janelas.Dialogo = f =>
                 {
                     if (f is not frmCaixaLancamento) return false;
-                    Campo<RadioButton>(f, radio).Checked = true;
-                    Campo<TextBox>(f, "txtValor").Text = valor;
+                    Achar<RadioButton>(f, radio).Checked = true;
+                    Achar<TextBox>(f, "txtValor").Text = valor;
                     Clicar(f, "btnSalvar");
                     return true;
                 };
@@ -372,15 +292,15 @@ namespace Belvabex.Lite.Tests
             }
             Lancar("rdbSuprimento", "5000");
             Lancar("rdbSangria", "3000");
-            Assert.Equal("R$ 120,00", Campo<TextBox>(usc, "txtTotal").Text.Replace('\u00a0', ' '));
-            Assert.Equal("R$ 120,00", Campo<TextBox>(usc, "txtDinheiro").Text.Replace('\u00a0', ' '));
-            Assert.Equal("R$ 50,00", Campo<TextBox>(usc, "txtTotalEntradas").Text.Replace('\u00a0', ' '));
+            Assert.Equal("R$ 120,00", Achar<TextBox>(usc, "txtTotal").Text.Replace('\u00a0', ' '));
+            Assert.Equal("R$ 120,00", Achar<TextBox>(usc, "txtDinheiro").Text.Replace('\u00a0', ' '));
+            Assert.Equal("R$ 50,00", Achar<TextBox>(usc, "txtTotalEntradas").Text.Replace('\u00a0', ' '));
 
             // The withdrawal cancelled: 150 in the till.
-            var dgv = Campo<DataGridView>(usc, "dgvMovimento");
+            var dgv = Achar<DataGridView>(usc, "dgvMovimento");
             Selecionar(dgv, r => (decimal)r.Cells["cValor"].Value == 30);
             Clicar(usc, "btnCancelar");
-            Assert.Equal("R$ 150,00", Campo<TextBox>(usc, "txtTotal").Text.Replace('\u00a0', ' '));
+            Assert.Equal("R$ 150,00", Achar<TextBox>(usc, "txtTotal").Text.Replace('\u00a0', ' '));
 
             Clicar(usc, "btnAbrirFechar");
             using (var db = Banco.Conexao())
@@ -393,15 +313,15 @@ namespace Belvabex.Lite.Tests
             // A closed till takes no entry.
             var lancamento = new frmCaixaLancamento(caixaId);
             lancamento.Show();
-            Campo<TextBox>(lancamento, "txtValor").Text = "1000";
+            Achar<TextBox>(lancamento, "txtValor").Text = "1000";
             Clicar(lancamento, "btnSalvar");
             Assert.Contains("Este caixa já está fechado", janelas.Mensagens.Last());
             using (var db = Banco.Conexao())
                 Assert.Equal(2, db.CaixaMovimentacao.Count());
 
             // Checked in the review of the tills.
-            var conferencia = Mostrar(new uscConferencia());
-            Selecionar(Campo<DataGridView>(conferencia, "dgvLista"), r => (int)r.Cells["cId"].Value == caixaId);
+            var conferencia = Mostrar(new uscConferencia(), 1250, 650);
+            Selecionar(Achar<DataGridView>(conferencia, "dgvLista"), r => (int)r.Cells["cId"].Value == caixaId);
             Clicar(conferencia, "btnConferido");
             using (var db = Banco.Conexao())
                 Assert.True(db.Caixa.Single(x => x.Id == caixaId).Conferido);
@@ -411,18 +331,18 @@ namespace Belvabex.Lite.Tests
         public void Credito_dado_e_usado_ate_o_saldo(string banco)
         {
             NovoBanco(banco);
-            using var janelas = new Janelas();
-            var usc = Mostrar(new uscCredito());
-            Campo<TextBox>(usc, "txtCodigo").Text = "7";
+            using var janelas = new Respostas();
+            var usc = Mostrar(new uscCredito(), 1250, 650);
+            Achar<TextBox>(usc, "txtCodigo").Text = "7";
             void Lancar(string radio, string valor)
             {
-                Campo<RadioButton>(usc, radio).Checked = true;
-                Campo<TextBox>(usc, "txtValor").Text = valor;
+                Achar<RadioButton>(usc, radio).Checked = true;
+                Achar<TextBox>(usc, "txtValor").Text = valor;
                 Clicar(usc, "btnLancar");
             }
             Lancar("rdbCredito", "10000");
             Lancar("rdbDebito", "3000");
-            Assert.Equal("R$ 70,00", Campo<TextBox>(usc, "txtSaldo").Text.Replace('\u00a0', ' '));
+            Assert.Equal("R$ 70,00", Achar<TextBox>(usc, "txtSaldo").Text.Replace('\u00a0', ' '));
             Lancar("rdbDebito", "8000");
             Assert.Contains("O cliente tem R$", janelas.Mensagens.Single());
             using (var db = Banco.Conexao())
@@ -448,9 +368,9 @@ namespace Belvabex.Lite.Tests
                 db.CaixaMovimentacao.Add(new CaixaMovimentacao { Guid = Guid.NewGuid(), CaixaId = caixaId, Descricao = DescricaoMovimento.Venda, Tipo = TipoFinanceiro.Entrada, Valor = 30, Data = mes.AddMonths(-2).AddDays(1), TipoPagamentoId = dinheiro, Numero = "V1" });
                 db.SaveChanges();
             }
-            var usc = Mostrar(new uscFluxoCaixa());
+            var usc = Mostrar(new uscFluxoCaixa(), 1250, 650);
             Clicar(usc, "btnPesquisar");
-            var dgv = Campo<DataGridView>(usc, "dgvLista");
+            var dgv = Achar<DataGridView>(usc, "dgvLista");
             var colunas = new[] { "Descrição" }.Concat(new[] { -2, -1, 0 }.Select(i => mes.AddMonths(i).ToString("MMMM yyyy"))).ToArray();
             Assert.Equal(colunas, dgv.Columns.Cast<DataGridViewColumn>().Select(x => x.HeaderText));
             var linhas = dgv.Rows.Cast<DataGridViewRow>().ToDictionary(x => (string)x.Cells[0].Value, x => x.Cells.Cast<DataGridViewCell>().Skip(1).Select(c => (decimal)c.Value).ToArray());
@@ -476,17 +396,6 @@ namespace Belvabex.Lite.Tests
             return File.ReadAllBytes(Path.Combine(pasta, "c.pfx"));
         }
 
-        private static void Esperar(Func<bool> condicao)
-        {
-            var fim = DateTime.Now.AddSeconds(30);
-            while (!condicao() && DateTime.Now < fim)
-            {
-                Application.DoEvents();
-                Thread.Sleep(50);
-            }
-            Assert.True(condicao());
-        }
-
         [Theory, MemberData(nameof(Bancos))]
         public void Boleto_registrado_no_banco_com_os_codigos_gravados_e_baixado_quando_pago(string banco)
         {
@@ -505,15 +414,15 @@ namespace Belvabex.Lite.Tests
                 conta = Receber(db, "B1", 150, DateTime.Today.AddDays(10), TipoId("Boleto"));
             }
             using var servidor = new InterServer.Servidor(Belvabex.InterApi.Service.SOAuth.Url, "cliente", "segredo");
-            using var janelas = new Janelas();
+            using var janelas = new Respostas();
 
             var frm = new frmBoleto(new List<Fin> { conta });
             frm.Show();
             Application.DoEvents();
-            Selecionar(Campo<DataGridView>(frm, "dgvLista"), r => true);
+            Selecionar(Achar<DataGridView>(frm, "dgvLista"), r => true);
             Clicar(frm, "btnGerar");
             using (var db = Banco.Conexao())
-                Esperar(() => db.Financeiro.AsNoTracking().Single().NossoNumero != null);
+                Esperar(() => db.Financeiro.AsNoTracking().Single().NossoNumero != null, 30);
 
             var registrado = servidor.Boletos.Values.Single();
             Assert.Equal("1", (string)registrado["seuNumero"]);
@@ -538,7 +447,7 @@ namespace Belvabex.Lite.Tests
                 Assert.True(db.Financeiro.Single().NossoNumero == null && !ralberex.Boleto.Single().Confirmado);
             Clicar(frm, "btnGerar");
             using (var db = Banco.Conexao())
-                Esperar(() => db.Financeiro.AsNoTracking().Single().NossoNumero != null);
+                Esperar(() => db.Financeiro.AsNoTracking().Single().NossoNumero != null, 30);
             var novo = servidor.Boletos.Values.Single(x => (string)x["situacao"] == "EMABERTO");
 
             // Still open at the bank: nothing settles; paid: the receivable is settled with what the bank received.
@@ -569,11 +478,11 @@ namespace Belvabex.Lite.Tests
                 db.SaveChanges();
             }
             using var servidor = new SMClickServer.Servidor("http://127.0.0.1:5097/", "chave-teste");
-            using var janelas = new Janelas();
-            var usc = Mostrar(new uscRecebimentos());
-            Selecionar(Campo<DataGridView>(usc, "dgvLista"), r => true);
+            using var janelas = new Respostas();
+            var usc = Mostrar(new uscRecebimentos(), 1250, 650);
+            Selecionar(Achar<DataGridView>(usc, "dgvLista"), r => true);
             Clicar(usc, "btnCobranca");
-            Esperar(() => servidor.Mensagens.Count == 1);
+            Esperar(() => servidor.Mensagens.Count == 1, 30);
             Assert.Equal("5571998765432", servidor.Mensagens[0].Telefone);
             Assert.Equal("Olá Maria Cliente, a parcela de R$ 80,00 vence em 10/05/2030.", servidor.Mensagens[0].Texto.Replace('\u00a0', ' '));
         }
@@ -590,14 +499,14 @@ namespace Belvabex.Lite.Tests
             var paga = Zallarel.Pix.Criar("V1", 25, "Venda 1", 600).GetAwaiter().GetResult().Dados;
             Zallarel.Pix.Criar("V2", 40, "Venda 2", 600).GetAwaiter().GetResult();
             servidor.Pagar(paga.Id);
-            using var janelas = new Janelas();
+            using var janelas = new Respostas();
 
-            var usc = Mostrar(new uscContaPix());
-            var dgv = Campo<DataGridView>(usc, "dgvLista");
-            Esperar(() => dgv.Rows.Count > 0);
+            var usc = Mostrar(new uscContaPix(), 1250, 650);
+            var dgv = Achar<DataGridView>(usc, "dgvLista");
+            Esperar(() => dgv.Rows.Count > 0, 30);
             Assert.Equal("V1", dgv.Rows.Cast<DataGridViewRow>().Single().Cells["cReferencia"].Value);
             Assert.Equal(25m, dgv.Rows[0].Cells["cEntrada"].Value);
-            Assert.Equal("R$ 25,00", Campo<Label>(usc, "lblEntradas").Text.Replace('\u00a0', ' '));
+            Assert.Equal("R$ 25,00", Achar<Label>(usc, "lblEntradas").Text.Replace('\u00a0', ' '));
             Assert.Empty(janelas.Mensagens);
         }
 
@@ -608,12 +517,12 @@ namespace Belvabex.Lite.Tests
             using (var db = Banco.Conexao())
                 foreach (var n in new[] { "A", "B", "C" })
                     Receber(db, n, 10, DateTime.Today, TipoId("Crediário"));
-            using var janelas = new Janelas();
-            var usc = Mostrar(new uscAjusteColetivoFinanceiro());
+            using var janelas = new Respostas();
+            var usc = Mostrar(new uscAjusteColetivoFinanceiro(), 1250, 650);
             var ajuste = usc.Controls.Find("uscAjusteFinanceiro", true).OfType<uscAjusteRecebimentos>().Single();
-            Selecionar(Campo<DataGridView>(ajuste, "dgvLista"), r => (string)r.Cells["cNumero"].Value != "B");
-            Campo<CheckBox>(ajuste, "ckbVencimento").Checked = true;
-            Campo<DateTimePicker>(ajuste, "dtpNovoVencimento").Value = DateTime.Today.AddDays(45);
+            Selecionar(Achar<DataGridView>(ajuste, "dgvLista"), r => (string)r.Cells["cNumero"].Value != "B");
+            Achar<CheckBox>(ajuste, "ckbVencimento").Checked = true;
+            Achar<DateTimePicker>(ajuste, "dtpNovoVencimento").Value = DateTime.Today.AddDays(45);
             Clicar(ajuste, "btnAjustar");
             using (var db = Banco.Conexao())
                 Assert.Equal(new[] { DateTime.Today.AddDays(45), DateTime.Today, DateTime.Today.AddDays(45) }, db.Financeiro.OrderBy(x => x.Numero).Select(x => x.DataVencimento).ToList());

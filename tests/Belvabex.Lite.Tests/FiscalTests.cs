@@ -28,10 +28,7 @@ namespace Belvabex.Lite.Tests
         /// <summary>A SEFAZ of its own for each test, and the engine's ini pointing at it.</summary>
         public FiscalTests()
         {
-            var ouvinte = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
-            ouvinte.Start();
-            var url = $"http://127.0.0.1:{((System.Net.IPEndPoint)ouvinte.LocalEndpoint).Port}/sefaz/";
-            ouvinte.Stop();
+            var url = $"http://127.0.0.1:{PortaLivre()}/sefaz/";
             Sefaz = new SefazServer.Servidor(url, Path.Combine(Pasta, "sefaz"));
             File.WriteAllText(Path.Combine(Pasta, "Config_1.ini"), $"[NFe]\nAmbiente=1\n[Arquivos]\nPathSalvar={Pasta}/Docs\n[DANFE]\nPathPDF={Pasta}/Pdf\n[WebService]\nURL={url}\n");
         }
@@ -47,26 +44,7 @@ namespace Belvabex.Lite.Tests
 
         private void NovoBanco(string banco)
         {
-            Thread.CurrentThread.CurrentCulture = Thread.CurrentThread.CurrentUICulture = new System.Globalization.CultureInfo("pt-BR");
-            if (banco == "SQLite")
-            {
-                Banco.useMySql = false;
-                Environment.CurrentDirectory = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "belvabexfiscal-" + Guid.NewGuid().ToString("N"))).FullName;
-            }
-            else
-            {
-                Banco.useMySql = true;
-                MyContext.isMigration = MyContext.isTeste = false;
-                MyContext.bancoHost = "127.0.0.1";
-                MyContext.bancoPort = "3306";
-                MyContext.bancoUser = MyContext.bancoPass = "erp";
-                MyContext.bancoSchema = "belvabexlite_fiscal";
-                using var db = Banco.Conexao();
-                db.Database.EnsureDeleted();
-            }
-            using (var db = Banco.Conexao())
-                db.Database.EnsureCreated();
-            Assert.True(Instalacao.VerificarCadastros());
+            Comum.NovoBanco(banco, "belvabexlite_fiscal", "belvabexfiscal-");
             using (var db = Banco.Conexao())
             {
                 var empresa = db.Empresa.Include(x => x.Endereco).Include(x => x.Contato).First();
@@ -539,42 +517,6 @@ namespace Belvabex.Lite.Tests
             Assert.Equal(new[] { "Inutilizacao/NFe_70_71.xml", $"Relatorio_{DateTime.Today.Month}_{DateTime.Today.Year}.pdf", $"Saidas/NFe/Validas/{nota.ChaveDFe}.xml" }, nomes);
         }
 
-        /// <summary>Answers message boxes (Yes/OK, keeping their text) and hands other modal windows to Dialogo.</summary>
-        private sealed class Respostas : IDisposable
-        {
-            public readonly List<string> Mensagens = new List<string>();
-            public Func<Form, bool> Dialogo;
-            private readonly System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
-
-            public Respostas()
-            {
-                timer.Tick += (s, e) =>
-                {
-                    foreach (var frm in Application.OpenForms.Cast<Form>().ToList())
-                    {
-                        if (frm.GetType().Name == "MessageBoxForm")
-                        {
-                            var campos = frm.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic);
-                            Mensagens.Add(string.Join(" ", campos.Where(x => x.FieldType == typeof(string)).Select(x => x.GetValue(frm))));
-                            frm.DialogResult = campos.Any(x => x.FieldType == typeof(MessageBoxButtons) && (MessageBoxButtons)x.GetValue(frm) == MessageBoxButtons.YesNo) ? DialogResult.Yes : DialogResult.OK;
-                        }
-                        else if (frm.Modal && Dialogo != null && frm.Visible)
-                        {
-                            var d = Dialogo;
-                            Dialogo = null;
-                            if (!d(frm))
-                                Dialogo = d;
-                        }
-                    }
-                };
-                timer.Start();
-            }
-
-            public string Ultima() => Mensagens.LastOrDefault() ?? "";
-
-            public void Dispose() => timer.Dispose();
-        }
-
         private T Abrir<T>(T tela) where T : Control
         {
             janela.Controls.Clear();
@@ -593,19 +535,8 @@ namespace Belvabex.Lite.Tests
             grade.CurrentCell = linha.Cells.Cast<DataGridViewCell>().First(x => x.Visible);
         }
 
-        private static T Achar<T>(Control raiz, string nome) where T : Control => (T)raiz.Controls.Find(nome, true).First();
-
-        private static void Escrever(Control raiz, string nome, string texto) => Achar<Control>(raiz, nome).Text = texto;
-
-        private static void Clicar(Control raiz, string nome)
-        {
-            Achar<Button>(raiz, nome).PerformClick();
-            Application.DoEvents();
-        }
-
         /// <summary>Clicks the button from the dialog's own message loop, not from inside the timer that found it.</summary>
         private static void Depois(Control raiz, string nome) => raiz.BeginInvoke(new Action(() => Achar<Button>(raiz, nome).PerformClick()));
 
-        private static DataGridView Grade(Control raiz, string nome = "dgvLista") => Achar<DataGridView>(raiz, nome);
     }
 }

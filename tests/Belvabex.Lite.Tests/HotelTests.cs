@@ -1,4 +1,3 @@
-using System.Diagnostics;
 using System.Reflection;
 using System.Windows.Forms;
 using Belvabex.Data;
@@ -26,22 +25,7 @@ namespace Belvabex.Lite.Tests
 
         private static void NovoBanco(string banco)
         {
-            Thread.CurrentThread.CurrentCulture = Thread.CurrentThread.CurrentUICulture = new System.Globalization.CultureInfo("pt-BR");
-            Environment.CurrentDirectory = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "belvabexhotel-" + Guid.NewGuid().ToString("N"))).FullName;
-            Banco.useMySql = banco == "MariaDB";
-            if (Banco.useMySql)
-            {
-                MyContext.isMigration = MyContext.isTeste = false;
-                MyContext.bancoHost = "127.0.0.1";
-                MyContext.bancoPort = "3306";
-                MyContext.bancoUser = MyContext.bancoPass = "erp";
-                MyContext.bancoSchema = "belvabexlite_hotel";
-                using var db = Banco.Conexao();
-                db.Database.EnsureDeleted();
-            }
-            using (var db = Banco.Conexao())
-                db.Database.EnsureCreated();
-            Assert.True(Instalacao.VerificarCadastros());
+            Comum.NovoBanco(banco, "belvabexlite_hotel", "belvabexhotel-");
             Settings.Default.cameraPadrao = 0;
             using (var db = Banco.Conexao())
             {
@@ -61,48 +45,6 @@ namespace Belvabex.Lite.Tests
             }
         }
 
-        /// <summary>Answers message boxes (Yes/OK) and hands other modal windows to Dialogo.</summary>
-        private sealed class Respostas : IDisposable
-        {
-            public readonly List<string> Mensagens = new List<string>();
-            public Func<Form, bool> Dialogo;
-            private readonly System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 150 };
-
-            public Respostas()
-            {
-                timer.Tick += (s, e) =>
-                {
-                    foreach (var frm in Application.OpenForms.Cast<Form>().ToList())
-                    {
-                        var campos = frm.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic);
-                        if (frm.GetType().Name == "MessageBoxForm")
-                        {
-                            Mensagens.Add(string.Join(" ", campos.Where(x => x.FieldType == typeof(string)).Select(x => x.GetValue(frm))));
-                            frm.DialogResult = campos.Any(x => x.FieldType == typeof(MessageBoxButtons) && (MessageBoxButtons)x.GetValue(frm) == MessageBoxButtons.YesNo) ? DialogResult.Yes : DialogResult.OK;
-                        }
-                        else if (frm.Modal && Dialogo != null)
-                        {
-                            var d = Dialogo;
-                            Dialogo = null;
-                            if (!d(frm))
-                                Dialogo = d;
-                        }
-                    }
-                };
-                timer.Start();
-            }
-
-            /// <summary>Also takes down any window a failed step left open, so it cannot hold up the next test.</summary>
-            public void Dispose()
-            {
-                timer.Dispose();
-                foreach (var frm in Application.OpenForms.Cast<Form>().ToList())
-                    frm.Dispose();
-            }
-        }
-
-        private static T Campo<T>(object alvo, string nome) => (T)alvo.GetType().GetField(nome, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(alvo);
-
         private static void Clicar(object alvo, string botao) => Campo<Button>(alvo, botao).PerformClick();
 
         private static void Enter(object alvo, string campo, string texto, string tratador = null)
@@ -112,32 +54,11 @@ namespace Belvabex.Lite.Tests
             alvo.GetType().GetMethod(tratador ?? campo + "_KeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(alvo, new object[] { txt, new KeyEventArgs(Keys.Enter) });
         }
 
-        private static void Esperar(Func<bool> condicao, int segundos = 15)
-        {
-            var relogio = Stopwatch.StartNew();
-            while (!condicao())
-            {
-                Assert.True(relogio.Elapsed.TotalSeconds < segundos, "tempo esgotado");
-                Application.DoEvents();
-                Thread.Sleep(20);
-            }
-        }
-
         private static T Aberto<T>() where T : Form
         {
             T frm = null;
             Esperar(() => (frm = Application.OpenForms.OfType<T>().FirstOrDefault()) != null);
             return frm;
-        }
-
-        private static T Mostrar<T>(T usc) where T : Control
-        {
-            var frm = new Form { Width = 1100, Height = 700 };
-            usc.Dock = DockStyle.Fill;
-            frm.Controls.Add(usc);
-            frm.Show();
-            Application.DoEvents();
-            return usc;
         }
 
         private static int NovaReserva(int numeroQuarto, DateTime checkin, int noites, bool checkinFeito = false)

@@ -35,14 +35,7 @@ namespace Belvabex.Lite.Tests
         [Fact]
         public void frmLoading_cria_e_semeia_um_banco_MariaDB_novo()
         {
-            Banco.useMySql = true;
-            MyContext.isMigration = false;
-            MyContext.isTeste = false;
-            MyContext.bancoHost = "127.0.0.1";
-            MyContext.bancoPort = "3306";
-            MyContext.bancoUser = "erp";
-            MyContext.bancoPass = "erp";
-            MyContext.bancoSchema = "belvabexlite_teste";
+            Comum.MariaDB("belvabexlite_teste");
             using (var db = Banco.Conexao())
                 db.Database.EnsureDeleted();
             CriarESemear();

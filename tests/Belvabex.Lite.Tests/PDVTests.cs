@@ -22,26 +22,7 @@ namespace Belvabex.Lite.Tests
 
         private static void NovoBanco(string banco)
         {
-            Thread.CurrentThread.CurrentCulture = Thread.CurrentThread.CurrentUICulture = new System.Globalization.CultureInfo("pt-BR");
-            if (banco == "SQLite")
-            {
-                Banco.useMySql = false;
-                Environment.CurrentDirectory = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "belvabexpdv-" + Guid.NewGuid().ToString("N"))).FullName;
-            }
-            else
-            {
-                Banco.useMySql = true;
-                MyContext.isMigration = MyContext.isTeste = false;
-                MyContext.bancoHost = "127.0.0.1";
-                MyContext.bancoPort = "3306";
-                MyContext.bancoUser = MyContext.bancoPass = "erp";
-                MyContext.bancoSchema = "belvabexlite_pdv";
-                using var db = Banco.Conexao();
-                db.Database.EnsureDeleted();
-            }
-            using (var db = Banco.Conexao())
-                db.Database.EnsureCreated();
-            Assert.True(Instalacao.VerificarCadastros());
+            Comum.NovoBanco(banco, "belvabexlite_pdv", "belvabexpdv-");
             // No printer dialog: the receipts go to a named printer, CUPS's PDF printer (build/start-cups.sh).
             Settings.Default.davImpPadrao = "PDV";
             IniciarCups();
@@ -92,59 +73,10 @@ namespace Belvabex.Lite.Tests
             db.SaveChanges();
         }
 
-        /// <summary>Answers message boxes (Yes/OK, or No where told) and runs what a test set for a window of a type.</summary>
-        private sealed class Respostas : IDisposable
-        {
-            public readonly List<string> Mensagens = new List<string>();
-            public DialogResult RespostaSimNao = DialogResult.Yes;
-            private readonly List<(Type tipo, Action<Form> acao)> aoAbrir = new();
-            private readonly System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 150 };
-
-            public Respostas()
-            {
-                timer.Tick += (s, e) =>
-                {
-                    foreach (var frm in Application.OpenForms.Cast<Form>().ToList())
-                    {
-                        var campos = frm.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic);
-                        var pendente = aoAbrir.FirstOrDefault(x => x.tipo == frm.GetType());
-                        if (frm.GetType().Name == "MessageBoxForm")
-                        {
-                            Mensagens.Add(string.Join(" ", campos.Where(x => x.FieldType == typeof(string)).Select(x => x.GetValue(frm))));
-                            frm.DialogResult = campos.Any(x => x.FieldType == typeof(MessageBoxButtons) && (MessageBoxButtons)x.GetValue(frm) == MessageBoxButtons.YesNo) ? RespostaSimNao : DialogResult.OK;
-                        }
-                        else if (pendente.acao != null && frm.Visible)
-                        {
-                            // Run from a timer of its own, after this tick: a window the action opens modally blocks only that timer.
-                            aoAbrir.Remove(pendente);
-                            var depois = new System.Windows.Forms.Timer { Interval = 1 };
-                            depois.Tick += (a, b) => { depois.Stop(); pendente.acao(frm); };
-                            depois.Start();
-                        }
-                    }
-                };
-                timer.Start();
-            }
-
-            public void AoAbrir<F>(Action<F> acao) where F : Form => aoAbrir.Add((typeof(F), f => acao((F)f)));
-
-            public void Dispose() => timer.Dispose();
-        }
-
-        private static T Campo<T>(object alvo, string nome) => (T)alvo.GetType().GetField(nome, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(alvo);
-
         private static void Chamar(object alvo, string metodo, params object[] args) =>
             alvo.GetType().GetMethod(metodo, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(alvo, args);
 
-        private static uscPDV AbrirPDV()
-        {
-            var frm = new Form { Width = 1100, Height = 700 };
-            var usc = new uscPDV(true) { Dock = DockStyle.Fill };
-            frm.Controls.Add(usc);
-            frm.Show();
-            Application.DoEvents();
-            return usc;
-        }
+        private static uscPDV AbrirPDV() => Mostrar(new uscPDV(true));
 
         private static void Digitar(uscPDV usc, string campo, string texto)
         {
@@ -153,14 +85,7 @@ namespace Belvabex.Lite.Tests
             Chamar(usc, campo + "_KeyDown", txt, new KeyEventArgs(Keys.Enter));
         }
 
-        private static string UrlLivre(string caminho = "")
-        {
-            var ouvinte = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
-            ouvinte.Start();
-            var porta = ((System.Net.IPEndPoint)ouvinte.LocalEndpoint).Port;
-            ouvinte.Stop();
-            return $"http://127.0.0.1:{porta}/{caminho}";
-        }
+        private static string UrlLivre(string caminho = "") => $"http://127.0.0.1:{PortaLivre()}/{caminho}";
 
         /// <summary>
         /// Pays the sale in frmFinalizacao with the given method and amount, waits while a card terminal answers (a

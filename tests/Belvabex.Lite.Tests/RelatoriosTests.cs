@@ -49,14 +49,7 @@ namespace Belvabex.Lite.Tests
     {
         public BancoMariaDBRelatorios()
         {
-            Banco.useMySql = true;
-            MyContext.isMigration = false;
-            MyContext.isTeste = false;
-            MyContext.bancoHost = "127.0.0.1";
-            MyContext.bancoPort = "3306";
-            MyContext.bancoUser = "erp";
-            MyContext.bancoPass = "erp";
-            MyContext.bancoSchema = "belvabexlite_relatorios";
+            Comum.MariaDB("belvabexlite_relatorios");
             using (var db = Banco.Conexao())
                 db.Database.EnsureDeleted();
             Preparar();

@@ -588,6 +588,22 @@ namespace Belvabex.Lite.Tests
         }
 
         [Fact]
+        public void Plano_de_contas_conta_renomeada_mantem_o_codigo()
+        {
+            var lista = Abrir(new uscPlanoContas());
+            int id;
+            using (var db = Db())
+                id = db.Conta.Single(x => x.Descricao == "A vista").Id;
+            Selecionar(lista, "cId", id);
+            Clicar(lista, "btnEditar");
+            Escrever(Aberto<frmPlanoContas>(), "txtConta", "À vista");
+            Clicar(Aberto<frmPlanoContas>(), "btnSalvar");
+            using (var db = Db())
+                Assert.Equal("1", db.Conta.Single(x => x.Id == id).Codigo);
+            Assert.Contains(Grade(lista).Rows.Cast<DataGridViewRow>(), r => r.Cells["cCodigo"].Value + " " + r.Cells["cDescricao"].Value.ToString().Trim() == "1.1.1 À vista");
+        }
+
+        [Fact]
         public void Tabela_IBPT_lista_e_pesquisa()
         {
             using (var db = Db())

@@ -11,6 +11,9 @@ using Belvabex.Lite.Views.Estoque.Perdas;
 using Belvabex.Lite.Views.Estoque.Producao;
 using Belvabex.Lite.Views.Estoque.Transferencia;
 using Belvabex.Lite.Views.Estoque.Validade;
+using Belvabex.Lite.Views.Estoque.Promocao;
+using Belvabex.Lite.Views.Estoque.Compras.Sugestao;
+using Belvabex.Lite.Views.Estoque.Compras.Pedido;
 using frmFinalizarNota = Belvabex.Lite.Views.Estoque.Notas.Digitada.frmFinalizar;
 using frmFinalizarTransferencia = Belvabex.Lite.Views.Estoque.Transferencia.frmFinalizar;
 using frmFinalizarBalanco = Belvabex.Lite.Views.Estoque.Balanco.frmFinalizar;
@@ -371,6 +374,72 @@ namespace Belvabex.Lite.Tests
             Assert.Contains($"\"{b.Codigo:0000000000000}\"", impresso);
             Assert.Contains($"\"{3.99m:0.00}\"", impresso);
             Assert.Equal(2, impresso.Split(new[] { "\nP1" }, StringSplitOptions.None).Length - 1);
+        }
+
+        [Fact]
+        public void Promocao_salva_e_o_preco_que_a_venda_usa()
+        {
+            var produto = NovoProduto(10, 4);
+            var tela = Abrir(new uscPromocao());
+            Escrever(tela, "txtCodigo", produto.Codigo.ToString());
+            Escrever(tela, "txtPreco", (7.5m).ToString("N2"));
+            Clicar(tela, "btnSalvar");
+            Selecionar(tela, "Codigo", produto.Codigo);
+            Assert.Equal(7.5m, Achar<DataGridView>(tela, "dgvLista").CurrentRow.Cells["Promocao"].Value);
+            Assert.Equal(7.5m, Help.Util.ValorPromocional(produto.Id).PrecoPromocao);
+        }
+
+        [Fact]
+        public void Sugestao_de_compra_lista_os_abaixo_do_minimo_ate_o_maximo()
+        {
+            var abaixo = NovoProduto(custo: 2);
+            var acima = NovoProduto();
+            var semSaldo = NovoProduto();
+            using (var db = Banco.Conexao())
+            {
+                foreach (var (p, minimo, maximo) in new[] { (abaixo, 5m, 20m), (acima, 5m, 20m), (semSaldo, 3m, 0m) })
+                {
+                    var produto = db.Produto.Single(x => x.Id == p.Id);
+                    produto.EstoqueMinimo = minimo;
+                    produto.EstoqueMaximo = maximo;
+                }
+                db.SaveChanges();
+            }
+            DarSaldo(abaixo, estoque1, 2);
+            DarSaldo(acima, estoque1, 10);
+            var tela = Abrir(new uscCompras());
+            Achar<ComboBox>(tela, "cmbEstoque").SelectedValue = estoque1;
+            Clicar(tela, "btnCalcular");
+            var linhas = Achar<DataGridView>(tela, "dgvLista").Rows.Cast<DataGridViewRow>().ToDictionary(r => (int)r.Cells["Codigo"].Value, r => (decimal)r.Cells["Sugestao"].Value);
+            Assert.Equal(18m, linhas[abaixo.Codigo]);
+            Assert.Equal(3m, linhas[semSaldo.Codigo]);
+            Assert.False(linhas.ContainsKey(acima.Codigo));
+        }
+
+        [Fact]
+        public void Pedido_de_compra_exportado_com_as_quantidades()
+        {
+            var produto = NovoProduto(custo: 2.5m);
+            var tela = Abrir(new uscPedido());
+            Escrever(tela, "txtPesquisa", produto.Descricao);
+            tela.Carregar();
+            var dgv = Achar<DataGridView>(tela, "dgvLista");
+            Assert.Equal(1, dgv.Rows.Count);
+            dgv.Rows[0].Cells["cQuantidade"].Value = "4";
+            var arquivo = Path.Combine(Path.GetTempPath(), "pedido-" + Guid.NewGuid().ToString("N") + ".csv");
+            // Mono's save dialog: the file name typed, Save pressed.
+            using var dialogo = new System.Windows.Forms.Timer { Interval = 100 };
+            dialogo.Tick += (s, e) =>
+            {
+                var frm = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.Visible && x.Modal);
+                if (frm == null) return;
+                dialogo.Stop();
+                frm.Controls.OfType<ComboBox>().Single(x => x.Text.EndsWith(".csv")).Text = arquivo;
+                frm.Controls.OfType<Button>().Single(x => x.Text == "Save").PerformClick();
+            };
+            dialogo.Start();
+            Clicar(tela, "btnExportar");
+            Assert.Equal($"{produto.Codigo};;{produto.Descricao};;{4m:0.000};{2.5m:0.00};{10m:0.00}", File.ReadAllLines(arquivo)[1]);
         }
     }
 }

@@ -328,6 +328,24 @@ namespace Belvabex.Lite.Tests
         }
 
         [Theory, MemberData(nameof(Bancos))]
+        public void Conferencia_mostra_o_saldo_final_do_caixa_fechado_sem_sangria(string banco)
+        {
+            NovoBanco(banco);
+            var caixaId = AbrirCaixa();
+            var dinheiro = TipoId("Dinheiro");
+            using (var db = Banco.Conexao())
+            {
+                db.Caixa.Single(x => x.Id == caixaId).Fechado = true;
+                db.CaixaMovimentacao.Add(new CaixaMovimentacao { Guid = Guid.NewGuid(), CaixaId = caixaId, Descricao = DescricaoMovimento.Suprimento, Tipo = TipoFinanceiro.Entrada, Valor = 150, Data = DateTime.Now, TipoPagamentoId = dinheiro });
+                db.SaveChanges();
+            }
+            using var janelas = new Respostas();
+            var dgv = Achar<DataGridView>(Mostrar(new uscConferencia(), 1250, 650), "dgvLista");
+            var linha = dgv.Rows.Cast<DataGridViewRow>().Single(r => (int)r.Cells["cId"].Value == caixaId);
+            Assert.Equal("R$ 150,00", linha.Cells["cSaldoFinal"].FormattedValue.ToString().Replace('\u00a0', ' '));
+        }
+
+        [Theory, MemberData(nameof(Bancos))]
         public void Credito_dado_e_usado_ate_o_saldo(string banco)
         {
             NovoBanco(banco);

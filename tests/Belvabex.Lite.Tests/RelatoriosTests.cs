@@ -15,6 +15,7 @@ using Belvabex.Lite.Views.Relatorios.DRE;
 using Belvabex.Lite.Views.Relatorios.Lucratividade;
 using Belvabex.Lite.Views.Relatorios.Pagamentos;
 using Belvabex.Lite.Views.Relatorios.Perdas;
+using Belvabex.Lite.Views.Relatorios.Produtos;
 using Belvabex.Lite.Views.Relatorios.Quartos;
 using Belvabex.Lite.Views.Relatorios.Recebimentos;
 using Belvabex.Lite.Views.Relatorios.Reservas;
@@ -156,7 +157,7 @@ namespace Belvabex.Lite.Tests
         protected RelatoriosTests(BancoRelatorios banco) => this.banco = banco;
 
         /// <summary>
-        /// Shows the screen in a window as frmPrincipal would, sets March 2024 as its period and the filters,
+        /// Shows the screen in a window as frmPrincipal would, sets March 2024 as its period (where it has one) and the filters,
         /// clicks Pesquisar and gives back the rows of each data source the screen handed to the viewer.
         /// </summary>
         private static Dictionary<string, List<Dictionary<string, object>>> Rodar(UserControl usc, Action<Func<string, Control>> filtros = null)
@@ -168,8 +169,8 @@ namespace Belvabex.Lite.Tests
             Application.DoEvents();
             Control C(string nome) => usc.Controls.Find(nome, true).Single();
             foreach (var (nome, data) in new[] { ("dtpInicial", BancoRelatorios.D(1)), ("dtpFinal", BancoRelatorios.D(31)) })
+            foreach (DateTimePicker dtp in usc.Controls.Find(nome, true))
             {
-                var dtp = (DateTimePicker)C(nome);
                 dtp.Value = data;
                 dtp.Checked = true;
             }
@@ -319,6 +320,13 @@ namespace Belvabex.Lite.Tests
         {
             var r = Rodar(new uscRelatorioCancelamentos());
             Assert.Equal("20", Assert.Single(r["DadosVendas"])["Numero"]);
+        }
+
+        [Fact]
+        public void Produtos_mostra_os_ativos_como_ativos()
+        {
+            var r = Rodar(new uscRelatorioProdutos());
+            Assert.True((bool)r["TabelaProdutos"].Single(x => (int)x["Codigo"] == 101)["Ativo"]);
         }
 
         [Fact]

@@ -178,7 +178,9 @@ namespace Belvabex.Lite.Tests
                     var b = (Button)principal.Controls.Find(botao, true).Single(x => !painel.Contains(x) && !lateral.Contains(x));
                     if (!b.Visible) continue;
                     var antes = Estado(principal, painel, lateral);
+                    var frente = Frente(painel);
                     Clicar(b, falhas);
+                    Titulo(principal, painel, frente, botao, falhas);
                     var depois = Estado(principal, painel, lateral);
                     if (depois == antes && botao != "btnHome") falhas.Add(botao + ": nada abriu");
                     // A side menu: each of its entries opens a screen in the main panel or a window.
@@ -188,7 +190,9 @@ namespace Belvabex.Lite.Tests
                         {
                             var antesEntrada = Estado(principal, painel, lateral);
                             int avisos = Mensagens.Count;
+                            var frenteEntrada = Frente(painel);
                             Clicar(entrada, falhas);
+                            Titulo(principal, painel, frenteEntrada, botao + "/" + entrada.Name, falhas);
                             // A refusal (Pro version, permission) is told in a message box: that is its screen (as is a dialog).
                             if (Estado(principal, painel, lateral) == antesEntrada && Mensagens.Count == avisos)
                                 falhas.Add(botao + "/" + entrada.Name + ": nada abriu");
@@ -212,6 +216,16 @@ namespace Belvabex.Lite.Tests
             string.Join(",", painel.Controls.Cast<Control>().Select(x => x.Name)) + "|" + (painel.Controls.Count > 0 ? painel.Controls[0].Name : "")
             + "|" + lateral.Visible + (lateral.Controls.Count > 0 ? lateral.Controls[0].Name : "")
             + "|" + Application.OpenForms.Count;
+
+        private static Control Frente(Panel painel) => painel.Controls.Count > 0 ? painel.Controls[0] : null;
+
+        /// <summary>A screen brought to the front of the main panel shows the panel, with the screen's Tag as the title.</summary>
+        private static void Titulo(frmPrincipal principal, Panel painel, Control antes, string nome, List<string> falhas)
+        {
+            var tela = Frente(painel);
+            if (tela != null && tela != antes && (!painel.Visible || string.IsNullOrEmpty(tela.Tag as string) || Controle(principal, "lblTitulo").Text != (string)tela.Tag))
+                falhas.Add(nome + ": " + tela.Name + " em branco");
+        }
 
         private static void Clicar(Button b, List<string> falhas)
         {

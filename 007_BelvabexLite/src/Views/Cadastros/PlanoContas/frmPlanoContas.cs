@@ -225,6 +225,8 @@ namespace Belvabex.Lite.Views.Cadastros.PlanoContas
                 using (IDbContext db = Belvabex.Data.Banco.Conexao())
                 {
                     var conta = db.Conta.Where(x => x.Id == ContaId).FirstOrDefault();
+                    var nivelAnterior = conta?.Nivel;
+                    var contaMatrizAnterior = conta?.ContaId;
                     if (conta is null)
                     {
                         conta = new Conta();
@@ -244,9 +246,10 @@ namespace Belvabex.Lite.Views.Cadastros.PlanoContas
                     {
                         conta.ContaId = contaMatriz;
                     }
-                    // The code is derived again on every save, edits included, using the parent
-                    // from the combo box when one is selected.
-                    conta.Codigo = NumeroConta(conta.Nivel, conta.ContaId);
+                    // A new account, or one moved to another level or parent, gets a new code; an
+                    // edit that keeps them keeps its code.
+                    if (nivelAnterior != conta.Nivel || contaMatrizAnterior != conta.ContaId)
+                        conta.Codigo = NumeroConta(conta.Nivel, conta.ContaId);
 
                     // Only a new account is added; a loaded one is tracked by the context, so
                     // SaveChanges updates it.

@@ -263,6 +263,7 @@ namespace Belvabex.Lite.Views.Estoque.Balanco
             Controls.Add(panMenu);
             Name = "uscBalanco";
             Size = new Size(900, 520);
+            Tag = "Balanço";
             Load += uscBalanco_Load;
             gpbBalanco.ResumeLayout(false);
             gpbBalanco.PerformLayout();

@@ -188,6 +188,7 @@ namespace Belvabex.Lite.Views.Estoque.Etiqueta
             Controls.Add(panMenu);
             Name = "uscEtiqueta";
             Size = new Size(900, 500);
+            Tag = "Etiqueta";
             Load += uscEtiqueta_Load;
             ((System.ComponentModel.ISupportInitialize)dgvLista).EndInit();
             panMenu.ResumeLayout(false);

@@ -115,6 +115,7 @@ namespace Belvabex.Lite.Views.Estoque.Imagens
             Controls.Add(panMenu);
             Name = "uscImagens";
             Size = new Size(900, 500);
+            Tag = "Imagens";
             Load += uscImagens_Load;
             ((System.ComponentModel.ISupportInitialize)dgvLista).EndInit();
             panMenu.ResumeLayout(false);

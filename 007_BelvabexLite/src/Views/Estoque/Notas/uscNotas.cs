@@ -112,6 +112,7 @@ namespace Belvabex.Lite.Views.Estoque.Notas
             Controls.Add(panFiltro);
             Name = "uscNotas";
             Size = new Size(900, 500);
+            Tag = "Notas";
             Load += uscNotas_Load;
             panFiltro.ResumeLayout(false);
             ResumeLayout(false);

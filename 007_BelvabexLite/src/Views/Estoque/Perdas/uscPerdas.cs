@@ -209,6 +209,7 @@ namespace Belvabex.Lite.Views.Estoque.Perdas
             Controls.Add(panMenu);
             Name = "uscPerdas";
             Size = new Size(900, 500);
+            Tag = "Controle de Perdas";
             Load += uscPerdas_Load;
             gpbLancamento.ResumeLayout(false);
             gpbLancamento.PerformLayout();

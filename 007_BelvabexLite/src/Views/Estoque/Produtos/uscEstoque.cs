@@ -138,6 +138,7 @@ namespace Belvabex.Lite.Views.Estoque.Produtos
             Controls.Add(lblTotal);
             Name = "uscEstoque";
             Size = new Size(900, 500);
+            Tag = "Produtos";
             Load += uscEstoque_Load;
             panFiltro.ResumeLayout(false);
             panFiltro.PerformLayout();

@@ -123,6 +123,7 @@ namespace Belvabex.Lite.Views.Estoque.Promocao
             Controls.Add(panMenu);
             Name = "uscPromocao";
             Size = new Size(900, 500);
+            Tag = "Promoção";
             Load += uscPromocao_Load;
             gpbPromocao.ResumeLayout(false);
             gpbPromocao.PerformLayout();

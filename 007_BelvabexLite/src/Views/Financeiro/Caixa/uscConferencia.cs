@@ -100,14 +100,14 @@ namespace Belvabex.Lite.Views.Financeiro.Caixa
                 // movements count, with Tipo 0 as inflow and Tipo 1 as outflow. SaldoFinal =
                 // inflows − outflows + opening balance, e.g. 500 − 120 + 100 = 480. The amounts
                 // are read as double for the grid, and the "C2" column format shows them as
-                // currency.
+                // currency. A sum over no movements is NULL in SQL; ?? 0 makes it count as 0.
                 dgvLista.DataSource = lstC.Select(x => new
                 {
                     x.Id,
                     x.SaldoInicial,
                     Entradas = con.CaixaMovimentacao.Where(y => y.CaixaId == x.Id && y.Cancelado == false && y.Excluido == false && (int)y.Tipo == 0).Sum(y => (double)y.Valor),
                     Saidas = con.CaixaMovimentacao.Where(y => y.CaixaId == x.Id && y.Cancelado == false && y.Excluido == false && (int)y.Tipo == 1).Sum(y => (double)y.Valor),
-                    SaldoFinal = con.CaixaMovimentacao.Where(y => y.CaixaId == x.Id && y.Cancelado == false && y.Excluido == false && (int)y.Tipo == 0).Sum(y => (double)y.Valor) - con.CaixaMovimentacao.Where(y => y.CaixaId == x.Id && y.Cancelado == false && y.Excluido == false && (int)y.Tipo == 1).Sum(y => (double)y.Valor) + (double)x.SaldoInicial,
+                    SaldoFinal = (con.CaixaMovimentacao.Where(y => y.CaixaId == x.Id && y.Cancelado == false && y.Excluido == false && (int)y.Tipo == 0).Sum(y => (double?)y.Valor) ?? 0) - (con.CaixaMovimentacao.Where(y => y.CaixaId == x.Id && y.Cancelado == false && y.Excluido == false && (int)y.Tipo == 1).Sum(y => (double?)y.Valor) ?? 0) + (double)x.SaldoInicial,
                     Abertura = x.DataAbertura,
                     Encerramento = x.DataFechamento,
                     Usuario = con.Usuario.Single(y => y.Id == x.UsuarioId).Login,

@@ -291,6 +291,7 @@ namespace Belvabex.Lite.Views.Relatorios.Produtos
                         model1.Marca = item.Marca;
                         model1.Grupo = item.Grupo;
                         model1.Subgrupo = item.Subgrupo;
+                        model1.Ativo = item.Ativo;
 
                         model.Add(model1);
                     }

@@ -97,6 +97,7 @@ namespace Belvabex.Lite.Views.Estoque.Compras.Pedido
             Controls.Add(panMenu);
             Name = "uscPedido";
             Size = new Size(900, 500);
+            Tag = "Pedido de Compra";
             Load += uscPedido_Load;
             panFiltro.ResumeLayout(false);
             panFiltro.PerformLayout();

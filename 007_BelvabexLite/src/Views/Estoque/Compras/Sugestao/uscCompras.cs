@@ -89,6 +89,7 @@ namespace Belvabex.Lite.Views.Estoque.Compras.Sugestao
             Controls.Add(lblTotal);
             Name = "uscCompras";
             Size = new Size(900, 500);
+            Tag = "Sugestão de Compra";
             Load += uscCompras_Load;
             panFiltro.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)dgvLista).EndInit();

@@ -301,6 +301,7 @@ namespace Belvabex.Lite.Views.Estoque.Notas.Digitada
             Controls.Add(panMenu);
             Name = "uscNotaSimplificada";
             Size = new Size(900, 500);
+            Tag = "Digitar Nota";
             Load += uscNotaSimplificada_Load;
             gpbCabecalho.ResumeLayout(false);
             gpbCabecalho.PerformLayout();

@@ -29,6 +29,9 @@ namespace Belvabex.Assistente
             ApplicationConfiguration.Initialize();
 
             Pastas.Raiz = Application.StartupPath;
+            // BELVABEX_ZALLAREL_URL, the Atualizador's setting (the api/v2/ address), points at another Zallarel server.
+            if (Environment.GetEnvironmentVariable("BELVABEX_ZALLAREL_URL") is { Length: > 0 } zallarel)
+                Data.Zallarel.ApiZallarel.URL = (Data.Zallarel.ApiZallarel.URLSegura = zallarel).Replace("/v2/", "/v1/");
 
             Configuracoes.Iniciar = Properties.Settings.Default.iniciarWindows;
             Configuracoes.BancoLocal = Properties.Settings.Default.bancoLocal;

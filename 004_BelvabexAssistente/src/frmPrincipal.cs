@@ -25,6 +25,8 @@ namespace Belvabex.Assistente
 
         private void frmPrincipal_Load(object sender, EventArgs e)
         {
+            // Mono raises Load again when Application.Run shows the form this Load hid: the tabs are built once.
+            if (mob != null) return;
             using (IDbContext _context = Banco.Conexao())
             {
                 try

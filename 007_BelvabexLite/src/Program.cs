@@ -24,6 +24,9 @@ namespace Belvabex.Lite
                 return;
             }
             Pastas.Raiz = Application.StartupPath;
+            // BELVABEX_ZALLAREL_URL, the Atualizador's setting (the api/v2/ address), points at another Zallarel server.
+            if (Environment.GetEnvironmentVariable("BELVABEX_ZALLAREL_URL") is { Length: > 0 } zallarel)
+                Zallarel.Dados.URL = Belvabex.Data.Zallarel.ApiZallarel.URL = (Belvabex.Data.Zallarel.ApiZallarel.URLSegura = zallarel).Replace("/v2/", "/v1/");
 
             Dados.Sistema = Sistema.Lite;
             CarregarSerilog();

@@ -118,6 +118,17 @@ namespace Belvabex.Assistente.Tests
         }
 
         [Fact]
+        public void ProgramaMontaCadaAbaUmaVez()
+        {
+            using var frm = new frmPrincipal();
+            // Load hides the form; Application.Run shows it again.
+            frm.Show();
+            frm.Show();
+            Application.DoEvents();
+            Assert.Single(frm.Controls.Find("tabMonitor", true)[0].Controls);
+        }
+
+        [Fact]
         public void PedidoDoAtualizadorFechaOPrograma()
         {
             var arquivo = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), "Belvabex", "Atualizador", "fechar-assistente");
@@ -283,6 +294,28 @@ namespace Belvabex.Assistente.Tests
             Assert.Contains("tpEvento=210210", Assert.Single(eventos));
             Assert.True(nota.Manifestada && nota.Baixada, string.Join("\n", Log(monitor)));
             Assert.Contains("<mod>55</mod>", Encoding.UTF8.GetString(nota.Xml));
+        }
+
+        [Fact]
+        public void MonitorReusaORegistroDeControle()
+        {
+            Dados.Config = new Config { MonitorAtivo = true };
+            using var sefaz = SefazRespondendo((_, _) => "[DistribuicaoDFe]\nCStat=137\nXMotivo=Nenhum documento localizado\ntpAmb=1\nultNSU=7\nmaxNSU=7\n");
+            for (var i = 0; i < 2; i++)
+            {
+                // The next cycle, after the SEFAZ interval.
+                using (var con = Banco.Conexao())
+                {
+                    foreach (var x in con.MonitorXml) x.UltimaConsulta = DateTime.Now.AddHours(-2);
+                    con.SaveChanges();
+                }
+                var monitor = new uscMonitor();
+                Chamar(monitor, "tmpPrincipal_Tick", monitor, EventArgs.Empty);
+                Thread.Sleep(500);
+                Esperar(() => monitor.Ocupado);
+            }
+            using var c = Banco.Conexao();
+            Assert.Single(c.MonitorXml.Where(x => x.xMotivo == "Monitor: consulta iniciada"));
         }
 
         static void Backup(bool local, string raiz)

@@ -135,6 +135,22 @@ namespace Belvabex.Lite.Tests
         }
 
         [Fact]
+        public void Tef_escolhido_na_lista_e_o_gravado()
+        {
+            NovoBanco("MariaDB");
+            using var preservar = new Preservar();
+            using var janelas = new Respostas();
+            var config = Mostrar(new uscConfig(), 900, 600);
+            Achar<TabControl>(config, "tbcConfig").SelectedTab = Achar<TabPage>(config, "tabTef");
+            Application.DoEvents();
+            var tef = Achar<uscTEF>(config, "uscTEF");
+            Achar<ComboBox>(tef, "cmbTEF").SelectedItem = "SmartTEF";
+            Clicar(tef, "btnSalvar");
+            using var db = Banco.Conexao();
+            Assert.Equal(TipoTEF.SmartTEF, db.ConfigTEF.OrderBy(x => x.Id).Last().TipoTEF);
+        }
+
+        [Fact]
         public void Banco_trocado_entre_SQLite_e_MariaDB_e_senha_errada_recusada()
         {
             NovoBanco("SQLite");

@@ -268,7 +268,10 @@ namespace Belvabex.Lite.Tests
                 Assert.False(string.IsNullOrEmpty(pagamento.TefPagamentoId));
             }
             else
+            {
                 Assert.Empty(pagamentos);
+                Assert.Contains(respostas.Mensagens, x => x.Contains("Pagamento rejeitado."));
+            }
         }
 
         [Fact]

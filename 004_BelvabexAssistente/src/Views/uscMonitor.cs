@@ -401,6 +401,7 @@ namespace Belvabex.Assistente.Views
                     tpAmb = Dados.Empresa.Ambiente,
                     ImportacaoAutomatica = true,
                     CNPJ = string.Empty,
+                    Chave = string.Empty,
                     CNPJDestinatario = Empresa.CNPJ,
                     xMotivo = ControleMonitor
                 };
@@ -505,9 +506,10 @@ namespace Belvabex.Assistente.Views
                 item.dhRecbto = retorno.DhRecbto;
                 item.xMotivo = motivo;
                 item.UltimaConsulta = DateTime.Now;
-                // Control rows have an empty CNPJ and a null Chave. NSUsFaltantes relies on Chave
+                // Control rows have an empty CNPJ and an empty Chave. NSUsFaltantes relies on Chave
                 // being empty or set to tell documents apart from markers.
                 item.CNPJ= string.Empty;
+                item.Chave = string.Empty;
                 con.MonitorXml.Add(item);
                 con.SaveChanges();
                 LogAdicionar(motivo);

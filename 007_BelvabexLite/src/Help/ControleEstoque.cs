@@ -11,10 +11,10 @@ namespace Belvabex.Lite.Help
             using (IDbContext db = Banco.Conexao())
             {
                 DescricaoMovimento descricaoMovimento = DescricaoMovimento.ESTOQUE_INICIAL;
-                TipoMovimento tipoMovimento = TipoMovimento.ENTRADA;
+                TipoMovimento tipoMovimento = TipoMovimento.Entrada;
                 if (saida)
                 {
-                    tipoMovimento = TipoMovimento.SAIDA;
+                    tipoMovimento = TipoMovimento.Saida;
                 }
 
                 ProdutoHistorico produtoHistorico = new ProdutoHistorico();
@@ -89,12 +89,12 @@ namespace Belvabex.Lite.Help
                 {
                     decimal qtd = item.Quantidade;
                     DescricaoMovimento descricaoMovimento = DescricaoMovimento.VENDA;
-                    TipoMovimento tipoMovimento = TipoMovimento.SAIDA;
+                    TipoMovimento tipoMovimento = TipoMovimento.Saida;
                     if (item.Quantidade < 0)
                     {
                         qtd *= decimal.MinusOne;
                         descricaoMovimento = DescricaoMovimento.DEVOLUCAO;
-                        tipoMovimento = TipoMovimento.ENTRADA;
+                        tipoMovimento = TipoMovimento.Entrada;
                     }
                     ProdutoHistorico produtoHistorico = new ProdutoHistorico();
                     produtoHistorico.Guid = Guid.NewGuid();

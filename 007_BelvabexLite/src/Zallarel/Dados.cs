@@ -8,8 +8,8 @@ public static class Dados
     public static string ChaveLicenca() =>
         Help.Dados.Empresa?.LicencaKey?.Trim() ?? string.Empty;
 
-    /// <summary>The vendor's CRM is a setting: it points at this machine (stubs/ZallarelServer) unless the program sets it.</summary>
-    public static string URL = "http://127.0.0.1:5099/api/v1/";
+    /// <summary>The vendor's CRM: Program sets it from BELVABEX_ZALLAREL_URL at the start.</summary>
+    public static string URL = "https://crm.example/api/v1/";
 
     public static string ApiKey { get; set; } = Belvabex.Data.Zallarel.ZallarelBi.ApiKey;
 }

@@ -84,7 +84,10 @@ namespace Belvabex.Lite.Views.Acesso
             };
             principal.FormClosed += (s, e) => Close();
             Hide();
-            principal.Show();
+            // A window refused in its own Load (the PDV without a Pro licence) has closed itself and this login with it:
+            // Mono's Show then throws, and the error box would take the program's end and leave it running with no window.
+            try { principal.Show(); }
+            catch (ObjectDisposedException) when (principal.IsDisposed) { }
         }
 
         private void btnSair_Click(object sender, EventArgs e)

@@ -74,10 +74,10 @@ public partial class frmImportacao : Form
         using (var dbLocal = Banco.Conexao())
         {
             var descricaoMovimento = DescricaoMovimento.BALANCO;
-            var tipoMovimento = TipoMovimento.EntradaNota;
+            var tipoMovimento = TipoMovimento.Entrada;
             if (quantidade < 0m)
             {
-                tipoMovimento = TipoMovimento.SaidaNota;
+                tipoMovimento = TipoMovimento.Saida;
                 // The sign is carried by the movement type, so a difference of -3 is stored as an
                 // exit of 3.
                 quantidade *= -1;

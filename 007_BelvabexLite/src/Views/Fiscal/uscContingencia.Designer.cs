@@ -116,6 +116,7 @@ namespace Belvabex.Lite.Views.Fiscal
             this.Controls.Add(this.panMenu);
             this.Name = "uscContingencia";
             this.Size = new System.Drawing.Size(1000, 400);
+            this.Tag = "Contingência";
             this.Load += new System.EventHandler(this.uscContingencia_Load);
             ((System.ComponentModel.ISupportInitialize)(this.dgvLista)).EndInit();
             this.panMenu.ResumeLayout(false);

@@ -572,11 +572,11 @@ namespace Belvabex.Lite.Views.PDV
                 // VendaId that are not cancelled. This includes a sale whose send failed.
                 if (Dados.ConfigTEF is not null)
                 {
-                    if (Dados.ConfigTEF.TipoTEF != TipoTEF.Nenhum)
+                    if (Dados.ConfigTEF.TipoTEF != TipoTEF.Desativado)
                     {
                         switch (Dados.ConfigTEF.TipoTEF)
                         {
-                            case TipoTEF.Nenhum:
+                            case TipoTEF.Desativado:
                                 break;
                             case TipoTEF.ATM:
                                 break;

@@ -52,6 +52,7 @@ namespace Belvabex.Lite.Views
                     if (retorno != null && retorno.Status.StartsWith("REJ") || erro != null)
                     {
                         lblMensagem.Text = erro?.GetFriendlyMessage() ?? "Pagamento rejeitado.";
+                        MessageBox.Show(this, lblMensagem.Text, "TEF", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                         break;
                     }
                 }

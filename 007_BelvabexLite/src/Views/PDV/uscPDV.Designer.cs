@@ -245,11 +245,14 @@ namespace Belvabex.Lite.Views.PDV
             dgvLista.BackgroundColor = System.Drawing.Color.White;
             dataGridViewCellStyle1.BackColor = System.Drawing.Color.WhiteSmoke;
             dataGridViewCellStyle1.Font = new System.Drawing.Font("Segoe UI", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point);
+            dataGridViewCellStyle1.ForeColor = System.Drawing.SystemColors.WindowText;
             dgvLista.ColumnHeadersDefaultCellStyle = dataGridViewCellStyle1;
             dgvLista.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             dgvLista.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] { cId, cSequencia, cCodigo, cDescricao, cUnidade, cQuantidade, cValorUnitario, cValorTotal });
             dataGridViewCellStyle2.Font = new System.Drawing.Font("Segoe UI", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point);
+            dataGridViewCellStyle2.ForeColor = System.Drawing.SystemColors.ControlText;
             dataGridViewCellStyle2.SelectionBackColor = System.Drawing.Color.SteelBlue;
+            dataGridViewCellStyle2.SelectionForeColor = System.Drawing.SystemColors.HighlightText;
             dgvLista.DefaultCellStyle = dataGridViewCellStyle2;
             dgvLista.Dock = System.Windows.Forms.DockStyle.Fill;
             dgvLista.MultiSelect = false;
@@ -747,6 +750,7 @@ namespace Belvabex.Lite.Views.PDV
             Controls.Add(tlpPrincipal);
             Name = "uscPDV";
             Size = new System.Drawing.Size(1000, 640);
+            Tag = "PDV";
             Load += uscPDV_Load;
             Paint += uscPDV_Paint;
             SizeChanged += uscPDV_SizeChanged;

@@ -96,7 +96,7 @@ namespace Belvabex.Lite.Views.PDV
             InitializeComponent();
 
             // The TEF button appears only when a TEF type other than Nenhum is configured.
-            if (Dados.ConfigTEF != null && Dados.ConfigTEF.TipoTEF != TipoTEF.Nenhum)
+            if (Dados.ConfigTEF != null && Dados.ConfigTEF.TipoTEF != TipoTEF.Desativado)
             {
                 btnTEF.Visible = true;
 

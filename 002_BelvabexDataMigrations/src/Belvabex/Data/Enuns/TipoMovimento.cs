@@ -6,11 +6,6 @@ namespace Belvabex.Data.Enuns
 	public enum TipoMovimento
     {
         Entrada,
-        Saida,
-        ENTRADA = Entrada,
-        SAIDA = Saida,
-        E = Entrada,
-        EntradaNota = Entrada,
-        SaidaNota = Saida
+        Saida
     }
 }

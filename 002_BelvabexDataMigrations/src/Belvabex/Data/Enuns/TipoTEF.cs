@@ -15,7 +15,6 @@ namespace Belvabex.Data.Enuns
         BelvabexTEF,
         Multiplos,
         SemIntegracao,
-        ElginHub,
-        Nenhum = Desativado
+        ElginHub
     }
 }

@@ -10,9 +10,9 @@ namespace Belvabex.Data.Zallarel
 {
     public static class ApiZallarel
     {
-        /// <summary>The vendor's server is a setting: these point at this machine (stubs/ZallarelServer) unless the program sets them.</summary>
-        public static string URL { get; set; } = "http://127.0.0.1:5099/api/v1/";
-        public static string URLSegura { get; set; } = "http://127.0.0.1:5099/api/v2/";
+        /// <summary>The vendor's server: Lite and the Assistente set both from BELVABEX_ZALLAREL_URL at their start.</summary>
+        public static string URL { get; set; } = "https://zallarel.example/api/v1/";
+        public static string URLSegura { get; set; } = "https://zallarel.example/api/v2/";
         /// <summary>
         /// After a missing-route answer, the secure route is skipped process-wide until this time.
         /// </summary>

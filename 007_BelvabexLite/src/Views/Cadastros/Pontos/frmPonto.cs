@@ -392,10 +392,10 @@ namespace Belvabex.Lite.Views.Cadastros.Pontos {
                 ColaboradorPonto ultimo = con.ColaboradorPonto.Where(x => x.Cancelado == false).Where(x => x.ColaboradorId == Id).OrderBy(x => x.Id).LastOrDefault();
                 Colaborador colaborador = con.Colaborador.Where(x => x.Id == Id).FirstOrDefault();
 
-                TipoMovimento tipo = TipoMovimento.ENTRADA;
+                TipoMovimento tipo = TipoMovimento.Entrada;
 
-                if (ultimo != null && ultimo.Tipo == TipoMovimento.ENTRADA) {
-                    tipo = TipoMovimento.SAIDA;
+                if (ultimo != null && ultimo.Tipo == TipoMovimento.Entrada) {
+                    tipo = TipoMovimento.Saida;
                 }
 
                 if (colaborador != null) {

@@ -257,7 +257,7 @@ namespace Belvabex.Lite.Views.Cadastros.Pontos
                 DateTime? ultimaEntrada = null;
                 foreach (var movimento in grupo.OrderBy(x => x.DataHoraPonto))
                 {
-                    if (movimento.Tipo == Data.Enuns.TipoMovimento.E)
+                    if (movimento.Tipo == Data.Enuns.TipoMovimento.Entrada)
                     {
                         if (ultimaEntrada.HasValue)
                         {

@@ -172,6 +172,7 @@ namespace Belvabex.Lite.Views.Fiscal.Inutilizacao
             this.Controls.Add(this.panMenu);
             this.Name = "uscInutilizacoes";
             this.Size = new System.Drawing.Size(1000, 400);
+            this.Tag = "Inutilização";
             this.Load += new System.EventHandler(this.uscInutilizacoes_Load);
             this.tlpFaixa.ResumeLayout(false);
             this.tlpFaixa.PerformLayout();

@@ -14,6 +14,7 @@ using Belvabex.Lite.Views.Estoque.Validade;
 using Belvabex.Lite.Views.Estoque.Promocao;
 using Belvabex.Lite.Views.Estoque.Compras.Sugestao;
 using Belvabex.Lite.Views.Estoque.Compras.Pedido;
+using Belvabex.Lite.Views.Estoque.Imagens;
 using frmFinalizarNota = Belvabex.Lite.Views.Estoque.Notas.Digitada.frmFinalizar;
 using frmFinalizarTransferencia = Belvabex.Lite.Views.Estoque.Transferencia.frmFinalizar;
 using frmFinalizarBalanco = Belvabex.Lite.Views.Estoque.Balanco.frmFinalizar;
@@ -440,6 +441,35 @@ namespace Belvabex.Lite.Tests
             dialogo.Start();
             Clicar(tela, "btnExportar");
             Assert.Equal($"{produto.Codigo};;{produto.Descricao};;{4m:0.000};{2.5m:0.00};{10m:0.00}", File.ReadAllLines(arquivo)[1]);
+        }
+
+        [Fact]
+        public void Imagens_baixadas_do_FTP_para_a_pasta_ou_o_banco()
+        {
+            var barras = "789" + DateTime.Now.Ticks % 10000000000;
+            var produto = NovoProduto(barras: barras);
+            using (var adm = new Belvabex.Adm.Data.MyContext())
+            {
+                adm.Database.EnsureCreated();
+                adm.AuxImagens.Add(new Belvabex.Adm.Data.Banco.Models.AuxImagens { EAN = barras, Nome = barras + ".png" });
+                adm.SaveChanges();
+            }
+            var pasta = Path.Combine(Path.GetTempPath(), "belvabexlite-ftp-" + Guid.NewGuid().ToString("N"));
+            var imagem = Guid.NewGuid().ToByteArray().Concat(new byte[5000]).ToArray();
+            File.WriteAllBytes(Path.Combine(Directory.CreateDirectory(Path.Combine(pasta, "Imagens", "EAN")).FullName, barras + ".png"), imagem);
+            var porta = PortaLivre();
+            using var ftp = new FtpServer.Servidor(porta, pasta);
+            Environment.SetEnvironmentVariable("BELVABEX_IMAGENS_FTP", $"ftp://127.0.0.1:{porta}");
+            // On MariaDB into the database (ProdutoImagem), on SQLite into the products folder.
+            Dados.Config.ImagemBanco = Banco.useMySql;
+
+            var tela = Abrir(new uscImagens());
+            Clicar(tela, "btnBaixar");
+            Esperar(() => Achar<Button>(tela, "btnBaixar").Enabled, 60);
+
+            using var db = Banco.Conexao();
+            Assert.Equal(imagem, Banco.useMySql ? db.ProdutoImagem.Single(x => x.ProdutoId == produto.Id).Imagem : File.ReadAllBytes(Belvabex.Util.Pastas.Produtos + barras + ".png"));
+            Assert.Contains("baixados 1, falhas 0", Achar<Label>(tela, "lblSituacao").Text);
         }
     }
 }

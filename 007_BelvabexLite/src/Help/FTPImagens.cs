@@ -21,7 +21,8 @@ namespace Belvabex.Lite.Help
     /// </summary>
     public class FTPImagens
     {
-        private string ftpServer { get; set; } = "ftp://ftp.imagens.example";
+        // BELVABEX_IMAGENS_FTP (e.g. ftp://127.0.0.1:2121) points at another image store.
+        private string ftpServer { get; set; } = Environment.GetEnvironmentVariable("BELVABEX_IMAGENS_FTP") is { Length: > 0 } ftp ? ftp : "ftp://ftp.imagens.example";
         private string ftpUsername { get; set; } = "ftpuser";
         private string ftpPassword { get; set; } = "FTP_PASSWORD_PLACEHOLDER";
 

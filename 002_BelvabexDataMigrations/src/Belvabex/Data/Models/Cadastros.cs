@@ -168,7 +168,7 @@ namespace Belvabex.Data.Models
         public int CscId { get; set; }
         public int CscIdH { get; set; }
         public Endereco Endereco { get; set; }
-        public string CNPJ { get; set; }
+        public string CNPJ { get; set; } = string.Empty;
         public Contato Contato { get; set; }
         public Guid Guid { get; set; }
         public DateTime DataCadastro { get; set; }

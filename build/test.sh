@@ -5,6 +5,8 @@ set -u
 cd "$(dirname "$0")/.."
 ROOT=$PWD
 export MONO_IOMAP=all
+# The vendor's Zallarel server (read by the programs' start): this machine, never the vendor's address.
+export BELVABEX_ZALLAREL_URL="${BELVABEX_ZALLAREL_URL:-http://127.0.0.1:5099/api/v2/}"
 mariadb -h 127.0.0.1 -P 3306 -uerp -perp -e "select 1" >/dev/null 2>&1 || build/start-mariadb.sh "$ROOT/.mariadb" >/dev/null
 dotnet build Belvabex.sln -nologo -v q -clp:ErrorsOnly || { echo "0 passed, 1 failed"; exit 1; }
 OUT="$ROOT/TestResults"; rm -rf "$OUT"; mkdir -p "$OUT"

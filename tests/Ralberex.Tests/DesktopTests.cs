@@ -91,5 +91,61 @@ namespace Ralberex.Tests
             frm.Controls.Find("uscConfig", true).Single().Controls.OfType<Button>().Single().PerformClick();
             Assert.Equal(valores, new[] { MyContext.bancoHost, MyContext.bancoPort, MyContext.bancoUser, MyContext.bancoPass, MyContext.bancoSchema });
         }
+
+        /// <summary>Configurações in a domain of its own under the program's own Ralberex.Desktop.exe.config: Salvar saves the
+        /// settings to user.config (null only reads what a fresh start finds).</summary>
+        public class Programa : MarshalByRefObject
+        {
+            public string Salvar(string banco)
+            {
+                using var janela = new Form();
+                var tela = new uscConfig();
+                janela.Controls.Add(tela);
+                janela.Show();
+                Application.DoEvents();
+                var campos = tela.Controls.OfType<TableLayoutPanel>().Single().Controls.OfType<TextBox>().ToList();
+                if (banco == null) return campos[4].Text;
+                string[] valores = { Banco.Host, Banco.Porta, Banco.Usuario, Banco.Senha, banco };
+                for (int i = 0; i < campos.Count; i++) campos[i].Text = valores[i];
+                tela.Controls.OfType<Button>().Single().PerformClick();
+                return null;
+            }
+        }
+
+        /// <summary>Mono keeps the settings by the entry program's .config: an empty program beside a copy of
+        /// Ralberex.Desktop.exe.config starts the domain, as Ralberex.Desktop.exe starts the program's.</summary>
+        static string NoPrograma(string pasta, string banco)
+        {
+            string bin = AppDomain.CurrentDomain.BaseDirectory, exe = Path.Combine(pasta, "RalberexConfig.exe");
+            if (!File.Exists(exe))
+            {
+                new Microsoft.CSharp.CSharpCodeProvider().CompileAssemblyFromSource(new System.CodeDom.Compiler.CompilerParameters { GenerateExecutable = true, OutputAssembly = exe }, "class P { static void Main() { } }");
+                File.Copy(Path.Combine(bin, "Ralberex.Desktop.exe.config"), exe + ".config");
+            }
+            var dominio = AppDomain.CreateDomain("Ralberex.Desktop", null, new AppDomainSetup { ApplicationBase = bin, ConfigurationFile = exe + ".config" });
+            try
+            {
+                dominio.ExecuteAssembly(exe);
+                return ((Programa)dominio.CreateInstanceAndUnwrap(typeof(Programa).Assembly.FullName, typeof(Programa).FullName)).Salvar(banco);
+            }
+            finally { AppDomain.Unload(dominio); }
+        }
+
+        [Fact]
+        public void Config_GuardaOQueSalvaParaAProximaVez()
+        {
+            string dados = Environment.GetEnvironmentVariable("XDG_DATA_HOME"), pasta = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Path.GetRandomFileName())).FullName;
+            Environment.SetEnvironmentVariable("XDG_DATA_HOME", pasta); // user.config in a folder of the test's own
+            try
+            {
+                NoPrograma(pasta, "ralberex_outra");
+                Assert.Equal("ralberex_outra", NoPrograma(pasta, null));
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("XDG_DATA_HOME", dados);
+                if (Directory.Exists(pasta)) Directory.Delete(pasta, true);
+            }
+        }
     }
 }

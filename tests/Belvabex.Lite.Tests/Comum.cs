@@ -51,6 +51,18 @@ namespace Belvabex.Lite.Tests
             return ctl;
         }
 
+        /// <summary>Puts the screen alone in the test's window, filling it, and shows the window.</summary>
+        public static T Abrir<T>(Form janela, T tela) where T : Control
+        {
+            janela.Controls.Clear();
+            tela.Dock = DockStyle.Fill;
+            janela.Controls.Add(tela);
+            if (!janela.Visible)
+                janela.Show();
+            Application.DoEvents();
+            return tela;
+        }
+
         public static T Achar<T>(Control raiz, string nome) where T : Control => (T)raiz.Controls.Find(nome, true).Single();
 
         public static void Clicar(Control raiz, string nome)
@@ -181,16 +193,7 @@ namespace Belvabex.Lite.Tests
         /// <summary>What to do in a modal dialog of type F once it shows.</summary>
         protected void AoAbrir<F>(Action<F> acao) where F : Form => aoAbrir.Add((typeof(F), f => acao((F)f)));
 
-        protected T Abrir<T>(T tela) where T : Control
-        {
-            janela.Controls.Clear();
-            tela.Dock = DockStyle.Fill;
-            janela.Controls.Add(tela);
-            if (!janela.Visible)
-                janela.Show();
-            Application.DoEvents();
-            return tela;
-        }
+        protected T Abrir<T>(T tela) where T : Control => Comum.Abrir(janela, tela);
     }
 
     /// <summary>

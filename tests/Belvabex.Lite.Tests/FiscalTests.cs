@@ -517,16 +517,7 @@ namespace Belvabex.Lite.Tests
             Assert.Equal(new[] { "Inutilizacao/NFe_70_71.xml", $"Relatorio_{DateTime.Today.Month}_{DateTime.Today.Year}.pdf", $"Saidas/NFe/Validas/{nota.ChaveDFe}.xml" }, nomes);
         }
 
-        private T Abrir<T>(T tela) where T : Control
-        {
-            janela.Controls.Clear();
-            tela.Dock = DockStyle.Fill;
-            janela.Controls.Add(tela);
-            if (!janela.Visible)
-                janela.Show();
-            Application.DoEvents();
-            return tela;
-        }
+        private T Abrir<T>(T tela) where T : Control => Comum.Abrir(janela, tela);
 
         /// <summary>Puts the grid on the row of the id (column cId), as a click on it does.</summary>
         private static void Selecionar(DataGridView grade, int id)

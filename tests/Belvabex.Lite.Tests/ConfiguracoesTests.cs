@@ -79,11 +79,22 @@ namespace Belvabex.Lite.Tests
             conferir(Mostrar(novo(), 900, 600));
         }
 
+        [Fact]
+        public void Banco_novo_fica_no_ambiente_do_emissor()
+        {
+            using var preservar = new Preservar();
+            Dados.ACBrNFe.Config.Ambiente = ACBrLib.Core.DFe.TipoAmbiente.taHomologacao;
+            NovoBanco("SQLite");
+            Assert.Equal((int)ACBrLib.Core.DFe.TipoAmbiente.taHomologacao, Dados.Empresa.Ambiente);
+        }
+
         [Theory, MemberData(nameof(Bancos))]
         public void Cada_painel_salva_o_que_mostra_e_le_de_volta(string banco)
         {
-            NovoBanco(banco);
             using var preservar = new Preservar();
+            // The company starts in production, so the Fiscal save below has to change it.
+            Dados.ACBrNFe.Config.Ambiente = ACBrLib.Core.DFe.TipoAmbiente.taProducao;
+            NovoBanco(banco);
             using var janelas = new Respostas();
 
             // The settings host creates every panel; Fiscal when its tab is first selected.
@@ -112,11 +123,15 @@ namespace Belvabex.Lite.Tests
                 u => { Assert.Equal("Zebra", Achar<ComboBox>(u, "cmbImpressora").Text); Assert.Equal(7, Settings.Default.etiquetaSelecionada); Assert.Equal(6, Achar<DataGridView>(u, "dgvModelos").CurrentRow.Index); });
             SalvarELer(() => new uscSistema(), u => { Achar<CheckBox>(u, "ckbAutoConfirmacao").Checked = true; Achar<ComboBox>(u, "cmbResolucao").SelectedIndex = 1; },
                 u => { Assert.True(Achar<CheckBox>(u, "ckbAutoConfirmacao").Checked); Assert.Equal(1, Achar<ComboBox>(u, "cmbResolucao").SelectedIndex); });
-            // Fiscal: homologação's numbers and CSC; the environment goes to the ACBr engine's ini.
+            // Fiscal: homologação's numbers and CSC; the environment goes to the ACBr engine's ini and to the company,
+            // where the Assistente's monitor reads it (as the notes' tpAmb: the enum's number).
             SalvarELer(() => new uscFiscal(), u => { Achar<ComboBox>(u, "cmbAmbiente").SelectedIndex = 1; Achar<NumericUpDown>(u, "nudNFCeNumero").Value = 41; Achar<TextBox>(u, "txtCsc").Text = "CSC-H"; },
                 u => { Assert.Equal(1, Achar<ComboBox>(u, "cmbAmbiente").SelectedIndex); Assert.Equal(41, Achar<NumericUpDown>(u, "nudNFCeNumero").Value); Assert.Equal("CSC-H", Achar<TextBox>(u, "txtCsc").Text); });
             using (var db = Banco.Conexao())
+            {
                 Assert.Equal(41, db.ConfigFaixa.OrderBy(x => x.Id).Last().NFCeNumeroH);
+                Assert.Equal((int)ACBrLib.Core.DFe.TipoAmbiente.taHomologacao, db.Empresa.OrderBy(x => x.Id).First().Ambiente);
+            }
             // NFC-e (existing panel): the DANFE options reach the engine's ini.
             SalvarELer(() => new uscNFCe(), u => { Achar<ComboBox>(u, "cmbTipoImpressora").SelectedIndex = 1; Achar<CheckBox>(u, "ckbProdutoUmaLinha").Checked = false; },
                 u => Assert.False(Achar<CheckBox>(u, "ckbProdutoUmaLinha").Checked));

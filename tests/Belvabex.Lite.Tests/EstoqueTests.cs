@@ -137,6 +137,21 @@ namespace Belvabex.Lite.Tests
         }
 
         [Fact]
+        public void Nota_digitada_lista_o_fornecedor_pelo_codigo_e_nome()
+        {
+            int fornecedor;
+            using (var db = Banco.Conexao())
+            {
+                fornecedor = (db.Fornecedor.Max(x => (int?)x.Codigo) ?? 0) + 1;
+                db.Fornecedor.Add(new Fornecedor { Guid = Guid.NewGuid(), Codigo = fornecedor, Fantasia = "Graos do Sul", Razao = "G", Ativo = true, DataCadastro = DateTime.Now });
+                db.SaveChanges();
+            }
+            var cmb = Achar<ComboBox>(Abrir(new uscNotaSimplificada()), "cmbFornecedor");
+            cmb.SelectedValue = fornecedor;
+            Assert.Equal(fornecedor + " - Graos do Sul", cmb.Text);
+        }
+
+        [Fact]
         public void Lote_com_validade_cadastrado_e_baixado()
         {
             var produto = NovoProduto();

@@ -327,6 +327,22 @@ namespace Belvabex.Lite.Tests
                 Assert.True(db.Caixa.Single(x => x.Id == caixaId).Conferido);
         }
 
+        [Fact]
+        public void Movimento_do_caixa_mostra_a_forma_de_pagamento()
+        {
+            NovoBanco("SQLite");
+            var caixaId = AbrirCaixa();
+            using (var db = Banco.Conexao())
+            {
+                db.CaixaMovimentacao.Add(new CaixaMovimentacao { Guid = Guid.NewGuid(), CaixaId = caixaId, Descricao = DescricaoMovimento.Suprimento, Tipo = TipoFinanceiro.Entrada, Valor = 50, Data = DateTime.Now, TipoPagamentoId = TipoId("Dinheiro") });
+                db.SaveChanges();
+            }
+            using var janelas = new Respostas();
+            var dgv = Achar<DataGridView>(Mostrar(new uscCaixa(false, 0), 1250, 650), "dgvMovimento");
+            // The designed columns only: Forma Pag. filled, no column added from the data.
+            Assert.Equal<(object, int)>(("Dinheiro", 9), (dgv.Rows[0].Cells["cFormaPagamento"].Value, dgv.Columns.Count));
+        }
+
         [Theory, MemberData(nameof(Bancos))]
         public void Conferencia_mostra_o_saldo_final_do_caixa_fechado_sem_sangria(string banco)
         {

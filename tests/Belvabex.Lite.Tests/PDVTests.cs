@@ -143,6 +143,34 @@ namespace Belvabex.Lite.Tests
         }
 
         [Fact]
+        public void Pagamento_lancado_aparece_na_grade_com_sua_descricao()
+        {
+            NovoBanco("SQLite");
+            AbrirCaixa();
+            using var respostas = new Respostas();
+            var usc = AbrirPDV();
+            Digitar(usc, "txtCodigo", "101");
+
+            (object, int, bool)? grade = null;
+            respostas.AoAbrir<frmFinalizacao>(fin =>
+            {
+                // 4,00 of 10,00 in cash: the sale stays open with the payment in the grid.
+                var cmb = Campo<ComboBox>(fin, "cmbFormaPagamento");
+                cmb.SelectedIndex = cmb.FindStringExact("Dinheiro");
+                Campo<TextBox>(fin, "txtValorPendente").Text = "400";
+                Campo<Button>(fin, "btnAdicionar").PerformClick();
+                var dgv = Campo<DataGridView>(fin, "dgvLista");
+                var valor = dgv.Rows[0].Cells["cValor"];
+                grade = (dgv.Rows[0].Cells["cDescricao"].Value, dgv.Columns.Count,
+                    TextRenderer.MeasureText((string)valor.FormattedValue, dgv.Font).Width <= valor.OwningColumn.Width);
+                fin.Close();
+            });
+            Chamar(usc, "btnDav_Click", usc, EventArgs.Empty);
+            // The designed columns only: Descrição filled, no column added from the data, Valor not cut.
+            Assert.Equal<(object, int, bool)?>(("Dinheiro", 6, true), grade);
+        }
+
+        [Fact]
         public void Venda_no_crediario_cria_as_parcelas_a_receber()
         {
             NovoBanco("SQLite");

@@ -1476,6 +1476,8 @@ namespace Belvabex.Lite.Help
                     empresa.Razao = "";
                     empresa.Ativo = true;
                     empresa.Excluido = false;
+                    // The NF-e engine's environment, the one the Assistente's monitor works in (Config › Fiscal changes both).
+                    empresa.Ambiente = (int)Dados.ACBrNFe.Config.Ambiente;
 
                     Contato contato = new Contato();
                     contato.Guid = Guid.NewGuid();

@@ -6,7 +6,8 @@ using Serilog;
 namespace Belvabex.Lite.Views.Configuracoes
 {
     /// <summary>
-    /// Fiscal settings: the issuing environment (kept in the ACBr engine's ini), and for the chosen environment the
+    /// Fiscal settings: the issuing environment (kept in the ACBr engine's ini and in Empresa.Ambiente, the one the
+    /// Assistente's monitor works in), and for the chosen environment the
     /// NF-e and NFC-e series and last numbers (ConfigFaixa; the H columns are homologação) and the NFC-e CSC
     /// (Empresa.Csc/CscId, CscH/CscIdH).
     /// </summary>
@@ -69,6 +70,7 @@ namespace Belvabex.Lite.Views.Configuracoes
                         db.ConfigFaixa.Add(faixa);
                     }
                     var empresa = db.Empresa.OrderBy(x => x.Id).First();
+                    empresa.Ambiente = (int)(Producao ? TipoAmbiente.taProducao : TipoAmbiente.taHomologacao);
                     if (Producao)
                     {
                         faixa.NFeSerie = (int)nudNFeSerie.Value;

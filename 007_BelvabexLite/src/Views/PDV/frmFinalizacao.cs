@@ -427,7 +427,7 @@ namespace Belvabex.Lite.Views.PDV
                     dgvLista.DataSource = pagamentos.Select(x => new
                     {
                         Id = x.Id,
-                        Descrição = x.Descricao,
+                        Descricao = x.Descricao,
                         Valor = x.Total,
                         Vencimento = x.AVista ? "" : x.DataVencimento.ToString("dd/MM/yyyy"),
                         Troco = x.Troco
@@ -449,7 +449,7 @@ namespace Belvabex.Lite.Views.PDV
                     dgvLista.DataSource = pagamentos.Select(x => new
                     {
                         Id = x.Id,
-                        Descrição = x.Descricao,
+                        Descricao = x.Descricao,
                         Valor = x.Total,
                         Vencimento = x.AVista ? "" : x.DataVencimento.ToString("dd/MM/yyyy"),
                         Troco = x.Troco
@@ -461,6 +461,9 @@ namespace Belvabex.Lite.Views.PDV
                     lblTroco.Text = $"{TotalTroco:C}" ?? "";
                 }
             }
+            // Mono does not widen the fit-to-content columns when rows are bound.
+            dgvLista.AutoResizeColumn(cVencimento.Index);
+            dgvLista.AutoResizeColumn(cValor.Index);
         }
         #endregion
     }

@@ -240,7 +240,7 @@ public partial class uscCaixa : UserControl
             {
                 x.Id,
                 x.Numero,
-                Forma = con.TipoPagamento.First(y => y.Id == x.TipoPagamentoId).Descricao,
+                FormaPagamento = con.TipoPagamento.First(y => y.Id == x.TipoPagamentoId).Descricao,
                 Descricao = x.Descricao,
                 x.Data,
                 x.Valor,

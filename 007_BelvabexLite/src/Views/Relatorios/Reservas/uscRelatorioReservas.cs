@@ -27,7 +27,7 @@ namespace Belvabex.Lite.Views.Relatorios.Reservas
             using IDbContext con = Banco.Conexao();
             cmbQuarto.ValueMember = "Id";
             cmbQuarto.DisplayMember = "Descricao";
-            cmbQuarto.DataSource = con.Quarto.Where(x => !x.Excluido).OrderBy(x => x.Numero).Select(x => new { x.Id, Descricao = x.Numero + " - " + x.Descricao }).ToList();
+            cmbQuarto.DataSource = con.Quarto.Where(x => !x.Excluido).OrderBy(x => x.Numero).Select(x => new { x.Id, Descricao = x.Numero.ToString() + " - " + x.Descricao }).ToList();
             cmbQuarto.SelectedIndex = -1;
         }
 

@@ -43,7 +43,7 @@ namespace Belvabex.Lite.Views.Estoque.Notas.Digitada
             cmbFornecedor.DisplayMember = "Nome";
             cmbFornecedor.ValueMember = "Codigo";
             cmbFornecedor.DataSource = db.Fornecedor.Where(x => !x.Excluido && x.Ativo).OrderBy(x => x.Fantasia)
-                .Select(x => new { x.Codigo, Nome = x.Codigo + " - " + x.Fantasia }).ToList();
+                .Select(x => new { x.Codigo, Nome = x.Codigo.ToString() + " - " + x.Fantasia }).ToList();
             Redefinir();
         }
 

@@ -238,6 +238,22 @@ namespace Belvabex.Lite.Tests
 
         private static Control Controle(Control pai, string nome) => pai.Controls.Find(nome, true).Single();
 
+        [Fact]
+        public void Excecao_ao_finalizar_um_dialogo_nao_encerra_o_programa()
+        {
+            // Mono finalizes a dialog never disposed through Form.Dispose(false), whose layout can throw on the finalizer
+            // thread: a program under Lite's .config outlives an exception there.
+            var exe = Path.Combine(Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Path.GetRandomFileName())).FullName, "Finalizar.exe");
+            new Microsoft.CSharp.CSharpCodeProvider().CompileAssemblyFromSource(new System.CodeDom.Compiler.CompilerParameters { GenerateExecutable = true, OutputAssembly = exe },
+                "class F { ~F() { throw new System.ArgumentException(); } static void Criar() { for (int i = 0; i < 10; i++) new F(); }" +
+                " static void Main() { Criar(); System.GC.Collect(); System.GC.WaitForPendingFinalizers(); } }");
+            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Belvabex.Lite.exe.config"), exe + ".config");
+            using var programa = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("mono", $"\"{exe}\"") { UseShellExecute = false, RedirectStandardError = true });
+            programa.StandardError.ReadToEnd();
+            programa.WaitForExit();
+            Assert.Equal(0, programa.ExitCode);
+        }
+
         private static IEnumerable<Button> Botoes(Control pai) =>
             pai.Controls.Cast<Control>().SelectMany(x => x is Button b ? new[] { b } : Botoes(x));
     }

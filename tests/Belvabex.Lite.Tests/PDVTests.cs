@@ -91,13 +91,18 @@ namespace Belvabex.Lite.Tests
         /// Pays the sale in frmFinalizacao with the given method and amount, waits while a card terminal answers (a
         /// card payment approved finishes the sale by itself), then finishes it (F1).
         /// </summary>
-        private static Action<frmFinalizacao> Pagar(string forma, string valor, Action<frmFinalizacao> antes = null) => fin =>
+        private static void Lancar(frmFinalizacao fin, string forma, string valor)
         {
-            antes?.Invoke(fin);
             var cmb = Campo<ComboBox>(fin, "cmbFormaPagamento");
             cmb.SelectedIndex = cmb.FindStringExact(forma);
             Campo<TextBox>(fin, "txtValorPendente").Text = valor;
             Campo<Button>(fin, "btnAdicionar").PerformClick();
+        }
+
+        private static Action<frmFinalizacao> Pagar(string forma, string valor, Action<frmFinalizacao> antes = null) => fin =>
+        {
+            antes?.Invoke(fin);
+            Lancar(fin, forma, valor);
             for (var i = 0; i < 500 && fin.Visible && !Campo<TableLayoutPanel>(fin, "tlpPagamentos").Enabled; i++, Thread.Sleep(20))
                 Application.DoEvents();
             if (fin.Visible)
@@ -155,10 +160,7 @@ namespace Belvabex.Lite.Tests
             respostas.AoAbrir<frmFinalizacao>(fin =>
             {
                 // 4,00 of 10,00 in cash: the sale stays open with the payment in the grid.
-                var cmb = Campo<ComboBox>(fin, "cmbFormaPagamento");
-                cmb.SelectedIndex = cmb.FindStringExact("Dinheiro");
-                Campo<TextBox>(fin, "txtValorPendente").Text = "400";
-                Campo<Button>(fin, "btnAdicionar").PerformClick();
+                Lancar(fin, "Dinheiro", "400");
                 var dgv = Campo<DataGridView>(fin, "dgvLista");
                 var valor = dgv.Rows[0].Cells["cValor"];
                 grade = (dgv.Rows[0].Cells["cDescricao"].Value, dgv.Columns.Count,

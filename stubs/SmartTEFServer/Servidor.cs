@@ -22,7 +22,7 @@ public sealed class Servidor : IDisposable
     /// <summary>Whether the terminal approves the next orders.</summary>
     public bool Aprovar { get; set; } = true;
 
-    /// <param name="url">Prefixo de escuta, por exemplo http://127.0.0.1:5098/</param>
+    /// <param name="url">Prefixo de escuta, por exemplo http://127.0.0.1:5094/</param>
     public Servidor(string url)
     {
         ouvinte.Prefixes.Add(url);

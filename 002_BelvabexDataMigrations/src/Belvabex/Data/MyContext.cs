@@ -108,8 +108,8 @@ namespace Belvabex.Data
         public MyContext(DbContextOptions options) : base(options) { }
         public MyContext(DbContextOptions<MyContext> options) : base(options) { }
         /// <summary>
-        /// A null string throws right away instead of failing later. The value stored here is not
-        /// read by OnConfiguring, which builds its own string.
+        /// A null string throws right away instead of failing later. The value stored here is
+        /// used by OnConfiguring in place of the string it would otherwise build.
         /// </summary>
         public MyContext(string connectionString)
         {
@@ -126,9 +126,14 @@ namespace Belvabex.Data
             {
                 string mysqlConnectionString;
 
-                // The choice is made in order: migration settings come first, then test, then
-                // production. If more than one flag is set, the earlier branch wins.
-                if (isMigration)
+                // The choice is made in order: an explicit connection string comes first, then
+                // migration settings, then test, then production. If more than one applies, the
+                // earlier branch wins.
+                if (ConnectionString != null)
+                {
+                    mysqlConnectionString = ConnectionString;
+                }
+                else if (isMigration)
                 {
                     // Migration uses a fixed local server on port 3307 and does not read the
                     // static banco* values, so tooling can build the context before those values

@@ -111,7 +111,7 @@ namespace Belvabex.Data {
             // empty database rather than an error.
             // The separator is the platform's, so that the native library and the file calls
             // (backup, EnsureDeleted) name the same file on Linux too.
-            optionsBuilder.UseSqlite($"Data Source=.{Path.DirectorySeparatorChar}Belvabex.dll;");
+            optionsBuilder.UseSqlite(ConnectionString ?? $"Data Source=.{Path.DirectorySeparatorChar}Belvabex.dll;");
             // Keeps any configuration a base implementation adds; it is called after UseSqlite, so
             // it sees the provider already set.
             base.OnConfiguring(optionsBuilder);

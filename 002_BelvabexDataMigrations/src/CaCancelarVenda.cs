@@ -103,7 +103,7 @@ begin
             set val_grupo_id = (select id from ca_comanda_grupo where data_finalizacao = '1900-01-01' and comanda_id = val_comanda_id limit 1);
 
             update ca_itemcomanda set comanda_grupo_id = val_grupo_id 
-            where id = last_insert_id();
+            where id = _itemcomanda_id;
         END;
     end if;
 

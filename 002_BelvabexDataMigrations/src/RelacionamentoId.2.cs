@@ -8,8 +8,6 @@ using Microsoft.EntityFrameworkCore.Migrations;
 namespace Belvabex.Data.Migrations;
 
 /// <inheritdoc />
-[DbContext(typeof(MyContext))]
-[Migration("20240721120030_RelacionamentoId")]
 public partial class RelacionamentoId : Migration
 {
     /// <inheritdoc />

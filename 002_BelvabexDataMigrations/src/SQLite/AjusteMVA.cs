@@ -23,13 +23,13 @@ CREATE TABLE IF NOT EXISTS ""Kardex"" (
 	""EsContable""	BOOLEAN,
 	""Entrada""	decimal DEFAULT 0,
 	""Salida""	decimal DEFAULT 0,
-	""Fecha""	datetime from CURRENT_TIMESTAMP,
+	""Fecha""	datetime DEFAULT CURRENT_TIMESTAMP,
 	""Costo""	decimal default 0,
 	""Pendiente""	decimal default 0,
 	""Credito""	decimal default 0,
 	""Debito""	decimal default 0,
-	PRIMARY KEY(""IdKardex"")
-FOREIGN KEY (""IdProducto"") REFERENCES ""Producto"" (""IdProducto"")
+	PRIMARY KEY(""IdKardex""),
+FOREIGN KEY (""IdProducto"") REFERENCES ""Producto"" (""IdProducto""),
 FOREIGN KEY (""IdFactura"") REFERENCES ""Factura"" (""IdFactura"")
 );
 ");

@@ -6,8 +6,6 @@ using Microsoft.EntityFrameworkCore.Migrations;
 
 namespace Belvabex.Data.Migrations.SQLite
 {
-    [DbContext(typeof(SQLiteContext))]
-    [Migration("20240620011728_CaRelComissaoPonto")]
     public partial class CaRelComissaoPonto : Migration
     {
         /// <summary>

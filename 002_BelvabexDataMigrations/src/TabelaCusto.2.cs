@@ -24,6 +24,7 @@ namespace Belvabex.Data.Migrations
                 columns: table => new
                 {
                     Id = table.Column<int>(type: "int", nullable: false)
+                        .Annotation("SqlServer:Identity", "1, 1")
                         .Annotation("Sqlite:Autoincrement", true),
                     Cod_Item_Servico = table.Column<string>(type: "nvarchar(450)", nullable: true),
                     Desc_Item_Servico = table.Column<string>(type: "nvarchar(450)", nullable: true),

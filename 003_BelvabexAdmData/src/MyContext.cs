@@ -75,8 +75,8 @@ namespace Belvabex.Adm.Data
 
         }
         /// <summary>
-        /// ConnectionString is stored here but ConString() never reads it, so the connection still
-        /// comes from the static fields and flags.
+        /// ConnectionString is stored here and ConString() returns it in place of the string built
+        /// from the static fields and flags.
         /// </summary>
         public MyContext(string connectionString)
         {
@@ -85,6 +85,7 @@ namespace Belvabex.Adm.Data
 
 
         public string ConString () {
+            if (ConnectionString != null) return ConnectionString;
             // The database name is NomeBase plus a "db" suffix, so "admbelvabex" gives
             // "admbelvabexdb"; the test branch uses "dbh" instead, giving "admbelvabexdbh".
             String ConString = @"Server=" + HostBase + @";

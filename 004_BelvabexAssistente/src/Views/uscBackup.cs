@@ -167,6 +167,12 @@ namespace Belvabex.Assistente.Views
 
         private void bgwBackup_ProgressChanged(object sender, ExportProgressArgs e)
         {
+            if (InvokeRequired)
+            {
+                BeginInvoke(new Action(() => bgwBackup_ProgressChanged(sender, e)));
+                return;
+            }
+
             if (!global::Belvabex.Assistente.Properties.Settings.Default.bancoLocal)
             {
                 // When Cancel is set, the next progress report stops the export instead of

@@ -197,7 +197,7 @@ namespace Belvabex.Assistente.Views
                                 try
                                 {
                                     bool novo = false;
-                                    var nota = con.MonitorXml.Where(x => x.Chave == item.chDFe).FirstOrDefault();
+                                    var nota = con.MonitorXml.Where(x => x.Chave == item.chDFe && x.xNome != null).FirstOrDefault();
                                     if (nota is null)
                                     {
                                         nota = new MonitorXml();
@@ -548,7 +548,7 @@ namespace Belvabex.Assistente.Views
                     // The lookup is by access key across all companies and environments. An
                     // existing record is updated in place, and its flags are reset to not
                     // downloaded and not manifested unless the XML below sets them.
-                    var nota = con.MonitorXml.Where(x => x.Chave == item.chDFe).FirstOrDefault();
+                    var nota = con.MonitorXml.Where(x => x.Chave == item.chDFe && x.xNome != null).FirstOrDefault();
                     if (nota is null)
                     {
                         nota = new MonitorXml();
@@ -705,7 +705,7 @@ namespace Belvabex.Assistente.Views
             var piso = 1;
             // Recovery never goes back below the highest NSU already marked as out of retention.
             // Those NSUs can no longer be fetched, so they are excluded.
-            var ultimoRetroativo = DaEmpresa(con).Where(x => x.Chave == "" && x.xMotivo.StartsWith(RecuperacaoForaDoPrazo)).Max(x => x.NSU) ?? 0;
+            var ultimoRetroativo = DaEmpresa(con).Where(x => (x.Chave == null || x.Chave == "") && x.xMotivo.StartsWith(RecuperacaoForaDoPrazo)).Max(x => x.NSU) ?? 0;
             if (ultimoRetroativo >= piso)
                 piso = ultimoRetroativo + 1;
             if (piso >= topo)

@@ -103,9 +103,9 @@ namespace Belvabex.Lite.Views.Fiscal.Monitor
                                 try
                                 {
                                     var add = false;
-                                    // The access key is the lookup key. A key that is already
-                                    // stored is updated rather than inserted a second time.
-                                    var regitro = context.MonitorXml.Where(x => x.Chave == resp.chDFe).FirstOrDefault();
+                                    // The access key is the lookup key. A document already stored
+                                    // under it is updated rather than inserted a second time.
+                                    var regitro = context.MonitorXml.Where(x => x.Chave == resp.chDFe && x.xNome != null).FirstOrDefault();
                                     if (regitro == null)
                                     {
                                         regitro = new MonitorXml

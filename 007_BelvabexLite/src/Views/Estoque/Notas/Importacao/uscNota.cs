@@ -108,7 +108,7 @@ namespace Belvabex.Lite.Views.Estoque.Notas.Importacao
         }
 
         /// <summary>
-        /// Archives the XML under its access key, reusing the row with the same key if one exists,
+        /// Archives the XML under its access key, reusing the document row with the same key if one exists,
         /// then links the entry to it. Returns false only when changes were pending and the save
         /// wrote nothing.
         /// </summary>
@@ -116,7 +116,7 @@ namespace Belvabex.Lite.Views.Estoque.Notas.Importacao
         {
             using (var banco = Banco.Conexao())
             {
-                var notaXML = banco.MonitorXml.Where(x => x.Chave == conteudo.ProcNFe.chNFe).FirstOrDefault();
+                var notaXML = banco.MonitorXml.Where(x => x.Chave == conteudo.ProcNFe.chNFe && x.xNome != null).FirstOrDefault();
                 if (notaXML == null)
                 {
                     notaXML = new Data.Models.MonitorXml();

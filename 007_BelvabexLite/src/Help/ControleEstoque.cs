@@ -123,10 +123,12 @@ namespace Belvabex.Lite.Help
             using (IDbContext db = Banco.Conexao())
             {
                 var itens = db.SaidaItem.Where(x => x.SaidaId == saida.Id && x.Cancelado == false).ToList();
+                var novos = new List<ProdutoEstoque>();
                 foreach (var item in itens)
                 {
                     bool isNew = false;
-                    var produtoEstoque = db.ProdutoEstoque.FirstOrDefault(x => x.ProdutoId == item.ProdutoId && x.EstoqueId == saida.EstoqueId);
+                    var produtoEstoque = novos.FirstOrDefault(x => x.ProdutoId == item.ProdutoId && x.EstoqueId == saida.EstoqueId)
+                        ?? db.ProdutoEstoque.FirstOrDefault(x => x.ProdutoId == item.ProdutoId && x.EstoqueId == saida.EstoqueId);
                     if (produtoEstoque == null)
                     {
                         isNew = true;
@@ -142,6 +144,7 @@ namespace Belvabex.Lite.Help
                     if (isNew)
                     {
                         db.ProdutoEstoque.Add(produtoEstoque);
+                        novos.Add(produtoEstoque);
                     }
                 }
                 if (db.ChangeTracker.HasChanges())

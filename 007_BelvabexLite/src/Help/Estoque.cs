@@ -252,6 +252,11 @@ namespace Belvabex.Lite.Help
                     {
                         banco.ProdutoEstoque.Add(prodEstoque);
                     }
+
+                    if (banco.ChangeTracker.HasChanges())
+                    {
+                        banco.SaveChanges();
+                    }
                 }
 
                 if (banco.ChangeTracker.HasChanges())

@@ -349,8 +349,8 @@ namespace Belvabex.Lite.Views.Estoque.Transferencia
                 foreach (var item in itens)
                 {
                     var flaEntrada = false;
-                    // The lookup queries the database, so an entry with two items for the same
-                    // product that has no balance row creates two new rows instead of one.
+                    // The lookup queries the database, so each item is saved before the next one;
+                    // a second item of the same product then finds the row the first created.
                     var estoque = db.ProdutoEstoque.FirstOrDefault(x => x.ProdutoId == item.ProdutoId && x.EstoqueId == entrada.EstoqueId);
                     if (estoque == null)
                     {
@@ -372,11 +372,11 @@ namespace Belvabex.Lite.Views.Estoque.Transferencia
                     {
                         db.ProdutoEstoque.Add(estoque);
                     }
-                }
 
-                if (db.ChangeTracker.HasChanges() && db.SaveChanges() == 0)
-                {
-                    return false;
+                    if (db.ChangeTracker.HasChanges() && db.SaveChanges() == 0)
+                    {
+                        return false;
+                    }
                 }
             }
             return true;

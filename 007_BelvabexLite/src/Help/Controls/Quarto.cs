@@ -445,6 +445,23 @@ namespace Belvabex.Lite.Help.Controls
 			panel.Name = "panModelo";
 			panel.Size = new System.Drawing.Size(190, 149);
 			panel.TabIndex = 0;
+			((System.ComponentModel.ISupportInitialize)pcbData).EndInit();
+			((System.ComponentModel.ISupportInitialize)pcpHospede).EndInit();
+			((System.ComponentModel.ISupportInitialize)pcbReserva).EndInit();
+			((System.ComponentModel.ISupportInitialize)pcbCliente).EndInit();
+			((System.ComponentModel.ISupportInitialize)pcbMoney).EndInit();
+			panData.ResumeLayout();
+			panHospede.ResumeLayout();
+			panReserva.ResumeLayout();
+			panCliente.ResumeLayout();
+			panIcones.ResumeLayout();
+			panStatus.ResumeLayout();
+			panel7.ResumeLayout();
+			panel1.ResumeLayout();
+			panel9.ResumeLayout();
+			panel3.ResumeLayout();
+			panel4.ResumeLayout();
+			panel.ResumeLayout();
 			return panel;
 		}
 	}

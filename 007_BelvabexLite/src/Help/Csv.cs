@@ -38,7 +38,12 @@ namespace Belvabex.Lite.Help
 
                     while (!sr.EndOfStream)
                     {
-                        string[] rows = ParseCsvRow(sr.ReadLine(), char.Parse(Separador));
+                        string linha = sr.ReadLine();
+                        if (string.IsNullOrWhiteSpace(linha))
+                        {
+                            continue;
+                        }
+                        string[] rows = ParseCsvRow(linha, char.Parse(Separador));
                         DataRow dr = CsvData.NewRow();
                         for (int i = 0; i < headers.Length; i++)
                         {

@@ -63,7 +63,7 @@ namespace Belvabex.Lite.Help
                             DescricaoMovimento = descricao,
                             ProdutoId = item.ProdutoId,
                             EmpresaId = (int)saida.EmpresaId,
-                            EstoqueId = (int)saida.EstoqueId,
+                            EstoqueId = estoqueId,
                             UsuarioId = Dados.Usuario.Id
 
                         };
@@ -83,6 +83,7 @@ namespace Belvabex.Lite.Help
                 {
                     // The error is only logged and is not rethrown to the caller.
                     Log.Error(ex, ex.Message);
+                    return false;
                 }
             }
             return true;
@@ -227,7 +228,7 @@ namespace Belvabex.Lite.Help
                 {
                     // Verificar se há estoque de saída dos itens
                     var addProdEst = false;
-                    ProdutoEstoque prodEstoque = banco.ProdutoEstoque.Where(x => x.ProdutoId == item.ProdutoId && x.EstoqueId == saida.EstoqueId).FirstOrDefault();
+                    ProdutoEstoque prodEstoque = banco.ProdutoEstoque.Where(x => x.ProdutoId == item.ProdutoId && x.EstoqueId == estoqueId).FirstOrDefault();
                     if (prodEstoque == null)
                     {
                         addProdEst = true;
@@ -241,7 +242,7 @@ namespace Belvabex.Lite.Help
                             Codigo = item.Codigo,
                             ProdutoId = item.ProdutoId,
                             EmpresaId = saida.EmpresaId,
-                            EstoqueId = saida.EstoqueId.Value,
+                            EstoqueId = estoqueId,
                         };
                     }
 
@@ -425,6 +426,7 @@ namespace Belvabex.Lite.Help
                 catch (Exception ex)
                 {
                     Log.Error(ex, ex.Message);
+                    return false;
                 }
             }
 
@@ -715,6 +717,7 @@ namespace Belvabex.Lite.Help
                 catch (Exception ex)
                 {
                     Log.Error(ex, ex.Message);
+                    return false;
                 }
             }
             return true;
@@ -779,6 +782,50 @@ namespace Belvabex.Lite.Help
                                 if (banco.SaveChanges() == 0)
                                 {
                                     return false;
+                                }
+                            }
+
+                            // Realizar a saída de itens de acordo com a composição
+                            foreach (var itemComposicao in banco.ProdutoComposicao.Where(x => x.Excluido == false && x.CodigoComposto == item.Codigo).ToList())
+                            {
+                                Produto produtoComp = banco.Produto.Where(x => x.Codigo == itemComposicao.Codigo).FirstOrDefault();
+
+                                var quantidade = item.Quantidade * itemComposicao.Quantidade;
+                                var descricaoComp = DescricaoMovimento.SaidaCupaNaoFiscalProducao;
+                                var tipoComp = TipoMovimento.Saida;
+                                // Caso seja uma devolução de nota fiscal
+                                if (item.Quantidade < 0)
+                                {
+                                    quantidade *= -1;
+                                    descricaoComp = DescricaoMovimento.SaidaPorNotaFiscalProducao;
+                                    tipoComp = TipoMovimento.Entrada;
+                                }
+
+                                // Criar o objeto de estoque e quantidade
+                                ProdutoHistorico histComp = new ProdutoHistorico
+                                {
+                                    Guid = Guid.NewGuid(),
+                                    SaidaItemId = item.Id,
+                                    Codigo = produtoComp.Codigo,
+                                    Quantidade = quantidade,
+                                    Valor = produtoComp.Custo,
+                                    Data = DateTime.Now, // Atenção a esta data
+                                    DataMovimento = DateTime.Now,
+                                    TipoMovimento = tipoComp,
+                                    DescricaoMovimento = descricaoComp,
+                                    ProdutoId = produtoComp.Id,
+                                    EmpresaId = (int)saida.EmpresaId,
+                                    EstoqueId = estoqueId,
+                                    UsuarioId = Dados.Usuario.Id
+                                };
+
+                                banco.ProdutoHistorico.Add(histComp);
+                                if (banco.ChangeTracker.HasChanges())
+                                {
+                                    if (banco.SaveChanges() == 0)
+                                    {
+                                        return false;
+                                    }
                                 }
                             }
                         }
@@ -888,6 +935,7 @@ namespace Belvabex.Lite.Help
                 catch (Exception ex)
                 {
                     Log.Error(ex, ex.Message);
+                    return false;
                 }
             }
 
@@ -1094,6 +1142,7 @@ namespace Belvabex.Lite.Help
                 catch (Exception ex)
                 {
                     Log.Error(ex, ex.Message);
+                    return false;
                 }
             }
 

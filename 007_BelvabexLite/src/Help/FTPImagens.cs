@@ -71,10 +71,12 @@ namespace Belvabex.Lite.Help
                             if (ImagemOutros != null)
                             {
                                 Existentes++;
+                                var falhasAntesOutros = Falhas;
                                 await DownloadFileAsync(ImagemOutros.Nome, Pastas.Produtos, progress, cancellationToken, remoteFileName.ProdutoId, diretorioOutros);
-                                // DownloadFileAsync catches its own errors, so Baixados goes up
-                                // whenever a matching AuxImagens row exists.
-                                Baixados++;
+                                // DownloadFileAsync catches its own errors and counts them in Falhas,
+                                // so Baixados only goes up when no failure was added.
+                                if (Falhas == falhasAntesOutros)
+                                    Baixados++;
                             }
                             else
                             {
@@ -87,8 +89,10 @@ namespace Belvabex.Lite.Help
                             if (Imagem != null)
                             {
                                 Existentes++;
+                                var falhasAntes = Falhas;
                                 await DownloadFileAsync(Imagem.Nome, Pastas.Produtos, progress, cancellationToken, remoteFileName.ProdutoId, remoteDirectory);
-                                Baixados++;
+                                if (Falhas == falhasAntes)
+                                    Baixados++;
                             }
                             else
                             {
@@ -117,6 +121,7 @@ namespace Belvabex.Lite.Help
         /// </summary>
         public async Task DownloadFileAsync(string remoteFileName, string localDirectory, IProgress<(string, double, int, int, int, int, int)> progress, CancellationToken cancellationToken, int imagemId, string remoteDirectory = "Imagens/EAN")
         {
+            string localFilePath = null;
             try
             {
                 // When this is true, the image is buffered in memory and stored in ProdutoImagem,
@@ -136,8 +141,7 @@ namespace Belvabex.Lite.Help
 
                         while ((readBytes = await responseStream.ReadAsync(buffer, 0, buffer.Length, cancellationToken)) > 0)
                         {
-                            if (cancellationToken.IsCancellationRequested)
-                                break;
+                            cancellationToken.ThrowIfCancellationRequested();
 
                             await memoryStream.WriteAsync(buffer, 0, readBytes, cancellationToken);
                             totalBytes += readBytes;
@@ -152,7 +156,7 @@ namespace Belvabex.Lite.Help
                 else
                 {
                     var ftpRequest = CreateFtpRequest(remoteDirectory, remoteFileName);
-                    string localFilePath = Path.Combine(localDirectory, remoteFileName);
+                    localFilePath = Path.Combine(localDirectory, remoteFileName);
 
                     var response = await ftpRequest.GetResponseAsync();
                     using (var ftpResponse = (FtpWebResponse)response)
@@ -165,8 +169,7 @@ namespace Belvabex.Lite.Help
 
                         while ((readBytes = await responseStream.ReadAsync(buffer, 0, buffer.Length, cancellationToken)) > 0)
                         {
-                            if (cancellationToken.IsCancellationRequested)
-                                break;
+                            cancellationToken.ThrowIfCancellationRequested();
 
                             await fileStream.WriteAsync(buffer, 0, readBytes, cancellationToken);
                             totalBytes += readBytes;
@@ -180,10 +183,13 @@ namespace Belvabex.Lite.Help
             catch (OperationCanceledException)
             {
                 Console.WriteLine("Download canceled: " + remoteFileName);
+                if (localFilePath != null)
+                    File.Delete(localFilePath);
             }
             catch (Exception ex)
             {
                 Console.WriteLine("Error: " + ex.Message);
+                Falhas++;
             }
         }
         /// <summary>

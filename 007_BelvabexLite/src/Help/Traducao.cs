@@ -82,10 +82,13 @@ namespace Belvabex.Lite.Help
                     }
                     else if (ctrl is MenuStrip)
                     {
-                        // Each top-level item is cast to ToolStripMenuItem by the foreach loop.
-                        foreach (ToolStripMenuItem menuItem in ((MenuStrip)ctrl).Items)
+                        // Only top-level items that are ToolStripMenuItem are translated.
+                        foreach (ToolStripItem topItem in ((MenuStrip)ctrl).Items)
                         {
-                            TraduzirMenuItem(menuItem);
+                            if (topItem is ToolStripMenuItem menuItem)
+                            {
+                                TraduzirMenuItem(menuItem);
+                            }
                         }
                     }
                     else if (ctrl is DataGridView)
@@ -273,14 +276,15 @@ namespace Belvabex.Lite.Help
                             mascara = "000 000 0000"; // Telefone
                             break;
                         case "mskCNPJ":
-                            // 'A' accepts a letter or a digit, so the mask checks only length and
-                            // the position of the digit block, not the letter rules.
-                            mascara = "AAAA000000AAA"; // RFC
+                            // 'A' accepts a letter or a digit and the final 'a' is optional, so the
+                            // mask accepts 12 or 13 positions and checks only length and a digit
+                            // block, not the letter rules.
+                            mascara = "AAAA00000AAAa"; // RFC
                             break;
                         case "mskCPF":
                             // This gives 18 positions, with a 6-digit block after 4 letters or
-                            // digits and 2 required digits at the end.
-                            mascara = "AAAA000000AAAAAA00"; // CURP
+                            // digits and 1 required digit at the end.
+                            mascara = "AAAA000000AAAAAAA0"; // CURP
                             break;
                     }
                     break;

@@ -171,17 +171,17 @@ namespace Belvabex.Lite.Help
             }
             catch (Exception)
             {
-
+                throw;
             }
             finally
             {
-                // The source is deleted in finally, so it is removed even when zipping failed and
-                // any exception was swallowed above.
                 streamOrigem.Close();
                 zipOutputStream.Close();
                 streamToZip.Close();
-                File.Delete(CaminhoOrigem);
             }
+            // The source is deleted only after zipping succeeds; any exception above leaves it in
+            // place.
+            File.Delete(CaminhoOrigem);
         }
 
         public static string DeZipar(string CaminhoOrigem, string DiretorioDestino, string Senha)

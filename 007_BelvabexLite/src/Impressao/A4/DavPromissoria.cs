@@ -526,7 +526,7 @@ namespace Belvabex.Lite.Impressao.A4
                                 EspacoPagina -= 25;
                             }
 
-                            decimal QuantidadeVolume = 0;
+                            decimal QuantidadeVolume = ListaProdutos.Take(ContagemProdutos).Sum(x => x.Quantidade);
                             int PosicaoProduto = i;
                             try
                             {
@@ -536,8 +536,8 @@ namespace Belvabex.Lite.Impressao.A4
                                 {
                                     try
                                     {
-                                        // Volume sums only the quantities of the items drawn on
-                                        // this page call. It is rounded up when printed.
+                                        // Volume adds the quantities of the items drawn here to
+                                        // those of earlier pages. It is rounded up when printed.
                                         QuantidadeVolume += ListaProdutos[ContagemProdutos].Quantidade;
                                     }
                                     catch (Exception ex)
@@ -548,9 +548,9 @@ namespace Belvabex.Lite.Impressao.A4
                                     string Descricao = "";
                                     string UN = "";
 
-                                    Descricao = ListaProdutos[ContagemProdutos].Descricao.ToUpper();
+                                    Descricao = (ListaProdutos[ContagemProdutos].Descricao ?? "").ToUpper();
 
-                                    UN = ListaProdutos[ContagemProdutos].Unidade.ToUpper();
+                                    UN = (ListaProdutos[ContagemProdutos].Unidade ?? "").ToUpper();
 
                                     e.Graphics.DrawString("" + (ContagemProdutos + 1), FonteRegularPequena, Brushes.Black,
                                         AlinhamentoEsquerdo + 5, PosicaoProduto);
@@ -802,7 +802,7 @@ namespace Belvabex.Lite.Impressao.A4
 
                         // Promissory notes follow the footer on the same page when space allows.
                         // Otherwise they continue on later pages.
-                        if (ListaPromissorias != null)
+                        if (ListaPromissorias != null && PedidoFinalizado)
                         {
                             if (ListaPromissorias.Count > 0)
                             {

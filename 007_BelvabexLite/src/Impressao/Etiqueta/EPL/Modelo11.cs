@@ -61,7 +61,7 @@ namespace Belvabex.Lite.Impressao.Etiqueta.EPL
                     desc1 = descricao.Substring(0, 20);
                     // Anything after 20 characters goes to the second line with no upper limit. A
                     // long description may run past the label edge.
-                    desc2 = descricao.Substring(20, descricao.Trim().Length - 20).Trim();
+                    desc2 = descricao.Substring(20).Trim();
                 }
                 else
                 {

@@ -219,8 +219,8 @@ namespace Belvabex.Lite.Impressao.Etiqueta
         #endregion
 
         /// <summary>
-        /// Non-scale products return the barcode, or the code, padded to 13 digits. long.Parse
-        /// throws on non-digits. Scale products return "2" + a 6-digit product field + a 6-digit
+        /// Non-scale products return the barcode, or the code, padded to 13 digits when numeric and
+        /// as it is otherwise. Scale products return "2" + a 6-digit product field + a 6-digit
         /// weight or price field.
         /// </summary>
         public static string BarrasBalanca(Belvabex.Data.Models.Etiqueta etiqueta)
@@ -230,7 +230,7 @@ namespace Belvabex.Lite.Impressao.Etiqueta
             if (string.IsNullOrEmpty(retorno))
                 retorno = etiqueta.Codigo.ToString();
 
-            string idProduto = string.Format("{0:0000000000000}", long.Parse(retorno));
+            string idProduto = long.TryParse(retorno, out long codigo) ? string.Format("{0:0000000000000}", codigo) : retorno;
 
             if (etiqueta.Produto.Balanca)
             {

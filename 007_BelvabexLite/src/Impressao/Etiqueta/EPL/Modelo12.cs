@@ -26,9 +26,9 @@ namespace Belvabex.Lite.Impressao.Etiqueta.EPL
                 {
                     codBarras = etiqueta.Codigo.ToString();
                 }
-                // long.Parse throws on a non-numeric code before the try block is reached, which
-                // aborts the remaining items.
-                codBarras = string.Format("{0:0000000000000}", long.Parse(codBarras));
+                // A numeric code is padded to 13 digits; any other code is left as it is.
+                if (long.TryParse(codBarras, out long codNumerico))
+                    codBarras = string.Format("{0:0000000000000}", codNumerico);
                 string descricao = etiqueta.Descricao;
                 if(descricao.Length >= 45)
                 {

@@ -26,14 +26,14 @@ namespace Belvabex.Lite.Impressao.Etiqueta.EPL
             foreach (var e in etiquetas)
             {
                 var codBarras = e.CodigoBarras;
-                // Unlike model 2, the padding applies to a stored barcode too, so it must parse as
-                // a long and gets padded to at least 13 digits; a non-numeric barcode throws
-                // outside the try and aborts the batch.
+                // Unlike model 2, the padding applies to a stored barcode too: a numeric code is
+                // padded to at least 13 digits; any other code is left as it is.
                 if (string.IsNullOrEmpty(codBarras))
                 {
                     codBarras = e.Codigo.ToString();
                 }
-                codBarras = string.Format("{0:0000000000000}", long.Parse(codBarras));
+                if (long.TryParse(codBarras, out long codNumerico))
+                    codBarras = string.Format("{0:0000000000000}", codNumerico);
 
                 for (int i = 0; i < e.Etiquetas; i++)
                 {

@@ -30,9 +30,9 @@ namespace Belvabex.Lite.Impressao.Etiqueta.EPL
                 {
                     codBarras = e.Codigo.ToString();
                 }
-                // Both stored barcodes and product codes must parse as a long; otherwise the
-                // exception escapes before the try and ends the batch.
-                codBarras = string.Format("{0:0000000000000}", long.Parse(codBarras));
+                // A numeric code is padded to 13 digits; any other code is left as it is.
+                if (long.TryParse(codBarras, out long codNumerico))
+                    codBarras = string.Format("{0:0000000000000}", codNumerico);
 
                 var descricao = e.Descricao;
                 // Description is cut to 45 characters so it fits the bar; a null description

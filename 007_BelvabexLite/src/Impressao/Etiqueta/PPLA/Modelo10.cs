@@ -24,10 +24,10 @@ namespace Belvabex.Lite.Impressao.Etiqueta.PPLA
                 {
                     codBarras = etiqueta.Codigo.ToString();
                 }
-                // Pads the code to 13 digits with leading zeros, e.g. 7891234 becomes
-                // 0000007891234. long.Parse throws on a barcode that is not purely digits, and the
-                // exception escapes the method because it sits outside the try.
-                codBarras = string.Format("{0:0000000000000}", long.Parse(codBarras));
+                // Pads a numeric code to 13 digits with leading zeros, e.g. 7891234 becomes
+                // 0000007891234; any other code is left as it is.
+                if (long.TryParse(codBarras, out long codNumerico))
+                    codBarras = string.Format("{0:0000000000000}", codNumerico);
                 string descricao = etiqueta.Descricao;
                 string descricao2 = string.Empty;
                 string descricao3 = string.Empty;

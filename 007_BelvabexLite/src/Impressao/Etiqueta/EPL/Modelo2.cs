@@ -52,9 +52,10 @@ namespace Belvabex.Lite.Impressao.Etiqueta.EPL
                         sb.AppendLine("Q240,25");
                         sb.AppendLine("N");
 
-                        // Description goes inside EPL quotes unescaped, so a double quote in it
-                        // ends the field early.
-                        sb.AppendLine($"A686,227,2,4,1,2,N,\"{e.Descricao}\"");
+                        // Description goes inside EPL quotes, with backslashes and double quotes
+                        // escaped.
+                        var descricao = (e.Descricao ?? string.Empty).Replace("\\", "\\\\").Replace("\"", "\\\"");
+                        sb.AppendLine($"A686,227,2,4,1,2,N,\"{descricao}\"");
                         sb.AppendLine($"A686,139,2,1,1,2,N,\"R$\"");
                         sb.AppendLine($"A686,106,2,1,1,2,N,\"UN\"");
                         sb.AppendLine($"A652,140,2,4,2,4,N,\"{string.Format("{0:0.00}", e.Produto.Preco1)}\"");

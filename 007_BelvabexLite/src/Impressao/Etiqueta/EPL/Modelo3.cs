@@ -50,7 +50,8 @@ namespace Belvabex.Lite.Impressao.Etiqueta.EPL
                         sb.AppendLine("Q240,25");
                         sb.AppendLine("N");
 
-                        sb.AppendLine($"A686,227,2,4,1,2,N,\"{e.Descricao}\"");
+                        var descricao = e.Descricao?.Replace("\\", "\\\\").Replace("\"", "\\\"");
+                        sb.AppendLine($"A686,227,2,4,1,2,N,\"{descricao}\"");
                         sb.AppendLine("A686,176,2,1,1,2,N,\"Varejo\"");
                         sb.AppendLine("A686,139,2,1,1,2,N,\"R$\"");
                         sb.AppendLine("A686,106,2,1,1,2,N,\"UN\"");

@@ -39,10 +39,8 @@ namespace Belvabex.Lite.Impressao.Etiqueta.PPLA
                 }
                 if (descricao.Length > 21)
                 {
-                    // The second line takes the text after character 21. The length comes from the
-                    // trimmed text, so trailing spaces are dropped. Leading spaces in the
-                    // description would shift this count.
-                    descricao2 = descricao.Substring(21, descricao.Trim().Length - 21).Trim();
+                    // The second line takes the text after character 21, trimmed.
+                    descricao2 = descricao.Substring(21).Trim();
                     descricao = descricao.Substring(0, 21);
                     if (descricao2.Length > 21)
                     {

@@ -507,6 +507,10 @@ namespace Belvabex.Lite.Impressao.Etiqueta.Termica
                     var alinhamento = AlinhamentoEsquerdo + (espacoLateral * coluna);
                     if (contagemGeral < totalGeral)
                     {
+                        while (Etiquetas[etiquetaAtual].Etiquetas <= 0)
+                        {
+                            etiquetaAtual++;
+                        }
                         var Etiqueta = Etiquetas[etiquetaAtual];
 
                         Graphics g = e.Graphics;
@@ -527,7 +531,7 @@ namespace Belvabex.Lite.Impressao.Etiqueta.Termica
                             }
                         }
 
-                        var codigo = Etiqueta.Codigo.ToString();
+                        var codigo = Etiqueta.CodigoBarras;
                         if (String.IsNullOrEmpty(codigo))
                         {
                             codigo = Etiqueta.Codigo.ToString();
@@ -550,7 +554,7 @@ namespace Belvabex.Lite.Impressao.Etiqueta.Termica
                         g.DrawString(codigo, Fonte7, Brushes.Black, alinhamento + (etiquetaLargura / 2), 80, centro_texto);
 
                         // When every copy of this entry is printed, the next entry is started. An
-                        // entry with 0 copies never matches here, since the count is already 1.
+                        // entry with 0 copies is skipped above, so it never reaches here.
                         if (contagemAtual == Etiqueta.Etiquetas)
                         {
                             etiquetaAtual++;

@@ -131,9 +131,8 @@ namespace Belvabex.Lite.Impressao.Etiqueta.Termica
                     codigoBarras = Etiqueta.Codigo.ToString();
                 }
                 // The code is padded with leading zeros to 13 digits, so "789" becomes
-                // "0000000000789". long.Parse throws if the code has any character that is not a
-                // digit.
-                var text = string.Format("{0:0000000000000}", long.Parse(codigoBarras));
+                // "0000000000789"; a code with any character that is not a digit is kept as is.
+                var text = long.TryParse(codigoBarras, out var numeroCodigo) ? string.Format("{0:0000000000000}", numeroCodigo) : codigoBarras;
 
                 posicaoVertical -= 2;
 
@@ -328,7 +327,7 @@ namespace Belvabex.Lite.Impressao.Etiqueta.Termica
                 }
                 // The same 13 digit zero padding is used for the barcode image and for the text
                 // printed under it.
-                var text = string.Format("{0:0000000000000}", long.Parse(codigoBarras));
+                var text = long.TryParse(codigoBarras, out var numeroCodigo) ? string.Format("{0:0000000000000}", numeroCodigo) : codigoBarras;
 
                 // A barcode that cannot be encoded is logged and skipped, so the label still
                 // prints its price and description.
@@ -691,7 +690,7 @@ namespace Belvabex.Lite.Impressao.Etiqueta.Termica
                 {
                     codigoBarras = Etiqueta.Codigo.ToString();
                 }
-                var text = string.Format("{0:0000000000000}", long.Parse(codigoBarras));
+                var text = long.TryParse(codigoBarras, out var numeroCodigo) ? string.Format("{0:0000000000000}", numeroCodigo) : codigoBarras;
 
                 try
                 {

@@ -133,8 +133,8 @@ namespace Belvabex.Lite.Impressao.Etiqueta.Termica
                 }
             }
 
-            // Falls back to the internal code when there is no barcode; long.Parse throws on
-            // non-numeric or empty text, and that exception is outside the try below.
+            // Falls back to the internal code when there is no barcode; non-numeric text is kept
+            // as is and its encoding error is logged by the try below.
             string s = Etiqueta.CodigoBarras;
             if (String.IsNullOrEmpty(s))
             {
@@ -143,7 +143,7 @@ namespace Belvabex.Lite.Impressao.Etiqueta.Termica
 
             // Left-pads to 13 digits, e.g. 12345 becomes 0000000000012345 trimmed to 13 places as
             // 0000000012345.
-            var xCodigo = String.Format("{0:0000000000000}", long.Parse(s));
+            var xCodigo = long.TryParse(s, out var numeroCodigo) ? String.Format("{0:0000000000000}", numeroCodigo) : s;
 
             var xValorProduto = String.Format("{0:0.00}", Etiqueta.Produto.Preco1) ?? "";
 

@@ -153,7 +153,7 @@ namespace Belvabex.Lite.Impressao.Etiqueta.Termica
 
                         // A barcode or code longer than 13 digits stays longer than 13 digits, and
                         // encoding then fails and is only logged.
-                        var xCodigo = String.Format("{0:0000000000000}", long.Parse(s));
+                        var xCodigo = long.TryParse(s, out var numeroCodigo) ? String.Format("{0:0000000000000}", numeroCodigo) : s;
 
                         // The currency format follows the current culture, so the symbol and
                         // separators depend on the machine's settings.

@@ -134,7 +134,7 @@ namespace Belvabex.Lite.Impressao.Etiqueta.Termica
                 }
 
 
-                var xCodigo = String.Format("{0:0000000000000}", long.Parse(s));
+                var xCodigo = long.TryParse(s, out var numeroCodigo) ? String.Format("{0:0000000000000}", numeroCodigo) : s;
 
                 // For weighed items the plain barcode is replaced by prefix 2, a six-character
                 // item code and a six-character value; this 13-digit result needs a valid check

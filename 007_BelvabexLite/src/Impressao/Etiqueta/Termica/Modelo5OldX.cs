@@ -17,7 +17,7 @@ namespace Belvabex.Lite.Impressao.Etiqueta.Termica
 {
     /// <summary>
     /// Lays several labels down one page, each repeated by its Etiquetas count; the page height
-    /// stays at the 10-hundredths default because alturaIn is never set here.
+    /// is the label height times the total number of copies.
     /// </summary>
     public static class Modelo5OldX
     {
@@ -60,6 +60,7 @@ namespace Belvabex.Lite.Impressao.Etiqueta.Termica
             larguraIn = CentimetrosParaCentesimasPolegada(5.5);
             // Each following label moves down by 2.5 cm, which is 98 hundredths of an inch.
             alturaEtiqueta = CentimetrosParaCentesimasPolegada(2.5);
+            alturaIn = alturaEtiqueta * etiquetas.Sum(x => (int)x.Etiquetas);
 
             var tmpPgSz = new PaperSize("MeuTipo", larguraIn, alturaIn);
 
@@ -175,10 +176,9 @@ namespace Belvabex.Lite.Impressao.Etiqueta.Termica
                             Log.Error(err, err.Message);
                         }
 
-                        // The dashed line and the step down are applied only when the list has
-                        // more than one entry, so the copies of a single entry are all drawn at
-                        // the same height.
-                        if (Etiquetas.Count > 1)
+                        // The dashed line and the step down are applied when the list has more
+                        // than one entry or the entry has more than one copy.
+                        if (Etiquetas.Count > 1 || number.Etiquetas > 1)
                         {
                             var pen = new Pen(Color.Gray);
                             pen.DashStyle = DashStyle.Dash;

@@ -288,8 +288,7 @@ namespace Belvabex.Lite.Impressao.Etiqueta
 
                 string campoPesoPreco = "000000";
                 // For example, 1.25 with 3 decimals formats as "1,250", and removing the comma
-                // gives 1250. Only a comma separator is removed, so this depends on the current
-                // culture.
+                // gives 1250. Both a comma and a point are removed, whatever the current culture.
                 switch (ConfigBalanca.Decimais)
                 {
                     case 1:
@@ -311,7 +310,7 @@ namespace Belvabex.Lite.Impressao.Etiqueta
                         campoPesoPreco = $"{iPeso:0.000000}";
                         break;
                 }
-                campoPesoPreco = campoPesoPreco.Replace(",", "");
+                campoPesoPreco = campoPesoPreco.Replace(",", "").Replace(".", "");
 
                 string pesoPrecoFormat = "000000";
                 // For example, 1250 with 5 digits gives "012500", so the whole code is

@@ -216,9 +216,9 @@ namespace Belvabex.Lite.Impressao.Etiqueta.Termica
                             break;
                     }
 
-                    // Only a comma is stripped, so under a culture whose decimal separator is a
-                    // point the int.Parse below throws, and that is outside any try.
-                    vlCodigo = vlCodigo.Replace(",", "");
+                    // Both a comma and a point are stripped, so the int.Parse below gets digits
+                    // only.
+                    vlCodigo = vlCodigo.Replace(",", "").Replace(".", "");
                     var vlCodigo2 = "000000";
                     // Pads to DigitosPesoPreco digits then fills to six with zeros, e.g. 1235 with
                     // 5 digits gives 012350.
@@ -244,7 +244,7 @@ namespace Belvabex.Lite.Impressao.Etiqueta.Termica
                             break;
                     }
 
-                    xCodigo = "2" + codBalanca + vlCodigo2.Replace(",", "");
+                    xCodigo = ComDigitoVerificador("2" + codBalanca + vlCodigo2.Replace(",", ""));
                 }
 
                 // The total is quantity times unit price in the current culture's currency format.
@@ -295,6 +295,17 @@ namespace Belvabex.Lite.Impressao.Etiqueta.Termica
                 y += 5;
             }
             e.HasMorePages = false;
+        }
+
+        private static string ComDigitoVerificador(string codigo)
+        {
+            var base12 = codigo.Substring(0, 12);
+            var soma = 0;
+            for (int i = 0; i < 12; i++)
+            {
+                soma += (base12[i] - '0') * (i % 2 == 0 ? 1 : 3);
+            }
+            return base12 + ((10 - soma % 10) % 10);
         }
 
         private static Int32 CentimetrosParaCentesimasPolegada(double cm)

@@ -36,7 +36,7 @@ namespace Belvabex.Lite.Impressao.Etiqueta.ZPL
                 if (descricao.Length > 20)
                 {
                     desc1 = descricao.Substring(0, 20);
-                    desc2 = descricao.Substring(20, descricao.Trim().Length - 20).Trim();
+                    desc2 = descricao.Substring(20).Trim();
                 }
                 else
                     desc1 = descricao;
@@ -48,7 +48,7 @@ namespace Belvabex.Lite.Impressao.Etiqueta.ZPL
                 // The inner j++ advances once per placed label, on top of this loop's step. For
                 // example, 4 labels give two forms (3 + 1) and 3 labels give one form. With 0
                 // labels, one form with no fields is still sent.
-                for (var j = 0; j <= etiqueta.Etiquetas; j++)
+                for (var j = 0; (j == 0 && etiqueta.Etiquetas >= 0) || i < etiqueta.Etiquetas; j++)
                 {
                     StringBuilder command = new();
 

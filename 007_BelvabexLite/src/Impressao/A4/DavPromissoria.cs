@@ -315,6 +315,7 @@ namespace Belvabex.Lite.Impressao.A4
                                 {
                                     MemoryStream ms = new MemoryStream();
                                     ms.Write(Dados.Config.Logo, 0, Dados.Config.Logo.Length);
+                                    ms.Position = 0;
                                     Image returnImage = Image.FromStream(ms);
 
                                     var Largura = 200;

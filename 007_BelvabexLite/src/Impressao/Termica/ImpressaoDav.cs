@@ -179,6 +179,7 @@ namespace Belvabex.Lite.Impressao.Termica
                         linha = 0;
                         var img = new MemoryStream();
                         img.Write(Dados.Config.Logo, 0, Dados.Config.Logo.Length);
+                        img.Position = 0;
                         var imagem = Image.FromStream(img);
                         Rectangle marginBounds = e.MarginBounds;
                         // Centres a 200-unit-wide logo. Example: on a 290-wide page it starts at
@@ -429,9 +430,9 @@ namespace Belvabex.Lite.Impressao.Termica
                 #region Não á vista
                 else
                 {
-                    // This sums every non-cash payment in the sale, not just this group. With two
-                    // separate instalment payments, each heading would show the combined amount.
-                    var total = ListaPagamentos.Where(x => !x.AVista).Sum(x => x.Total);
+                    // This sums only the instalments of this group, so each heading shows its own
+                    // payment amount.
+                    var total = item.Sum(x => x.Total);
                     desenho.DrawString(item.First().Descricao + "" + ":", ValorTotalTamanho, Brushes.Black, e.MarginBounds.Width - 150, linha);
                     desenho.DrawString($"{total:C}" ?? "", ValorTamanho, Brushes.Black, e.MarginBounds.Width - 10, linha, alinhaAEsquerda);
                     linha += 12;
@@ -536,6 +537,7 @@ namespace Belvabex.Lite.Impressao.Termica
                         linha = 0;
                         var img = new MemoryStream();
                         img.Write(Dados.Config.Logo, 0, Dados.Config.Logo.Length);
+                        img.Position = 0;
                         var imagem = Image.FromStream(img);
 
                         // The logo is centred the same way as in Modelo80mm, 200 units wide and
@@ -733,7 +735,7 @@ namespace Belvabex.Lite.Impressao.Termica
                 #region Não á vista
                 else
                 {
-                    var total = ListaPagamentos.Where(x => !x.AVista).Sum(x => x.Total);
+                    var total = item.Sum(x => x.Total);
                     desenho.DrawString(item.First().Descricao + "" + ":", ValorTotalTamanho, Brushes.Black, e.MarginBounds.Width - 150, linha);
                     desenho.DrawString($"{total:C}" ?? "", ValorTamanho, Brushes.Black, e.MarginBounds.Width - 10, linha, alinhaAEsquerda);
                     linha += 12;
@@ -817,6 +819,7 @@ namespace Belvabex.Lite.Impressao.Termica
                         linha = 0;
                         var img = new MemoryStream();
                         img.Write(Dados.Config.Logo, 0, Dados.Config.Logo.Length);
+                        img.Position = 0;
                         var imagem = Image.FromStream(img);
                         Rectangle destRect = new Rectangle((e.MarginBounds.Width - larguraLogo) / 2, linha, larguraLogo, alturaLogo);
                         e.Graphics.DrawImage(imagem, destRect);
@@ -998,7 +1001,7 @@ namespace Belvabex.Lite.Impressao.Termica
                 #region Não á vista
                 else
                 {
-                    var total = ListaPagamentos.Where(x => !x.AVista).Sum(x => x.Total);
+                    var total = item.Sum(x => x.Total);
                     desenho.DrawString(item.First().Descricao + "" + ":", Fonte7Regular, Brushes.Black, e.MarginBounds.Width - 150, linha);
                     desenho.DrawString($"{total:C}" ?? "", Fonte7Regular, Brushes.Black, e.MarginBounds.Width - 20, linha, alinhaAEsquerda);
                     linha += 12;

@@ -582,10 +582,10 @@ namespace Belvabex.Lite.Impressao.Termica
         {
             int TamTotal = 0;
 
-            // Adds 20 hundredths of an inch per installment to a fixed 150. For example, 3
-            // installments give 60 + 150 = 210, so the 80 mm page is 394 + 210 = 604 high. Each
+            // Adds 56 hundredths of an inch per installment to a fixed 150. For example, 3
+            // installments give 168 + 150 = 318, so the 80 mm page is 394 + 318 = 712 high. Each
             // installment block in Modelo80mm moves pos down by 56 (12 + 12 + 12 + 15 + 5).
-            TamTotal += (Recebimentos.Count * 20);
+            TamTotal += (Recebimentos.Count * 56);
             TamTotal += 150;
 
 

@@ -155,11 +155,15 @@ namespace Belvabex.Lite.TEF.Elgin
                     Retorno clTefConfirma = ConfirmarOperacaoX(s2);
                     if (!RetornoValido(clTefConfirma, "Confirmação da operação"))
                     {
+                        RetornoFinal = null;
                         FinalizarOperacaoX();
                         return;
                     }
                     if (clTefConfirma.Tef.Retorno == string.Empty || clTefConfirma.Tef.Retorno != "1")
+                    {
+                        RetornoFinal = null;
                         FinalizarOperacaoX();
+                    }
                 }
                 else if (clTef1.Tef.Retorno == "1")
                 {
@@ -352,6 +356,11 @@ namespace Belvabex.Lite.TEF.Elgin
                 ExibirDados(retorno);
                 _aguardandoColeta = true;
                 resultado = Read();
+                while (cancelarColeta == string.Empty && int.TryParse(resultado, out int indiceLido) && (indiceLido < 0 || indiceLido >= opcoes.Length))
+                {
+                    ExibirDados(retorno);
+                    resultado = Read();
+                }
                 _aguardandoColeta = false;
                 if (cancelarColeta != string.Empty)
                 {

@@ -80,6 +80,7 @@ namespace Belvabex.Lite.TEF.Elgin
 
         private void frmElginTEFHub_Load(object sender, EventArgs e)
         {
+            cancelarColeta = string.Empty;
             KeyPreview = true;
             KeyDown += frmElginTEFHub_KeyDown;
             // The whole sale flow blocks on terminal calls and on Read(), so it runs off the UI
@@ -185,12 +186,14 @@ namespace Belvabex.Lite.TEF.Elgin
                     var retornoconfirma = ConfirmarOperacaoX(sequencial);
                     if (!RetornoValido(retornoconfirma, "Confirmação da operação"))
                     {
+                        RetornoFinal = null;
                         FinalizarOperacao();
                         return;
                     }
 
                     if (retornoconfirma.Tef.Retorno == string.Empty || retornoconfirma.Tef.Retorno != "1")
                     {
+                        RetornoFinal = null;
                         FinalizarOperacao();
                     }
                 }
@@ -358,6 +361,11 @@ namespace Belvabex.Lite.TEF.Elgin
 
                 _aguardandoColeta = true;
                 string opcao = Read();
+                while (cancelarColeta == string.Empty && !(int.TryParse(opcao, out int indiceOpcao) && indiceOpcao >= 0 && indiceOpcao < opcoes.Length))
+                {
+                    ExibirDados(retorno);
+                    opcao = Read();
+                }
                 _aguardandoColeta = false;
 
                 if (cancelarColeta != string.Empty)
@@ -369,8 +377,8 @@ namespace Belvabex.Lite.TEF.Elgin
                 }
                 else
                 {
-                    // The operator types the option index shown as "[n]" on the buttons. An index
-                    // that is not a number or is out of range throws here.
+                    // The operator types the option index shown as "[n]" on the buttons. Only a
+                    // numeric index within range reaches here.
                     retornoInformacao = opcoes[int.Parse(opcao)];
                 }
 
@@ -437,7 +445,7 @@ namespace Belvabex.Lite.TEF.Elgin
             text = System.Text.RegularExpressions.Regex.Replace(text, @"[^\d]", "");
             // Digits typed so far plus the new key are read as cents. For example, "1.23" followed
             // by "4" gives 1234 / 100, shown as "12.34".
-            return (Double.Parse(text + key) / 100).ToString("N2").Replace(",", ".");
+            return (Double.Parse(text + key) / 100).ToString("F2", System.Globalization.CultureInfo.InvariantCulture).Replace(",", ".");
         }
 
         public static String FormatDate(String text, String key)

@@ -113,6 +113,7 @@ namespace Belvabex.Lite.Views.Cadastros.Pontos {
         /// frmPonto_FormClosing polls it before it cancels capture and terminates the SDK.
         /// </summary>
         private async void IniciarCaptura() {
+            if (!DllBiometriaLiberada) return;
             try {
                 bool encontrado = false;
                 while (!encontrado && BiometriaAtiva) {
@@ -155,6 +156,7 @@ namespace Belvabex.Lite.Views.Cadastros.Pontos {
             }
             catch (Exception ex) {
                 Log.Error(ex, ex.Message);
+                DllBiometriaLiberada = true;
             }
         }
 
@@ -227,6 +229,9 @@ namespace Belvabex.Lite.Views.Cadastros.Pontos {
         /// icon and anything else shows the exit icon.
         /// </summary>
         private void HistoricoPontos(List<ColaboradorPonto> pontos) {
+            foreach (Control card in flpHistorico.Controls.Cast<Control>().ToList()) {
+                card.Dispose();
+            }
             flpHistorico.Controls.Clear();
             foreach (var item in pontos) {
                 TableLayoutPanel tlp = new();
@@ -540,17 +545,20 @@ namespace Belvabex.Lite.Views.Cadastros.Pontos {
         }
 
         /// <summary>
-        /// Runs on the camera's thread for each frame. The previous image is disposed before it is
-        /// replaced so frames do not pile up, and the frame is cloned because the camera reuses the
-        /// buffer it passes in.
+        /// Runs on the camera's thread for each frame. On the UI thread the previous image is disposed
+        /// before it is replaced so frames do not pile up, and the frame is cloned because the camera
+        /// reuses the buffer it passes in.
         /// </summary>
         private void VideoSource_NewFrame(object sender, NewFrameEventArgs eventArgs) {
             try {
-                if (pcbCamera.Image != null) {
-                    pcbCamera.Image.Dispose();
-                }
+                Bitmap quadro = (Bitmap)eventArgs.Frame.Clone();
+                BeginInvoke(new Action(() => {
+                    if (pcbCamera.Image != null) {
+                        pcbCamera.Image.Dispose();
+                    }
 
-                pcbCamera.Image = (Bitmap)eventArgs.Frame.Clone();
+                    pcbCamera.Image = quadro;
+                }));
             }
             catch (Exception ex) {
                 Log.Error(ex, ex.Message);

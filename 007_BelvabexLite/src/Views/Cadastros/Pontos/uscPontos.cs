@@ -236,7 +236,7 @@ namespace Belvabex.Lite.Views.Cadastros.Pontos
                     {
                         totalHoras += ponto - entrada.Value;
                     }
-                    entrada = null;
+                    entrada = ponto.Date == entrada.Value.Date ? (DateTime?)null : ponto;
                 }
             }
 

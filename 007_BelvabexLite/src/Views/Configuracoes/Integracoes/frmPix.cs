@@ -165,8 +165,8 @@ namespace Belvabex.Lite.Views.Configuracoes.Integracoes
             {
                 try
                 {
-                    // Cancellation is checked only once, before the charge is registered, and not
-                    // again during polling.
+                    // Cancellation is checked before the charge is registered and again during
+                    // polling.
                     cancellationTokenSource.Token.ThrowIfCancellationRequested();
                     // The charge is sent with the TxId given to the constructor, which is the same
                     // id that is polled later.
@@ -193,13 +193,16 @@ namespace Belvabex.Lite.Views.Configuracoes.Integracoes
                     }
                     else
                     {
-                        // Blocking on the task here runs on the UI thread while an async save is
-                        // pending.
-                        Cancelar().Wait();
+                        // The cancellation is awaited so the UI thread is not blocked while the
+                        // save is pending.
+                        await Cancelar();
                         MessageBox.Show("Falha ao confirmar o pagamento.", "Falha", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                         DialogResult = DialogResult.Yes;
                         Close();
                     }
+                }
+                catch (OperationCanceledException)
+                {
                 }
                 catch (Exception ex)
                 {
@@ -211,21 +214,26 @@ namespace Belvabex.Lite.Views.Configuracoes.Integracoes
         private async Task<bool> ConsultarRetornoAsync(string txId)
         {
             var Confirmado = false;
-            // The loop has no exit other than a confirmed status, so this method never returns
-            // false and the cancellation token is not consulted here.
+            var Encerrado = false;
+            var limite = DateTime.Now.AddSeconds(86400);
+            var token = cancellationTokenSource.Token;
+            // The loop ends on a confirmed status, a removed charge, the charge lifetime set in
+            // GetPix, or when the form is closed.
             do
             {
                 // Each pass waits 5 seconds before and 5 after the query, so the status is checked
                 // about every 10 seconds and the label lags by up to that long.
-                await Task.Delay(5000);
+                await Task.Delay(5000, token);
 
                 var res = SPixImediato.Get(txId);
-                // Only the exact status text "CONCLUIDA" ends the loop; any other status,
-                // including an expired or removed charge, keeps polling.
+                token.ThrowIfCancellationRequested();
+                // Only the exact status text "CONCLUIDA" confirms; a status starting with
+                // "REMOVIDA" ends the loop without confirmation.
                 Confirmado = res.status == "CONCLUIDA";
+                Encerrado = res.status != null && res.status.StartsWith("REMOVIDA");
                 lblLoad.Text = res.status + "...";
-                await Task.Delay(5000);
-            } while (!Confirmado);
+                await Task.Delay(5000, token);
+            } while (!Confirmado && !Encerrado && DateTime.Now < limite);
             return Confirmado;
         }
         private void GerarQrCode(string copiaCola)
@@ -278,8 +286,7 @@ namespace Belvabex.Lite.Views.Configuracoes.Integracoes
 
         private void frmPix_FormClosed(object sender, FormClosedEventArgs e)
         {
-            // Cancelling only stops a Cobranca that has not started yet; a poll already running
-            // keeps going after the form has closed.
+            // Cancelling stops a Cobranca that has not started yet and ends a poll already running.
             cancellationTokenSource.Cancel();
         }
     }

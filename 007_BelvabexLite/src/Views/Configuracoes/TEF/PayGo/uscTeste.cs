@@ -152,14 +152,14 @@ namespace Belvabex.Lite.Views.Configuracoes.TEF.PayGo
         {
             if (operation == E_PWOPER.PWOPER_NULL)
                 operation = (E_PWOPER)Enum.Parse(typeof(E_PWOPER), this.cmbOper.SelectedItem.ToString());
-            var lstParam = this.lstParameters;
+            var lstParam = this.lstParameters.Items.Cast<CustomObjects.PW_Parameter>().ToList();
 
-            lstParam.Items.Add(new CustomObjects.PW_Parameter(E_PWINFO.PWINFO_TOTAMNT.ToString(),
+            lstParam.Add(new CustomObjects.PW_Parameter(E_PWINFO.PWINFO_TOTAMNT.ToString(),
                                                 (ushort)E_PWINFO.PWINFO_TOTAMNT, "100"));
-            lstParam.Items.Add(new CustomObjects.PW_Parameter(E_PWINFO.PWINFO_CURRENCY.ToString(),
+            lstParam.Add(new CustomObjects.PW_Parameter(E_PWINFO.PWINFO_CURRENCY.ToString(),
                                                 (ushort)E_PWINFO.PWINFO_CURRENCY, "986"));
 
-            var pwRet = eft.StartTransaction(operation, lstParam.Items.Cast<CustomObjects.PW_Parameter>().ToList());
+            var pwRet = eft.StartTransaction(operation, lstParam);
             var transactionResult = this.GetTransactionResult();
 
             #region Exibe mensagen de retorno do TEF

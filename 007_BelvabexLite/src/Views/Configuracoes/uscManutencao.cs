@@ -67,6 +67,7 @@ namespace Belvabex.Lite.Views.Configuracoes
         bool ModoSeguro = true;
         private void btnContagemIniciar_Click(object sender, EventArgs e)
         {
+            if (bgwContagem.IsBusy) return;
             TipoProcessamento = Tipo.Contagem;
             // SelectedValue is parsed from text, because it may not be an int before the data
             // binding is finished.
@@ -365,6 +366,10 @@ namespace Belvabex.Lite.Views.Configuracoes
               
                 this.pgbContagemCustos.Visible = false;
             }
+            if (e.Error != null)
+            {
+                MessageBox.Show(this, e.Error.Message, "Erro", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
         }
 
         private void btnCancelar_Click(object sender, EventArgs e)
@@ -377,6 +382,7 @@ namespace Belvabex.Lite.Views.Configuracoes
 
         private void btnCustoIniciar_Click(object sender, EventArgs e)
         {
+            if (bgwContagem.IsBusy) return;
             TipoProcessamento = Tipo.Custo;
 
             if (cmbEstoqueCustos.SelectedValue != null && int.TryParse(cmbEstoqueCustos.SelectedValue.ToString(), out int Id))

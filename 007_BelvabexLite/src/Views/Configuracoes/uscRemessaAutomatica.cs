@@ -86,12 +86,13 @@ namespace Belvabex.Lite.Views.Configuracoes {
             try {
                 using (var db = Data.Banco.Conexao()) {
                     var config = db.ConfigRemessa.OrderBy(x => x.Id).LastOrDefault();
-                    // With no config row, only the e-mail is saved, and the sending settings are
-                    // silently dropped.
-                    if (config != null) {
-                        config.Automatica = ckbAutomatica.Checked;
-                        config.Dia = (int)nudDia.Value;
+                    // With no config row, a new one is created to hold the sending settings.
+                    if (config == null) {
+                        config = new Data.Models.ConfigRemessa();
+                        db.ConfigRemessa.Add(config);
                     }
+                    config.Automatica = ckbAutomatica.Checked;
+                    config.Dia = (int)nudDia.Value;
                     var empresa = db.Empresa.OrderBy(x => x.Id).FirstOrDefault();
                     if (empresa != null) {
                         empresa.ContabilidadeEmail = txtEmail.Text.Trim();

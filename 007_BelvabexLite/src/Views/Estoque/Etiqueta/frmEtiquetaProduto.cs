@@ -354,11 +354,13 @@ public partial class frmEtiquetaProduto : Form
 
     private bool CarregarProduto(string barras)
     {
+        Fracionado = false;
         using (var con = Banco.Conexao())
         {
             var produto = con.Produto.Where(x => x.Barras == barras && x.Excluido == false).FirstOrDefault();
             if (produto != null)
             {
+                Fracionado = produto.Fracionado;
                 var unidade = con.Unidade.FirstOrDefault(x => x.Id == produto.UnidadeId);
                 if (unidade != null)
                 {

@@ -45,8 +45,8 @@ namespace Belvabex.Lite.Views.Estoque.Notas.Digitada
         /// <summary>
         /// Posts the draft invoice (EntradaTemp) as a new Entrada for one stock location, then runs
         /// the item, apportioning, history, stock and cost steps in that order. Each step runs only
-        /// if the one before returned true, but the method returns true whatever those steps
-        /// return.
+        /// if the one before returned true, and the method returns true only if every step
+        /// returns true.
         /// </summary>
         private bool LancarNota(Belvabex.Data.Models.Estoque estoque)
         {
@@ -91,7 +91,7 @@ namespace Belvabex.Lite.Views.Estoque.Notas.Digitada
                             if (Help.Custos.LancarCustosEntradas(entrada))
                                 return true;
             }
-            return true;
+            return false;
         }
 
 
@@ -142,7 +142,7 @@ namespace Belvabex.Lite.Views.Estoque.Notas.Digitada
                 {
                     // Adds one cent to each item in list order until the shortfall is gone. In the
                     // example, the first item becomes 3.34.
-                    while (rateadoAcrescimoAcumuladorConferencia > 0)
+                    while (rateadoAcrescimoAcumuladorConferencia > 0 && entradaItens.Count > 0)
                     {
 
                         foreach (var itemEntrada in entradaItens)
@@ -201,7 +201,7 @@ namespace Belvabex.Lite.Views.Estoque.Notas.Digitada
                 rateadoDescontoAcumuladorConferencia = valorDesconto - rateadoDescontoAcumulador;
                 if (rateadoDescontoAcumuladorConferencia != 0)
                 {
-                    while (rateadoDescontoAcumuladorConferencia > 0)
+                    while (rateadoDescontoAcumuladorConferencia > 0 && entradaItens.Count > 0)
                     {
                         foreach (var itemEntrada in entradaItens)
                         {
@@ -475,7 +475,7 @@ namespace Belvabex.Lite.Views.Estoque.Notas.Digitada
         /// <summary>
         /// For each checked location: if an active posting of this draft already exists, the user
         /// is asked whether to redo it. If the answer is yes, the old posting is reversed and the
-        /// draft is posted again. Either way the draft is then marked Finalizado.
+        /// draft is posted again. The draft is then marked Finalizado unless that posting fails.
         /// </summary>
         private void btnFinalizar_Click(object sender, EventArgs e)
         {
@@ -519,6 +519,8 @@ namespace Belvabex.Lite.Views.Estoque.Notas.Digitada
                                     lancado = true;
                                     MessageBox.Show("Lançamento realizado com sucesso", "Sucesso", MessageBoxButtons.OK, MessageBoxIcon.Information);
                                 }
+                                else
+                                    manterLancamento = false;
                                 if (manterLancamento)
                                 {
                                     var et = db.EntradaTemp.First(x => x.Id == TempEntradaId);

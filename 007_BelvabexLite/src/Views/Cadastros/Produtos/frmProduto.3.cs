@@ -172,8 +172,8 @@ namespace Belvabex.Lite.Views.Cadastros.Produtos
             // CalcularMargem from calling back into this handler.
             if (txtMarkup.ContainsFocus)
             {
-                CalcularMargem();
                 CalcularPrecoMarkup();
+                CalcularMargem();
             }
         }
 
@@ -185,8 +185,8 @@ namespace Belvabex.Lite.Views.Cadastros.Produtos
             // fields from triggering each other without end.
             if (txtMargem.ContainsFocus)
             {
-                CalcularMarkup();
                 CalcularPrecoMargem();
+                CalcularMarkup();
             }
         }
 

@@ -138,6 +138,8 @@ namespace Belvabex.Lite.Views.Estoque.Notas.Digitada
 
                     // The sale price comes from the product record, not from the line.
                     txtPreco.Text = string.Format("{0:0.00}", prod.Preco1);
+                    CalcularMargem();
+                    CalcularMarkup();
                 }
             }
         }
@@ -215,6 +217,8 @@ namespace Belvabex.Lite.Views.Estoque.Notas.Digitada
                         txtBarras.Text       = prod.Barras;
                         txtUnidade.Text      = unidade.Descricao;
                         txtPreco.Text        = string.Format("{0:0.00}", prod.Preco1);
+                        CalcularMargem();
+                        CalcularMarkup();
                         txtQuantidade.Focus();
                         // Recalculates the total because the quantity and unit cost may already be
                         // filled in before a product is chosen.
@@ -240,6 +244,8 @@ namespace Belvabex.Lite.Views.Estoque.Notas.Digitada
                         txtBarras.Text       = prod.Barras;
                         txtUnidade.Text      = unidade.Descricao;
                         txtPreco.Text        = string.Format("{0:0.00}", prod.Preco1);
+                        CalcularMargem();
+                        CalcularMarkup();
                         txtQuantidade.Focus();
                         CalcularTotal();
                         dgvItens.Visible     = false;
@@ -754,8 +760,8 @@ namespace Belvabex.Lite.Views.Estoque.Notas.Digitada
 
             if (txtMarkup.ContainsFocus)
             {
-                CalcularMargem();
                 CalcularPrecoMarkup();
+                CalcularMargem();
             }
         }
 
@@ -766,8 +772,8 @@ namespace Belvabex.Lite.Views.Estoque.Notas.Digitada
 
             if (txtMargem.ContainsFocus)
             {
-                CalcularMarkup();
                 CalcularPrecoMargem();
+                CalcularMarkup();
             }
         }
 

@@ -707,9 +707,13 @@ namespace Belvabex.Lite.Views.Estoque.Notas.Importacao
                                 }
 
                                 // The existing entry is reversed before posting again, so its
-                                // stock is not counted twice. Reversal failure is not checked.
-                                if (gravar)
-                                    Estornar(find.Id);
+                                // stock is not counted twice. If the reversal fails, this location
+                                // is not posted again.
+                                if (gravar && !Estornar(find.Id))
+                                {
+                                    gravar = false;
+                                    ok = false;
+                                }
                             }
                             #endregion
                             if (gravar)
@@ -753,10 +757,14 @@ namespace Belvabex.Lite.Views.Estoque.Notas.Importacao
                                     }
 
                                 }
+                                else
+                                {
+                                    ok1 = false;
+                                    ok = false;
+                                }
 
-                                // ok1 is never set false here, so the temporary note is marked
-                                // imported whenever a location was posted, even if LancarNota
-                                // returned null.
+                                // The temporary note is marked imported only when this location
+                                // was posted.
                                 if (ok1)
                                 {
                                     notaTemp.Importada = true;

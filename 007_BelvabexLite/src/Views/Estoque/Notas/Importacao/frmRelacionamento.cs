@@ -365,11 +365,13 @@ namespace Belvabex.Lite.Views.Estoque.Notas.Importacao
                 var produto = db.Produto.Include(x => x.Unidade).Where(x => x.Codigo == relacionamento.CodProd).FirstOrDefault();
                 if (produto != null)
                 {
+                    Fracionado = produto.Fracionado;
                     txtCodigo.Text = relacionamento.CodProd.ToString();
                     txtBarras.Text = produto.Barras;
                     txtDescricao.Text = produto.Descricao;
                     txtPreco.Text = String.Format("{0:0.00}", produto.Preco1);
                     txtUnidade.Text = String.Format("{0:0.00}", produto.Unidade.Descricao);
+                    CalcularQuantidadeFinal();
                 }
             }
         }
@@ -1186,8 +1188,8 @@ namespace Belvabex.Lite.Views.Estoque.Notas.Importacao
             if (txtMarkup.ContainsFocus)
             {
 
-                CalcularMargem();
                 CalcularPrecoMarkup();
+                CalcularMargem();
             }
         }
 
@@ -1200,8 +1202,8 @@ namespace Belvabex.Lite.Views.Estoque.Notas.Importacao
             // the markup field.
             if (txtMargem.ContainsFocus)
             {
-                CalcularMarkup();
                 CalcularPrecoMargem();
+                CalcularMarkup();
             }
 
         }

@@ -50,9 +50,9 @@ namespace Belvabex.Lite.Views.Estoque.Producao
             lstAndamento = [];
             lstFinalizados = [];
 
-            flpNovos.Controls.Clear();
-            flpAndamento.Controls.Clear();
-            flpFinalizados.Controls.Clear();
+            LimparColuna(flpNovos);
+            LimparColuna(flpAndamento);
+            LimparColuna(flpFinalizados);
 
             using var con = Banco.Conexao();
 
@@ -622,6 +622,14 @@ namespace Belvabex.Lite.Views.Estoque.Producao
         private void btnAtualizar_Click(object sender, EventArgs e)
         {
             CarregarProducao();
+        }
+
+        private static void LimparColuna(FlowLayoutPanel flp)
+        {
+            var antigos = flp.Controls.Cast<Control>().ToList();
+            flp.Controls.Clear();
+            foreach (var c in antigos)
+                c.Dispose();
         }
 
         protected override void Dispose(bool disposing)

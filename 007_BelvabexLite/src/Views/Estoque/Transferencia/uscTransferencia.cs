@@ -689,7 +689,7 @@ namespace Belvabex.Lite.Views.Estoque.Transferencia
                 using (IDbContext banco = Banco.Conexao())
                 {
                     var transferencia = banco.Transferencia.Where(x => x.Id == TransferenciaId).FirstOrDefault();
-                    var listaItens = banco.TransferenciaItem.Where(x => x.TransferenciaId == TransferenciaId).AsNoTracking().ToList();
+                    var listaItens = banco.TransferenciaItem.Where(x => x.TransferenciaId == TransferenciaId && x.Cancelado == false).AsNoTracking().ToList();
 
                     decimal totalCusto = listaItens.Sum(x => (x.Valor * x.Quantidade));
 

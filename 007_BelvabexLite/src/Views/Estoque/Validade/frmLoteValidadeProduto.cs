@@ -61,6 +61,8 @@ public partial class frmLoteValidadeProduto : Form
             txtBarras.Text = item.CodigoBarras;
             txtDescricao.Text = item.Descricao;
             txtLote.Text = item.NumeroLote;
+            if (item.DataValidade is DateTime validade)
+                dtpFinal.Value = validade;
             txtObs.Text = item.Obs;
             txtUnidade.Text = item.Unidade;
         }

@@ -509,6 +509,48 @@ namespace Belvabex.Lite.Views.Estoque
                 return;
             }
 
+            if (ckbAjustarGrupo.Checked && (cmbAjustarGrupo.SelectedValue == null || !int.TryParse(cmbAjustarGrupo.SelectedValue.ToString(), out _)))
+            {
+                MessageBox.Show("Selecione o grupo a ser aplicado aos produtos.", "Mensagem", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                cmbAjustarGrupo.Focus();
+                return;
+            }
+
+            if (ckbAjustarSubgrupo.Checked && (cmbAjustarSubgrupo.SelectedValue == null || !int.TryParse(cmbAjustarSubgrupo.SelectedValue.ToString(), out _)))
+            {
+                MessageBox.Show("Selecione o subgrupo a ser aplicado aos produtos.", "Mensagem", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                cmbAjustarSubgrupo.Focus();
+                return;
+            }
+
+            if (ckbAjustarMarca.Checked && (cmbAjustarMarca.SelectedValue == null || !int.TryParse(cmbAjustarMarca.SelectedValue.ToString(), out _)))
+            {
+                MessageBox.Show("Selecione a marca a ser aplicada aos produtos.", "Mensagem", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                cmbAjustarMarca.Focus();
+                return;
+            }
+
+            if (ckbAjustarUnidade.Checked && (cmbAjustarUnidade.SelectedValue == null || !int.TryParse(cmbAjustarUnidade.SelectedValue.ToString(), out _)))
+            {
+                MessageBox.Show("Selecione a unidade a ser aplicada aos produtos.", "Mensagem", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                cmbAjustarUnidade.Focus();
+                return;
+            }
+
+            if (ckbAjustarTributacao.Checked && (cmbAjustarTributacao.SelectedValue == null || !int.TryParse(cmbAjustarTributacao.SelectedValue.ToString(), out _)))
+            {
+                MessageBox.Show("Selecione a tributação a ser aplicada aos produtos.", "Mensagem", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                cmbAjustarTributacao.Focus();
+                return;
+            }
+
+            if (ckbAjustarPreco.Checked && !decimal.TryParse(txtAjustarPreco.Text, out _))
+            {
+                MessageBox.Show("Informe o preço a ser aplicado aos produtos.", "Mensagem", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                txtAjustarPreco.Focus();
+                return;
+            }
+
             // Two or more selected rows limit the adjustment to that selection. With one or no row
             // selected, every listed row is adjusted, so clicking a single row does not narrow the
             // target.
@@ -535,7 +577,7 @@ namespace Belvabex.Lite.Views.Estoque
 
             // Each Info value is overwritten only when parsing succeeds. An empty combo or text
             // box leaves the value from the previous run in place, even when its checkbox is
-            // ticked.
+            // ticked, except for the five combos and price, which are checked above.
             if (cmbAjustarGrupo.SelectedValue != null)
             {
                 if (int.TryParse(cmbAjustarGrupo.SelectedValue.ToString(), out int grupoid))
@@ -837,6 +879,12 @@ namespace Belvabex.Lite.Views.Estoque
         private void bgwPrincipal_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             pgbPrincipal.Visible = false;
+
+            if (e.Error != null)
+            {
+                MessageBox.Show($"Não foi possível concluir os ajustes.\r\n\r\n{e.Error.Message}", "Erro", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
 
             // SemCusto counts the products skipped by margin or markup because their cost was zero
             // or less.

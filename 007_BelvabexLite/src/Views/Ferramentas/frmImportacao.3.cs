@@ -109,6 +109,10 @@ public partial class frmImportacao
                         // next item instead of stopping the import.
                         Log.Error(ex, ex.Message);
                         Falhas++;
+                        if (rdbLento.Checked)
+                        {
+                            foreach (var entrada in context.ChangeTracker.Entries().ToList()) entrada.State = EntityState.Detached;
+                        }
                     }
                     // Progress is reported per source item whatever the outcome, including items
                     // skipped after cancellation.
@@ -205,6 +209,10 @@ public partial class frmImportacao
                     {
                         Log.Error(ex, ex.Message);
                         Falhas++;
+                        if (rdbLento.Checked)
+                        {
+                            foreach (var entrada in context.ChangeTracker.Entries().ToList()) entrada.State = EntityState.Detached;
+                        }
                     }
                     passos++;
                     bgwPrincipal.ReportProgress(passos);
@@ -287,6 +295,10 @@ public partial class frmImportacao
                     {
                         Log.Error(ex, ex.Message);
                         Falhas++;
+                        if (rdbLento.Checked)
+                        {
+                            foreach (var entrada in context.ChangeTracker.Entries().ToList()) entrada.State = EntityState.Detached;
+                        }
                     }
                     passos++;
                     bgwPrincipal.ReportProgress(passos);
@@ -380,6 +392,10 @@ public partial class frmImportacao
                     {
                         Log.Error(ex, ex.Message);
                         Falhas++;
+                        if (rdbLento.Checked)
+                        {
+                            foreach (var entrada in context.ChangeTracker.Entries().ToList()) entrada.State = EntityState.Detached;
+                        }
                     }
                     passos++;
                     bgwPrincipal.ReportProgress(passos);
@@ -466,6 +482,10 @@ public partial class frmImportacao
                     {
                         Log.Error(ex, ex.Message);
                         Falhas++;
+                        if (rdbLento.Checked)
+                        {
+                            foreach (var entrada in context.ChangeTracker.Entries().ToList()) entrada.State = EntityState.Detached;
+                        }
                     }
                     passos++;
                     bgwPrincipal.ReportProgress(passos);
@@ -598,6 +618,10 @@ public partial class frmImportacao
                                     {
                                         Log.Error(ex, ex.Message);
                                         Falhas++;
+                                        if (rdbLento.Checked)
+                                        {
+                                            foreach (var entrada in context.ChangeTracker.Entries().ToList()) entrada.State = EntityState.Detached;
+                                        }
                                     }
                                     passos++;
                                     seq++;
@@ -798,6 +822,10 @@ public partial class frmImportacao
                         {
                             Log.Error(ex, ex.Message);
                             Falhas++;
+                            if (rdbLento.Checked)
+                            {
+                                foreach (var entrada in context.ChangeTracker.Entries().ToList()) entrada.State = EntityState.Detached;
+                            }
                         }
                         passos++;
                         bgwPrincipal.ReportProgress(passos);
@@ -922,6 +950,10 @@ public partial class frmImportacao
                         {
                             Log.Error(ex, ex.Message);
                             Falhas++;
+                            if (rdbLento.Checked)
+                            {
+                                foreach (var entrada in context.ChangeTracker.Entries().ToList()) entrada.State = EntityState.Detached;
+                            }
                         }
                         passos++;
                         bgwPrincipal.ReportProgress(passos);
@@ -1037,6 +1069,10 @@ public partial class frmImportacao
                     {
                         Log.Error(ex, ex.Message);
                         Falhas++;
+                        if (rdbLento.Checked)
+                        {
+                            foreach (var entrada in context.ChangeTracker.Entries().ToList()) entrada.State = EntityState.Detached;
+                        }
                     }
                     passos++;
                     bgwPrincipal.ReportProgress(passos);
@@ -1142,6 +1178,10 @@ public partial class frmImportacao
                     {
                         Log.Error(ex, ex.Message);
                         Falhas++;
+                        if (rdbLento.Checked)
+                        {
+                            foreach (var entrada in context.ChangeTracker.Entries().ToList()) entrada.State = EntityState.Detached;
+                        }
                     }
                     passos++;
                     bgwPrincipal.ReportProgress(passos);
@@ -1335,6 +1375,10 @@ public partial class frmImportacao
                     {
                         Log.Error(ex, ex.Message);
                         Falhas++;
+                        if (rdbLento.Checked)
+                        {
+                            foreach (var entrada in context.ChangeTracker.Entries().ToList()) entrada.State = EntityState.Detached;
+                        }
                     }
                     passos++;
                     bgwPrincipal.ReportProgress(passos);
@@ -1506,6 +1550,10 @@ public partial class frmImportacao
                     {
                         Log.Error(ex, ex.Message);
                         Falhas++;
+                        if (rdbLento.Checked)
+                        {
+                            foreach (var entrada in context.ChangeTracker.Entries().ToList()) entrada.State = EntityState.Detached;
+                        }
                     }
                     passos++;
                     bgwPrincipal.ReportProgress(passos);
@@ -1614,6 +1662,10 @@ public partial class frmImportacao
                                     {
                                         Log.Error(ex, ex.Message);
                                         Falhas++;
+                                        if (rdbLento.Checked)
+                                        {
+                                            foreach (var entrada in context.ChangeTracker.Entries().ToList()) entrada.State = EntityState.Detached;
+                                        }
                                     }
                                     passos++;
                                     seq++;

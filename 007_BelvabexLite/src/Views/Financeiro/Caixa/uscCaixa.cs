@@ -529,7 +529,7 @@ public partial class uscCaixa : UserControl
 
         // Always passes the key on; returning true here would be needed to stop further handling
         // of the F keys.
-        return base.ProcessKeyPreview(ref m);
+        return base.ProcessCmdKey(ref m, keyData);
     }
 
     private void btnImprimir_Click(object sender, EventArgs e)

@@ -114,7 +114,8 @@ public partial class frmBoleto : Form
 
         Ralberex.Data.Models.Boleto boleto = null;
         // A slip already stored for this receivable's Guid is reused instead of numbered again. A
-        // second click therefore takes the same SeuNumero and goes on to register it again.
+        // second click therefore takes the same SeuNumero, and registers it again only if it is
+        // not yet confirmed.
         boleto = ralberex.Boleto.FirstOrDefault(x => x.Guid == financeiro.Guid);
 
         if (boleto != null)
@@ -276,7 +277,7 @@ public partial class frmBoleto : Form
             var financeiro = con.Financeiro.First(x => x.Guid == guid);
             var boleto = CriarPagamento(financeiro);
 
-            if (boleto != null)
+            if (boleto != null && boleto.Confirmado != true)
             {
                 Cobranca(boleto);
             }

@@ -52,7 +52,7 @@ namespace Belvabex.Lite.Views.Financeiro.Recebimentos
                 if (dtpInicialPagamento.Checked == true) select = select.Where(x => x.DataPagamento >= dtpInicialPagamento.Value.Date);
                 if (dtpFinalEmissao.Checked == true) select = select.Where(x => x.DataEmissao.Date <= dtpFinalEmissao.Value.Date);
                 if (dtpFinalVencimento.Checked == true) select = select.Where(x => x.DataVencimento.Date <= dtpFinalVencimento.Value.Date);
-                if (dtpFinalPagamento.Checked == true) select = select.Where(x => x.DataPagamento <= dtpFinalPagamento.Value.Date);
+                if (dtpFinalPagamento.Checked == true) select = select.Where(x => x.DataPagamento < dtpFinalPagamento.Value.Date.AddDays(1));
 
                 // Código
                 if (string.IsNullOrWhiteSpace(txtCodigo.Text) != true)
@@ -218,18 +218,17 @@ namespace Belvabex.Lite.Views.Financeiro.Recebimentos
                 int qtdBaixados = 0;
                 int qtdTotal = 0;
 
-                // When the list is empty, txtLimite keeps whatever text and colour it had from the
-                // previous load.
+                // txtLimite is refreshed on every load, even when the list is empty.
                 if (list.Count > 0)
                 {
                     // Todos em aberto
                     var totaias = list.Where(x => x.Baixado == false).ToList();
 
                     // A vencer
-                    var s2 = list.Where(x => x.Baixado == false && x.DataVencimento >= DateTime.Now).ToList();
+                    var s2 = list.Where(x => x.Baixado == false && x.DataVencimento.Date >= DateTime.Now.Date).ToList();
 
                     // Vencido
-                    var vencidos = list.Where(x => x.Baixado == false && x.DataVencimento < DateTime.Now).ToList();
+                    var vencidos = list.Where(x => x.Baixado == false && x.DataVencimento.Date < DateTime.Now.Date).ToList();
 
                     // Todos baixados
                     var baixados = list.Where(x => x.Baixado == true).ToList();
@@ -248,19 +247,19 @@ namespace Belvabex.Lite.Views.Financeiro.Recebimentos
                     qtdVencidos = vencidos.Count;
                     qtdBaixados = baixados.Count;
                     qtdTotal = qtdAberto + qtdBaixados;
+                }
 
-                    txtLimite.Text = string.Format("{0:C}", (creditoCliente - totalAberto));
+                txtLimite.Text = string.Format("{0:C}", (creditoCliente - totalAberto));
 
-                    // The remaining limit turns red once open receivables, including interest and
-                    // penalty, exceed the customer's credit limit.
-                    if ((creditoCliente - totalAberto) < 0)
-                    {
-                        txtLimite.ForeColor = Color.Red;
-                    }
-                    else
-                    {
-                        txtLimite.ForeColor = Color.Black;
-                    }
+                // The remaining limit turns red once open receivables, including interest and
+                // penalty, exceed the customer's credit limit.
+                if ((creditoCliente - totalAberto) < 0)
+                {
+                    txtLimite.ForeColor = Color.Red;
+                }
+                else
+                {
+                    txtLimite.ForeColor = Color.Black;
                 }
 
                 txtEmAberto.Text = string.Format("{0:C}", totalAberto);

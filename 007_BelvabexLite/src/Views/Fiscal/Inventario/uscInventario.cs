@@ -96,10 +96,9 @@ namespace Belvabex.Lite.Views.Fiscal.Inventario
                     var tt = itens.GroupBy(x => x.CST).Select(x => new { x.Key, x.First().Tributacao, Valor = x.Sum(y => y.CustoTotal) }).ToList();
 
                     // Page count is one page per 57 listed rows, rounded up, plus 2. For example,
-                    // 120 items gives ceil(120 / 57) = 3, plus 2, so 5 pages. It counts every
-                    // item, including the zero and negative stock rows that the next line filters
-                    // out.
-                    Paginas = (int)Math.Ceiling(itens.Count / 57.0M) + 2;
+                    // 120 items gives ceil(120 / 57) = 3, plus 2, so 5 pages. It counts only the
+                    // items with positive stock, the same rows that the next line lists.
+                    Paginas = (int)Math.Ceiling(itens.Count(x => x.Estoque > 0) / 57.0M) + 2;
                     fonteDados.Add(new ReportDataSource("TabelaEstoque", itens.Where(x => x.Estoque > 0).OrderBy(x => x.Descricao).ToList()));
                     fonteDados.Add(new ReportDataSource("TabelaTotais", tt.ToList()));
                 }

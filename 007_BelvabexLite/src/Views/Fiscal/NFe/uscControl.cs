@@ -17,7 +17,7 @@ public partial class uscControl : UserControl
     public void PainelGerenciamento()
     {
         // One view at a time: the current one is removed before the next fills the container.
-        Controls.Clear();
+        while (Controls.Count > 0) Controls[0].Dispose();
         uscGerenciamento _uscGer = new();
         _uscGer.Dock = DockStyle.Fill;
         _uscGer.uscC = this;
@@ -26,7 +26,7 @@ public partial class uscControl : UserControl
 
     public void PainelDetalhamento(int id = 0)
     {
-        Controls.Clear();
+        while (Controls.Count > 0) Controls[0].Dispose();
         // A new detail view is built for the given id on every switch.
         uscNFe _uscNFe = new(id);
         _uscNFe.Dock = DockStyle.Fill;

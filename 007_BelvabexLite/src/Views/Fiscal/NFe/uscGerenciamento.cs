@@ -610,6 +610,7 @@ namespace Belvabex.Lite.Views.Fiscal.NFe
             catch (Exception ex)
             {
                 Log.Error(ex, ex.Message);
+                return false;
             }
 
             return true;

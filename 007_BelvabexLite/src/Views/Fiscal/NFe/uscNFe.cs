@@ -323,10 +323,10 @@ namespace Belvabex.Lite.Views.Fiscal.NFe
                         txtNumeroNf.Text = n.Numero.ToString();
                         txtSerie.Text = n.Serie.ToString();
 
-                        // Both dates are cast from nullable values, so an invoice without a
-                        // closing or exit date fails here and stops loading the header.
-                        dtpEmissao.Value = (DateTime)n.DataEncerramento;
-                        dtpSaida.Value = (DateTime)n.DataSaida;
+                        // Both dates are nullable; a missing closing or exit date leaves the
+                        // picker at its current value.
+                        if (n.DataEncerramento.HasValue) dtpEmissao.Value = n.DataEncerramento.Value;
+                        if (n.DataSaida.HasValue) dtpSaida.Value = n.DataSaida.Value;
 
                         cmbNatureza.Text = n.natOp;
 

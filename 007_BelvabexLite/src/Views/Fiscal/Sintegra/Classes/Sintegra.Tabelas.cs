@@ -40,7 +40,7 @@ namespace Belvabex.Lite.Views.Fiscal.Sintegra.Classes
                 TabelaReg53.Rows.Add(s.CpfCnpj, s.IE, Data(s.DataEncerramento ?? s.Data), s.UF, "55", s.Serie, s.Numero, itens.FirstOrDefault(x => x.SaidaId == s.Id)?.CFOP,
                     "P", s.IcmsStBase, s.IcmsStValor, s.Frete + s.Acrescimo, s.Cancelado ? 1 : 0, 0, "");
 
-            // An empty 51 or 53 table is left out: GerarArquivoSintegra counts a type-90 line for every table it is given.
+            // An empty 51 or 53 table is left out.
             if (TabelaReg51.Rows.Count == 0) TabelaReg51 = null;
             if (TabelaReg53.Rows.Count == 0) TabelaReg53 = null;
 

@@ -174,10 +174,8 @@ namespace Belvabex.Lite.Views.Fiscal.Sintegra.Classes
                             logReg51["SituacaoCancelamento"].ToString()));
                         TotalLinhas++;
                     }
-                    // This bumps the type-90 counter whenever the table is non-null, even when it
-                    // has no rows. The 54, 61 and 70 sections bump it only after writing at least
-                    // one record.
-                    TotalNotasNota++;
+                    // No type-90 summary line is written for the 51 or 53 records, so neither
+                    // section bumps the type-90 counter.
                 }
                 //TabelaReg53: Nota fiscal de entrada modelo 1 ou 1-A (cód. 01), de venda a consumidor (cód. 02), de produtor (cód. 04), de conta/energia elétrica (cód. 06), de serviço de comunicação (cód. 21) e de serviço de telecomunicação (cód. 22), emitida com base em guia ou outro documento com destaque do imposto
                 if (TabelaReg53 != null)
@@ -203,7 +201,6 @@ namespace Belvabex.Lite.Views.Fiscal.Sintegra.Classes
                             logReg53["Brancos"].ToString()));
                         TotalLinhas++;
                     }
-                    TotalNotasNota++;
                 }
                 //TabelaReg54: Itens das notas fiscais de entrada ou de saída, modelo 1 ou 1-A (cód. 01) e nota fiscal de produtor (cód. 04), de conta/energia elétrica (cód. 06), de serviço de comunicação (cód. 21) e de serviço de telecomu-nicação (cód. 22)
                 if (TabelaReg54 != null)
@@ -277,6 +274,7 @@ namespace Belvabex.Lite.Views.Fiscal.Sintegra.Classes
                 // TabelaReg61R: Mestre de cupom fiscal, emitido por equipamento emissor de cupom fiscal - ECF resumo de itens
                 if (TabelaReg61R != null)
                 {
+                    var totalMestre61 = TotalReg61;
                     foreach (DataRow logReg61r in TabelaReg61R.Rows)
                     {
                         var TabelaReg61r = new Reg61R();
@@ -288,9 +286,13 @@ namespace Belvabex.Lite.Views.Fiscal.Sintegra.Classes
                             decimal.Parse(logReg61r["BaseIcms"].ToString()),
                             decimal.Parse(logReg61r["Aliquota"].ToString())));
                         TotalLinhas++;
-                        // Resumo items add to TotalReg61 but never bump TotalNotasNota, so they
-                        // are reported in the same type-90 total as the type-61 masters.
+                        // Resumo items add to TotalReg61, so they are reported in the same
+                        // type-90 total as the type-61 masters.
                         TotalReg61++;
+                    }
+                    if (totalMestre61 == 0 && TotalReg61 > 0)
+                    {
+                        TotalNotasNota++;
                     }
                 }
                 // TabelaReg70: Mestre do conhecimento de transporte rodoviário de cargas (código 07) e do conhecimento avulso de transporte (código 08):

@@ -47,8 +47,7 @@ public partial class uscSintegra : UserControl
     #region Métodos
 
     /// <summary>
-    /// SelectedIndex = 0 throws when there is no active stock location, because the list is then
-    /// empty.
+    /// Selects the first active stock location when there is one; otherwise nothing is selected.
     /// </summary>
     public void CarregarEstoque()
     {
@@ -57,7 +56,8 @@ public partial class uscSintegra : UserControl
         cmbEstoque.DisplayMember = "Nome";
         cmbEstoque.ValueMember = "Id";
         cmbEstoque.DataSource = lst;
-        cmbEstoque.SelectedIndex = 0;
+        if (lst.Count > 0)
+            cmbEstoque.SelectedIndex = 0;
     }
 
     private void CarregarDatas()

@@ -114,6 +114,9 @@ namespace Belvabex.Lite.Views.Fiscal
 
 		private void btnExportar_Click(object sender, EventArgs e)
 		{
+            if (bgwPrincipal.IsBusy)
+                return;
+
             Exportar = true;
             Email = false;
 
@@ -220,6 +223,9 @@ namespace Belvabex.Lite.Views.Fiscal
 
         private void btnEmail_Click(object sender, EventArgs e)
         {
+            if (bgwPrincipal.IsBusy)
+                return;
+
             Email = true;
             Exportar = false;
 
@@ -324,9 +330,10 @@ namespace Belvabex.Lite.Views.Fiscal
                 bgwPrincipal.ReportProgress(progresso);
             }
 
+            int n = 0;
             foreach (object x in ltbAnexos.Items)
             {
-                File.Copy(x.ToString(), $"{DestinoXml}\\Relatorio_{dataInicial.Month}_{dataInicial.Year}.pdf", true);
+                File.Copy(x.ToString(), $"{DestinoXml}\\Relatorio_{dataInicial.Month}_{dataInicial.Year}{(n++ == 0 ? "" : "_" + n)}.pdf", true);
             }
 
             // An empty result means no archive was produced, and then neither the folder copy nor

@@ -180,9 +180,12 @@ namespace Belvabex.Lite.Views.Home.PMS.Quarto
                 if (list.Count > 0)
                 {
                     // Only non-cancelled items are loaded, so this sum is the consumption total of
-                    // the active items. When the list is empty vConsumo keeps the value read from
-                    // the reservation.
+                    // the active items. When the list is empty vConsumo is zero.
                     TotalAtual.vConsumo = (from x in list where x.Cancelado == false select x.ValorTotal).Sum();
+                }
+                else
+                {
+                    TotalAtual.vConsumo = 0;
                 }
             }
             if (dgvConsumo.Rows.Count > 0 && dgvConsumo.CurrentRow != null)

@@ -30,9 +30,9 @@ namespace Belvabex.Lite.Views.Home.PMS.Reserva
                 // Reordering those items silently changes which filter runs.
                 if (cmbSituacao.SelectedIndex == 1)
                 {
-                    // "Confirmadas" does not exclude cancelled rows, so a reservation both
-                    // confirmed and cancelled appears here as well as under Canceladas.
-                    query = query.Where(x => x.x.Confirmada == true && x.x.Checkin == false);
+                    // "Confirmadas" excludes cancelled rows, so a reservation both
+                    // confirmed and cancelled appears only under Canceladas.
+                    query = query.Where(x => x.x.Confirmada == true && x.x.Checkin == false && x.x.Cancelada == false);
                 }
                 else if (cmbSituacao.SelectedIndex == 2)
                 {

@@ -80,7 +80,7 @@ namespace Belvabex.Lite.Views.Menu
         private void btnConferenciaCaixa_Click(object sender, EventArgs e)
         {
             bool ope = Usuario.CaFinanceiroCaixaConferencia ?? false;
-            if (!ope) ope = Permissoes.Verificar("CaFinanceiroCaixa", 0, "", "");
+            if (!ope) ope = Permissoes.Verificar("CaFinanceiroCaixaConferencia", 0, "", "");
             if (ope && LicencaOld.LicencaPro())
             {
                 Views.Financeiro.Caixa.uscConferencia ctl = new Views.Financeiro.Caixa.uscConferencia();

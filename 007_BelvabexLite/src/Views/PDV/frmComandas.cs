@@ -132,6 +132,20 @@ namespace Belvabex.Lite.Views.PDV
 
                     if (comanda != null)
                     {
+                        if (comanda.Cancelado == true)
+                        {
+                            MessageBox.Show("Comanda cancelada.", "Mensagem", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+
+                            return;
+                        }
+
+                        if (comanda.SaidaId > 0 && db.Saida.Any(x => x.Id == comanda.SaidaId && x.Cancelado == false) == true)
+                        {
+                            MessageBox.Show("Comanda já importada em uma venda.", "Mensagem", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+
+                            return;
+                        }
+
                         var itens = db.ComandaItem.Where(x => x.ComandaId == comanda.Id && x.Cancelado == false).ToList();
                         var pagamentos = db.Pagamento.Where(x => x.ComandaId == comanda.Id && x.Cancelado == false).ToList();
                         // This counts the current sale's active items so the imported items

@@ -181,9 +181,10 @@ namespace Belvabex.Lite.Views.PDV
                         foreach (var item in itens)
                         {
                             // Same cent-by-cent spread as the surcharge: the first items in the
-                            // list absorb the truncation leftover. Item.Total is not recalculated
-                            // here, so the extra cents show up in Desconto but not in Total.
+                            // list absorb the truncation leftover. Item.Total is lowered by the
+                            // same cent, so Desconto and Total stay consistent.
                             item.Desconto += 0.01M;
+                            item.Total -= 0.01M;
                             difTotalDesconto -= 0.01M;
                             if (difTotalDesconto == 0)
                                 break;

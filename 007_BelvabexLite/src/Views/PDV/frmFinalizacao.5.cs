@@ -143,7 +143,8 @@ namespace Belvabex.Lite.Views.PDV {
 								return;
 							} else {
 								decimal valorCredito = 0;
-								List<Credito> credito = con.Credito.Where(x => x.ClienteCodigo == nota.ClienteCodigo && x.Cancelado == false).ToList();
+								var clienteCredito = nota != null ? nota.ClienteCodigo : c?.ClienteCodigo;
+								List<Credito> credito = con.Credito.Where(x => x.ClienteCodigo == clienteCredito && x.Cancelado == false).ToList();
 								if (credito.Any()) {
 									decimal valoradicionado = credito.Where(x => x.Tipo == TipoFinanceiro.Receber).Sum(x => x.Valor);
 									decimal valorsubtraido = credito.Where(x => x.Tipo == TipoFinanceiro.Pagar).Sum(x => x.Valor);
@@ -155,6 +156,10 @@ namespace Belvabex.Lite.Views.PDV {
 									if (valorCredito < ValorPagamento) {
 										ValorPagamento = valorCredito;
 									}
+								}
+								if (valorCredito <= 0) {
+									MessageBox.Show(this, "Cliente sem crédito disponível.", "Crédito", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+									return;
 								}
 							}
 						}
@@ -306,7 +311,7 @@ namespace Belvabex.Lite.Views.PDV {
 							PagamentoConfirmado = false;
 							// Static instant payment: confirmation rests on the dialog closing
 							// with Yes.
-							frmPixEstatico frm = new frmPixEstatico(nota.Id, ValorPagamento, TipoNota);
+							frmPixEstatico frm = new frmPixEstatico(nota?.Id ?? c?.Id ?? 0, ValorPagamento, TipoNota);
 							Control BackgroundBlur = this.TopLevelControl;
 							BackgroundBlur.Enabled = false;
 							this.Enabled = false;
@@ -369,7 +374,7 @@ namespace Belvabex.Lite.Views.PDV {
 							frm.ShowDialog(this);
 						} else if (pag.Tipo == Data.Enuns.MeioPagamento.Tipo.Pix && pag.Banco != Integra.Enuns.Bancos.Banco.Desconhecido && pag.Integrado) {
 							PagamentoConfirmado = false;
-							frmPix frm = new frmPix(ValorPagamento, pagamento.TxId, $"{nota.Modelo} Id:{nota.Id}");
+							frmPix frm = new frmPix(ValorPagamento, pagamento.TxId, nota != null ? $"{nota.Modelo} Id:{nota.Id}" : $"Comanda {VendaId}");
 							Control BackgroundBlur = this.TopLevelControl;
 							BackgroundBlur.Enabled = false;
 							this.Enabled = false;

@@ -259,7 +259,7 @@ namespace Belvabex.Lite.Views.PDV
 
                 if (ckbPercentualAcrescimo.Checked)
                 {
-                    Acrescimo = Math.Round(venda.ValorSubtotal * venda.Acrescimo / 100, 2);
+                    Acrescimo = Math.Round((venda.Acrescimo / venda.ValorSubtotal) * 100, 2);
                 }
 
                 if (ckbPercentualDesconto.Checked)

@@ -477,7 +477,7 @@ namespace Belvabex.Lite.Views.PDV
 
         /// <summary>
         /// This is async void: the caller does not wait for it, and any failure of the reversal is
-        /// swallowed. The payment is still marked cancelled and saved.
+        /// logged and shown. The payment is still marked cancelled and saved.
         /// </summary>
         private async void CancelarSmartTEF(string pagamentoId)
         {
@@ -487,9 +487,12 @@ namespace Belvabex.Lite.Views.PDV
                 await smartTef.EstornarAsync(pagamentoId, Dados.ConfigTEF.TokenBearer, Dados.ConfigTEF.TokenApim);
 
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                Log.Error(ex, ex.Message);
 
+                MessageBox.Show("Falha ao estornar o pagamento TEF: " + ex.Message, "Falha", MessageBoxButtons.OK,
+                                                MessageBoxIcon.Error);
             }
         }
 

@@ -501,7 +501,7 @@ namespace Belvabex.Lite.Views.PDV
             }
         }
         /// <summary>
-        /// async void: the caller does not wait for the refunds, and any failure is swallowed.
+        /// async void: the caller does not wait for the refunds, and any failure is logged and shown.
         /// </summary>
         private async void VerificarCancelamentoTEF(int saidaId)
         {
@@ -522,9 +522,12 @@ namespace Belvabex.Lite.Views.PDV
                     }
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                Serilog.Log.Error(ex, ex.Message);
 
+                MessageBox.Show("Falha ao estornar o pagamento TEF: " + ex.Message, "Falha", MessageBoxButtons.OK,
+                                                MessageBoxIcon.Error);
             }
         }
         /// <summary>

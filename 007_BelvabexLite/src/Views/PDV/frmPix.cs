@@ -144,8 +144,8 @@ namespace Belvabex.Lite.Views.PDV
             {
                 try
                 {
-                    // The token is checked only here, before the charge is registered. It is
-                    // cancelled when the window closes.
+                    // The token is checked here, before the charge is registered, and again while
+                    // polling. It is cancelled when the window closes.
                     this.cancellationTokenSource.Token.ThrowIfCancellationRequested();
                     Pix retorno = SPixImediato.Put(this.GetPix(this.TxId, Dados.Empresa.Razao, this.NumeroVenda), null);
                     this.GerarQrCode(retorno.pixCopiaECola);
@@ -160,6 +160,9 @@ namespace Belvabex.Lite.Views.PDV
                         // Reached only when ConsultarRetornoAsync returns false.
                         MessageBox.Show("Falha ao confirmar o pagamento.", "Falha", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     }
+                }
+                catch (OperationCanceledException) when (this.cancellationTokenSource.IsCancellationRequested)
+                {
                 }
                 catch (Exception ex)
                 {
@@ -176,15 +179,15 @@ namespace Belvabex.Lite.Views.PDV
             {
                 // Each pass waits 5 s before and 5 s after the status query, so the bank is asked
                 // about once every 10 s, and the first query comes 5 s after the QR code is shown.
-                await Task.Delay(5000);
+                await Task.Delay(5000, this.cancellationTokenSource.Token);
 
                 var result = SPixImediato.Get(txId);
                 Confirmado = result.status == "CONCLUIDA";
                 // Shows the raw status from the bank, followed by "...".
                 this.lblLoad.Text = result.status + "...";
 
-                await Task.Delay(5000);
-            } while (!Confirmado);
+                await Task.Delay(5000, this.cancellationTokenSource.Token);
+            } while (!Confirmado && !this.cancellationTokenSource.Token.IsCancellationRequested);
             return Confirmado;
         }
 
@@ -231,8 +234,7 @@ namespace Belvabex.Lite.Views.PDV
 
         private void frmPix_FormClosed(object sender, FormClosedEventArgs e)
         {
-            // Cancelling the token here stops Cobranca only if it has not yet passed its single
-            // token check.
+            // Cancelling the token here stops Cobranca, including the status polling.
             this.cancellationTokenSource.Cancel();
         }
 

@@ -286,10 +286,10 @@ namespace Belvabex.Lite.Views.Relatorios.Cancelamentos
                     // Payment totals are grouped by the payment's Descricao, and payments flagged
                     // as cancelled are left out. For example, two card payments of 50 and 30 give
                     // one row with Quantidade 2 and Total 80.
-                    var Pagamentos = Vendas.SelectMany(x => x.Pagamentos).Where(x => x.Cancelado == false).GroupBy(x => x.Descricao).Select(x => new { Nome = x.Key, Quantidade = x.Count(), Total = x.Sum(y => y.Total) });
+                    var Pagamentos = Vendas.Where(x => x.x.Cancelado == true).SelectMany(x => x.Pagamentos).Where(x => x.Cancelado == false).GroupBy(x => x.Descricao).Select(x => new { Nome = x.Key, Quantidade = x.Count(), Total = x.Sum(y => y.Total) });
                     // Groups by the display label built above, so each document type is one row
                     // with its count and summed ValorTotal.
-                    var Modelo = Vendas.GroupBy(x => x.Modelo).Select(x => new { Nome = x.Key, Quantidade = x.Count(), Total = x.Sum(y => y.x.ValorTotal) });
+                    var Modelo = Vendas.Where(x => x.x.Cancelado == true).GroupBy(x => x.Modelo).Select(x => new { Nome = x.Key, Quantidade = x.Count(), Total = x.Sum(y => y.x.ValorTotal) });
                     
                     Ds.Add(new ReportDataSource("DadosVendas", Tabela.ToList()));
                     Ds.Add(new ReportDataSource("TabelaPagamentos", Pagamentos.ToList()));

@@ -52,8 +52,9 @@ namespace Belvabex.Lite.Views.Relatorios.Entradas
             cmbEstoque.DisplayMember = "Nome";
             cmbEstoque.ValueMember = "Id";
             cmbEstoque.DataSource = lista;
-            // This throws if no active stock exists, since index 0 is then out of range.
-            cmbEstoque.SelectedIndex = 0;
+            // The first stock is selected only when there is at least one active stock.
+            if (lista.Count > 0)
+                cmbEstoque.SelectedIndex = 0;
         }
         private void CarregarRelatorio()
         {

@@ -35,7 +35,8 @@ namespace Belvabex.Lite.Views.Relatorios.Estoque
             // LimparTodos runs after the combos have been filled, so the selections set next take
             // effect after it clears the panel.
             LimparObjetos.LimparTodos(this.panFiltros);
-            this.cmbEstoque.SelectedIndex = 0;
+            if (this.cmbEstoque.Items.Count > 0)
+                this.cmbEstoque.SelectedIndex = 0;
             this.cmbModelo.SelectedIndex = 0;
             // Index 2 is "Manual", so the default cost needs no cost history.
             this.cmbCusto.SelectedIndex = 2;
@@ -53,8 +54,9 @@ namespace Belvabex.Lite.Views.Relatorios.Estoque
                 this.cmbEstoque.DataSource = dados;
             }
 
-            // If no active stock exists the list is empty, and setting index 0 then throws.
-            this.cmbEstoque.SelectedIndex = 0;
+            // The first stock is selected only when there is at least one active stock.
+            if (this.cmbEstoque.Items.Count > 0)
+                this.cmbEstoque.SelectedIndex = 0;
         }
 
         public void CarregarGrupo()

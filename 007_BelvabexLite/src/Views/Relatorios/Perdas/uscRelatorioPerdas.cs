@@ -48,8 +48,9 @@ namespace Belvabex.Lite.Views.Relatorios.Perdas
             cmbEstoque.DisplayMember = "Nome";
             cmbEstoque.ValueMember = "Id";
             cmbEstoque.DataSource = Query;
-            // This assumes at least one active stock. Setting index 0 on an empty list throws.
-            cmbEstoque.SelectedIndex = 0;
+            // The first stock is selected only when there is at least one active stock.
+            if (Query.Count > 0)
+                cmbEstoque.SelectedIndex = 0;
         }
 
         private void CarregarRelatorio()

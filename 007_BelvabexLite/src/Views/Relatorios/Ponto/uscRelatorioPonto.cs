@@ -323,7 +323,7 @@ namespace Belvabex.Lite.Views.Relatorios.Ponto
 
                 lBanco.Add(new ModeloBanco()
                 {
-                    BancoHora1 = $"{(int)bancoHoras.TotalHours:D2}" + ":" + $"{(bancoHoras.Minutes > 0 ? bancoHoras.Minutes : bancoHoras.Minutes * -1):D2}" + ":" + $"{(bancoHoras.Seconds > 0 ? bancoHoras.Seconds : bancoHoras.Seconds * -1):D2}"
+                    BancoHora1 = (bancoHoras < TimeSpan.Zero ? "-" : "") + $"{Math.Abs((int)bancoHoras.TotalHours):D2}" + ":" + $"{(bancoHoras.Minutes > 0 ? bancoHoras.Minutes : bancoHoras.Minutes * -1):D2}" + ":" + $"{(bancoHoras.Seconds > 0 ? bancoHoras.Seconds : bancoHoras.Seconds * -1):D2}"
                 });
 
                 // Daily rows go to the report in date order.
@@ -365,10 +365,10 @@ namespace Belvabex.Lite.Views.Relatorios.Ponto
 
                     // A slot that is ":" or empty counts as 00:00, so an unused period adds
                     // nothing to the load.
-                    if (seg1.Trim() == ":" || string.IsNullOrEmpty(seg1)) { seg1 = "00:00"; }
-                    if (seg2.Trim() == ":" || string.IsNullOrEmpty(seg2)) { seg2 = "00:00"; }
-                    if (seg3.Trim() == ":" || string.IsNullOrEmpty(seg3)) { seg3 = "00:00"; }
-                    if (seg4.Trim() == ":" || string.IsNullOrEmpty(seg4)) { seg4 = "00:00"; }
+                    if (string.IsNullOrEmpty(seg1) || seg1.Trim() == ":") { seg1 = "00:00"; }
+                    if (string.IsNullOrEmpty(seg2) || seg2.Trim() == ":") { seg2 = "00:00"; }
+                    if (string.IsNullOrEmpty(seg3) || seg3.Trim() == ":") { seg3 = "00:00"; }
+                    if (string.IsNullOrEmpty(seg4) || seg4.Trim() == ":") { seg4 = "00:00"; }
                     return (TimeSpan.Parse(seg1), TimeSpan.Parse(seg2), TimeSpan.Parse(seg3), TimeSpan.Parse(seg4));
 
                 case DayOfWeek.Tuesday:
@@ -377,10 +377,10 @@ namespace Belvabex.Lite.Views.Relatorios.Ponto
                     string ter3 = colaborador.Terca3;
                     string ter4 = colaborador.Terca4;
 
-                    if (ter1.Trim() == ":" || string.IsNullOrEmpty(ter1)) { ter1 = "00:00"; }
-                    if (ter2.Trim() == ":" || string.IsNullOrEmpty(ter2)) { ter2 = "00:00"; }
-                    if (ter3.Trim() == ":" || string.IsNullOrEmpty(ter3)) { ter3 = "00:00"; }
-                    if (ter4.Trim() == ":" || string.IsNullOrEmpty(ter4)) { ter4 = "00:00"; }
+                    if (string.IsNullOrEmpty(ter1) || ter1.Trim() == ":") { ter1 = "00:00"; }
+                    if (string.IsNullOrEmpty(ter2) || ter2.Trim() == ":") { ter2 = "00:00"; }
+                    if (string.IsNullOrEmpty(ter3) || ter3.Trim() == ":") { ter3 = "00:00"; }
+                    if (string.IsNullOrEmpty(ter4) || ter4.Trim() == ":") { ter4 = "00:00"; }
                     return (TimeSpan.Parse(ter1), TimeSpan.Parse(ter2), TimeSpan.Parse(ter3), TimeSpan.Parse(ter4));
 
                 case DayOfWeek.Wednesday:
@@ -389,10 +389,10 @@ namespace Belvabex.Lite.Views.Relatorios.Ponto
                     string qua3 = colaborador.Quarta3;
                     string qua4 = colaborador.Quarta4;
 
-                    if (qua1.Trim() == ":" || string.IsNullOrEmpty(qua1)) { qua1 = "00:00"; }
-                    if (qua2.Trim() == ":" || string.IsNullOrEmpty(qua2)) { qua2 = "00:00"; }
-                    if (qua3.Trim() == ":" || string.IsNullOrEmpty(qua3)) { qua3 = "00:00"; }
-                    if (qua4.Trim() == ":" || string.IsNullOrEmpty(qua4)) { qua4 = "00:00"; }
+                    if (string.IsNullOrEmpty(qua1) || qua1.Trim() == ":") { qua1 = "00:00"; }
+                    if (string.IsNullOrEmpty(qua2) || qua2.Trim() == ":") { qua2 = "00:00"; }
+                    if (string.IsNullOrEmpty(qua3) || qua3.Trim() == ":") { qua3 = "00:00"; }
+                    if (string.IsNullOrEmpty(qua4) || qua4.Trim() == ":") { qua4 = "00:00"; }
                     return (TimeSpan.Parse(qua1), TimeSpan.Parse(qua2), TimeSpan.Parse(qua3), TimeSpan.Parse(qua4));
 
                 case DayOfWeek.Thursday:
@@ -401,10 +401,10 @@ namespace Belvabex.Lite.Views.Relatorios.Ponto
                     string qui3 = colaborador.Quinta3;
                     string qui4 = colaborador.Quinta4;
 
-                    if (qui1.Trim() == ":" || string.IsNullOrEmpty(qui1)) { qui1 = "00:00"; }
-                    if (qui2.Trim() == ":" || string.IsNullOrEmpty(qui2)) { qui2 = "00:00"; }
-                    if (qui3.Trim() == ":" || string.IsNullOrEmpty(qui3)) { qui3 = "00:00"; }
-                    if (qui4.Trim() == ":" || string.IsNullOrEmpty(qui4)) { qui4 = "00:00"; }
+                    if (string.IsNullOrEmpty(qui1) || qui1.Trim() == ":") { qui1 = "00:00"; }
+                    if (string.IsNullOrEmpty(qui2) || qui2.Trim() == ":") { qui2 = "00:00"; }
+                    if (string.IsNullOrEmpty(qui3) || qui3.Trim() == ":") { qui3 = "00:00"; }
+                    if (string.IsNullOrEmpty(qui4) || qui4.Trim() == ":") { qui4 = "00:00"; }
                     return (TimeSpan.Parse(qui1), TimeSpan.Parse(qui2), TimeSpan.Parse(qui3), TimeSpan.Parse(qui4));
 
                 case DayOfWeek.Friday:
@@ -413,10 +413,10 @@ namespace Belvabex.Lite.Views.Relatorios.Ponto
                     string sex3 = colaborador.Sexta3;
                     string sex4 = colaborador.Sexta4;
 
-                    if (sex1.Trim() == ":" || string.IsNullOrEmpty(sex1)) { sex1 = "00:00"; }
-                    if (sex2.Trim() == ":" || string.IsNullOrEmpty(sex2)) { sex2 = "00:00"; }
-                    if (sex3.Trim() == ":" || string.IsNullOrEmpty(sex3)) { sex3 = "00:00"; }
-                    if (sex4.Trim() == ":" || string.IsNullOrEmpty(sex4)) { sex4 = "00:00"; }
+                    if (string.IsNullOrEmpty(sex1) || sex1.Trim() == ":") { sex1 = "00:00"; }
+                    if (string.IsNullOrEmpty(sex2) || sex2.Trim() == ":") { sex2 = "00:00"; }
+                    if (string.IsNullOrEmpty(sex3) || sex3.Trim() == ":") { sex3 = "00:00"; }
+                    if (string.IsNullOrEmpty(sex4) || sex4.Trim() == ":") { sex4 = "00:00"; }
                     return (TimeSpan.Parse(sex1), TimeSpan.Parse(sex2), TimeSpan.Parse(sex3), TimeSpan.Parse(sex4));
 
                 case DayOfWeek.Saturday:
@@ -425,10 +425,10 @@ namespace Belvabex.Lite.Views.Relatorios.Ponto
                     string sab3 = colaborador.Sabado3;
                     string sab4 = colaborador.Sabado4;
 
-                    if (sab1.Trim() == ":" || string.IsNullOrEmpty(sab1)) { sab1 = "00:00"; }
-                    if (sab2.Trim() == ":" || string.IsNullOrEmpty(sab2)) { sab2 = "00:00"; }
-                    if (sab3.Trim() == ":" || string.IsNullOrEmpty(sab3)) { sab3 = "00:00"; }
-                    if (sab4.Trim() == ":" || string.IsNullOrEmpty(sab4)) { sab4 = "00:00"; }
+                    if (string.IsNullOrEmpty(sab1) || sab1.Trim() == ":") { sab1 = "00:00"; }
+                    if (string.IsNullOrEmpty(sab2) || sab2.Trim() == ":") { sab2 = "00:00"; }
+                    if (string.IsNullOrEmpty(sab3) || sab3.Trim() == ":") { sab3 = "00:00"; }
+                    if (string.IsNullOrEmpty(sab4) || sab4.Trim() == ":") { sab4 = "00:00"; }
                     return (TimeSpan.Parse(sab1), TimeSpan.Parse(sab2), TimeSpan.Parse(sab3), TimeSpan.Parse(sab4));
 
                 case DayOfWeek.Sunday:
@@ -437,10 +437,10 @@ namespace Belvabex.Lite.Views.Relatorios.Ponto
                     string dom3 = colaborador.Domingo3;
                     string dom4 = colaborador.Domingo4;
 
-                    if (dom1.Trim() == ":" || string.IsNullOrEmpty(dom1)) { dom1 = "00:00"; }
-                    if (dom2.Trim() == ":" || string.IsNullOrEmpty(dom2)) { dom2 = "00:00"; }
-                    if (dom3.Trim() == ":" || string.IsNullOrEmpty(dom3)) { dom3 = "00:00"; }
-                    if (dom4.Trim() == ":" || string.IsNullOrEmpty(dom4)) { dom4 = "00:00"; }
+                    if (string.IsNullOrEmpty(dom1) || dom1.Trim() == ":") { dom1 = "00:00"; }
+                    if (string.IsNullOrEmpty(dom2) || dom2.Trim() == ":") { dom2 = "00:00"; }
+                    if (string.IsNullOrEmpty(dom3) || dom3.Trim() == ":") { dom3 = "00:00"; }
+                    if (string.IsNullOrEmpty(dom4) || dom4.Trim() == ":") { dom4 = "00:00"; }
                     return (TimeSpan.Parse(dom1), TimeSpan.Parse(dom2), TimeSpan.Parse(dom3), TimeSpan.Parse(dom4));
 
                 default:

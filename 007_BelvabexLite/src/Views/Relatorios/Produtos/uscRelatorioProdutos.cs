@@ -158,6 +158,13 @@ namespace Belvabex.Lite.Views.Relatorios.Produtos
                         })
                         .OrderBy(x => x.Descricao).ToList();
 
+                    if (!String.IsNullOrEmpty(txtDescricao.Text.Trim()))
+                    {
+                        string desc = txtDescricao.Text.ToLowerInvariant();
+
+                        query2 = query2.Where(x => Util.Util.RemoverAcentos(x.Descricao).ToLowerInvariant().Contains(Util.Util.RemoverAcentos(desc))).ToList();
+                    }
+
                     // Each model row carries up to three products side by side, in slots 1 to 3,
                     // so the label layout prints three per line.
                     List<ModelRelatorioBalanca> model = new List<ModelRelatorioBalanca>();
@@ -240,7 +247,7 @@ namespace Belvabex.Lite.Views.Relatorios.Produtos
                         }
                     }
 
-                    // The description filter is applied in memory after the rows are built.
+                    // The description filter is applied in memory to the products before the rows are built, and again to the rows.
                     // Accents are removed and case is ignored, so "Pao" matches "Pão".
                     if (!String.IsNullOrEmpty(txtDescricao.Text.Trim()))
                     {

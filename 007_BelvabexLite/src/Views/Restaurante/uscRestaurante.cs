@@ -747,7 +747,7 @@ namespace Belvabex.Lite.Views.Restaurante
                             if (reserva.DataCheckout.ToString("dd/MM/yyyy") != "01/01/0001")
                                 txtEncerramento.Text = reserva.DataCheckout.ToShortDateString() + " " + reserva.DataCheckout.ToShortTimeString();
                             if (reserva.Acompanhante != null)
-                                nudPessoas.Value = reserva.Acompanhante.Count();
+                                nudPessoas.Value = Math.Max(nudPessoas.Minimum, reserva.Acompanhante.Count());
 
                             var lItem = con.ReservaItem.Where(x => x.ReservaId == reserva.Id && x.Cancelado == false).ToList();
                             var lGrid = lItem.Select(x => new

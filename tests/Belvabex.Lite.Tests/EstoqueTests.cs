@@ -486,5 +486,60 @@ namespace Belvabex.Lite.Tests
             Assert.Equal(imagem, Banco.useMySql ? db.ProdutoImagem.Single(x => x.ProdutoId == produto.Id).Imagem : File.ReadAllBytes(Belvabex.Util.Pastas.Produtos + barras + ".png"));
             Assert.Contains("baixados 1, falhas 0", Achar<Label>(tela, "lblSituacao").Text);
         }
+
+        #region Lançamentos da venda (Help.Estoque)
+
+        private Saida NovaVenda(params (Produto produto, decimal quantidade)[] itens)
+        {
+            using var db = Banco.Conexao();
+            var saida = new Saida { Guid = Guid.NewGuid(), Data = DateTime.Now, EmpresaId = Dados.Empresa.Id, EstoqueId = estoque1, UsuarioId = Dados.Usuario.Id, Finalizado = true, Destinatario = "Cliente" };
+            db.Saida.Add(saida);
+            db.SaveChanges();
+            foreach (var (produto, quantidade) in itens)
+                db.SaidaItem.Add(new SaidaItem { Guid = Guid.NewGuid(), Data = DateTime.Now, SaidaId = saida.Id, ProdutoId = produto.Id, Codigo = produto.Codigo, Descricao = produto.Descricao, Quantidade = quantidade, ValorUnitario = 10, ValorTotal = 10 * quantidade });
+            db.SaveChanges();
+            return saida;
+        }
+
+        /// <summary>A cancelled sale (frmNotas) with the same product twice and no balance row yet: one row with both quantities.</summary>
+        [Fact]
+        public void Venda_cancelada_com_o_produto_repetido_volta_a_uma_linha_de_saldo()
+        {
+            var produto = NovoProduto();
+            var saida = NovaVenda((produto, 2), (produto, 3));
+            Assert.True(Help.Estoque.CancelarEstoque(saida, 0));
+            using var db = Banco.Conexao();
+            Assert.Equal(new[] { 5m }, db.ProdutoEstoque.Where(x => x.ProdutoId == produto.Id && x.EstoqueId == estoque1).Select(x => x.Saldo).ToArray());
+        }
+
+        /// <summary>
+        /// A composite product sold (the PDV's postings) and its NFC-e cancelled (frmNotas): the cancel reverses the
+        /// history, so the composition consumed comes back.
+        /// </summary>
+        [Fact]
+        public void NFCe_cancelada_de_produto_composto_devolve_a_composicao()
+        {
+            var composto = NovoProduto();
+            var insumo = NovoProduto();
+            DarSaldo(insumo, estoque1, 10);
+            using (var db = Banco.Conexao())
+            {
+                db.ProdutoComposicao.Add(new ProdutoComposicao { CodigoComposto = composto.Codigo, Codigo = insumo.Codigo, Quantidade = 1.5m });
+                db.SaveChanges();
+            }
+            var saida = NovaVenda((composto, 2));
+            Assert.True(Help.Estoque.LancarHistoricoProducao(saida));
+            Help.Estoque.LancarEstoqueProducao(saida);
+            Assert.True(Help.Estoque.LancarHistorico(saida));
+            Help.Estoque.LancarEstoque(saida);
+            Assert.Equal(7, Saldo(insumo.Id, estoque1));
+
+            Assert.True(Help.Estoque.CancelarHistoricoNFCe(saida));
+            Help.Estoque.CancelarEstoqueNFCe(saida);
+            Assert.Equal(10, Saldo(insumo.Id, estoque1));
+            Assert.Equal(0, Saldo(composto.Id, estoque1));
+        }
+
+        #endregion
     }
 }

@@ -584,5 +584,24 @@ namespace Belvabex.Lite.Tests
             Assert.Equal(new[] { "codigo;descricao;preco;preco_original;promocao", "961;Sabão em pó 1kg;12.90;12.90;0" }, servidor.Arquivos.Single().Split(new[] { "\r\n", "\n" }, StringSplitOptions.RemoveEmptyEntries));
             FecharJanelas();
         }
+
+        #region Csv com linha em branco
+
+        [Fact]
+        public void Csv_com_linha_em_branco_importa_as_outras_linhas()
+        {
+            NovoBanco("SQLite");
+            using var janelas = new Respostas();
+            var arquivo = Path.Combine(Environment.CurrentDirectory, "produtos.csv");
+            File.WriteAllText(arquivo, "Codigo;Descricao;Preco\n611;Macarrão 500g;4,90\n\n612;Óleo 900ml;7,50\n");
+            var frm = AbrirImportacao("rdbProdutos");
+            ImportarCsv(frm, arquivo);
+            Assert.Equal("Importados: 2", Achar<TextBox>(frm, "txtImportados").Text);
+            using (var db = Banco.Conexao())
+                Assert.Equal(new[] { "Macarrão 500g", "Óleo 900ml" }, db.Produto.Where(x => x.Codigo == 611 || x.Codigo == 612).OrderBy(x => x.Codigo).Select(x => x.Descricao).ToArray());
+            FecharJanelas();
+        }
+
+        #endregion
     }
 }

@@ -318,6 +318,50 @@ namespace Belvabex.Assistente.Tests
             Assert.Single(c.MonitorXml.Where(x => x.xMotivo == "Monitor: consulta iniciada"));
         }
 
+        [Fact]
+        public void MonitorGuardaOEventoEBaixaODocumentoDaMesmaChave()
+        {
+            const string chave = "35261298765432000100550010000004561000004566";
+            Dados.Config = new Config { MonitorAtivo = true, MonitorManifestar = true };
+            using (var con = Banco.Conexao())
+            {
+                foreach (var x in con.MonitorXml) x.UltimaConsulta = DateTime.Now.AddHours(-2);
+                con.SaveChanges();
+            }
+            // The event on the note comes at NSU 30, before the note's summary at NSU 31.
+            using var sefaz = SefazRespondendo((servico, pedido) =>
+            {
+                if (servico == "RecepcaoEvento")
+                    return $"[Evento]\nCStat=128\nXMotivo=Lote de evento processado\n[ItemEvento001]\nCStat=135\nXMotivo=Evento registrado\nchNFe={chave}";
+                if (pedido.Contains("chNFe="))
+                    return $"[DistribuicaoDFe]\nCStat=138\nXMotivo=Documento localizado\ntpAmb=1\n" +
+                           $"[ResDFe001]\nchDFe={chave}\nCNPJCPF=98765432000100\nxNome=Fornecedor\nvNF=80.5\nnProt=135260000000031\nXML=<nfeProc><NFe><infNFe><ide><mod>55</mod></ide></infNFe></NFe></nfeProc>";
+                if (pedido.Contains("ultNSU=30"))
+                    return $"[DistribuicaoDFe]\nCStat=138\nXMotivo=Documento localizado\ntpAmb=1\nultNSU=31\nmaxNSU=31\n" +
+                           $"[ResDFe001]\nNSU=31\nchDFe={chave}\nCNPJCPF=98765432000100\nxNome=Fornecedor\nvNF=80.5\nnProt=135260000000031";
+                if (pedido.Contains("ultNSU="))
+                    return $"[DistribuicaoDFe]\nCStat=138\nXMotivo=Documento localizado\ntpAmb=1\nultNSU=30\nmaxNSU=31\n" +
+                           $"[ResEve001]\nNSU=30\nchDFe={chave}\nCNPJCPF=98765432000100\ndhEvento=2026-12-10 10:00:00\nnProt=135260000000030";
+                return "[DistribuicaoDFe]\nCStat=632\nXMotivo=Rejeicao: Solicitacao fora de prazo\ntpAmb=1\n";
+            });
+
+            var monitor = new uscMonitor();
+            Chamar(monitor, "tmpPrincipal_Tick", monitor, EventArgs.Empty);
+            Thread.Sleep(500);
+            Esperar(() => monitor.Ocupado);
+
+            using var c = Banco.Conexao();
+            var linhas = c.MonitorXml.Where(x => x.Chave == chave).OrderBy(x => x.NSU).ToList();
+            Assert.Equal(new int?[] { 30, 31 }, linhas.Select(x => x.NSU).ToArray());
+            Assert.Null(linhas[0].xNome);
+            Assert.Null(linhas[0].Xml);
+            Assert.True(linhas[1].Baixada, string.Join("\n", Log(monitor)));
+            Assert.Contains("<mod>55</mod>", Encoding.UTF8.GetString(linhas[1].Xml));
+            // The other monitor tests' cycles come after the SEFAZ interval.
+            foreach (var x in c.MonitorXml) x.UltimaConsulta = DateTime.Now.AddHours(-2);
+            c.SaveChanges();
+        }
+
         static void Backup(bool local, string raiz)
         {
             Settings.Default.bancoLocal = local;

@@ -380,5 +380,101 @@ namespace Belvabex.Lite.Tests
             Assert.Equal(DateTime.Today.AddHours(12.5), dbv.ColaboradorPonto.Single(x => x.Id == id12).DataHoraPonto);
             Assert.Equal("08:30", Campo<TextBox>(usc, "txtHorasTrabalhadas").Text);
         }
+
+        // The guest account after its last consumption is cancelled, the restaurant's room tile, and the time-clock report.
+
+        [Fact]
+        public void Unico_consumo_cancelado_zera_o_consumo_gravado_na_reserva()
+        {
+            NovoBanco("SQLite");
+            int id = NovaReserva(2, DateTime.Today.AddHours(14), 1, checkinFeito: true);
+            using (var db = Banco.Conexao())
+            {
+                db.ReservaItem.Add(new ReservaItem { ReservaId = id, Codigo = 101, Descricao = "REFRIGERANTE LATA", Unidade = "UN", Valor = 6, Quantidade = 2, ValorSubtotal = 12, ValorTotal = 12, Data = DateTime.Now, UsuarioId = Dados.Usuario.Id });
+                var reserva = db.Reserva.Single(x => x.Id == id);
+                reserva.ValorConsumo = 12;
+                reserva.ValorSubtotal = reserva.ValorTotal = 212;
+                db.SaveChanges();
+            }
+            using var respostas = new Respostas();
+            var frm = new frmQuarto(id);
+            frm.Show();
+            Application.DoEvents();
+            var grade = Campo<DataGridView>(frm, "dgvConsumo");
+            grade.CurrentCell = grade.Rows[0].Cells.Cast<DataGridViewCell>().First(x => x.Visible);
+            Clicar(frm, "btnCancelarConsumo");
+
+            using var dbv = Banco.Conexao();
+            Assert.True(dbv.ReservaItem.Single(x => x.ReservaId == id).Cancelado);
+            var salva = dbv.Reserva.Single(x => x.Id == id);
+            Assert.Equal((0m, 200m), (salva.ValorConsumo, salva.ValorTotal));
+        }
+
+        [Fact]
+        public void Quarto_ocupado_aberto_no_restaurante_mostra_a_conta_da_reserva()
+        {
+            NovoBanco("SQLite");
+            int id = NovaReserva(2, DateTime.Today.AddHours(14), 1, checkinFeito: true);
+            using var respostas = new Respostas();
+            var usc = Mostrar(new uscRestaurante());
+            ((Button)Campo<FlowLayoutPanel>(usc, "flpAcomodacoes").Controls["btnQuarto2"]).PerformClick();
+
+            Assert.Equal(id.ToString(), Campo<TextBox>(usc, "txtId").Text);
+            Assert.Equal(1m, Campo<NumericUpDown>(usc, "nudPessoas").Value);
+        }
+
+        private static string BancoDeHoras(int colaboradorId)
+        {
+            var usc = Mostrar(new Views.Relatorios.Ponto.uscRelatorioPonto());
+            Campo<ComboBox>(usc, "cmbColaborador").SelectedValue = colaboradorId;
+            Clicar(usc, "btnPesquisar");
+            var rpv = Campo<Microsoft.Reporting.WinForms.ReportViewer>(usc, "rpvPrincipal");
+            var linha = ((System.Collections.IEnumerable)rpv.LocalReport.DataSources.Single(x => x.Name == "TabelaBanco").Value).Cast<object>().Single();
+            return (string)linha.GetType().GetProperty("BancoHora1").GetValue(linha);
+        }
+
+        private static Colaborador Pontos(IDbContext db, Colaborador colaborador, DateTime dia, params double[] horas)
+        {
+            colaborador.CPF = "12345678909";
+            colaborador.DataIngresso = DateTime.Today.AddYears(-1);
+            db.ColaboradorPonto.AddRange(horas.Select((h, i) => new ColaboradorPonto
+            {
+                Guid = Guid.NewGuid(), ColaboradorId = colaborador.Id, Data = DateTime.Now, DataHoraPonto = dia.AddHours(h),
+                Tipo = i % 2 == 0 ? TipoMovimento.Entrada : TipoMovimento.Saida, UsuarioId = Dados.Usuario.Id, Obs = ""
+            }));
+            db.SaveChanges();
+            return colaborador;
+        }
+
+        [Fact]
+        public void Relatorio_de_ponto_de_domingo_sem_horario_conta_tudo_como_credito()
+        {
+            NovoBanco("SQLite");
+            int id;
+            // Sunday's slots have no default: a new employee leaves them empty (null).
+            using (var db = Banco.Conexao())
+                id = Pontos(db, NovoColaborador(db), DateTime.Today.AddDays(-(int)DateTime.Today.DayOfWeek), 8, 12).Id;
+            using var respostas = new Respostas();
+
+            Assert.Equal("04:00:00", BancoDeHoras(id));
+        }
+
+        [Fact]
+        public void Relatorio_de_ponto_com_meia_hora_a_menos_da_carga_da_saldo_negativo()
+        {
+            NovoBanco("SQLite");
+            int id;
+            using (var db = Banco.Conexao())
+            {
+                var colaborador = NovoColaborador(db);
+                foreach (var dia in new[] { "Segunda", "Terca", "Quarta", "Quinta", "Sexta", "Sabado", "Domingo" })
+                    foreach (var (n, hora) in new[] { (1, "08:00"), (2, "12:00"), (3, "13:00"), (4, "17:00") })
+                        typeof(Colaborador).GetProperty(dia + n).SetValue(colaborador, hora);
+                id = Pontos(db, colaborador, DateTime.Today, 8, 12, 13, 16.5).Id;
+            }
+            using var respostas = new Respostas();
+
+            Assert.Equal("-00:30:00", BancoDeHoras(id));
+        }
     }
 }

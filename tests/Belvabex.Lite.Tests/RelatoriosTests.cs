@@ -337,6 +337,16 @@ namespace Belvabex.Lite.Tests
             Assert.Equal(20m, v[101]);
             Assert.Equal(7m, v[102]);
         }
+
+        // The cancellation report's summaries.
+
+        [Fact]
+        public void Cancelamentos_resume_por_modelo_so_as_vendas_canceladas()
+        {
+            var r = Rodar(new uscRelatorioCancelamentos());
+            var modelo = Assert.Single(r["TabelaModelo"]);
+            Assert.Equal(("NFCe", 1, 45m), ((string)modelo["Nome"], (int)modelo["Quantidade"], Dec(modelo["Total"])));
+        }
     }
 
     [Collection("Relatorios")]

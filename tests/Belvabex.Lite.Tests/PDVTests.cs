@@ -475,5 +475,99 @@ namespace Belvabex.Lite.Tests
             Assert.Equal(2m, db.SaidaItem.Single(x => x.SaidaId == venda.Id && x.Codigo == 102).Quantidade);
             Assert.Equal(-2m, db.ProdutoEstoque.Single(x => x.Codigo == 102 && x.EstoqueId == Dados.Config.DavEstoqueId).Saldo);
         }
+
+        // Tabs of the restaurant: imported into the PDV once, and finished in frmFinalizacao as uscRestaurante opens it.
+
+        /// <summary>An open tab of table 5 with the given items, as the restaurant screen saves it (header totals included).</summary>
+        private static void NovaComanda(params (int codigo, string descricao, decimal quantidade, decimal valor)[] itens)
+        {
+            using var db = Banco.Conexao();
+            var subtotal = itens.Sum(x => x.quantidade * x.valor);
+            var comanda = new Comanda { Guid = Guid.NewGuid(), Numero = 5, Cliente = "Mesa cinco", Data = DateTime.Now, UsuarioId = Dados.Usuario.Id, Subtotal = subtotal, Total = subtotal };
+            db.Comanda.Add(comanda);
+            db.SaveChanges();
+            foreach (var (codigo, descricao, quantidade, valor) in itens)
+                db.ComandaItem.Add(new ComandaItem { ComandaId = comanda.Id, Codigo = codigo, Descricao = descricao, Quantidade = quantidade, Valor = valor, Total = quantidade * valor, Data = DateTime.Now, UsuarioId = Dados.Usuario.Id });
+            db.SaveChanges();
+        }
+
+        /// <summary>The restaurant screen on table 5, its F-key Finalizar pressed.</summary>
+        private static void FinalizarMesa5()
+        {
+            var usc = Mostrar(new Views.Restaurante.uscRestaurante());
+            ((Button)Campo<FlowLayoutPanel>(usc, "flpMesas").Controls["btnMesa5"]).PerformClick();
+            Campo<Button>(usc, "btnFinalizar").PerformClick();
+        }
+
+        [Fact]
+        public void Comanda_ja_importada_na_venda_nao_e_importada_de_novo()
+        {
+            NovoBanco("SQLite");
+            AbrirCaixa();
+            NovaComanda((102, "PAO DE QUEIJO", 2m, 2.5m));
+            using var respostas = new Respostas();
+            var usc = AbrirPDV();
+            // F1 in the tabs window twice on the same tab: the first import closes and links it, the second is refused.
+            foreach (var _ in new[] { 1, 2 })
+            {
+                respostas.AoAbrir<frmComandas>(f =>
+                {
+                    Campo<Button>(f, "btnImportar").PerformClick();
+                    if (!f.IsDisposed)
+                        f.Close();
+                });
+                Chamar(usc, "btnComandas_Click", usc, EventArgs.Empty);
+            }
+
+            Assert.Contains(respostas.Mensagens, x => x.Contains("Comanda já importada"));
+            Assert.Contains("5,00", Campo<Label>(usc, "lblSubtotal").Text);
+            using var db = Banco.Conexao();
+            Assert.Equal(2m, db.SaidaItem.Single(x => x.SaidaId == usc.VendaAtualId).Quantidade);
+        }
+
+        [Fact]
+        public void Desconto_na_comanda_repartido_nos_itens_deixa_cada_total_com_seu_desconto()
+        {
+            NovoBanco("SQLite");
+            AbrirCaixa();
+            // 1,00 off 30,00 is 0,33 an item, truncated, and the cent left over goes to the first item.
+            NovaComanda((101, "CAFE 500G", 1m, 10m), (102, "PAO DE QUEIJO", 4m, 2.5m), (101, "CAFE 500G", 1m, 10m));
+            using var respostas = new Respostas();
+            respostas.AoAbrir(Pagar("Dinheiro", "2900", fin => Campo<TextBox>(fin, "txtDesconto").Text = "100"));
+            FinalizarMesa5();
+
+            using var db = Banco.Conexao();
+            var comanda = db.Comanda.Single();
+            Assert.True(comanda.Finalizada, string.Join("|", respostas.Mensagens));
+            Assert.Equal(29m, comanda.Total);
+            var itens = db.ComandaItem.OrderBy(x => x.Id).ToList();
+            Assert.Equal(new[] { 0.34m, 0.33m, 0.33m }, itens.Select(x => x.Desconto).ToArray());
+            Assert.Equal(new[] { 9.66m, 9.67m, 9.67m }, itens.Select(x => x.Total).ToArray());
+        }
+
+        [Fact]
+        public void Pix_estatico_na_comanda_lanca_o_pagamento_e_finaliza()
+        {
+            NovoBanco("SQLite");
+            AbrirCaixa();
+            using (var dbt = Banco.Conexao())
+            {
+                // A Pix with no bank: the QR code of the shop's key, confirmed by the cashier.
+                var pix = dbt.TipoPagamento.Single(x => x.Descricao == "Pix");
+                (pix.Banco, pix.Integrado) = (Integra.Enuns.Bancos.Banco.Desconhecido, true);
+                dbt.SaveChanges();
+            }
+            (Dados.Config.PixChave, Dados.Config.PixTitular) = ("12345678909", "Mercado Exemplo");
+            NovaComanda((102, "PAO DE QUEIJO", 2m, 2.5m));
+            using var respostas = new Respostas();
+            respostas.AoAbrir(Pagar("Pix", "500", fin => respostas.AoAbrir<frmPixEstatico>(f => Campo<Button>(f, "btnConfirmar").PerformClick())));
+            FinalizarMesa5();
+
+            using var db = Banco.Conexao();
+            var comanda = db.Comanda.Single();
+            Assert.True(comanda.Finalizada, string.Join("|", respostas.Mensagens));
+            var pagamento = db.Pagamento.Single(x => x.ComandaId == comanda.Id);
+            Assert.Equal((5m, false), (pagamento.Valor, pagamento.Dinamico));
+        }
     }
 }

@@ -529,5 +529,85 @@ namespace Belvabex.Lite.Tests
         /// <summary>Clicks the button from the dialog's own message loop, not from inside the timer that found it.</summary>
         private static void Depois(Control raiz, string nome) => raiz.BeginInvoke(new Action(() => Achar<Button>(raiz, nome).PerformClick()));
 
+        // Sintegra's type-90 totals, the remessa's attachments and a note's header.
+
+        [Theory, MemberData(nameof(Bancos))]
+        public void Sintegra_com_nota_de_IPI_conta_so_as_linhas_90_escritas(string banco)
+        {
+            NovoBanco(banco);
+            var nota = Venda(TipoNota.NFe, numero: 60);
+            using (var db = Banco.Conexao())
+            {
+                db.Saida.Single(x => x.Id == nota.Id).IpiValor = 2;
+                db.SaveChanges();
+            }
+            var tela = Abrir(new Views.Fiscal.Sintegra.uscSintegra());
+            Achar<DateTimePicker>(tela, "dtpPeriodo").Value = DateTime.Today;
+            Achar<ComboBox>(tela, "cmbEstoque").SelectedValue = Dados.Config.NfEstoqueId;
+            Escrever(tela, "txtNomeContato", "Joao Contador");
+            Clicar(tela, "btnProcessar");
+            var linhas = Achar<TextBox>(tela, "txtSintegra").Text.Split(new[] { Environment.NewLine }, StringSplitOptions.RemoveEmptyEntries);
+
+            // The 51 record has no type-90 line of its own: four are written (54, 74, 75 and the closing one).
+            Assert.Equal(new[] { "10", "11", "51", "54", "74", "75", "90", "90", "90", "90" }, linhas.Select(l => l.Substring(0, 2)).ToArray());
+            Assert.All(linhas.Where(l => l.StartsWith("90")), l => Assert.Equal("4", l.Substring(40).Trim()));
+            Assert.Equal("00000010", linhas.Last().Substring(32, 8));
+        }
+
+        [Fact]
+        public void Remessa_leva_cada_anexo_no_arquivo()
+        {
+            NovoBanco("SQLite");
+            NFeAutorizada();
+            var extrato = Path.Combine(Pasta, "extrato.pdf");
+            File.WriteAllText(extrato, "%PDF-1.4 extrato");
+            var destino = Directory.CreateDirectory(Path.Combine(Pasta, "contabilidade")).FullName;
+            var tela = Abrir(new Views.Fiscal.uscRemessa());
+            Achar<DateTimePicker>(tela, "dtpPeriodo").Value = DateTime.Today;
+            Escrever(tela, "txtLocalExportacao", destino);
+            Clicar(tela, "btnXml");
+            // A file the user adds with Adicionar.
+            Achar<ListBox>(tela, "ltbAnexos").Items.Add(extrato);
+            Clicar(tela, "btnExportar");
+            for (var i = 0; i < 300 && !respostas.Mensagens.Any(m => m.Contains("Processamento concluído")); i++)
+            {
+                Thread.Sleep(50);
+                Application.DoEvents();
+            }
+
+            using var arquivo = new ICSharpCode.SharpZipLib.Zip.ZipFile(Directory.GetFiles(destino, "Remessa_*.Zip").Single());
+            var anexos = arquivo.Cast<ICSharpCode.SharpZipLib.Zip.ZipEntry>().Where(x => x.IsFile && x.Name.StartsWith("Relatorio_")).ToList();
+            Assert.Equal(2, anexos.Count);
+            Assert.Contains(anexos, x => new StreamReader(arquivo.GetInputStream(x)).ReadToEnd() == "%PDF-1.4 extrato");
+        }
+
+        [Theory, MemberData(nameof(Bancos))]
+        public void Nota_sem_data_de_saida_abre_e_salva_com_o_que_tinha(string banco)
+        {
+            NovoBanco(banco);
+            var nota = Venda(TipoNota.NFe, numero: 9);
+            using (var db = Banco.Conexao())
+            {
+                var salva = db.Saida.Single(x => x.Id == nota.Id);
+                salva.Finalizado = false;
+                salva.DataSaida = null;
+                salva.Obs = "Entregar pela manha";
+                db.SaveChanges();
+            }
+            var controle = Abrir(new uscControl());
+            var lista = (Control)controle.Controls[0];
+            Selecionar(Grade(lista), nota.Id);
+            Clicar(lista, "btnDetalhar");
+            var editor = (uscNFe)controle.Controls[0];
+            Assert.Equal("Entregar pela manha", Achar<TextBox>(editor, "txtInformacoes").Text);
+            Clicar(editor, "btnSalvar");
+
+            using (var db = Banco.Conexao())
+            {
+                var salva = db.Saida.Single(x => x.Id == nota.Id);
+                Assert.Equal(("Entregar pela manha", "Venda de mercadoria"), (salva.Obs, salva.natOp));
+            }
+        }
+
     }
 }

@@ -561,5 +561,38 @@ namespace Belvabex.Lite.Tests
             using (var db = Banco.Conexao())
                 Assert.Equal(new[] { DateTime.Today.AddDays(45), DateTime.Today, DateTime.Today.AddDays(45) }, db.Financeiro.OrderBy(x => x.Numero).Select(x => x.DataVencimento).ToList());
         }
+
+        // Receivables of today in the list's totals and date filters.
+
+        [Fact]
+        public void Recebimento_que_vence_hoje_fica_a_vencer_e_o_pago_hoje_entra_no_filtro_ate_hoje()
+        {
+            NovoBanco("SQLite");
+            using (var db = Banco.Conexao())
+            {
+                Receber(db, "R1", 100, DateTime.Today, TipoId("Crediário"));
+                var pago = Receber(db, "R2", 50, DateTime.Today, TipoId("Dinheiro"));
+                pago.Baixado = true;
+                pago.ValorPagamento = 50;
+                pago.DataPagamento = DateTime.Today.AddHours(12);
+                db.SaveChanges();
+            }
+            using var janelas = new Respostas();
+            var usc = Mostrar(new uscRecebimentos(), 1250, 650);
+
+            // The open one due today is due, as the "A vencer" filter and the interest rule take it.
+            Assert.Equal("A vencer - 1", Achar<GroupBox>(usc, "gpbAVencer").Text);
+            Assert.Equal("Vencidos - 0", Achar<GroupBox>(usc, "gpbVencidos").Text);
+            Assert.Equal("R$ 100,00", Achar<TextBox>(usc, "txtAVencer").Text.Replace('\u00a0', ' '));
+
+            // Paid up to today: the one paid at noon is listed.
+            Achar<ComboBox>(usc, "cmbSituacao").SelectedIndex = 0;
+            var ate = Achar<DateTimePicker>(usc, "dtpFinalPagamento");
+            ate.Value = DateTime.Today;
+            ate.Checked = true;
+            Clicar(usc, "btnPesquisar");
+            Assert.Equal(new[] { "R2" }, Achar<DataGridView>(usc, "dgvLista").Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells["cNumero"].Value));
+            Assert.Equal("Baixados - 1", Achar<GroupBox>(usc, "gpbBaixados").Text);
+        }
     }
 }

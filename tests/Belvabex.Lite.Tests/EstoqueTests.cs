@@ -541,5 +541,52 @@ namespace Belvabex.Lite.Tests
         }
 
         #endregion
+
+        // Label models printed from the queue (uscEtiqueta) to the label printer: every copy comes out, and a
+        // description with spaces at its end or a barcode that is not a number does not stop the batch.
+
+        /// <summary>Puts one product's label in the queue, prints the queue with the model and returns what the printer got.</summary>
+        private string ImprimirEtiqueta(int modelo, string descricao, string barras, int copias)
+        {
+            var pasta = Path.Combine(Path.GetTempPath(), "belvabexlite-impressoras-" + Guid.NewGuid().ToString("N"));
+            Environment.SetEnvironmentVariable("WINSPOOL_PASTA", pasta);
+            Settings.Default.etiquetaImpressora = "Etiquetas";
+            Settings.Default.etiquetaSelecionada = modelo;
+            var p = NovoProduto(7.9m, barras: barras);
+            using (var db = Banco.Conexao())
+            {
+                db.Etiqueta.RemoveRange(db.Etiqueta.ToList());
+                db.Etiqueta.Add(new Belvabex.Data.Models.Etiqueta { Guid = Guid.NewGuid(), Data = DateTime.Now, ProdutoId = p.Id, Codigo = p.Codigo, Descricao = descricao, CodigoBarras = barras, Etiquetas = copias, UsuarioId = Dados.Usuario.Id });
+                db.SaveChanges();
+            }
+            Clicar(Abrir(new uscEtiqueta()), "btnImprimir");
+            return File.ReadAllText(Path.Combine(pasta, "Etiquetas.prn"));
+        }
+
+        [Fact]
+        public void Etiqueta_ZPL_de_sete_copias_imprime_as_sete()
+        {
+            var impresso = ImprimirEtiqueta(7, "CAFE TORRADO", "", 7);
+            Assert.Equal(7, impresso.Split(new[] { "^FD>:" }, StringSplitOptions.None).Length - 1);
+        }
+
+        [Theory]
+        [InlineData(7)]
+        [InlineData(10)]
+        [InlineData(11)]
+        public void Etiqueta_de_descricao_com_espacos_no_fim_imprime(int modelo)
+        {
+            var impresso = ImprimirEtiqueta(modelo, "CAFE TORRADO" + new string(' ', 15), "", 1);
+            Assert.Contains("CAFE TORRADO", impresso);
+        }
+
+        [Theory]
+        [InlineData(3)]
+        [InlineData(12)]
+        public void Etiqueta_de_codigo_de_barras_com_letras_imprime(int modelo)
+        {
+            var impresso = ImprimirEtiqueta(modelo, "PARAFUSO SEXTAVADO", "PAR-0812", 1);
+            Assert.Contains("PARAFUSO SEXTAVADO", impresso);
+        }
     }
 }

@@ -476,5 +476,29 @@ namespace Belvabex.Lite.Tests
 
             Assert.Equal("-00:30:00", BancoDeHoras(id));
         }
+
+        [Theory, MemberData(nameof(Bancos))]
+        public void Ponto_sem_saida_num_dia_nao_desencontra_os_pares_do_dia_seguinte(string banco)
+        {
+            NovoBanco(banco);
+            using (var db = Banco.Conexao())
+            {
+                var colaborador = NovoColaborador(db);
+                // Yesterday the exit after 13:00 was never punched; today is a full 08-12, 13-17 day.
+                db.ColaboradorPonto.AddRange(new[] { -16, -12, -11, 8, 12, 13, 17 }.Select((h, i) => new ColaboradorPonto
+                {
+                    Guid = Guid.NewGuid(), ColaboradorId = colaborador.Id, Data = DateTime.Now, DataHoraPonto = DateTime.Today.AddHours(h),
+                    Tipo = i % 2 == 0 ? TipoMovimento.Entrada : TipoMovimento.Saida, UsuarioId = Dados.Usuario.Id, Obs = ""
+                }));
+                db.SaveChanges();
+            }
+            using var respostas = new Respostas();
+            var usc = Mostrar(new uscPontos());
+            Campo<DateTimePicker>(usc, "dtpInicial").Value = DateTime.Today.AddDays(-1);
+            Clicar(usc, "btnPesquisar");
+
+            // 4 h yesterday and 8 h today.
+            Assert.Equal("12:00", Campo<TextBox>(usc, "txtHorasTrabalhadas").Text);
+        }
     }
 }

@@ -569,5 +569,19 @@ namespace Belvabex.Lite.Tests
             var pagamento = db.Pagamento.Single(x => x.ComandaId == comanda.Id);
             Assert.Equal((5m, false), (pagamento.Valor, pagamento.Dinamico));
         }
+
+        [Fact]
+        public void Valor_digitado_na_coleta_do_TEF_Elgin_vai_com_um_so_ponto()
+        {
+            Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("pt-BR");
+            // The terminal asks for an amount with the ".##" mask; the operator types 1 2 3 4 5 6 in the collection box,
+            // whose text Enter then sends to the terminal as it stands.
+            using var frm = new Belvabex.Lite.TEF.Elgin.frmElginTEFHubVendas(new TipoPagamento { TEFTipoPagamento = "CREDIT" }, 1234.56m);
+            Belvabex.Lite.TEF.Elgin.frmElginTEFHubVendas.coletaMascara = ".##";
+            var txt = Campo<TextBox>(frm, "txtColetaDados");
+            foreach (var tecla in "123456")
+                Chamar(frm, "TxtValorColeta_KeyPress", txt, new KeyPressEventArgs(tecla));
+            Assert.Equal("1234.56", txt.Text);
+        }
     }
 }

@@ -588,5 +588,85 @@ namespace Belvabex.Lite.Tests
             var impresso = ImprimirEtiqueta(modelo, "PARAFUSO SEXTAVADO", "PAR-0812", 1);
             Assert.Contains("PARAFUSO SEXTAVADO", impresso);
         }
+
+        // Stock screens' stored values: a transfer's total, a batch's expiry on edit, the collective price adjustment.
+
+        /// <summary>An item removed from an open transfer no longer counts in the transfer's stored value.</summary>
+        [Fact]
+        public void Transferencia_guarda_o_valor_sem_o_item_removido()
+        {
+            var a = NovoProduto(custo: 4);
+            var b = NovoProduto(custo: 2);
+            DarSaldo(a, estoque1, 10);
+            DarSaldo(b, estoque1, 10);
+            var tela = Abrir(new uscTransferencia());
+            AoAbrir<frmTransferencias>(frm =>
+            {
+                Achar<ComboBox>(frm, "cmbOrigem").SelectedValue = estoque1;
+                Clicar(frm, "btnNova");
+            });
+            Clicar(tela, "btnTransferencias");
+            var item = new frmTransferenciaProduto(estoque1, tela.TransferenciaId, 0) { uscN = tela };
+            item.Show();
+            foreach (var (produto, quantidade) in new[] { (a, "3"), (b, "5") })
+            {
+                Escrever(item, "txtCodigo", produto.Codigo.ToString());
+                Escrever(item, "txtQuantidade", quantidade);
+                Clicar(item, "btnSalvar");
+            }
+            item.Close();
+            Assert.Equal(2, Achar<DataGridView>(tela, "dgvLista").Rows.Count);
+
+            Selecionar(tela, "cCodigo", b.Codigo);
+            Clicar(tela, "btnRemover");
+            Assert.Equal(1, Achar<DataGridView>(tela, "dgvLista").Rows.Count);
+            using var db = Banco.Conexao();
+            Assert.Equal(12m, db.Transferencia.Single(x => x.Id == tela.TransferenciaId).Valor);
+        }
+
+        /// <summary>A batch edited for its note keeps the expiry date it was saved with.</summary>
+        [Fact]
+        public void Lote_editado_mantem_a_validade()
+        {
+            var produto = NovoProduto();
+            var validade = DateTime.Today.AddDays(45);
+            using (var db = Banco.Conexao())
+            {
+                db.LoteValidade.Add(new LoteValidade { Guid = Guid.NewGuid(), Data = DateTime.Now, UsuarioId = Dados.Usuario.Id, ProdutoId = produto.Id, Codigo = produto.Codigo, CodigoBarras = produto.Barras, Descricao = produto.Descricao, Unidade = "UN", NumeroLote = "L-45", DataValidade = validade, Obs = "" });
+                db.SaveChanges();
+            }
+            var tela = Abrir(new uscLoteValidade());
+            Escrever(tela, "txtCodigo", produto.Codigo.ToString());
+            Clicar(tela, "btnPesquisar");
+            Selecionar(tela, "cCodigo", produto.Codigo);
+            Clicar(tela, "btnEditar");
+            var frm = Application.OpenForms.OfType<frmLoteValidadeProduto>().Single();
+            Escrever(frm, "txtObs", "conferido");
+            Clicar(frm, "btnSalvar");
+            Application.DoEvents();
+
+            using var db2 = Banco.Conexao();
+            var lote = db2.LoteValidade.Single(x => x.ProdutoId == produto.Id);
+            Assert.Equal(("conferido", validade), (lote.Obs, lote.DataValidade.Date));
+        }
+
+        /// <summary>The fixed price ticked but not typed: the adjustment is refused and no price becomes zero.</summary>
+        [Fact]
+        public void Ajuste_coletivo_sem_o_preco_informado_nao_zera_os_precos()
+        {
+            var produto = NovoProduto(preco: 10);
+            var tela = Abrir(new Belvabex.Lite.Views.Estoque.uscAjusteColetivo());
+            Escrever(tela, "txtDescricao", produto.Descricao);
+            Clicar(tela, "btnPesquisar");
+            Selecionar(tela, "cId", produto.Id);
+            Achar<CheckBox>(tela, "ckbAjustarPreco").Checked = true;
+            Clicar(tela, "btnAjustar");
+            // Refused at once, or (were it run) told at the end of the run.
+            Esperar(() => Mensagens.Count > 0);
+
+            Assert.Contains("Informe o preço", Mensagens.Last());
+            using var db = Banco.Conexao();
+            Assert.Equal(10m, db.Produto.Single(x => x.Id == produto.Id).Preco1);
+        }
     }
 }

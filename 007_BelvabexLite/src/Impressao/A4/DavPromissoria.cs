@@ -921,18 +921,18 @@ namespace Belvabex.Lite.Impressao.A4
                                         e.Graphics.DrawString(Observacao, FonteMediaRegular, Brushes.Black, AlinhamentoEsquerdoTexto, i + PosicaoLinha(12));
 
                                         string Observacao2 = "* Poderá incidir multa e juros em caso de atraso no pagamento.";
-                                        // The value is −0.2 (sign bit set, scale 1). The first
-                                        // disclaimer line therefore sits at line 12.8 → 12.8×17 =
+                                        // The offset starts at −0.2, so the first
+                                        // disclaimer line sits at line 12.8 → 12.8×17 =
                                         // 217.6 → 217.
-                                        decimal XXYYZZ = new decimal(2, 0, 0, true, 1);
+                                        decimal deslocamentoLinha = -0.2m;
 
                                         foreach (var linha in Belvabex.Lite.Help.Util.QuebrarTexto(Observacao2, FontePequenaNegrito, 510, e.Graphics))
                                         {
-                                            e.Graphics.DrawString(linha ?? "", FontePequenaNegrito, Brushes.Black, AlinhamentoEsquerdoTexto, i + PosicaoLinha((decimal)(13 + XXYYZZ)));
+                                            e.Graphics.DrawString(linha ?? "", FontePequenaNegrito, Brushes.Black, AlinhamentoEsquerdoTexto, i + PosicaoLinha(13 + deslocamentoLinha));
                                             // Each wrapped disclaimer line moves down 0.65 line.
                                             // For example, 13.45×17 = 228.65 → 228, about 11 units
                                             // below the previous one.
-                                            XXYYZZ += new decimal(65, 0, 0, false, 2);
+                                            deslocamentoLinha += 0.65m;
                                         }
 
                                         e.Graphics.DrawString("RECIBO DA NP Nº: " + Financeiro.Numero, FonteGrandeNegrito, Brushes.Black, AlinhamentoEsquerdoTexto + 610, i + 5, AlinhadoCentro);

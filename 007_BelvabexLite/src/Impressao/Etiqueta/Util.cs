@@ -176,28 +176,28 @@ namespace Belvabex.Lite.Impressao.Etiqueta
             if (angle > 180.0)
                 angle -= 360f;
 
-            float num1 = (float)Math.Abs(Math.Sin((double)angle * Math.PI / 180.0));
-            float num2 = (float)Math.Abs(Math.Cos((double)angle * Math.PI / 180.0));
+            float seno = (float)Math.Abs(Math.Sin((double)angle * Math.PI / 180.0));
+            float cosseno = (float)Math.Abs(Math.Cos((double)angle * Math.PI / 180.0));
 
-            float width = (float)((double)num2 * bmp.Width + (double)num1 * bmp.Height);
-            float height = (float)((double)num1 * bmp.Width + (double)num2 * bmp.Height);
+            float width = (float)((double)cosseno * bmp.Width + (double)seno * bmp.Height);
+            float height = (float)((double)seno * bmp.Width + (double)cosseno * bmp.Height);
 
             float x = 0.0f, y = 0.0f;
             if ((double)angle > 0.0)
             {
                 if ((double)angle <= 90.0)
-                    x = num1 * bmp.Height;
+                    x = seno * bmp.Height;
                 else
                 {
                     x = width;
-                    y = height - num1 * bmp.Width;
+                    y = height - seno * bmp.Width;
                 }
             }
             else if ((double)angle >= -90.0)
-                y = num1 * bmp.Width;
+                y = seno * bmp.Width;
             else
             {
-                x = width - num1 * bmp.Height;
+                x = width - seno * bmp.Height;
                 y = height;
             }
 

@@ -79,8 +79,8 @@ namespace Belvabex.Lite.Impressao.Termica
             // All four margins are zero, so e.MarginBounds covers the whole paper. Its Width is
             // therefore the full 290 or 197, and every right edge and centre in the layouts is
             // measured from it.
-            int num = CentimetrosParaCentesimasPolegada(0.0D);
-            printDocument.DefaultPageSettings.Margins = new Margins(num, num, num, num);
+            int margem = CentimetrosParaCentesimasPolegada(0.0D);
+            printDocument.DefaultPageSettings.Margins = new Margins(margem, margem, margem, margem);
             PaperSize withoutMargins = new PaperSize("MeuTipo", larguraIn, alturaIn);
             printDocument.DefaultPageSettings.PaperSize = withoutMargins;
             // The custom size is set on both the document and the printer settings so that the
@@ -138,73 +138,73 @@ namespace Belvabex.Lite.Impressao.Termica
             // the Movimento and Caixa fields that Imprimir loaded.
             using (var db = Banco.Conexao())
             {
-                var format1 = new StringFormat
+                var alinhadoDireita = new StringFormat
                 {
                     Alignment = StringAlignment.Far
                 };
-                var format2 = new StringFormat
+                var alinhadoCentro = new StringFormat
                 {
                     Alignment = StringAlignment.Center
                 };
                 Graphics graphics = e.Graphics;
-                var num = 0;
-                graphics.DrawString(Dados.Empresa.Fantasia ?? "", Fonte8Negrito, Brushes.Black, AlinhamentoEsquerdo, num);
-                var num4 = num + 15;
-                graphics.DrawString(Dados.Empresa.Razao ?? "", Fonte7Regular, Brushes.Black, AlinhamentoEsquerdo, num4);
-                var stringBuilder = "";
+                var yFantasia = 0;
+                graphics.DrawString(Dados.Empresa.Fantasia ?? "", Fonte8Negrito, Brushes.Black, AlinhamentoEsquerdo, yFantasia);
+                var yRazao = yFantasia + 15;
+                graphics.DrawString(Dados.Empresa.Razao ?? "", Fonte7Regular, Brushes.Black, AlinhamentoEsquerdo, yRazao);
+                var endereco = "";
                 // Empty address parts are skipped, but the ", " separators are still added in
                 // front of later parts. An address with only a number therefore starts with ", ".
                 if (!string.IsNullOrEmpty(Dados.Empresa.Endereco.Logradouro))
                 {
-                    stringBuilder += Dados.Empresa.Endereco.Logradouro;
+                    endereco += Dados.Empresa.Endereco.Logradouro;
                 }
 
                 if (!string.IsNullOrEmpty(Dados.Empresa.Endereco.Numero))
                 {
-                    stringBuilder = stringBuilder + ", " + Dados.Empresa.Endereco.Numero;
+                    endereco = endereco + ", " + Dados.Empresa.Endereco.Numero;
                 }
 
                 if (!string.IsNullOrEmpty(Dados.Empresa.Endereco.Bairro))
                 {
-                    stringBuilder = stringBuilder + ", " + Dados.Empresa.Endereco.Bairro;
+                    endereco = endereco + ", " + Dados.Empresa.Endereco.Bairro;
                 }
 
-                var num9 = num4 + 12;
-                graphics.DrawString(stringBuilder.Trim() ?? "", Fonte7Regular, Brushes.Black, AlinhamentoEsquerdo, num9);
-                var str = "";
+                var yEndereco = yRazao + 12;
+                graphics.DrawString(endereco.Trim() ?? "", Fonte7Regular, Brushes.Black, AlinhamentoEsquerdo, yEndereco);
+                var cidadeUf = "";
                 if (!string.IsNullOrEmpty(Dados.Empresa.Endereco.Cidade))
                 {
-                    str += Dados.Empresa.Endereco.Cidade;
+                    cidadeUf += Dados.Empresa.Endereco.Cidade;
                 }
 
                 if (!string.IsNullOrEmpty(Dados.Empresa.Endereco.UF))
                 {
-                    str = str + " - " + Dados.Empresa.Endereco.UF;
+                    cidadeUf = cidadeUf + " - " + Dados.Empresa.Endereco.UF;
                 }
 
-                var string2 = num9 + 12;
-                graphics.DrawString(str.Trim() ?? "", Fonte7Regular, Brushes.Black, AlinhamentoEsquerdo, string2);
-                var num11 = string2 + 15;
-                graphics.DrawLine(Pens.Black, AlinhamentoEsquerdo, num11, e.MarginBounds.Width, num11);
+                var yCidade = yEndereco + 12;
+                graphics.DrawString(cidadeUf.Trim() ?? "", Fonte7Regular, Brushes.Black, AlinhamentoEsquerdo, yCidade);
+                var ySeparador = yCidade + 15;
+                graphics.DrawLine(Pens.Black, AlinhamentoEsquerdo, ySeparador, e.MarginBounds.Width, ySeparador);
                 // The entry description is centred on the horizontal rule at half the paper width,
                 // using the centred format.
-                graphics.DrawString($"{Movimento.Descricao.ToString() ?? ""}", Fonte8Negrito, Brushes.Black, e.MarginBounds.Width / 2, num11, format2);
-                var num24 = num11 + 15;
-                graphics.DrawString("Caixa:", Fonte7Negrito, Brushes.Black, AlinhamentoEsquerdo, num24);
+                graphics.DrawString($"{Movimento.Descricao.ToString() ?? ""}", Fonte8Negrito, Brushes.Black, e.MarginBounds.Width / 2, ySeparador, alinhadoCentro);
+                var yCaixa = ySeparador + 15;
+                graphics.DrawString("Caixa:", Fonte7Negrito, Brushes.Black, AlinhamentoEsquerdo, yCaixa);
                 // The value columns start at fixed x positions of 38, 35 and 48, chosen so they
                 // sit just after each bold label.
-                graphics.DrawString($"{Caixa.Id} - {Caixa.DataAbertura.ToString("dd/MM/yyyy HH:mm")}", Fonte7Regular, Brushes.Black, 38, num24);
-                var num25 = num24 + 12;
-                graphics.DrawString("Valor:", Fonte7Negrito, Brushes.Black, AlinhamentoEsquerdo, num25);
-                graphics.DrawString($"{Movimento.Valor.ToString("C")}" ?? "", Fonte7Regular, Brushes.Black, 38, num25);
-                var num26 = num25 + 12;
-                graphics.DrawString("Data:", Fonte7Negrito, Brushes.Black, AlinhamentoEsquerdo, num26);
-                graphics.DrawString(Movimento.Data.ToString("dd/MM/yyyy HH:mm") ?? "", Fonte7Regular, Brushes.Black, 35, num26);
-                var num27 = num26 + 12;
-                graphics.DrawString("Usuário:", Fonte7Negrito, Brushes.Black, AlinhamentoEsquerdo, num27);
-                graphics.DrawString(Dados.Usuario.Login ?? "", Fonte7Regular, Brushes.Black, 48, num27);
+                graphics.DrawString($"{Caixa.Id} - {Caixa.DataAbertura.ToString("dd/MM/yyyy HH:mm")}", Fonte7Regular, Brushes.Black, 38, yCaixa);
+                var yValor = yCaixa + 12;
+                graphics.DrawString("Valor:", Fonte7Negrito, Brushes.Black, AlinhamentoEsquerdo, yValor);
+                graphics.DrawString($"{Movimento.Valor.ToString("C")}" ?? "", Fonte7Regular, Brushes.Black, 38, yValor);
+                var yData = yValor + 12;
+                graphics.DrawString("Data:", Fonte7Negrito, Brushes.Black, AlinhamentoEsquerdo, yData);
+                graphics.DrawString(Movimento.Data.ToString("dd/MM/yyyy HH:mm") ?? "", Fonte7Regular, Brushes.Black, 35, yData);
+                var yUsuario = yData + 12;
+                graphics.DrawString("Usuário:", Fonte7Negrito, Brushes.Black, AlinhamentoEsquerdo, yUsuario);
+                graphics.DrawString(Dados.Usuario.Login ?? "", Fonte7Regular, Brushes.Black, 48, yUsuario);
 
-                var line = num27 + 12;
+                var line = yUsuario + 12;
                 graphics.DrawString("Observação:", Fonte7Negrito, Brushes.Black, AlinhamentoEsquerdo, line);
                 line += 12;
 
@@ -229,7 +229,7 @@ namespace Belvabex.Lite.Impressao.Termica
                 line += 50;
                 graphics.DrawLine(Pens.Gray, AlinhamentoEsquerdo + 50, line, e.MarginBounds.Width - 50, line);
                 line += 5;
-                graphics.DrawString("Assinatura", Fonte8Regular, Brushes.Black, e.MarginBounds.Width / 2, line, format2);
+                graphics.DrawString("Assinatura", Fonte8Regular, Brushes.Black, e.MarginBounds.Width / 2, line, alinhadoCentro);
                 line += 30;
                 line += 5;
                 graphics.DrawLine(Pens.Black, AlinhamentoEsquerdo, line, e.MarginBounds.Width, line);
@@ -239,9 +239,9 @@ namespace Belvabex.Lite.Impressao.Termica
                 // the narrower one shows Dados.Parceiro.Site. In both cases the text is
                 // right-aligned 10 units in from the right edge.
                 if (Settings.Default.nfceImpTipo == 0)
-                    graphics.DrawString(Dados.Rodape, Fonte6Regular, Brushes.Black, e.MarginBounds.Width - 10, line, format1);
+                    graphics.DrawString(Dados.Rodape, Fonte6Regular, Brushes.Black, e.MarginBounds.Width - 10, line, alinhadoDireita);
                 else
-                    graphics.DrawString(Dados.Parceiro.Site, Fonte6Regular, Brushes.Black, e.MarginBounds.Width - 10, line, format1);
+                    graphics.DrawString(Dados.Parceiro.Site, Fonte6Regular, Brushes.Black, e.MarginBounds.Width - 10, line, alinhadoDireita);
 
                 // Only one page is ever produced, so anything drawn below the paper height is cut
                 // off.
@@ -257,91 +257,91 @@ namespace Belvabex.Lite.Impressao.Termica
         {
             using (var db = Banco.Conexao())
             {
-                var format1 = new StringFormat
+                var alinhadoDireita = new StringFormat
                 {
                     Alignment = StringAlignment.Far
                 };
-                var format2 = new StringFormat
+                var alinhadoCentro = new StringFormat
                 {
                     Alignment = StringAlignment.Center
                 };
                 Graphics graphics = e.Graphics;
-                var num = 0;
-                graphics.DrawString(Dados.Empresa.Fantasia ?? "", Fonte8Negrito, Brushes.Black, AlinhamentoEsquerdo, num);
-                var num4 = num + 15;
-                graphics.DrawString(Dados.Empresa.Razao ?? "", Fonte7Regular, Brushes.Black, AlinhamentoEsquerdo, num4);
-                var num5 = num4 + 12;
-                graphics.DrawString(Mascaras.CpfCnpj(Dados.Empresa.CNPJ, true) ?? "", Fonte7Regular, Brushes.Black, AlinhamentoEsquerdo, num5);
-                var stringBuilder1 = "";
+                var yFantasia = 0;
+                graphics.DrawString(Dados.Empresa.Fantasia ?? "", Fonte8Negrito, Brushes.Black, AlinhamentoEsquerdo, yFantasia);
+                var yRazao = yFantasia + 15;
+                graphics.DrawString(Dados.Empresa.Razao ?? "", Fonte7Regular, Brushes.Black, AlinhamentoEsquerdo, yRazao);
+                var yCnpj = yRazao + 12;
+                graphics.DrawString(Mascaras.CpfCnpj(Dados.Empresa.CNPJ, true) ?? "", Fonte7Regular, Brushes.Black, AlinhamentoEsquerdo, yCnpj);
+                var telefones = "";
                 if (!string.IsNullOrEmpty(Dados.Empresa.Contato.Phone1))
                 {
-                    stringBuilder1 = Mascaras.CelularTelefone(Dados.Empresa.Contato.Phone1, true);
+                    telefones = Mascaras.CelularTelefone(Dados.Empresa.Contato.Phone1, true);
                 }
 
                 // When only Phone2 is set, the four-space separator comes first and is removed by
                 // the Trim below.
                 if (!string.IsNullOrEmpty(Dados.Empresa.Contato.Phone2))
                 {
-                    stringBuilder1 = stringBuilder1 + "    " + Mascaras.CelularTelefone(Dados.Empresa.Contato.Phone2, true);
+                    telefones = telefones + "    " + Mascaras.CelularTelefone(Dados.Empresa.Contato.Phone2, true);
                 }
 
-                var num8 = num5 + 12;
-                graphics.DrawString(stringBuilder1.Trim() ?? "", Fonte7Regular, Brushes.Black, AlinhamentoEsquerdo, num8);
-                var stringBuilder2 = "";
+                var yTelefones = yCnpj + 12;
+                graphics.DrawString(telefones.Trim() ?? "", Fonte7Regular, Brushes.Black, AlinhamentoEsquerdo, yTelefones);
+                var endereco = "";
                 if (!string.IsNullOrEmpty(Dados.Empresa.Endereco.Logradouro))
                 {
-                    stringBuilder2 += Dados.Empresa.Endereco.Logradouro;
+                    endereco += Dados.Empresa.Endereco.Logradouro;
                 }
 
                 if (!string.IsNullOrEmpty(Dados.Empresa.Endereco.Numero))
                 {
-                    stringBuilder2 = stringBuilder2 + ", " + Dados.Empresa.Endereco.Numero;
+                    endereco = endereco + ", " + Dados.Empresa.Endereco.Numero;
                 }
 
                 if (!string.IsNullOrEmpty(Dados.Empresa.Endereco.Bairro))
                 {
-                    stringBuilder2 = stringBuilder2 + ", " + Dados.Empresa.Endereco.Bairro;
+                    endereco = endereco + ", " + Dados.Empresa.Endereco.Bairro;
                 }
 
-                var num9 = num8 + 12;
-                graphics.DrawString(stringBuilder2.Trim() ?? "", Fonte7Regular, Brushes.Black, AlinhamentoEsquerdo, num9);
-                var str = "";
+                var yEndereco = yTelefones + 12;
+                graphics.DrawString(endereco.Trim() ?? "", Fonte7Regular, Brushes.Black, AlinhamentoEsquerdo, yEndereco);
+                var cidadeUf = "";
                 if (!string.IsNullOrEmpty(Dados.Empresa.Endereco.Cidade))
                 {
-                    str += Dados.Empresa.Endereco.Cidade;
+                    cidadeUf += Dados.Empresa.Endereco.Cidade;
                 }
 
                 if (!string.IsNullOrEmpty(Dados.Empresa.Endereco.UF))
                 {
-                    str = str + " - " + Dados.Empresa.Endereco.UF;
+                    cidadeUf = cidadeUf + " - " + Dados.Empresa.Endereco.UF;
                 }
 
-                var string2 = num9 + 12;
-                graphics.DrawString(str.Trim() ?? "", Fonte7Regular, Brushes.Black, AlinhamentoEsquerdo, string2);
-                var num11 = string2 + 15;
-                graphics.DrawLine(Pens.Black, AlinhamentoEsquerdo, num11, e.MarginBounds.Width, num11);
+                var yCidade = yEndereco + 12;
+                graphics.DrawString(cidadeUf.Trim() ?? "", Fonte7Regular, Brushes.Black, AlinhamentoEsquerdo, yCidade);
+                var ySeparador = yCidade + 15;
+                graphics.DrawLine(Pens.Black, AlinhamentoEsquerdo, ySeparador, e.MarginBounds.Width, ySeparador);
                 // These steps keep the same vertical spacing as ModeloPadrao, but no text is drawn
                 // in between.
-                num11 += 5;
-                num11 += 18;
-                graphics.DrawLine(Pens.Black, AlinhamentoEsquerdo, num11, e.MarginBounds.Width, num11);
-                num11 += 5;
-                num11 += 50;
-                graphics.DrawLine(Pens.Gray, AlinhamentoEsquerdo + 50, num11, e.MarginBounds.Width - 50, num11);
-                num11 += 5;
-                num11 += 30;
-                num11 += 5;
-                graphics.DrawLine(Pens.Gray, AlinhamentoEsquerdo, num11, e.MarginBounds.Width, num11);
-                num11 += 5;
-                graphics.DrawString(Dados.Parceiro.Site, Fonte6Regular, Brushes.Black, e.MarginBounds.Width - 10, num11, format1);
-                var num12 = num11 + 20;
+                ySeparador += 5;
+                ySeparador += 18;
+                graphics.DrawLine(Pens.Black, AlinhamentoEsquerdo, ySeparador, e.MarginBounds.Width, ySeparador);
+                ySeparador += 5;
+                ySeparador += 50;
+                graphics.DrawLine(Pens.Gray, AlinhamentoEsquerdo + 50, ySeparador, e.MarginBounds.Width - 50, ySeparador);
+                ySeparador += 5;
+                ySeparador += 30;
+                ySeparador += 5;
+                graphics.DrawLine(Pens.Gray, AlinhamentoEsquerdo, ySeparador, e.MarginBounds.Width, ySeparador);
+                ySeparador += 5;
+                graphics.DrawString(Dados.Parceiro.Site, Fonte6Regular, Brushes.Black, e.MarginBounds.Width - 10, ySeparador, alinhadoDireita);
+                var yAsterisco1 = ySeparador + 20;
                 // Three asterisks are drawn 20 units apart, below the site line, each
                 // right-aligned.
-                graphics.DrawString("*", Fonte6Regular, Brushes.Black, e.MarginBounds.Width - 10, num12, format1);
-                var num13 = num12 + 20;
-                graphics.DrawString("*", Fonte6Regular, Brushes.Black, e.MarginBounds.Width - 10, num13, format1);
-                var num14 = num13 + 20;
-                graphics.DrawString("*", Fonte6Regular, Brushes.Black, e.MarginBounds.Width - 10, num14, format1);
+                graphics.DrawString("*", Fonte6Regular, Brushes.Black, e.MarginBounds.Width - 10, yAsterisco1, alinhadoDireita);
+                var yAsterisco2 = yAsterisco1 + 20;
+                graphics.DrawString("*", Fonte6Regular, Brushes.Black, e.MarginBounds.Width - 10, yAsterisco2, alinhadoDireita);
+                var yAsterisco3 = yAsterisco2 + 20;
+                graphics.DrawString("*", Fonte6Regular, Brushes.Black, e.MarginBounds.Width - 10, yAsterisco3, alinhadoDireita);
                 e.HasMorePages = false;
             }
         }

@@ -1253,7 +1253,7 @@ namespace Belvabex.Lite.Views.Ferramentas
             ltbOrigem.Name = "ltbOrigem";
             ltbOrigem.Size = new Size(802, 79);
             ltbOrigem.TabIndex = 2;
-            ltbOrigem.MouseDown += ltbDestino_MouseDown;
+            ltbOrigem.MouseDown += ltbOrigem_MouseDown;
             // 
             // panel3
             // 
@@ -1365,7 +1365,7 @@ namespace Belvabex.Lite.Views.Ferramentas
             rdbProdutos.TabIndex = 1;
             rdbProdutos.Text = "Produtos";
             rdbProdutos.UseVisualStyleBackColor = true;
-            rdbProdutos.CheckedChanged += radioButton1_CheckedChanged;
+            rdbProdutos.CheckedChanged += rdbProdutos_CheckedChanged;
             // 
             // rdbFornecedores
             // 
@@ -1778,7 +1778,7 @@ namespace Belvabex.Lite.Views.Ferramentas
             StartPosition = FormStartPosition.CenterScreen;
             Text = "Importação";
             FormClosing += frmImportacao_FormClosing;
-            Load += frmImportar_Load;
+            Load += frmImportacao_Load;
             panMenu.ResumeLayout(false);
             panel2.ResumeLayout(false);
             panel2.PerformLayout();

@@ -120,12 +120,12 @@ public partial class frmImportacao : Form
         pgbPrincipal.Visible = false;
     }
 
-    private void ltbDestino_MouseDown(object sender, MouseEventArgs e)
+    private void ltbOrigem_MouseDown(object sender, MouseEventArgs e)
     {
         try
         {
-            // The drag begins from the selected source item even though the press is on the target
-            // list. With nothing selected the call throws, and the empty catch ignores that press.
+            // The drag carries the item selected in the source list. With nothing selected the call
+            // throws, and the empty catch ignores that press.
             ltbOrigem.DoDragDrop(ltbOrigem.SelectedItem, DragDropEffects.Copy | DragDropEffects.Move);
         }
         catch (Exception)
@@ -142,7 +142,7 @@ public partial class frmImportacao : Form
         TabelaDestino();
     }
 
-    private void radioButton1_CheckedChanged(object sender, EventArgs e)
+    private void rdbProdutos_CheckedChanged(object sender, EventArgs e)
     {
         if (!rdbProdutos.ContainsFocus) return;
         TabelaDestino();

@@ -47,7 +47,7 @@ namespace Belvabex.Lite.Views.Ferramentas
         /// counters are reset while Total is still zero, and then the destination table options are
         /// set.
         /// </summary>
-        private void frmImportar_Load(object sender, EventArgs e)
+        private void frmImportacao_Load(object sender, EventArgs e)
         {
             Height = 600;
             CarregarTipoDocumento();

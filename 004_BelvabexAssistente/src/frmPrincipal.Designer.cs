@@ -35,7 +35,7 @@ namespace Belvabex.Assistente
             this.nftBandeja.Icon = ((System.Drawing.Icon)(resources.GetObject("nftBandeja.Icon")));
             this.nftBandeja.Text = "Assistente - IxbeRix";
             this.nftBandeja.Visible = true;
-            this.nftBandeja.MouseDoubleClick += new System.Windows.Forms.MouseEventHandler(this.notifyIcon1_MouseDoubleClick);
+            this.nftBandeja.MouseDoubleClick += new System.Windows.Forms.MouseEventHandler(this.nftBandeja_MouseDoubleClick);
             // 
             // tmrAtualizador
             // 

@@ -137,7 +137,7 @@ namespace Belvabex.Assistente
             }
         }
 
-        private void notifyIcon1_MouseDoubleClick(object sender, MouseEventArgs e)
+        private void nftBandeja_MouseDoubleClick(object sender, MouseEventArgs e)
         {
             this.Visible = true;
             this.StartPosition = FormStartPosition.CenterScreen;

@@ -165,7 +165,7 @@ namespace Belvabex.Lite.Views
             this.linkSite.TabIndex = 0;
             this.linkSite.TabStop = true;
             this.linkSite.Text = "www.sistema.example";
-            this.linkSite.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.linkLabel1_LinkClicked);
+            this.linkSite.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.linkSite_LinkClicked);
             // 
             // pcbBandeira
             // 
@@ -547,7 +547,7 @@ namespace Belvabex.Lite.Views
             this.btnTutoriais.Text = "Tutoriais";
             this.btnTutoriais.UseVisualStyleBackColor = true;
             this.btnTutoriais.Visible = false;
-            this.btnTutoriais.Click += new System.EventHandler(this.btnBackup_Click);
+            this.btnTutoriais.Click += new System.EventHandler(this.btnTutoriais_Click);
             // 
             // panMarcaBackup
             // 

@@ -607,7 +607,7 @@ namespace Belvabex.Lite.Views
         }
 
         /**********************************************************************/
-        private void btnBackup_Click(object sender, EventArgs e)
+        private void btnTutoriais_Click(object sender, EventArgs e)
         {
             // Abre o formulario
             new frmAcademy().Show();
@@ -712,7 +712,7 @@ namespace Belvabex.Lite.Views
             return Veredito;
         }
 
-        private void linkLabel1_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
+        private void linkSite_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
             try
             {

@@ -120,7 +120,7 @@ namespace Belvabex.Lite.Views.Configuracoes
             this.btnSalvarOld.Text = "Salvar";
             this.btnSalvarOld.UseVisualStyleBackColor = true;
             this.btnSalvarOld.Visible = false;
-            this.btnSalvarOld.Click += new System.EventHandler(this.btnSalvar_Click);
+            this.btnSalvarOld.Click += new System.EventHandler(this.btnSalvarOld_Click);
             // 
             // label1
             // 
@@ -374,7 +374,7 @@ namespace Belvabex.Lite.Views.Configuracoes
             this.btnSalvar.Tag = "4";
             this.btnSalvar.Text = "Salvar";
             this.btnSalvar.UseVisualStyleBackColor = true;
-            this.btnSalvar.Click += new System.EventHandler(this.btnSalvar_Click_1);
+            this.btnSalvar.Click += new System.EventHandler(this.btnSalvar_Click);
             // 
             // tabElgin
             // 

@@ -112,7 +112,7 @@ namespace Belvabex.Lite.Views.Configuracoes
             }
         }
 
-        private void btnSalvar_Click(object sender, EventArgs e)
+        private void btnSalvarOld_Click(object sender, EventArgs e)
         {
             Salvar();
         }
@@ -174,7 +174,7 @@ namespace Belvabex.Lite.Views.Configuracoes
             }
         }
 
-        private void btnSalvar_Click_1(object sender, EventArgs e)
+        private void btnSalvar_Click(object sender, EventArgs e)
         {
             Salvar();
         }

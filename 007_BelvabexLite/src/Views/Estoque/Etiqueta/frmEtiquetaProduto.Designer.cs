@@ -636,7 +636,7 @@ partial class frmEtiquetaProduto
         txtDescricao2.Name = "txtDescricao2";
         txtDescricao2.Size = new System.Drawing.Size(164, 23);
         txtDescricao2.TabIndex = 0;
-        txtDescricao2.TextChanged += textBox2_TextChanged;
+        txtDescricao2.TextChanged += txtDescricao2_TextChanged;
         // 
         // tmrPesquisa
         // 

@@ -764,7 +764,7 @@ public partial class frmEtiquetaProduto : Form
     /// Every keystroke in the bulk description box runs a full database query, because there is no
     /// timer here.
     /// </summary>
-    private void textBox2_TextChanged(object sender, EventArgs e)
+    private void txtDescricao2_TextChanged(object sender, EventArgs e)
     {
         CarregarVarios();
     }

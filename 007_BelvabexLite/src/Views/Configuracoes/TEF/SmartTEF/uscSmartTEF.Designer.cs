@@ -31,7 +31,7 @@ namespace Belvabex.Lite.Views.Configuracoes.TEF.SmartTEF
             panMenu = new System.Windows.Forms.Panel();
             btnTestar = new System.Windows.Forms.Button();
             btnCriar = new System.Windows.Forms.Button();
-            button1 = new System.Windows.Forms.Button();
+            btnPortal = new System.Windows.Forms.Button();
             btnSalvar = new System.Windows.Forms.Button();
             txtRetorno = new System.Windows.Forms.TextBox();
             txtApim = new System.Windows.Forms.TextBox();
@@ -48,7 +48,7 @@ namespace Belvabex.Lite.Views.Configuracoes.TEF.SmartTEF
             panMenu.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             panMenu.Controls.Add(btnTestar);
             panMenu.Controls.Add(btnCriar);
-            panMenu.Controls.Add(button1);
+            panMenu.Controls.Add(btnPortal);
             panMenu.Controls.Add(btnSalvar);
             panMenu.Dock = System.Windows.Forms.DockStyle.Bottom;
             panMenu.Location = new System.Drawing.Point(0, 417);
@@ -81,17 +81,17 @@ namespace Belvabex.Lite.Views.Configuracoes.TEF.SmartTEF
             btnCriar.Visible = false;
             btnCriar.Click += btnCriar_Click;
             // 
-            // button1
+            // btnPortal
             // 
-            button1.Dock = System.Windows.Forms.DockStyle.Right;
-            button1.Location = new System.Drawing.Point(391, 0);
-            button1.Name = "button1";
-            button1.Size = new System.Drawing.Size(100, 28);
-            button1.TabIndex = 1;
-            button1.Tag = "4";
-            button1.Text = "Portal";
-            button1.UseVisualStyleBackColor = true;
-            button1.Click += button1_Click;
+            btnPortal.Dock = System.Windows.Forms.DockStyle.Right;
+            btnPortal.Location = new System.Drawing.Point(391, 0);
+            btnPortal.Name = "btnPortal";
+            btnPortal.Size = new System.Drawing.Size(100, 28);
+            btnPortal.TabIndex = 1;
+            btnPortal.Tag = "4";
+            btnPortal.Text = "Portal";
+            btnPortal.UseVisualStyleBackColor = true;
+            btnPortal.Click += btnPortal_Click;
             // 
             // btnSalvar
             // 
@@ -192,7 +192,7 @@ namespace Belvabex.Lite.Views.Configuracoes.TEF.SmartTEF
         private System.Windows.Forms.Panel panMenu;
         private System.Windows.Forms.Button btnSalvar;
         private System.Windows.Forms.TextBox txtRetorno;
-        private System.Windows.Forms.Button button1;
+        private System.Windows.Forms.Button btnPortal;
         private System.Windows.Forms.TextBox txtApim;
         private System.Windows.Forms.TextBox txtBearer;
         private System.Windows.Forms.Label label1;

@@ -103,7 +103,7 @@ namespace Belvabex.Lite.Views.Configuracoes.TEF.SmartTEF {
             }
         }
 
-        private void button1_Click(object sender, EventArgs e) {
+        private void btnPortal_Click(object sender, EventArgs e) {
             Help.Util.OpenUrl("https://tef-portal.example/auth/signin");
         }
 

@@ -78,7 +78,7 @@ namespace Belvabex.Lite.TEF.Elgin
             InitializeComponent();
         }
 
-        private void frmElginTEFHub_Load(object sender, EventArgs e)
+        private void frmElginTEFHubVendas_Load(object sender, EventArgs e)
         {
             cancelarColeta = string.Empty;
             KeyPreview = true;
@@ -857,7 +857,7 @@ namespace Belvabex.Lite.TEF.Elgin
             this.Padding = new Padding(6);
             this.StartPosition = FormStartPosition.CenterScreen;
             this.Text = "TEF";
-            this.Load += new EventHandler(this.frmElginTEFHub_Load);
+            this.Load += new EventHandler(this.frmElginTEFHubVendas_Load);
             this.panPrincipal.ResumeLayout(false);
             ((ISupportInitialize)(this.pcbPix)).EndInit();
             this.pgbColetaDados.ResumeLayout(false);

@@ -1053,7 +1053,7 @@ namespace Belvabex.Lite.Views.Estoque
             this.Name = "uscAjusteColetivo";
             this.Size = new System.Drawing.Size(1300, 472);
             this.Tag = "Ajuste coletivo de produtos";
-            this.Load += new System.EventHandler(this.uscEstoque_Load);
+            this.Load += new System.EventHandler(this.uscAjusteColetivo_Load);
             ((System.ComponentModel.ISupportInitialize)(this.dgvLista)).EndInit();
             this.panel2.ResumeLayout(false);
             this.panel2.PerformLayout();

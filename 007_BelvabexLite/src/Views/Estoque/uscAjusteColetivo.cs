@@ -53,7 +53,7 @@ namespace Belvabex.Lite.Views.Estoque
             InitializeComponent();
         }
 
-        private void uscEstoque_Load(object sender, EventArgs e)
+        private void uscAjusteColetivo_Load(object sender, EventArgs e)
         {
             btnTutorial.Visible = Help.Dados.Parceiro.Tipo == TipoParceiro.Parceiro;
             // Index 1 is "Descrição", matching the default description order in Carregar.

@@ -59,7 +59,7 @@ namespace Belvabex.Lite.Views.Menu
         /// The PetShop check runs before OrganizarMenu so that it sees the final set of visible
         /// buttons. btnPedidoCompra is already hidden by the designer for every system.
         /// </summary>
-        private void uscEstoque_Load(object sender, EventArgs e)
+        private void menEstoque_Load(object sender, EventArgs e)
         {
             if (Dados.Sistema == Sistema.PetShop)
             {
@@ -484,7 +484,7 @@ namespace Belvabex.Lite.Views.Menu
             this.Controls.Add(this.btnProdutos);
             this.Name = "menEstoque";
             this.Size = new Size(150, 530);
-            this.Load += new EventHandler(this.uscEstoque_Load);
+            this.Load += new EventHandler(this.menEstoque_Load);
             this.ResumeLayout(false);
         }
     }

@@ -872,7 +872,7 @@ namespace Belvabex.Lite.Views.Restaurante
             this.Name = "uscRestaurante";
             this.Size = new System.Drawing.Size(1024, 482);
             this.Tag = "Restaurante";
-            this.Load += new System.EventHandler(this.uscConsumo_Load);
+            this.Load += new System.EventHandler(this.uscRestaurante_Load);
             this.tlpPrincipal.ResumeLayout(false);
             this.tableLayoutPanel1.ResumeLayout(false);
             this.tableLayoutPanel1.PerformLayout();

@@ -30,7 +30,7 @@ namespace Belvabex.Lite.Views.Restaurante
 
         #region Eventos
 
-        private void uscConsumo_Load(object sender, EventArgs e)
+        private void uscRestaurante_Load(object sender, EventArgs e)
         {
             // Stores this instance in a static member of Mesa before any tiles are built, so the
             // tile controls created in CarregarComandas can reach back to this control.

@@ -532,7 +532,7 @@ namespace Belvabex.Lite.Views.Cadastros.Empresa
             this.Padding = new System.Windows.Forms.Padding(5);
             this.Size = new System.Drawing.Size(468, 497);
             this.Tag = "Empresa";
-            this.Load += new System.EventHandler(this.frmEmpresa_Load);
+            this.Load += new System.EventHandler(this.uscEmpresa_Load);
             this.panMenu.ResumeLayout(false);
             this.panCep.ResumeLayout(false);
             this.panel5.ResumeLayout(false);

@@ -31,7 +31,7 @@ namespace Belvabex.Lite.Views.Cadastros.Empresa
             Belvabex.Lite.Help.Traducao.Traduzir(this);
         }
 
-        private void frmEmpresa_Load(object sender, EventArgs e)
+        private void uscEmpresa_Load(object sender, EventArgs e)
         {
             Carregar();
         }

@@ -243,7 +243,7 @@ namespace Belvabex.Lite.Views.Fiscal.Inventario
             this.Name = "uscInventario";
             this.Size = new System.Drawing.Size(1000, 326);
             this.Tag = "Inventário";
-            this.Load += new System.EventHandler(this.uscProdutos_Load);
+            this.Load += new System.EventHandler(this.uscInventario_Load);
             this.panMenu.ResumeLayout(false);
             this.panFiltros.ResumeLayout(false);
             this.tlpEmissao.ResumeLayout(false);

@@ -17,7 +17,7 @@ namespace Belvabex.Lite.Views.Fiscal.Inventario
             InitializeComponent();
         }
 
-        private void uscProdutos_Load(object sender, EventArgs e)
+        private void uscInventario_Load(object sender, EventArgs e)
         {
             LimparObjetos.LimparTodos(panFiltros);
             CarregarEstoque();

@@ -532,7 +532,7 @@ partial class uscSintegra
         this.Name = "uscSintegra";
         this.Size = new System.Drawing.Size(883, 637);
         this.Tag = "Remessa";
-        this.Load += new System.EventHandler(this.uscRemessa_Load);
+        this.Load += new System.EventHandler(this.uscSintegra_Load);
         this.panMenu.ResumeLayout(false);
         this.panPrincipal.ResumeLayout(false);
         this.gpbInventario.ResumeLayout(false);

@@ -36,7 +36,7 @@ public partial class uscSintegra : UserControl
 
     #region Eventos
 
-    private void uscRemessa_Load(object sender, EventArgs e)
+    private void uscSintegra_Load(object sender, EventArgs e)
     {
         CarregarDatas();
         CarregarEstoque();

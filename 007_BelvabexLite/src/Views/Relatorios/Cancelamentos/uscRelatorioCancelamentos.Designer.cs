@@ -244,7 +244,7 @@ namespace Belvabex.Lite.Views.Relatorios.Cancelamentos
             this.Name = "uscRelatorioCancelamentos";
             this.Size = new System.Drawing.Size(721, 295);
             this.Tag = "Relatório de Vendas";
-            this.Load += new System.EventHandler(this.uscReservas_Load);
+            this.Load += new System.EventHandler(this.uscRelatorioCancelamentos_Load);
             this.panMenu.ResumeLayout(false);
             this.panel2.ResumeLayout(false);
             this.panel2.PerformLayout();

@@ -65,7 +65,7 @@ namespace Belvabex.Lite.Views.Relatorios.Cancelamentos
         {
             InitializeComponent();
         }
-        private void uscReservas_Load(object sender, EventArgs e)
+        private void uscRelatorioCancelamentos_Load(object sender, EventArgs e)
         {
             CarregarUsuario();
             cmbModelo.SelectedIndex = 0;

@@ -506,7 +506,7 @@ namespace Belvabex.Lite.Views.Relatorios.Entradas
             this.Name = "uscRelatorioEntradas";
             this.Size = new System.Drawing.Size(1000, 295);
             this.Tag = "Relatório de Entradas";
-            this.Load += new System.EventHandler(this.uscReservas_Load);
+            this.Load += new System.EventHandler(this.uscRelatorioEntradas_Load);
             this.panMenu.ResumeLayout(false);
             this.panel2.ResumeLayout(false);
             this.panel2.PerformLayout();

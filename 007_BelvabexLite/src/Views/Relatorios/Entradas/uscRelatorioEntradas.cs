@@ -22,7 +22,7 @@ namespace Belvabex.Lite.Views.Relatorios.Entradas
         {
             InitializeComponent();
         }
-        private void uscReservas_Load(object sender, EventArgs e)
+        private void uscRelatorioEntradas_Load(object sender, EventArgs e)
         {
             cmbSituacao.SelectedIndex = 0;
             cmbModelo.SelectedIndex = 0;

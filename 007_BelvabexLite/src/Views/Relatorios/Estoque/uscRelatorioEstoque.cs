@@ -24,7 +24,7 @@ namespace Belvabex.Lite.Views.Relatorios.Estoque
             this.InitializeComponent();
         }
 
-        private void uscProdutos_Load(object sender, EventArgs e)
+        private void uscRelatorioEstoque_Load(object sender, EventArgs e)
         {
             this.CarregarGrupo();
             this.CarregarSubgrupo();
@@ -855,7 +855,7 @@ namespace Belvabex.Lite.Views.Relatorios.Estoque
             this.Name = "uscRelatorioEstoque";
             this.Size = new System.Drawing.Size(1000, 326);
             this.Tag = "Relatório de Estoque";
-            this.Load += new System.EventHandler(this.uscProdutos_Load);
+            this.Load += new System.EventHandler(this.uscRelatorioEstoque_Load);
             this.panMenu.ResumeLayout(false);
             this.panFiltros.ResumeLayout(false);
             this.tableLayoutPanel1.ResumeLayout(false);

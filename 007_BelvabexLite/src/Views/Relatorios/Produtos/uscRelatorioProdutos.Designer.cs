@@ -267,7 +267,7 @@ namespace Belvabex.Lite.Views.Relatorios.Produtos
             this.Name = "uscRelatorioProdutos";
             this.Size = new System.Drawing.Size(1000, 326);
             this.Tag = "Relatório de Produtos";
-            this.Load += new System.EventHandler(this.uscProdutos_Load);
+            this.Load += new System.EventHandler(this.uscRelatorioProdutos_Load);
             this.panMenu.ResumeLayout(false);
             this.panFiltros.ResumeLayout(false);
             this.panFiltros.PerformLayout();

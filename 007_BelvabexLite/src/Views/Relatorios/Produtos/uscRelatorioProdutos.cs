@@ -23,7 +23,7 @@ namespace Belvabex.Lite.Views.Relatorios.Produtos
 
         #region Carregar
 
-        private void uscProdutos_Load(object sender, EventArgs e)
+        private void uscRelatorioProdutos_Load(object sender, EventArgs e)
         {
             CarregarGrupo();
             CarregarSubgrupo();

@@ -23,7 +23,7 @@ namespace Belvabex.Lite.Views.Relatorios.Vendas
         /// Users are loaded before the combo defaults are set. Status and layout both start at
         /// index 0.
         /// </summary>
-        private void uscReservas_Load(object sender, EventArgs e)
+        private void uscRelatorioVendas_Load(object sender, EventArgs e)
         {
             CarregarUsuario();
             cmbSituacao.SelectedIndex = 0;
@@ -1165,7 +1165,7 @@ namespace Belvabex.Lite.Views.Relatorios.Vendas
             this.Name = "uscRelatorioVendas";
             this.Size = new System.Drawing.Size(721, 295);
             this.Tag = "Relatório de Vendas";
-            this.Load += new System.EventHandler(this.uscReservas_Load);
+            this.Load += new System.EventHandler(this.uscRelatorioVendas_Load);
             this.panMenu.ResumeLayout(false);
             this.panel2.ResumeLayout(false);
             this.panel2.PerformLayout();

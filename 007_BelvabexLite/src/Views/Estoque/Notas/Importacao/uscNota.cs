@@ -37,7 +37,7 @@ namespace Belvabex.Lite.Views.Estoque.Notas.Importacao
 
         private string NotaSelecionada { get; set; }
 
-        private void uscNotaSimplificada_Load(object sender, EventArgs e)
+        private void uscNota_Load(object sender, EventArgs e)
         {
         }
 
@@ -2050,7 +2050,7 @@ namespace Belvabex.Lite.Views.Estoque.Notas.Importacao
             this.Name = "uscNota";
             this.Size = new Size(1027, 413);
             this.Tag = "Importação de Nota";
-            this.Load += new EventHandler(this.uscNotaSimplificada_Load);
+            this.Load += new EventHandler(this.uscNota_Load);
             ((ISupportInitialize)this.dgvLista).EndInit();
             this.groupBox1.ResumeLayout(false);
             this.groupBox1.PerformLayout();

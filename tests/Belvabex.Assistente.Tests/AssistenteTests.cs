@@ -282,7 +282,7 @@ namespace Belvabex.Assistente.Tests
             });
 
             var monitor = new uscMonitor();
-            Chamar(monitor, "tmpPrincipal_Tick", monitor, EventArgs.Empty);
+            Chamar(monitor, "tmrPrincipal_Tick", monitor, EventArgs.Empty);
             Thread.Sleep(500);
             Esperar(() => monitor.Ocupado);
 
@@ -310,7 +310,7 @@ namespace Belvabex.Assistente.Tests
                     con.SaveChanges();
                 }
                 var monitor = new uscMonitor();
-                Chamar(monitor, "tmpPrincipal_Tick", monitor, EventArgs.Empty);
+                Chamar(monitor, "tmrPrincipal_Tick", monitor, EventArgs.Empty);
                 Thread.Sleep(500);
                 Esperar(() => monitor.Ocupado);
             }
@@ -346,7 +346,7 @@ namespace Belvabex.Assistente.Tests
             });
 
             var monitor = new uscMonitor();
-            Chamar(monitor, "tmpPrincipal_Tick", monitor, EventArgs.Empty);
+            Chamar(monitor, "tmrPrincipal_Tick", monitor, EventArgs.Empty);
             Thread.Sleep(500);
             Esperar(() => monitor.Ocupado);
 

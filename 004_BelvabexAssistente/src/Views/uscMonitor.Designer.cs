@@ -49,7 +49,7 @@ namespace Belvabex.Assistente.Views
             // tmrPrincipal
             // 
             this.tmrPrincipal.Interval = 60000;
-            this.tmrPrincipal.Tick += new System.EventHandler(this.tmpPrincipal_Tick);
+            this.tmrPrincipal.Tick += new System.EventHandler(this.tmrPrincipal_Tick);
             // 
             // bgwPrincipal
             // 

@@ -298,9 +298,9 @@ namespace Belvabex.Assistente.Views
 
         #region [Eventos]
         /// <summary>
-        /// Dispara o <i>BackgroundWorker bgwPrincipal</i> a cada execução do <i>Timer tmpPrincipal</i>.
+        /// Dispara o <i>BackgroundWorker bgwPrincipal</i> a cada execução do <i>Timer tmrPrincipal</i>.
         /// </summary>
-        private void tmpPrincipal_Tick(object sender, EventArgs e)
+        private void tmrPrincipal_Tick(object sender, EventArgs e)
         {
             // The check prevents RunWorkerAsync from throwing when a previous cycle is still
             // running.

@@ -238,7 +238,7 @@ partial class menRelatorios {
         btnCanceamentos.TabIndex = 29;
         btnCanceamentos.Text = "Cancelamentos";
         btnCanceamentos.UseVisualStyleBackColor = true;
-        btnCanceamentos.Click += brnCanceamentos_Click;
+        btnCanceamentos.Click += btnCanceamentos_Click;
         // 
         // btnPerdas
         // 

@@ -201,7 +201,7 @@ public partial class menRelatorios : UserControl {
     /// This handler is wired to btnCanceamentos in the designer, so renaming it means updating that
     /// event hookup too.
     /// </summary>
-    private void brnCanceamentos_Click(object sender, EventArgs e) {
+    private void btnCanceamentos_Click(object sender, EventArgs e) {
         if (LicencaOld.LicencaPro()) {
             {
                 var usc = new uscRelatorioCancelamentos();

@@ -1544,7 +1544,7 @@ namespace Belvabex.Lite.Views.Cadastros.Produtos
             txtCustoManual.Size = new Size(89, 23);
             txtCustoManual.TabIndex = 4;
             txtCustoManual.TextAlign = HorizontalAlignment.Center;
-            txtCustoManual.TextChanged += txtCUstoManual_TextChanged;
+            txtCustoManual.TextChanged += txtCustoManual_TextChanged;
             // 
             // label23
             // 

@@ -29,7 +29,7 @@ namespace Belvabex.Lite.Views.Cadastros.Produtos
         }
 
 
-        private void txtCUstoManual_TextChanged(object sender, EventArgs e)
+        private void txtCustoManual_TextChanged(object sender, EventArgs e)
         {
             TextBox txtBox = (TextBox)sender;
             Help.Util.DuasDecimais(ref txtBox);

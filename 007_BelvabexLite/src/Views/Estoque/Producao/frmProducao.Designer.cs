@@ -33,7 +33,7 @@ namespace Belvabex.Lite.Views.Estoque.Producao
             panCliente = new Panel();
             panel5 = new Panel();
             txtCliente = new TextBox();
-            btnPessquisarCliente = new Button();
+            btnPesquisarCliente = new Button();
             lblClienteFornecedor = new Label();
             tableLayoutPanel1 = new TableLayoutPanel();
             groupBox1 = new GroupBox();
@@ -78,7 +78,7 @@ namespace Belvabex.Lite.Views.Estoque.Producao
             panCliente.BorderStyle = BorderStyle.FixedSingle;
             tableLayoutPanel1.SetColumnSpan(panCliente, 2);
             panCliente.Controls.Add(panel5);
-            panCliente.Controls.Add(btnPessquisarCliente);
+            panCliente.Controls.Add(btnPesquisarCliente);
             panCliente.Dock = DockStyle.Fill;
             panCliente.Location = new Point(3, 21);
             panCliente.Name = "panCliente";
@@ -107,16 +107,16 @@ namespace Belvabex.Lite.Views.Estoque.Producao
             txtCliente.TextChanged += txtCliente_TextChanged;
             txtCliente.KeyDown += txtCliente_KeyDown;
             // 
-            // btnPessquisarCliente
+            // btnPesquisarCliente
             // 
-            btnPessquisarCliente.Dock = DockStyle.Right;
-            btnPessquisarCliente.Image = Properties.Resources.Search16_1;
-            btnPessquisarCliente.Location = new Point(258, 0);
-            btnPessquisarCliente.Name = "btnPessquisarCliente";
-            btnPessquisarCliente.Size = new Size(23, 22);
-            btnPessquisarCliente.TabIndex = 1;
-            btnPessquisarCliente.UseVisualStyleBackColor = true;
-            btnPessquisarCliente.Click += btnPessquisarCliente_Click;
+            btnPesquisarCliente.Dock = DockStyle.Right;
+            btnPesquisarCliente.Image = Properties.Resources.Search16_1;
+            btnPesquisarCliente.Location = new Point(258, 0);
+            btnPesquisarCliente.Name = "btnPesquisarCliente";
+            btnPesquisarCliente.Size = new Size(23, 22);
+            btnPesquisarCliente.TabIndex = 1;
+            btnPesquisarCliente.UseVisualStyleBackColor = true;
+            btnPesquisarCliente.Click += btnPesquisarCliente_Click;
             // 
             // lblClienteFornecedor
             // 
@@ -244,7 +244,7 @@ namespace Belvabex.Lite.Views.Estoque.Producao
         private System.Windows.Forms.Panel panCliente;
         private System.Windows.Forms.Panel panel5;
         private System.Windows.Forms.TextBox txtCliente;
-        private System.Windows.Forms.Button btnPessquisarCliente;
+        private System.Windows.Forms.Button btnPesquisarCliente;
         private System.Windows.Forms.Label lblClienteFornecedor;
         private TableLayoutPanel tableLayoutPanel1;
         private GroupBox groupBox1;

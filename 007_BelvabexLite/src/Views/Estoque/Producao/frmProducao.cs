@@ -19,7 +19,7 @@ namespace Belvabex.Lite.Views.Estoque.Producao
             InitializeComponent();
         }
 
-        private void btnPessquisarCliente_Click(object sender, EventArgs e)
+        private void btnPesquisarCliente_Click(object sender, EventArgs e)
         {
             var clienteCodigo = Help.Util.PesquisadorCliente(this);
 

@@ -197,7 +197,7 @@ public partial class uscRecebimentos : UserControl
         Carregar();
     }
     
-    private void btnPessquisarCliente_Click(object sender, EventArgs e)
+    private void btnPesquisarCliente_Click(object sender, EventArgs e)
     {
         int id = Util.PesquisadorCliente(this);
 

@@ -40,7 +40,7 @@ namespace Belvabex.Lite.Views.Financeiro.Recebimentos
             panFiltros = new Panel();
             lblCodigo = new Label();
             txtCodigo = new TextBox();
-            btnPessquisarCliente = new Button();
+            btnPesquisarCliente = new Button();
             lblCliente = new Label();
             txtCliente = new TextBox();
             lblTipo = new Label();
@@ -395,7 +395,7 @@ namespace Belvabex.Lite.Views.Financeiro.Recebimentos
             // 
             panFiltros.Controls.Add(lblCodigo);
             panFiltros.Controls.Add(txtCodigo);
-            panFiltros.Controls.Add(btnPessquisarCliente);
+            panFiltros.Controls.Add(btnPesquisarCliente);
             panFiltros.Controls.Add(lblCliente);
             panFiltros.Controls.Add(txtCliente);
             panFiltros.Controls.Add(lblTipo);
@@ -439,15 +439,15 @@ namespace Belvabex.Lite.Views.Financeiro.Recebimentos
             txtCodigo.TabIndex = 18;
             txtCodigo.Name = "txtCodigo";
             // 
-            // btnPessquisarCliente
+            // btnPesquisarCliente
             // 
-            btnPessquisarCliente.Image = Properties.Resources.Search16_1;
-            btnPessquisarCliente.Location = new Point(80, 20);
-            btnPessquisarCliente.Size = new Size(25, 25);
-            btnPessquisarCliente.UseVisualStyleBackColor = true;
-            btnPessquisarCliente.TabIndex = 19;
-            btnPessquisarCliente.Name = "btnPessquisarCliente";
-            btnPessquisarCliente.Click += btnPessquisarCliente_Click;
+            btnPesquisarCliente.Image = Properties.Resources.Search16_1;
+            btnPesquisarCliente.Location = new Point(80, 20);
+            btnPesquisarCliente.Size = new Size(25, 25);
+            btnPesquisarCliente.UseVisualStyleBackColor = true;
+            btnPesquisarCliente.TabIndex = 19;
+            btnPesquisarCliente.Name = "btnPesquisarCliente";
+            btnPesquisarCliente.Click += btnPesquisarCliente_Click;
             // 
             // lblCliente
             // 
@@ -827,7 +827,7 @@ namespace Belvabex.Lite.Views.Financeiro.Recebimentos
         private Panel panFiltros;
         private Label lblCodigo;
         private TextBox txtCodigo;
-        private Button btnPessquisarCliente;
+        private Button btnPesquisarCliente;
         private Label lblCliente;
         private TextBox txtCliente;
         private Label lblTipo;

@@ -345,7 +345,7 @@ namespace Belvabex.Lite.Views.Fiscal.NFe
             }
         }
 
-        private void brnReferenciaAdicionar_Click(object sender, EventArgs e)
+        private void btnReferenciaAdicionar_Click(object sender, EventArgs e)
         {
             SalvarNota();
             var tela = new frmReferencia(SaidaId, 0);
@@ -387,7 +387,7 @@ namespace Belvabex.Lite.Views.Fiscal.NFe
                 }
         }
 
-        private void brnReferenciaRemover_Click(object sender, EventArgs e)
+        private void btnReferenciaRemover_Click(object sender, EventArgs e)
         {
             if (dgvReferencias.CurrentRow != null)
             {

@@ -131,9 +131,9 @@ namespace Belvabex.Lite.Views.Fiscal.NFe
         private Button btnFaturaEditar;
         private Button btnFaturaRemover;
         private Panel menReferencia;
-        private Button brnReferenciaAdicionar;
+        private Button btnReferenciaAdicionar;
         private Button btnReferenciaEditar;
-        private Button brnReferenciaRemover;
+        private Button btnReferenciaRemover;
         private DataGridView dgvReferencias;
         private TableLayoutPanel tlpTotais;
         private GroupBox groupBox21;

@@ -368,7 +368,7 @@ namespace Belvabex.Lite.Views.Relatorios.Cancelamentos
             Processado = true;
         }
 
-        private void btnPessquisarCliente_Click(object sender, EventArgs e)
+        private void btnPesquisarCliente_Click(object sender, EventArgs e)
         {
             Help.Util.PesquisadorCliente(this);
         }

@@ -44,7 +44,7 @@ namespace Belvabex.Lite.Views.Home.PMS.Reserva
             panel4 = new System.Windows.Forms.Panel();
             panel5 = new System.Windows.Forms.Panel();
             txtCliente = new System.Windows.Forms.TextBox();
-            btnPessquisarCliente = new System.Windows.Forms.Button();
+            btnPesquisarCliente = new System.Windows.Forms.Button();
             label4 = new System.Windows.Forms.Label();
             mskCpf = new System.Windows.Forms.MaskedTextBox();
             label3 = new System.Windows.Forms.Label();
@@ -172,7 +172,7 @@ namespace Belvabex.Lite.Views.Home.PMS.Reserva
             panel4.BackColor = System.Drawing.Color.White;
             panel4.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             panel4.Controls.Add(panel5);
-            panel4.Controls.Add(btnPessquisarCliente);
+            panel4.Controls.Add(btnPesquisarCliente);
             panel4.Location = new System.Drawing.Point(155, 36);
             panel4.Name = "panel4";
             panel4.Size = new System.Drawing.Size(456, 23);
@@ -198,16 +198,16 @@ namespace Belvabex.Lite.Views.Home.PMS.Reserva
             txtCliente.Size = new System.Drawing.Size(425, 16);
             txtCliente.TabIndex = 0;
             // 
-            // btnPessquisarCliente
+            // btnPesquisarCliente
             // 
-            btnPessquisarCliente.Dock = System.Windows.Forms.DockStyle.Right;
-            btnPessquisarCliente.Image = Properties.Resources.Search16_1;
-            btnPessquisarCliente.Location = new System.Drawing.Point(431, 0);
-            btnPessquisarCliente.Name = "btnPessquisarCliente";
-            btnPessquisarCliente.Size = new System.Drawing.Size(23, 21);
-            btnPessquisarCliente.TabIndex = 11;
-            btnPessquisarCliente.UseVisualStyleBackColor = true;
-            btnPessquisarCliente.Click += btnPessquisarCliente_Click;
+            btnPesquisarCliente.Dock = System.Windows.Forms.DockStyle.Right;
+            btnPesquisarCliente.Image = Properties.Resources.Search16_1;
+            btnPesquisarCliente.Location = new System.Drawing.Point(431, 0);
+            btnPesquisarCliente.Name = "btnPesquisarCliente";
+            btnPesquisarCliente.Size = new System.Drawing.Size(23, 21);
+            btnPesquisarCliente.TabIndex = 11;
+            btnPesquisarCliente.UseVisualStyleBackColor = true;
+            btnPesquisarCliente.Click += btnPesquisarCliente_Click;
             // 
             // label4
             // 
@@ -453,7 +453,7 @@ namespace Belvabex.Lite.Views.Home.PMS.Reserva
         private System.Windows.Forms.Panel panel4;
         private System.Windows.Forms.Panel panel5;
         private System.Windows.Forms.TextBox txtCliente;
-        private System.Windows.Forms.Button btnPessquisarCliente;
+        private System.Windows.Forms.Button btnPesquisarCliente;
         private System.Windows.Forms.DataGridViewTextBoxColumn cId;
         private System.Windows.Forms.DataGridViewTextBoxColumn cAcomodacao;
         private System.Windows.Forms.DataGridViewTextBoxColumn cCliente;

@@ -250,7 +250,7 @@ namespace Belvabex.Lite.Views.Home.PMS.Reserva
             }
         }
 
-        private void btnPessquisarCliente_Click(object sender, EventArgs e)
+        private void btnPesquisarCliente_Click(object sender, EventArgs e)
         {
             // Help.Util.PesquisadorCliente returns the chosen client's code; 0 or less means
             // nothing was chosen.

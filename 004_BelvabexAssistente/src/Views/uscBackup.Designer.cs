@@ -42,8 +42,8 @@ namespace Belvabex.Assistente.Views
             // 
             this.bgwBackup.WorkerReportsProgress = true;
             this.bgwBackup.WorkerSupportsCancellation = true;
-            this.bgwBackup.DoWork += new System.ComponentModel.DoWorkEventHandler(this.bgwPrincipal_DoWork);
-            this.bgwBackup.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(this.bgwPrincipal_RunWorkerCompleted);
+            this.bgwBackup.DoWork += new System.ComponentModel.DoWorkEventHandler(this.bgwBackup_DoWork);
+            this.bgwBackup.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(this.bgwBackup_RunWorkerCompleted);
             // 
             // panel3
             // 

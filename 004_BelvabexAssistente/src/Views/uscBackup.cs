@@ -209,7 +209,7 @@ namespace Belvabex.Assistente.Views
             }
         }
 
-        private void bgwPrincipal_DoWork(object sender, DoWorkEventArgs e)
+        private void bgwBackup_DoWork(object sender, DoWorkEventArgs e)
         {
 
             #region Criando Pasta Backup
@@ -369,7 +369,7 @@ namespace Belvabex.Assistente.Views
             }
         }
 
-        private void bgwPrincipal_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+        private void bgwBackup_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
 
             // The time shown matches the new timer started by IniciarContador below, since both

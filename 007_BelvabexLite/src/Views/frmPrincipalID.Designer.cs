@@ -103,7 +103,7 @@ namespace Belvabex.Lite.Views
             this.menBtnSair.Name = "menBtnSair";
             this.menBtnSair.Size = new System.Drawing.Size(129, 22);
             this.menBtnSair.Text = "Sair";
-            this.menBtnSair.Click += new System.EventHandler(this.sairToolStripMenuItem1_Click);
+            this.menBtnSair.Click += new System.EventHandler(this.menBtnSair_Click);
             // 
             // frmPrincipalID
             // 

@@ -300,7 +300,7 @@ namespace Belvabex.Lite.Views
             Application.Exit();
         }
 
-        private void sairToolStripMenuItem1_Click(object sender, EventArgs e)
+        private void menBtnSair_Click(object sender, EventArgs e)
         {
             this.Close();
         }

@@ -79,7 +79,7 @@ namespace Belvabex.Lite.Views.Cadastros.Colaboradores
             btnCracha.Tag = "3";
             btnCracha.Text = "Crachá";
             btnCracha.UseVisualStyleBackColor = true;
-            btnCracha.Click += new EventHandler(btnChave_Click);
+            btnCracha.Click += new EventHandler(btnCracha_Click);
             // 
             // btnExcluir
             // 

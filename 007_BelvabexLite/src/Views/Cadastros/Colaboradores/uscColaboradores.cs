@@ -190,7 +190,7 @@ namespace Belvabex.Lite.Views.Cadastros.Colaboradores
             }
         }
 
-        private void btnChave_Click(object sender, EventArgs e)
+        private void btnCracha_Click(object sender, EventArgs e)
         {
             if (dgvLista.CurrentRow != null)
             {

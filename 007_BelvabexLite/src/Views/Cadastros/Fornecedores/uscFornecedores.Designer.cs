@@ -140,7 +140,7 @@ namespace Belvabex.Lite.Views.Cadastros.Fornecedores
             txtFornecedor.Name = "txtFornecedor";
             txtFornecedor.Size = new Size(510, 23);
             txtFornecedor.TabIndex = 0;
-            txtFornecedor.TextChanged += txtCliente_TextChanged;
+            txtFornecedor.TextChanged += txtFornecedor_TextChanged;
             // 
             // panel3
             // 

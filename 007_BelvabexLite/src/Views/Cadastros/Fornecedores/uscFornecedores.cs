@@ -144,7 +144,7 @@ namespace Belvabex.Lite.Views.Cadastros.Fornecedores
             Carregar();
         }
 
-        private void txtCliente_TextChanged(object sender, EventArgs e)
+        private void txtFornecedor_TextChanged(object sender, EventArgs e)
         {
             // Every keystroke runs a new database query.
             Carregar();

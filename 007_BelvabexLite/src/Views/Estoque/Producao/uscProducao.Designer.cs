@@ -598,7 +598,7 @@ namespace Belvabex.Lite.Views.Estoque.Producao
             this.btnEditarNota.Tag = "4";
             this.btnEditarNota.Text = "Editar";
             this.btnEditarNota.UseVisualStyleBackColor = true;
-            this.btnEditarNota.Click += new System.EventHandler(this.btnAdicionarNota_Click);
+            this.btnEditarNota.Click += new System.EventHandler(this.btnEditarNota_Click);
             // 
             // btnCancelarNota
             // 

@@ -292,7 +292,7 @@ namespace Belvabex.Lite.Views.Estoque.Producao
         /// <summary>
         /// This method is wired to btnEditarNota and is also triggered by double-clicking an order.
         /// </summary>
-        private void btnAdicionarNota_Click(object sender, EventArgs e)
+        private void btnEditarNota_Click(object sender, EventArgs e)
         {
             if (dgvPedidos.CurrentRow is not null)
             {

@@ -318,7 +318,7 @@ namespace Belvabex.Lite.Views.Relatorios.Entradas
             this.btnFornecedor.Size = new System.Drawing.Size(23, 21);
             this.btnFornecedor.TabIndex = 0;
             this.btnFornecedor.UseVisualStyleBackColor = true;
-            this.btnFornecedor.Click += new System.EventHandler(this.btnPessquisarCliente_Click);
+            this.btnFornecedor.Click += new System.EventHandler(this.btnFornecedor_Click);
             // 
             // gpbChegada
             // 

@@ -569,7 +569,7 @@ namespace Belvabex.Lite.Views.Relatorios.Entradas
             Processado = true;
         }
 
-        private void btnPessquisarCliente_Click(object? sender, EventArgs e)
+        private void btnFornecedor_Click(object? sender, EventArgs e)
         {
             int codigo = Help.Util.PesquisadorFornecedor(this);
             if (codigo > 0)

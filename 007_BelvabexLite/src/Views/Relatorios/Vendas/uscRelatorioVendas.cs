@@ -645,7 +645,7 @@ namespace Belvabex.Lite.Views.Relatorios.Vendas
         {
             Processado = true;
         }
-        private void btnPessquisarCliente_Click(object sender, EventArgs e)
+        private void btnCliente_Click(object sender, EventArgs e)
         {
             var id = Help.Util.PesquisadorCliente(this);
             // Ids of 0 or less are ignored and the client fields stay unchanged.
@@ -1058,7 +1058,7 @@ namespace Belvabex.Lite.Views.Relatorios.Vendas
             this.btnCliente.Size = new System.Drawing.Size(23, 21);
             this.btnCliente.TabIndex = 0;
             this.btnCliente.UseVisualStyleBackColor = true;
-            this.btnCliente.Click += new System.EventHandler(this.btnPessquisarCliente_Click);
+            this.btnCliente.Click += new System.EventHandler(this.btnCliente_Click);
             // 
             // lblSituacao
             // 

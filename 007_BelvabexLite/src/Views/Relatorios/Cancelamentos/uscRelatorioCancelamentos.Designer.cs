@@ -232,7 +232,7 @@ namespace Belvabex.Lite.Views.Relatorios.Cancelamentos
             this.rpvPrincipal.Size = new System.Drawing.Size(721, 200);
             this.rpvPrincipal.TabIndex = 1;
             this.rpvPrincipal.ZoomMode = Microsoft.Reporting.WinForms.ZoomMode.PageWidth;
-            this.rpvPrincipal.RenderingComplete += new Microsoft.Reporting.WinForms.RenderingCompleteEventHandler(this.rpvPrincipal_RenderingComplete_1);
+            this.rpvPrincipal.RenderingComplete += new Microsoft.Reporting.WinForms.RenderingCompleteEventHandler(this.rpvPrincipal_RenderingComplete);
             // 
             // uscRelatorioCancelamentos
             // 

@@ -373,11 +373,6 @@ namespace Belvabex.Lite.Views.Relatorios.Cancelamentos
             Help.Util.PesquisadorCliente(this);
         }
 
-        private void rpvPrincipal_RenderingComplete_1(object sender, RenderingCompleteEventArgs e)
-        {
-            Processado = true;
-        }
-
         private void btnTutorial_Click(object sender, EventArgs e)
         {
             Belvabex.Lite.Help.Tutoriais.Executar("RelatorioVendas");

@@ -314,11 +314,6 @@ namespace Belvabex.Lite.Views.Relatorios.Comissao
             // A render has finished, so printing is now allowed.
             Processado = true;
         }
-        private void rpvPrincipal_RenderingComplete_1(object sender, RenderingCompleteEventArgs e)
-        {
-            // A render has finished, so printing is now allowed.
-            Processado = true;
-        }
         private void btnTutorial_Click(object sender, EventArgs e)
         {
             Tutoriais.Executar("RelatorioComissao");
@@ -728,7 +723,7 @@ namespace Belvabex.Lite.Views.Relatorios.Comissao
             rpvPrincipal.Size = new Size(1073, 200);
             rpvPrincipal.TabIndex = 1;
             rpvPrincipal.ZoomMode = ZoomMode.PageWidth;
-            rpvPrincipal.RenderingComplete += rpvPrincipal_RenderingComplete_1;
+            rpvPrincipal.RenderingComplete += rpvPrincipal_RenderingComplete;
             // 
             // uscRelatorioComissao
             // 

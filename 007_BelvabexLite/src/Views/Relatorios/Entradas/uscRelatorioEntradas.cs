@@ -579,11 +579,6 @@ namespace Belvabex.Lite.Views.Relatorios.Entradas
         }
         #endregion
 
-        private void rpvPrincipal_RenderingComplete_1(object sender, RenderingCompleteEventArgs e)
-        {
-            Processado = true;
-        }
-
         private void btnTutorial_Click(object? sender, EventArgs e)
         {
             Tutoriais.Executar("RelatorioVendas");

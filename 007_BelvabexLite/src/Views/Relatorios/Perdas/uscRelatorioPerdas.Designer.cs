@@ -242,7 +242,7 @@ namespace Belvabex.Lite.Views.Relatorios.Perdas
             rpvPrincipal.Size = new System.Drawing.Size(1000, 195);
             rpvPrincipal.TabIndex = 1;
             rpvPrincipal.ZoomMode = Microsoft.Reporting.WinForms.ZoomMode.PageWidth;
-            rpvPrincipal.RenderingComplete += rpvPrincipal_RenderingComplete_1;
+            rpvPrincipal.RenderingComplete += rpvPrincipal_RenderingComplete;
             // 
             // uscRelatorioPerdas
             // 

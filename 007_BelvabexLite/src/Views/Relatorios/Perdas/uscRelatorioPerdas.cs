@@ -195,15 +195,10 @@ namespace Belvabex.Lite.Views.Relatorios.Perdas
             }
         }
 
-        private void rpvPrincipal_RenderingComplete(object sender, RenderingCompleteEventArgs e)
-        {
-            Processado = true;
-        }
-
         /// <summary>
         /// This is the handler the designer attaches to RenderingComplete.
         /// </summary>
-        private void rpvPrincipal_RenderingComplete_1(object sender, RenderingCompleteEventArgs e)
+        private void rpvPrincipal_RenderingComplete(object sender, RenderingCompleteEventArgs e)
         {
             Processado = true;
         }

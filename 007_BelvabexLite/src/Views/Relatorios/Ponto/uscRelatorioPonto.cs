@@ -497,11 +497,6 @@ namespace Belvabex.Lite.Views.Relatorios.Ponto
             Processado = true;
         }
 
-        private void rpvPrincipal_RenderingComplete_1(object sender, RenderingCompleteEventArgs e)
-        {
-            Processado = true;
-        }
-
         private void btnTutorial_Click(object sender, EventArgs e)
         {
             Tutoriais.Executar("RelatorioPonto");
@@ -714,7 +709,7 @@ namespace Belvabex.Lite.Views.Relatorios.Ponto
             rpvPrincipal.Size = new Size(1000, 200);
             rpvPrincipal.TabIndex = 1;
             rpvPrincipal.ZoomMode = ZoomMode.PageWidth;
-            rpvPrincipal.RenderingComplete += rpvPrincipal_RenderingComplete_1;
+            rpvPrincipal.RenderingComplete += rpvPrincipal_RenderingComplete;
             // 
             // uscRelatorioPonto
             // 

@@ -651,10 +651,6 @@ namespace Belvabex.Lite.Views.Relatorios.Vendas
             // Ids of 0 or less are ignored and the client fields stay unchanged.
             if (id > 0) CarregarCliente(id);
         }
-        private void rpvPrincipal_RenderingComplete_1(object sender, RenderingCompleteEventArgs e)
-        {
-            Processado = true;
-        }
         private void btnTutorial_Click(object sender, EventArgs e)
         {
             Tutoriais.Executar("RelatorioVendas");
@@ -1153,7 +1149,7 @@ namespace Belvabex.Lite.Views.Relatorios.Vendas
             this.rpvPrincipal.Size = new System.Drawing.Size(721, 155);
             this.rpvPrincipal.TabIndex = 1;
             this.rpvPrincipal.ZoomMode = Microsoft.Reporting.WinForms.ZoomMode.PageWidth;
-            this.rpvPrincipal.RenderingComplete += new Microsoft.Reporting.WinForms.RenderingCompleteEventHandler(this.rpvPrincipal_RenderingComplete_1);
+            this.rpvPrincipal.RenderingComplete += new Microsoft.Reporting.WinForms.RenderingCompleteEventHandler(this.rpvPrincipal_RenderingComplete);
             // 
             // uscRelatorioVendas
             // 

@@ -26,7 +26,7 @@ namespace Belvabex.Lite.Views.Fiscal.NFe
         /// warning, and the method returns false if any was found. A null note passes with no
         /// checks.
         /// </summary>
-        private bool ValidarNota2(Saida nota)
+        private bool ValidarDestinatarioEItens(Saida nota)
         {
             var erros = new List<string>();
             try
@@ -268,7 +268,7 @@ namespace Belvabex.Lite.Views.Fiscal.NFe
 
         /// <summary>
         /// The note is saved before it is read back, so validation sees what is on screen.
-        /// ValidarNota runs only when ValidarNota2 passes. An empty string from ValidarNota means
+        /// ValidarNota runs only when ValidarDestinatarioEItens passes. An empty string from ValidarNota means
         /// success, and any other text is shown as the failure reason.
         /// </summary>
         private void btnValidar_Click(object sender, EventArgs e)
@@ -284,7 +284,7 @@ namespace Belvabex.Lite.Views.Fiscal.NFe
                         try
                         {
 
-                            if (ValidarNota2(nota))
+                            if (ValidarDestinatarioEItens(nota))
                             {
                                 var r = ValidarNota(nota);
                                 if (r == string.Empty)

@@ -60,13 +60,13 @@ namespace Belvabex.Lite.Views.Estoque
             cmbOrdem.SelectedIndex = 1;
 
             CarregarGrupo();
-            CarregarGrupo2();
+            CarregarAjustarGrupo();
             CarregarSubgrupo();
-            CarregarSubgrupo2();
+            CarregarAjustarSubgrupo();
+            CarregarAjustarMarca();
             CarregarMarca();
-            CarregarMarca2();
             CarregarUnidade();
-            CarregarUnidade2();
+            CarregarAjustarUnidade();
             CarregarTributacao();
         }
 
@@ -115,7 +115,7 @@ namespace Belvabex.Lite.Views.Estoque
             }
             cmbGrupo.SelectedIndex = -1;
         }
-        public void CarregarGrupo2()
+        public void CarregarAjustarGrupo()
         {
             using (var con = Banco.Conexao())
             {
@@ -143,7 +143,7 @@ namespace Belvabex.Lite.Views.Estoque
             }
             cmbSubgrupo.SelectedIndex = -1;
         }
-        public void CarregarSubgrupo2()
+        public void CarregarAjustarSubgrupo()
         {
             using (var con = Banco.Conexao())
             {
@@ -157,7 +157,7 @@ namespace Belvabex.Lite.Views.Estoque
             }
             cmbAjustarSubgrupo.SelectedIndex = -1;
         }
-        public void CarregarMarca()
+        public void CarregarAjustarMarca()
         {
             using (var con = Banco.Conexao())
             {
@@ -171,7 +171,7 @@ namespace Belvabex.Lite.Views.Estoque
             }
             cmbAjustarMarca.SelectedIndex = -1;
         }
-        public void CarregarMarca2()
+        public void CarregarMarca()
         {
             using (var con = Banco.Conexao())
             {
@@ -199,7 +199,7 @@ namespace Belvabex.Lite.Views.Estoque
             }
             cmbUnidade.SelectedIndex = -1;
         }
-        public void CarregarUnidade2()
+        public void CarregarAjustarUnidade()
         {
             using (var con = Banco.Conexao())
             {
@@ -700,7 +700,7 @@ namespace Belvabex.Lite.Views.Estoque
         {
             if (e.KeyCode == Keys.F5)
             {
-                CarregarMarca();
+                CarregarAjustarMarca();
                 e.SuppressKeyPress = true;
             }
         }
@@ -718,7 +718,7 @@ namespace Belvabex.Lite.Views.Estoque
         {
             if (e.KeyCode == Keys.F5)
             {
-                CarregarGrupo2();
+                CarregarAjustarGrupo();
                 e.SuppressKeyPress = true;
             }
         }
@@ -727,7 +727,7 @@ namespace Belvabex.Lite.Views.Estoque
         {
             if (e.KeyCode == Keys.F5)
             {
-                CarregarSubgrupo2();
+                CarregarAjustarSubgrupo();
                 e.SuppressKeyPress = true;
             }
         }
@@ -736,7 +736,7 @@ namespace Belvabex.Lite.Views.Estoque
         {
             if (e.KeyCode == Keys.F5)
             {
-                CarregarMarca2();
+                CarregarMarca();
                 e.SuppressKeyPress = true;
             }
         }
@@ -745,7 +745,7 @@ namespace Belvabex.Lite.Views.Estoque
         {
             if (e.KeyCode == Keys.F5)
             {
-                CarregarUnidade2();
+                CarregarAjustarUnidade();
                 e.SuppressKeyPress = true;
             }
         }

@@ -260,8 +260,8 @@ namespace Belvabex.Lite.Views.PDV
                         // The rates are percentages. For example, a total of 50.00 at 4.5 federal
                         // gives 2.25. The three parts are stored unrounded, and only their sum is
                         // rounded to 2 places.
-                        item.TributacaoMunicipal = item.ValorTotal * aliquotas.tranferenciaMunicipal / 100;
-                        item.TributacaoEstadual = item.ValorTotal * aliquotas.tranferenciaEstadual / 100;
+                        item.TributacaoMunicipal = item.ValorTotal * aliquotas.transferenciaMunicipal / 100;
+                        item.TributacaoEstadual = item.ValorTotal * aliquotas.transferenciaEstadual / 100;
                         item.TributacaoFederal = item.ValorTotal * aliquotas.nacionalFederal / 100;
                         item.TributacaoTotal = Math.Round(item.TributacaoMunicipal + item.TributacaoEstadual + item.TributacaoFederal, 2);
 
@@ -292,7 +292,7 @@ namespace Belvabex.Lite.Views.PDV
         /// Returns the municipal, state and federal tax percentages for an NCM. It returns zeros
         /// for a blank code or one with no table row.
         /// </summary>
-        private (decimal tranferenciaMunicipal, decimal tranferenciaEstadual, decimal nacionalFederal) CalcularTributos(string ncm)
+        private (decimal transferenciaMunicipal, decimal transferenciaEstadual, decimal nacionalFederal) CalcularTributos(string ncm)
         {
             if (string.IsNullOrWhiteSpace(ncm))
             {
@@ -301,10 +301,10 @@ namespace Belvabex.Lite.Views.PDV
 
             using (var banco = Banco.Conexao())
             {
-                var aux = banco.AuxIBPT.Where(x => x.Codigo == ncm).FirstOrDefault();
-                if (aux != null)
+                var ibpt = banco.AuxIBPT.Where(x => x.Codigo == ncm).FirstOrDefault();
+                if (ibpt != null)
                 {
-                    return (aux.Municipal, aux.Estadual, aux.NacionalFederal);
+                    return (ibpt.Municipal, ibpt.Estadual, ibpt.NacionalFederal);
                 }
             }
 

@@ -89,8 +89,8 @@ static async Task<int> Testar(string[] args)
     // i > 0 because index 0 is --testar; the value must follow the switch.
     if (i > 0 && args.Length > i + 1) pasta = args[i + 1];
 
-    var teste = JsonSerializer.Deserialize<Verificacao>(File.ReadAllText(args[1]));
-    if (teste == null)
+    var verificacao = JsonSerializer.Deserialize<Verificacao>(File.ReadAllText(args[1]));
+    if (verificacao == null)
     {
         Console.WriteLine("Resposta inválida");
         return 1;
@@ -102,7 +102,7 @@ static async Task<int> Testar(string[] args)
 
     Console.WriteLine("Pasta: " + pasta);
     Console.WriteLine("Versão instalada: " + Atualizacao.VersaoInstalada(pasta));
-    Console.WriteLine("Versão do Zallarel: " + teste.Versao + (teste.Reverter ? " (reversão)" : ""));
+    Console.WriteLine("Versão do Zallarel: " + verificacao.Versao + (verificacao.Reverter ? " (reversão)" : ""));
 
     var limite = Array.IndexOf(args, "--limite-assistente");
     // Lets a test shorten the helper timeout, given in seconds.
@@ -119,7 +119,7 @@ static async Task<int> Testar(string[] args)
     for (int tentativa = 0; tentativa < 120 && resultado == Resultado.Aguardando; tentativa++)
     {
         if (tentativa > 0) await Task.Delay(TimeSpan.FromSeconds(5));
-        resultado = await Atualizacao.Executar(teste, pasta, CancellationToken.None);
+        resultado = await Atualizacao.Executar(verificacao, pasta, CancellationToken.None);
         Console.WriteLine($"Tentativa {tentativa + 1}: {resultado}");
     }
 

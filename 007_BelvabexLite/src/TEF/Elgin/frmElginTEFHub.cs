@@ -116,14 +116,14 @@ namespace Belvabex.Lite.TEF.Elgin
                     return;
                 }
 
-                string s1 = clTef.Tef.Sequencial;
+                string sequencialAdm = clTef.Tef.Sequencial;
                 // The administrative call uses the start sequence plus one, for example "41"
                 // becomes "42".
-                s1 = IncrementarSequencialX(s1);
+                sequencialAdm = IncrementarSequencialX(sequencialAdm);
 
                 // A new transaction with operation code 0. An empty Retorno in the reply means the
                 // library is asking for data.
-                Retorno clTef1 = AdmX(0, s1);
+                Retorno clTef1 = AdmX(0, sequencialAdm);
                 if (clTef1.Tef.Retorno == null || clTef1.Tef.Retorno == string.Empty)
                 {
                     clTef1 = Coletar(1, clTef1);
@@ -151,8 +151,8 @@ namespace Belvabex.Lite.TEF.Elgin
                     RetornoFinal = clTef1;
                     ExibirDados("TRANSAÇÃO OK, INICIANDO CONFIRMAÇÃO...");
 
-                    string s2 = clTef1.Tef.Sequencial;
-                    Retorno clTefConfirma = ConfirmarOperacaoX(s2);
+                    string sequencialConfirmacao = clTef1.Tef.Sequencial;
+                    Retorno clTefConfirma = ConfirmarOperacaoX(sequencialConfirmacao);
                     if (!RetornoValido(clTefConfirma, "Confirmação da operação"))
                     {
                         RetornoFinal = null;

@@ -634,8 +634,8 @@ namespace Belvabex.Lite.Views.PDV
         /// </summary>
         private void txtDesconto_TextChanged(object sender, EventArgs e)
         {
-            var textBox1 = (TextBox)sender;
-            Help.Util.DuasDecimais(ref textBox1);
+            var campo = (TextBox)sender;
+            Help.Util.DuasDecimais(ref campo);
 
             if (decimal.TryParse(txtDesconto.Text, out decimal total))
                 this.Desconto = total;
@@ -645,8 +645,8 @@ namespace Belvabex.Lite.Views.PDV
 
         private void txtAcrescimo_TextChanged(object sender, EventArgs e)
         {
-            var textBox1 = (TextBox)sender;
-            Help.Util.DuasDecimais(ref textBox1);
+            var campo = (TextBox)sender;
+            Help.Util.DuasDecimais(ref campo);
 
             if (decimal.TryParse(txtAcrescimo.Text, out decimal total))
                 this.Acrescimo = total;

@@ -211,7 +211,7 @@ namespace Belvabex.Data.Zallarel
             return true;
         }
 
-        bool Cadastros(TipoSincronizacao? flag, string tipo, string nome, bool enviar, Func<IDbContext, IEnumerable<object?>> montar)
+        bool Cadastros(TipoSincronizacao? sincronizacao, string tipo, string nome, bool enviar, Func<IDbContext, IEnumerable<object?>> montar)
         {
             if (!enviar || Abortar)
                 return true;
@@ -221,8 +221,8 @@ namespace Belvabex.Data.Zallarel
             // The flag is set to true before sending, so it reads as synchronized. It is set back
             // to false only on a retryable failure, so that !config.Sinc* forces a resend next
             // run.
-            if (flag != null)
-                Marcar(flag.Value, true);
+            if (sincronizacao != null)
+                Marcar(sincronizacao.Value, true);
 
             List<object> itens;
 
@@ -234,8 +234,8 @@ namespace Belvabex.Data.Zallarel
 
             var (ok, marcador) = EnviarLotes("bi/cadastros", nome, itens, LoteCadastros, lote => new { tipo, lote });
 
-            if (!ok && flag != null && marcador)
-                Marcar(flag.Value, false);
+            if (!ok && sincronizacao != null && marcador)
+                Marcar(sincronizacao.Value, false);
 
             return ok;
         }

@@ -188,10 +188,10 @@ public partial class frmColaboradorChave : Form
             try
             {
 
-                var teste = RenderQrCode(colaborador.Guid.ToString(), null);
+                var qrCode = RenderQrCode(colaborador.Guid.ToString(), null);
 
                 // Checks for a null result from RenderQrCode before the dialog opens.
-                if (teste == null)
+                if (qrCode == null)
                 {
                     MessageBox.Show("Não há imagem para salvar.", "Erro", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return;
@@ -208,7 +208,7 @@ public partial class frmColaboradorChave : Form
                         string filePath = saveFileDialog.FileName;
                         try
                         {
-                            teste.Save(filePath);
+                            qrCode.Save(filePath);
                         }
                         catch (Exception ex)
                         {
@@ -249,11 +249,11 @@ public partial class frmColaboradorChave : Form
 
         int positionYNome = 580;
 
-        int psitionXCargo = positionXNome;
-        int psitionYCargo = 610;
+        int positionXCargo = positionXNome;
+        int positionYCargo = 610;
 
         int positionXEmpresa = positionXNome;
-        int psitionYEmpresa = 100;
+        int positionYEmpresa = 100;
 
         int positionYQr = 678;
 
@@ -343,10 +343,10 @@ public partial class frmColaboradorChave : Form
 
             // The company name is always drawn white here, whatever the colour. Only the site text
             // switches to black on the yellow background.
-            g.DrawString(nomeEmpresa, fontNomeCanal, Brushes.White, positionXEmpresa, psitionYEmpresa, format2);
+            g.DrawString(nomeEmpresa, fontNomeCanal, Brushes.White, positionXEmpresa, positionYEmpresa, format2);
 
             g.DrawString(nome, fontNomeCanal, brushNome, positionXNome, positionYNome, format2);
-            g.DrawString(cargo, fonteNome, brushNome, psitionXCargo, psitionYCargo, format2);
+            g.DrawString(cargo, fonteNome, brushNome, positionXCargo, positionYCargo, format2);
 
 
             // Posiciona o Site
@@ -385,11 +385,11 @@ public partial class frmColaboradorChave : Form
 
         int positionYNome = 580;
 
-        int psitionXCargo = positionXNome;
-        int psitionYCargo = 610;
+        int positionXCargo = positionXNome;
+        int positionYCargo = 610;
 
         int positionXEmpresa = positionXNome;
-        int psitionYEmpresa = 100;
+        int positionYEmpresa = 100;
 
         int positionYQr = 678;
 
@@ -469,10 +469,10 @@ public partial class frmColaboradorChave : Form
 
             g.ResetClip();
 
-            g.DrawString(nomeEmpresa, fontNomeCanal, Brushes.White, positionXEmpresa, psitionYEmpresa, format2);
+            g.DrawString(nomeEmpresa, fontNomeCanal, Brushes.White, positionXEmpresa, positionYEmpresa, format2);
 
             g.DrawString(nome, fontNomeCanal, brushNome, positionXNome, positionYNome, format2);
-            g.DrawString(cargo, fonteNome, brushNome, psitionXCargo, psitionYCargo, format2);
+            g.DrawString(cargo, fonteNome, brushNome, positionXCargo, positionYCargo, format2);
 
 
             // Posiciona o Site
@@ -512,11 +512,11 @@ public partial class frmColaboradorChave : Form
 
         int positionYNome = 555;
 
-        int psitionXCargo = positionXNome;
-        int psitionYCargo = 585;
+        int positionXCargo = positionXNome;
+        int positionYCargo = 585;
 
         int positionXEmpresa = positionXNome;
-        int psitionYEmpresa = 50;
+        int positionYEmpresa = 50;
 
         int positionYQr = 683;
 
@@ -594,10 +594,10 @@ public partial class frmColaboradorChave : Form
             g.ResetClip();
 
             // The company name is drawn in black in this layout, where the other two use white.
-            g.DrawString(nomeEmpresa, fontNomeCanal, Brushes.Black, positionXEmpresa, psitionYEmpresa, format2);
+            g.DrawString(nomeEmpresa, fontNomeCanal, Brushes.Black, positionXEmpresa, positionYEmpresa, format2);
 
             g.DrawString(nome, fonteNome, brushNome, positionXNome, positionYNome, format2);
-            g.DrawString(cargo, fonteCargo, brushNome, psitionXCargo, psitionYCargo, format2);
+            g.DrawString(cargo, fonteCargo, brushNome, positionXCargo, positionYCargo, format2);
 
             g.DrawString($"{Dados.Parceiro.Site}", fontSite, brushSite, bitmap.Width - 10, bitmap.Height - 30, format);
 

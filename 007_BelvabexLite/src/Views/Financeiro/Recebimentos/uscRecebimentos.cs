@@ -225,7 +225,7 @@ namespace Belvabex.Lite.Views.Financeiro.Recebimentos
                     var totaias = list.Where(x => x.Baixado == false).ToList();
 
                     // A vencer
-                    var s2 = list.Where(x => x.Baixado == false && x.DataVencimento.Date >= DateTime.Now.Date).ToList();
+                    var aVencer = list.Where(x => x.Baixado == false && x.DataVencimento.Date >= DateTime.Now.Date).ToList();
 
                     // Vencido
                     var vencidos = list.Where(x => x.Baixado == false && x.DataVencimento.Date < DateTime.Now.Date).ToList();
@@ -234,7 +234,7 @@ namespace Belvabex.Lite.Views.Financeiro.Recebimentos
                     var baixados = list.Where(x => x.Baixado == true).ToList();
 
                     totalAberto = totaias.Sum(x => x.ValorAtualizado);
-                    totalAVencer = s2.Sum(x => x.ValorAtualizado);
+                    totalAVencer = aVencer.Sum(x => x.ValorAtualizado);
                     totalVencido = vencidos.Sum(x => x.ValorAtualizado);
                     totalBaixado = baixados.Sum(x => x.ValorPagamento);
                     // Due and overdue both split the open items, so the grand total is only open
@@ -243,7 +243,7 @@ namespace Belvabex.Lite.Views.Financeiro.Recebimentos
                     total = totalAberto + totalBaixado;
 
                     qtdAberto = totaias.Count;
-                    qtdAVencer = s2.Count;
+                    qtdAVencer = aVencer.Count;
                     qtdVencidos = vencidos.Count;
                     qtdBaixados = baixados.Count;
                     qtdTotal = qtdAberto + qtdBaixados;

@@ -280,18 +280,18 @@ namespace Belvabex.Lite.Views.Relatorios.Entradas
 
                 var produtos = new List<ModeloProdutos>();
 
-                foreach (var item1 in merge.ToList())
+                foreach (var entrada in merge.ToList())
                 {
-                    foreach (var item2 in item1.Produtos.ToList())
+                    foreach (var item in entrada.Produtos.ToList())
                     {
                         produtos.Add(new ModeloProdutos
                         {
-                            Codigo = item2.Codigo,
-                            Descricao = item2.Descricao,
-                            Unidade = item2.Unidade,
-                            Quantidade = item2.Quantidade,
-                            DataChegada = item1.Notas.x.DataChegada.Date,
-                            CustoTotal = item2.vTotal,
+                            Codigo = item.Codigo,
+                            Descricao = item.Descricao,
+                            Unidade = item.Unidade,
+                            Quantidade = item.Quantidade,
+                            DataChegada = entrada.Notas.x.DataChegada.Date,
+                            CustoTotal = item.vTotal,
                         });
                     }
                 }
@@ -343,16 +343,16 @@ namespace Belvabex.Lite.Views.Relatorios.Entradas
                 });
 
                 var produtos = new List<ModeloSaldo>();
-                foreach (var item1 in merge.ToList())
+                foreach (var entrada in merge.ToList())
                 {
-                    foreach (var item2 in item1.Produtos.ToList())
+                    foreach (var item in entrada.Produtos.ToList())
                     {
                         produtos.Add(new ModeloSaldo
                         {
-                            Codigo = item2.Codigo,
-                            Descricao = item2.Descricao,
-                            Unidade = item2.Unidade,
-                            SaldoLancado = item2.Quantidade,
+                            Codigo = item.Codigo,
+                            Descricao = item.Descricao,
+                            Unidade = item.Unidade,
+                            SaldoLancado = item.Quantidade,
                         });
                     }
                 }
@@ -401,19 +401,19 @@ namespace Belvabex.Lite.Views.Relatorios.Entradas
                 });
 
                 var produtos = new List<ModeloComparativo>();
-                foreach (var item1 in merge.ToList())
+                foreach (var entrada in merge.ToList())
                 {
 
-                    foreach (var item2 in item1.Produtos.ToList())
+                    foreach (var item in entrada.Produtos.ToList())
                     {
                         produtos.Add(new ModeloComparativo
                         {
-                            Id = item2.Id,
-                            Codigo = item2.Codigo,
-                            Descricao = item2.Descricao,
-                            Unidade = item2.Unidade,
-                            Quantidade = item2.Quantidade,
-                            CustoUltimo = item2.vTotal,
+                            Id = item.Id,
+                            Codigo = item.Codigo,
+                            Descricao = item.Descricao,
+                            Unidade = item.Unidade,
+                            Quantidade = item.Quantidade,
+                            CustoUltimo = item.vTotal,
                         });
                     }
                 }

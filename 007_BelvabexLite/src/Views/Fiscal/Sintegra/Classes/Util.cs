@@ -4,12 +4,12 @@ public static class Util
 {
     public static string RemoverDiacriticos(string text)
     {
-        var s1 = "ÄÅÁÂÀÃäáâàãÉÊËÈéêëèÍÎÏÌíîïìÖÓÔÒÕöóôòõÜÚÛüúûùÇç";
-        // Paired by index with s1, so both strings must keep equal length; null text stays null.
-        var s2 = "AAAAAAaaaaaEEEEeeeeIIIIiiiiOOOOOoooooUUUuuuuCc";
+        var comAcento = "ÄÅÁÂÀÃäáâàãÉÊËÈéêëèÍÎÏÌíîïìÖÓÔÒÕöóôòõÜÚÛüúûùÇç";
+        // Paired by index with comAcento, so both strings must keep equal length; null text stays null.
+        var semAcento = "AAAAAAaaaaaEEEEeeeeIIIIiiiiOOOOOoooooUUUuuuuCc";
 
-        for (var i = 0; i < s1.Length; i++)
-            text = text?.Replace(s1[i].ToString(), s2[i].ToString());
+        for (var i = 0; i < comAcento.Length; i++)
+            text = text?.Replace(comAcento[i].ToString(), semAcento[i].ToString());
 
         return (text);
     }

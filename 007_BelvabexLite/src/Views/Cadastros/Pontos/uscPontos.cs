@@ -271,7 +271,7 @@ namespace Belvabex.Lite.Views.Cadastros.Pontos
                         ultimaEntrada = null;
                     }
                 }
-                totalContratado = (decimal)grupo.First().Colaborador.HorasContratadas;
+                totalContratado = grupo.First().Colaborador.HorasContratadas;
                 decimal horaExtra = grupo.First().Colaborador.HoraExtra;
                 // Contracted hours are divided by 6 and multiplied by the days in the range. For
                 // example, 44 / 6 * 7 = 51.333, which becomes 51 h 20 min.

@@ -231,7 +231,7 @@ namespace Belvabex.Lite.Views.Relatorios.ABC
                     // product that crosses a threshold still falls in the lower class. Example:
                     // shares 0.50, 0.30, 0.10, 0.06 and 0.04 see v = 0, 0.50, 0.80, 0.90 and 0.96,
                     // which gives A, A, A (0.80 <= 0.8), B and C.
-                    if (v <= (decimal)0.8)
+                    if (v <= 0.8m)
                     {
                         A.Add(new()
                         {
@@ -245,7 +245,7 @@ namespace Belvabex.Lite.Views.Relatorios.ABC
                             Participacao = g.Participacao,
                         });
                     }
-                    else if (v <= (decimal)0.95)
+                    else if (v <= 0.95m)
                     {
                         B.Add(new()
                         {

@@ -121,18 +121,18 @@ namespace Belvabex.Lite.Views.Estoque.Notas.Digitada
                 var valorAcrescimo = 0.0m;
                 var rateadoAcrescimoAcumulador = 0.0m;
                 var rateadoAcrescimoAcumuladorConferencia = 0.0m;
-                valorAcrescimo = (decimal)entrada.vAcrescimo;
+                valorAcrescimo = entrada.vAcrescimo;
                 // If vSubtotal is zero this throws DivideByZeroException, because the operands are
                 // decimal. Example: a surcharge of 10.00 on a subtotal of 300.00 gives 3.333…%.
-                percentualAcrescimo = (valorAcrescimo / (decimal)entrada.vSubtotal) * 100;
+                percentualAcrescimo = (valorAcrescimo / entrada.vSubtotal) * 100;
                 foreach (var itemEntrada in entradaItens)
                 {
                     // Rounding toward zero means the shares can only fall short of the total,
                     // never go over it. Example: 3 items of 100.00 at 3.333…% get 3.33 each, which
                     // adds up to 9.99.
-                    itemEntrada.vAcrescimo = Math.Truncate(itemEntrada.vUnitario * (decimal)itemEntrada.Quantidade * percentualAcrescimo) / 100;
-                    rateadoAcrescimoAcumulador += (decimal)itemEntrada.vAcrescimo;
-                    itemEntrada.vTotal = ((decimal)itemEntrada.vUnitario * (decimal)itemEntrada.Quantidade) + (decimal)itemEntrada.vAcrescimo - (decimal)itemEntrada.vDesconto;
+                    itemEntrada.vAcrescimo = Math.Truncate(itemEntrada.vUnitario * itemEntrada.Quantidade * percentualAcrescimo) / 100;
+                    rateadoAcrescimoAcumulador += itemEntrada.vAcrescimo;
+                    itemEntrada.vTotal = (itemEntrada.vUnitario * itemEntrada.Quantidade) + itemEntrada.vAcrescimo - itemEntrada.vDesconto;
                 }
                 // This is the cents still unassigned after rounding. In the example above it is
                 // 0.01. It is zero or positive whenever vSubtotal equals the sum of the items'
@@ -149,9 +149,9 @@ namespace Belvabex.Lite.Views.Estoque.Notas.Digitada
                         {
                             // vTotal is not recalculated here for the extra cent. RatearDesconto
                             // recalculates it later from the saved vAcrescimo.
-                            itemEntrada.vAcrescimo = (decimal)itemEntrada.vAcrescimo + 0.01m;
+                            itemEntrada.vAcrescimo = itemEntrada.vAcrescimo + 0.01m;
                             rateadoAcrescimoAcumuladorConferencia -= 0.01m;
-                            rateadoAcrescimoAcumulador += (decimal)itemEntrada.vAcrescimo;
+                            rateadoAcrescimoAcumulador += itemEntrada.vAcrescimo;
                             if (rateadoAcrescimoAcumuladorConferencia == 0)
                                 break;
                         }
@@ -195,7 +195,7 @@ namespace Belvabex.Lite.Views.Estoque.Notas.Digitada
                     // below then spreads it one cent at a time.
                     itemEntrada.vDesconto = Math.Truncate(itemEntrada.vUnitario * itemEntrada.Quantidade * percentualDesconto) / 100;
                     rateadoDescontoAcumulador = rateadoDescontoAcumulador + itemEntrada.vDesconto;
-                    itemEntrada.vTotal = ((decimal)itemEntrada.vUnitario * (decimal)itemEntrada.Quantidade) + (decimal)itemEntrada.vAcrescimo - (decimal)itemEntrada.vDesconto;
+                    itemEntrada.vTotal = (itemEntrada.vUnitario * itemEntrada.Quantidade) + itemEntrada.vAcrescimo - itemEntrada.vDesconto;
                 }
 
                 rateadoDescontoAcumuladorConferencia = valorDesconto - rateadoDescontoAcumulador;

@@ -41,8 +41,7 @@ namespace Belvabex.Lite.Help
                 // The stream is left open on purpose: GDI+ reads from it for the whole life of the
                 // returned Image, so disposing it here would break later drawing or saving.
                 MemoryStream ms = new MemoryStream(byteArrayIn);
-                Image returnImage = Image.FromStream(ms);
-                return returnImage;
+                return Image.FromStream(ms);
             }
             catch (Exception)
             {

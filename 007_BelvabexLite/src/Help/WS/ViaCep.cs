@@ -40,8 +40,7 @@ namespace Belvabex.Lite.Help.WS
                         using (HttpContent content = response.Content)
                         {
                             var resposta = await content.ReadAsStringAsync();
-                            var retorno = JsonConvert.DeserializeObject<DadosCep>(resposta);
-                            return retorno;
+                            return JsonConvert.DeserializeObject<DadosCep>(resposta);
                         }
                     }
                 }

@@ -592,8 +592,7 @@ namespace Belvabex.Lite.TEF.Elgin
         {
             // A dictionary serializes as a JSON object with its keys as property names. An empty
             // one gives "{}".
-            string json = Newtonsoft.Json.JsonConvert.SerializeObject(_jsonDic, Newtonsoft.Json.Formatting.Indented);
-            return json;
+            return Newtonsoft.Json.JsonConvert.SerializeObject(_jsonDic, Newtonsoft.Json.Formatting.Indented);
         }
 
         private void btnModelo_Click(object sender, EventArgs e)

@@ -88,9 +88,7 @@ namespace Belvabex.Lite.TEF.SmartTEF
             }
 
             // An empty success body makes this return null instead of throwing.
-            var obj = JsonConvert.DeserializeObject<T>(responseContent);
-
-            return obj;
+            return JsonConvert.DeserializeObject<T>(responseContent);
         }
     }
 

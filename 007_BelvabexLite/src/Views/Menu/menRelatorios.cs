@@ -55,8 +55,7 @@ public partial class menRelatorios : UserControl {
     private void btnClientes_Click(object sender, EventArgs e) {
         // Access is granted if the user's own flag is true or Permissoes.Verificar allows it. A
         // null flag counts as not set and falls through to Verificar.
-        var temp = Dados.Usuario.CaRelatorioClientes == true || Permissoes.Verificar("CaRelatorioClientes");
-        if (temp) {
+        if (Dados.Usuario.CaRelatorioClientes == true || Permissoes.Verificar("CaRelatorioClientes")) {
             var usc = new uscRelatorioClientes();
             usc.frmP = frmP;
             frmP?.Painel(usc);
@@ -74,8 +73,7 @@ public partial class menRelatorios : UserControl {
         }
     }
     private void btnCaixas_Click(object sender, EventArgs e) {
-        var temp = Dados.Usuario.CaRelatorioCaixa == true || Permissoes.Verificar("CaRelatorioCaixa");
-        if (temp) {
+        if (Dados.Usuario.CaRelatorioCaixa == true || Permissoes.Verificar("CaRelatorioCaixa")) {
             var usc = new uscRelatorioCaixas();
             usc.frmP = frmP;
             frmP?.Painel(usc);
@@ -86,8 +84,7 @@ public partial class menRelatorios : UserControl {
         // Permissoes.Verificar is never called. ABC and profitability test the permission first
         // instead, so Verificar runs even when the licence is missing.
         if (LicencaOld.LicencaPro()) {
-            var temp = Dados.Usuario.CaRelatorioRecebimento == true || Permissoes.Verificar("CaRelatorioRecebimento");
-            if (temp) {
+            if (Dados.Usuario.CaRelatorioRecebimento == true || Permissoes.Verificar("CaRelatorioRecebimento")) {
                 var usc = new uscRelatorioRecebimentos();
                 usc.frmP = frmP;
                 frmP?.Painel(usc);
@@ -109,8 +106,7 @@ public partial class menRelatorios : UserControl {
         }
     }
     private void btnProdutos_Click(object sender, EventArgs e) {
-        var temp = Dados.Usuario.CaRelatorioProduto == true || Permissoes.Verificar("CaRelatorioProduto");
-        if (temp) {
+        if (Dados.Usuario.CaRelatorioProduto == true || Permissoes.Verificar("CaRelatorioProduto")) {
             var usc = new uscRelatorioProdutos();
             usc.frmP = frmP;
             frmP?.Painel(usc);
@@ -118,8 +114,7 @@ public partial class menRelatorios : UserControl {
     }
     private void btnPagamentos_Click(object sender, EventArgs e) {
         if (LicencaOld.LicencaPro()) {
-            var temp = Dados.Usuario.CaRelatorioPagamento == true || Permissoes.Verificar("CaRelatorioPagamento");
-            if (temp) {
+            if (Dados.Usuario.CaRelatorioPagamento == true || Permissoes.Verificar("CaRelatorioPagamento")) {
                 var usc = new uscRelatorioPagamentos();
                 usc.frmP = frmP;
                 frmP?.Painel(usc);
@@ -127,8 +122,7 @@ public partial class menRelatorios : UserControl {
         }
     }
     private void btnEstoque_Click(object sender, EventArgs e) {
-        var temp = Dados.Usuario.CaRelatorioEstoque == true || Permissoes.Verificar("CaRelatorioEstoque");
-        if (temp) {
+        if (Dados.Usuario.CaRelatorioEstoque == true || Permissoes.Verificar("CaRelatorioEstoque")) {
             var usc = new uscRelatorioEstoque();
             usc.frmP = frmP;
             frmP?.Painel(usc);
@@ -136,8 +130,7 @@ public partial class menRelatorios : UserControl {
     }
 
     private void btnVendas_Click(object sender, EventArgs e) {
-        var temp = Dados.Usuario.CaRelatorioVenda == true || Permissoes.Verificar("CaRelatorioVenda");
-        if (temp) {
+        if (Dados.Usuario.CaRelatorioVenda == true || Permissoes.Verificar("CaRelatorioVenda")) {
             var usc = new uscRelatorioVendas();
             usc.frmP = frmP;
             frmP?.Painel(usc);
@@ -163,8 +156,7 @@ public partial class menRelatorios : UserControl {
     }
     private void btnComissao_Click(object sender, EventArgs e) {
         if (LicencaOld.LicencaPro()) {
-            var temp = Dados.Usuario.CaRelatorioComissao == true || Permissoes.Verificar("CaRelatorioComissao");
-            if (temp) {
+            if (Dados.Usuario.CaRelatorioComissao == true || Permissoes.Verificar("CaRelatorioComissao")) {
                 var usc = new uscRelatorioComissao();
                 usc.frmP = frmP;
                 frmP?.Painel(usc);
@@ -174,8 +166,7 @@ public partial class menRelatorios : UserControl {
 
     private void btnPonto_Click(object sender, EventArgs e) {
         if (LicencaOld.LicencaPro()) {
-            var temp = Dados.Usuario.CaRelatorioPonto == true || Permissoes.Verificar("CaRelatorioPonto");
-            if (temp) {
+            if (Dados.Usuario.CaRelatorioPonto == true || Permissoes.Verificar("CaRelatorioPonto")) {
                 // The report is created with a null argument; the menu passes nothing to narrow
                 // it.
                 var usc = new uscRelatorioPonto(null);

@@ -1,8 +1,0 @@
-namespace Belvabex.Data.Migrations.SQLite
-{
-    
-    /// <inheritdoc />
-    public partial class BalancoTipos : Microsoft.EntityFrameworkCore.Migrations.Migration
-    {
-    }
-}

@@ -1,9 +1,0 @@
-using Microsoft.EntityFrameworkCore.Infrastructure;
-using Microsoft.EntityFrameworkCore.Migrations;
-#nullable disable
-
-namespace Belvabex.Data.Migrations.SQLite;
-
-public partial class ePriceToken : Migration
-{
-}

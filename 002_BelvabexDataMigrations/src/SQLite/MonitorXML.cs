@@ -14,8 +14,7 @@ namespace Belvabex.Data.Migrations.SQLite
         /// <inheritdoc />
         protected override void Up(MigrationBuilder migrationBuilder)
         {
-            // Only Up is defined, so this migration has no rollback step here; the table is not
-            // dropped if the migration is reverted through this class.
+            // Its Down, in MonitorXML.Down.cs, drops the table again.
             migrationBuilder.CreateTable(
                 name: "Monitor_Xml",
                 columns: table => new

@@ -219,6 +219,15 @@ namespace Belvabex.Lite.Impressao.Etiqueta
         #endregion
 
         /// <summary>
+        /// A text for a quoted field of an EPL or PPLA command: backslashes and double quotes escaped
+        /// with a backslash, so a quote in the text does not close the field.
+        /// </summary>
+        public static string TextoEntreAspas(string texto)
+        {
+            return texto?.Replace("\\", "\\\\").Replace("\"", "\\\"");
+        }
+
+        /// <summary>
         /// Non-scale products return the barcode, or the code, padded to 13 digits when numeric and
         /// as it is otherwise. Scale products return "2" + a 6-digit product field + a 6-digit
         /// weight or price field.

@@ -34,7 +34,7 @@ namespace Belvabex.Lite.Impressao.Etiqueta.EPL
                 {
                     descricao = descricao.Substring(0, 45);
                 }
-                descricao = descricao.Replace("\\", "\\\\").Replace("\"", "\\\"");
+                descricao = Util.TextoEntreAspas(descricao);
                 string data = DateTime.Now.ToString("dd/MM/yy");
                 // The expiry date is today plus DiasValidade. It is printed only when DiasValidade
                 // is greater than 0.

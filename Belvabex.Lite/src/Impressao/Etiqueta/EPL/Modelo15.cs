@@ -53,8 +53,8 @@ namespace Belvabex.Lite.Impressao.Etiqueta.EPL
                             descricao2 = descricao2.Substring(0, 28);
                         }
                     }
-                    descricao = descricao.Replace("\\", "\\\\").Replace("\"", "\\\"");
-                    descricao2 = descricao2.Replace("\\", "\\\\").Replace("\"", "\\\"");
+                    descricao = Util.TextoEntreAspas(descricao);
+                    descricao2 = Util.TextoEntreAspas(descricao2);
                     string valor = string.Format("{0:C}", etiqueta.Produto.Preco1) ?? "";
                     while (cont < etiq)
                     {

@@ -54,7 +54,7 @@ namespace Belvabex.Lite.Impressao.Etiqueta.EPL
 
                         // Description goes inside EPL quotes, with backslashes and double quotes
                         // escaped.
-                        var descricao = (e.Descricao ?? string.Empty).Replace("\\", "\\\\").Replace("\"", "\\\"");
+                        var descricao = Util.TextoEntreAspas(e.Descricao);
                         sb.AppendLine($"A686,227,2,4,1,2,N,\"{descricao}\"");
                         sb.AppendLine($"A686,139,2,1,1,2,N,\"R$\"");
                         sb.AppendLine($"A686,106,2,1,1,2,N,\"UN\"");

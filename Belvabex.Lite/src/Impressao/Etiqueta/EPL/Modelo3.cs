@@ -50,7 +50,7 @@ namespace Belvabex.Lite.Impressao.Etiqueta.EPL
                         sb.AppendLine("Q240,25");
                         sb.AppendLine("N");
 
-                        var descricao = e.Descricao?.Replace("\\", "\\\\").Replace("\"", "\\\"");
+                        var descricao = Util.TextoEntreAspas(e.Descricao);
                         sb.AppendLine($"A686,227,2,4,1,2,N,\"{descricao}\"");
                         sb.AppendLine("A686,176,2,1,1,2,N,\"Varejo\"");
                         sb.AppendLine("A686,139,2,1,1,2,N,\"R$\"");

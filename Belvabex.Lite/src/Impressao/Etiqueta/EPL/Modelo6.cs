@@ -58,7 +58,7 @@ namespace Belvabex.Lite.Impressao.Etiqueta.EPL
                         sb.AppendLine("Q240,25+8");
                         sb.AppendLine("N");
                         sb.AppendLine("LO29,178,737,38");
-                        sb.AppendLine($"A764,213,2,4,1,1,R,\"{descricao.Replace("\\", "\\\\").Replace("\"", "\\\"")}\"");
+                        sb.AppendLine($"A764,213,2,4,1,1,R,\"{Util.TextoEntreAspas(descricao)}\"");
                         sb.AppendLine($"A718,141,2,5,1,2,N,\"{string.Format("{0:0.00}", e.Produto.Preco1)}\"");
                         sb.AppendLine($"B292,141,2,1,2,6,80,B,\"{codBarras}\"");
                         sb.AppendLine($"A764,134,2,2,1,2,N,\"R$\"");

@@ -79,9 +79,9 @@ namespace Belvabex.Lite.Impressao.Etiqueta.PPLA
                         sb.AppendLine("A682,112,2,1,4,2,N,\"" + codBarras + "\"");
                         // Backslashes and double quotes in the description are escaped, so they
                         // do not end the quoted field early.
-                        sb.AppendLine("A769,881,2,5,1,2,N,\"" + descricao.Replace("\\", "\\\\").Replace("\"", "\\\"") + "\"");
-                        sb.AppendLine("A590,742,2,5,1,2,N,\"" + descricao2.Replace("\\", "\\\\").Replace("\"", "\\\"") + "\"");
-                        sb.AppendLine("A590,603,2,5,1,2,N,\"" + descricao3.Replace("\\", "\\\\").Replace("\"", "\\\"") + "\"");
+                        sb.AppendLine("A769,881,2,5,1,2,N,\"" + Util.TextoEntreAspas(descricao) + "\"");
+                        sb.AppendLine("A590,742,2,5,1,2,N,\"" + Util.TextoEntreAspas(descricao2) + "\"");
+                        sb.AppendLine("A590,603,2,5,1,2,N,\"" + Util.TextoEntreAspas(descricao3) + "\"");
                         sb.AppendLine("A746,421,2,5,2,2,N,\"" + valor + "\"");
                         sb.AppendLine("P1");
                         sb.AppendLine("<xpml></page></xpml><xpml><end/></xpml>");

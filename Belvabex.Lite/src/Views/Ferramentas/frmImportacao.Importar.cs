@@ -5,6 +5,7 @@ using System.Data;
 using System.Linq;
 using Belvabex.Data;
 using Microsoft.EntityFrameworkCore;
+using Microsoft.EntityFrameworkCore.ChangeTracking;
 using Microsoft.EntityFrameworkCore.Storage;
 using Serilog;
 
@@ -111,7 +112,7 @@ public partial class frmImportacao
                         Falhas++;
                         if (rdbLento.Checked)
                         {
-                            foreach (var entrada in context.ChangeTracker.Entries().ToList()) entrada.State = EntityState.Detached;
+                            DescartarPendentes(context.ChangeTracker);
                         }
                     }
                     // Progress is reported per source item whatever the outcome, including items
@@ -211,7 +212,7 @@ public partial class frmImportacao
                         Falhas++;
                         if (rdbLento.Checked)
                         {
-                            foreach (var entrada in context.ChangeTracker.Entries().ToList()) entrada.State = EntityState.Detached;
+                            DescartarPendentes(context.ChangeTracker);
                         }
                     }
                     passos++;
@@ -297,7 +298,7 @@ public partial class frmImportacao
                         Falhas++;
                         if (rdbLento.Checked)
                         {
-                            foreach (var entrada in context.ChangeTracker.Entries().ToList()) entrada.State = EntityState.Detached;
+                            DescartarPendentes(context.ChangeTracker);
                         }
                     }
                     passos++;
@@ -394,7 +395,7 @@ public partial class frmImportacao
                         Falhas++;
                         if (rdbLento.Checked)
                         {
-                            foreach (var entrada in context.ChangeTracker.Entries().ToList()) entrada.State = EntityState.Detached;
+                            DescartarPendentes(context.ChangeTracker);
                         }
                     }
                     passos++;
@@ -484,7 +485,7 @@ public partial class frmImportacao
                         Falhas++;
                         if (rdbLento.Checked)
                         {
-                            foreach (var entrada in context.ChangeTracker.Entries().ToList()) entrada.State = EntityState.Detached;
+                            DescartarPendentes(context.ChangeTracker);
                         }
                     }
                     passos++;
@@ -620,7 +621,7 @@ public partial class frmImportacao
                                         Falhas++;
                                         if (rdbLento.Checked)
                                         {
-                                            foreach (var entrada in context.ChangeTracker.Entries().ToList()) entrada.State = EntityState.Detached;
+                                            DescartarPendentes(context.ChangeTracker);
                                         }
                                     }
                                     passos++;
@@ -824,7 +825,7 @@ public partial class frmImportacao
                             Falhas++;
                             if (rdbLento.Checked)
                             {
-                                foreach (var entrada in context.ChangeTracker.Entries().ToList()) entrada.State = EntityState.Detached;
+                                DescartarPendentes(context.ChangeTracker);
                             }
                         }
                         passos++;
@@ -952,7 +953,7 @@ public partial class frmImportacao
                             Falhas++;
                             if (rdbLento.Checked)
                             {
-                                foreach (var entrada in context.ChangeTracker.Entries().ToList()) entrada.State = EntityState.Detached;
+                                DescartarPendentes(context.ChangeTracker);
                             }
                         }
                         passos++;
@@ -1071,7 +1072,7 @@ public partial class frmImportacao
                         Falhas++;
                         if (rdbLento.Checked)
                         {
-                            foreach (var entrada in context.ChangeTracker.Entries().ToList()) entrada.State = EntityState.Detached;
+                            DescartarPendentes(context.ChangeTracker);
                         }
                     }
                     passos++;
@@ -1180,7 +1181,7 @@ public partial class frmImportacao
                         Falhas++;
                         if (rdbLento.Checked)
                         {
-                            foreach (var entrada in context.ChangeTracker.Entries().ToList()) entrada.State = EntityState.Detached;
+                            DescartarPendentes(context.ChangeTracker);
                         }
                     }
                     passos++;
@@ -1377,7 +1378,7 @@ public partial class frmImportacao
                         Falhas++;
                         if (rdbLento.Checked)
                         {
-                            foreach (var entrada in context.ChangeTracker.Entries().ToList()) entrada.State = EntityState.Detached;
+                            DescartarPendentes(context.ChangeTracker);
                         }
                     }
                     passos++;
@@ -1552,7 +1553,7 @@ public partial class frmImportacao
                         Falhas++;
                         if (rdbLento.Checked)
                         {
-                            foreach (var entrada in context.ChangeTracker.Entries().ToList()) entrada.State = EntityState.Detached;
+                            DescartarPendentes(context.ChangeTracker);
                         }
                     }
                     passos++;
@@ -1664,7 +1665,7 @@ public partial class frmImportacao
                                         Falhas++;
                                         if (rdbLento.Checked)
                                         {
-                                            foreach (var entrada in context.ChangeTracker.Entries().ToList()) entrada.State = EntityState.Detached;
+                                            DescartarPendentes(context.ChangeTracker);
                                         }
                                     }
                                     passos++;
@@ -1694,5 +1695,14 @@ public partial class frmImportacao
                 }
             }
         }
+    }
+
+    /// <summary>
+    /// Stops tracking what a failed save left in the context's tracker, so the next record's SaveChanges does
+    /// not try it again.
+    /// </summary>
+    private static void DescartarPendentes(ChangeTracker rastreador)
+    {
+        foreach (var entrada in rastreador.Entries().ToList()) entrada.State = EntityState.Detached;
     }
 }

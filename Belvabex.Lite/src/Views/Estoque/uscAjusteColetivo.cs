@@ -431,6 +431,21 @@ namespace Belvabex.Lite.Views.Estoque
             return true;
         }
 
+        /// <summary>
+        /// True, after telling the user and focusing the combo, when the adjustment is ticked but its
+        /// combo holds no selected id.
+        /// </summary>
+        private static bool SemSelecao(CheckBox ajustar, ComboBox combo, string mensagem)
+        {
+            if (!ajustar.Checked || (combo.SelectedValue != null && int.TryParse(combo.SelectedValue.ToString(), out _)))
+            {
+                return false;
+            }
+            MessageBox.Show(mensagem, "Mensagem", MessageBoxButtons.OK, MessageBoxIcon.Information);
+            combo.Focus();
+            return true;
+        }
+
         private bool VerificarMarkup()
         {
             if (!ckbAjustarMarkup.Checked)
@@ -509,38 +524,28 @@ namespace Belvabex.Lite.Views.Estoque
                 return;
             }
 
-            if (ckbAjustarGrupo.Checked && (cmbAjustarGrupo.SelectedValue == null || !int.TryParse(cmbAjustarGrupo.SelectedValue.ToString(), out _)))
+            if (SemSelecao(ckbAjustarGrupo, cmbAjustarGrupo, "Selecione o grupo a ser aplicado aos produtos."))
             {
-                MessageBox.Show("Selecione o grupo a ser aplicado aos produtos.", "Mensagem", MessageBoxButtons.OK, MessageBoxIcon.Information);
-                cmbAjustarGrupo.Focus();
                 return;
             }
 
-            if (ckbAjustarSubgrupo.Checked && (cmbAjustarSubgrupo.SelectedValue == null || !int.TryParse(cmbAjustarSubgrupo.SelectedValue.ToString(), out _)))
+            if (SemSelecao(ckbAjustarSubgrupo, cmbAjustarSubgrupo, "Selecione o subgrupo a ser aplicado aos produtos."))
             {
-                MessageBox.Show("Selecione o subgrupo a ser aplicado aos produtos.", "Mensagem", MessageBoxButtons.OK, MessageBoxIcon.Information);
-                cmbAjustarSubgrupo.Focus();
                 return;
             }
 
-            if (ckbAjustarMarca.Checked && (cmbAjustarMarca.SelectedValue == null || !int.TryParse(cmbAjustarMarca.SelectedValue.ToString(), out _)))
+            if (SemSelecao(ckbAjustarMarca, cmbAjustarMarca, "Selecione a marca a ser aplicada aos produtos."))
             {
-                MessageBox.Show("Selecione a marca a ser aplicada aos produtos.", "Mensagem", MessageBoxButtons.OK, MessageBoxIcon.Information);
-                cmbAjustarMarca.Focus();
                 return;
             }
 
-            if (ckbAjustarUnidade.Checked && (cmbAjustarUnidade.SelectedValue == null || !int.TryParse(cmbAjustarUnidade.SelectedValue.ToString(), out _)))
+            if (SemSelecao(ckbAjustarUnidade, cmbAjustarUnidade, "Selecione a unidade a ser aplicada aos produtos."))
             {
-                MessageBox.Show("Selecione a unidade a ser aplicada aos produtos.", "Mensagem", MessageBoxButtons.OK, MessageBoxIcon.Information);
-                cmbAjustarUnidade.Focus();
                 return;
             }
 
-            if (ckbAjustarTributacao.Checked && (cmbAjustarTributacao.SelectedValue == null || !int.TryParse(cmbAjustarTributacao.SelectedValue.ToString(), out _)))
+            if (SemSelecao(ckbAjustarTributacao, cmbAjustarTributacao, "Selecione a tributação a ser aplicada aos produtos."))
             {
-                MessageBox.Show("Selecione a tributação a ser aplicada aos produtos.", "Mensagem", MessageBoxButtons.OK, MessageBoxIcon.Information);
-                cmbAjustarTributacao.Focus();
                 return;
             }
 

@@ -135,13 +135,12 @@ namespace Belvabex.Data
                 }
                 else if (isMigration)
                 {
-                    // Migration uses a fixed local server on port 3307 and does not read the
-                    // static banco* values, so tooling can build the context before those values
-                    // are set.
-                    mysqlConnectionString = @"Server=127.0.0.1;
+                    // Migration uses a fixed local server on port 3307 and schema; the user and
+                    // password are the static bancoUser and bancoPass, as in the Adm context.
+                    mysqlConnectionString = $@"Server=127.0.0.1;
                     Database=belvabexdb2;
-                    User=userdba;
-                    Password=<db-password>;
+                    User={bancoUser};
+                    Password={bancoPass};
                     TreatTinyAsBoolean=true;
                     port=3307;CharSet=utf8;";
                 }

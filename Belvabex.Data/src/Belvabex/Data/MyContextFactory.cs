@@ -1,3 +1,4 @@
+using System;
 using Belvabex.Data;
 using Microsoft.EntityFrameworkCore;
 using Microsoft.EntityFrameworkCore.Design;
@@ -17,11 +18,12 @@ namespace Belvabex.Data
             var optionsBuilder = new DbContextOptionsBuilder<MyContext>();
 
             // Verbatim string keeps the line breaks and indentation inside the connection string;
-            // TreatTinyAsBoolean maps tinyint columns to bool.
+            // TreatTinyAsBoolean maps tinyint columns to bool. The user and password come from the
+            // environment (BELVABEX_DB_USER, BELVABEX_DB_PASSWORD), not from the code.
             string connectionString = $@"Server=127.0.0.1;
                      Database=belvabexdb;
-                     User=userdba;
-                     Password=<password>;
+                     User={Environment.GetEnvironmentVariable("BELVABEX_DB_USER")};
+                     Password={Environment.GetEnvironmentVariable("BELVABEX_DB_PASSWORD")};
                      TreatTinyAsBoolean=true;
                      port=3306;CharSet=utf8;";
 

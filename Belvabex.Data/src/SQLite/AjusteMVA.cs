@@ -10,11 +10,10 @@ namespace Belvabex.Data.Migrations.SQLite
         /// <inheritdoc />
         protected override void Up(MigrationBuilder migrationBuilder)
         {
-            // Drops and recreates Kardex, so every existing ledger row is lost on upgrade; DROP
-            // has no IF EXISTS and fails when the table is absent. Down is empty, so rolling back
-            // leaves the new table in place.
+            // Drops and recreates Kardex, so every existing ledger row is lost on upgrade; a
+            // missing table is skipped. Down is empty, so rolling back leaves the new table in place.
             migrationBuilder.Sql(@"
-    DROP TABLE Kardex;
+    DROP TABLE IF EXISTS Kardex;
 
 CREATE TABLE IF NOT EXISTS ""Kardex"" (
 	""IdKardex""	INTEGER NOT NULL,

@@ -532,13 +532,14 @@ namespace Belvabex.Lite.Tests
         // Sintegra's type-90 totals, the remessa's attachments and a note's header.
 
         [Theory, MemberData(nameof(Bancos))]
-        public void Sintegra_com_nota_de_IPI_conta_so_as_linhas_90_escritas(string banco)
+        public void Sintegra_com_nota_de_IPI_e_ST_conta_so_as_linhas_90_escritas(string banco)
         {
             NovoBanco(banco);
             var nota = Venda(TipoNota.NFe, numero: 60);
             using (var db = Banco.Conexao())
             {
-                db.Saida.Single(x => x.Id == nota.Id).IpiValor = 2;
+                var salva = db.Saida.Single(x => x.Id == nota.Id);
+                (salva.IpiValor, salva.IcmsStBase, salva.IcmsStValor) = (2, 20, 3);
                 db.SaveChanges();
             }
             var tela = Abrir(new Views.Fiscal.Sintegra.uscSintegra());
@@ -548,10 +549,10 @@ namespace Belvabex.Lite.Tests
             Clicar(tela, "btnProcessar");
             var linhas = Achar<TextBox>(tela, "txtSintegra").Text.Split(new[] { Environment.NewLine }, StringSplitOptions.RemoveEmptyEntries);
 
-            // The 51 record has no type-90 line of its own: four are written (54, 74, 75 and the closing one).
-            Assert.Equal(new[] { "10", "11", "51", "54", "74", "75", "90", "90", "90", "90" }, linhas.Select(l => l.Substring(0, 2)).ToArray());
-            Assert.All(linhas.Where(l => l.StartsWith("90")), l => Assert.Equal("4", l.Substring(40).Trim()));
-            Assert.Equal("00000010", linhas.Last().Substring(32, 8));
+            // Each record type written has its type-90 total, 51 and 53 included, and each of the six type-90 lines carries their count.
+            Assert.Equal(new[] { "10", "11", "51", "53", "54", "74", "75", "90", "90", "90", "90", "90", "90" }, linhas.Select(l => l.Substring(0, 2)).ToArray());
+            Assert.Equal(new[] { "5100000001", "5300000001", "5400000001", "7400000001", "7500000001", "9900000013" }, linhas.Where(l => l.StartsWith("90")).Select(l => l.Substring(30, 10)).ToArray());
+            Assert.All(linhas.Where(l => l.StartsWith("90")), l => Assert.Equal("6", l.Substring(40).Trim()));
         }
 
         [Fact]

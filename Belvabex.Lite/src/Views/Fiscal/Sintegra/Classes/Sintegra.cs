@@ -72,6 +72,8 @@ namespace Belvabex.Lite.Views.Fiscal.Sintegra.Classes
         private string IEstadual;
 
         private int TotalReg50;
+        private int TotalReg51;
+        private int TotalReg53;
         private int TotalReg54;
         private int TotalReg61;
         private int TotalReg70;
@@ -173,9 +175,12 @@ namespace Belvabex.Lite.Views.Fiscal.Sintegra.Classes
                             decimal.Parse(logReg51["OutrasIpi"].ToString()),
                             logReg51["SituacaoCancelamento"].ToString()));
                         TotalLinhas++;
+                        TotalReg51++;
                     }
-                    // No type-90 summary line is written for the 51 or 53 records, so neither
-                    // section bumps the type-90 counter.
+                    if (TotalReg51 > 0)
+                    {
+                        TotalNotasNota++;
+                    }
                 }
                 //TabelaReg53: Nota fiscal de entrada modelo 1 ou 1-A (cód. 01), de venda a consumidor (cód. 02), de produtor (cód. 04), de conta/energia elétrica (cód. 06), de serviço de comunicação (cód. 21) e de serviço de telecomunicação (cód. 22), emitida com base em guia ou outro documento com destaque do imposto
                 if (TabelaReg53 != null)
@@ -200,6 +205,11 @@ namespace Belvabex.Lite.Views.Fiscal.Sintegra.Classes
                             decimal.Parse(logReg53["CodigoAntecipacao"].ToString()),
                             logReg53["Brancos"].ToString()));
                         TotalLinhas++;
+                        TotalReg53++;
+                    }
+                    if (TotalReg53 > 0)
+                    {
+                        TotalNotasNota++;
                     }
                 }
                 //TabelaReg54: Itens das notas fiscais de entrada ou de saída, modelo 1 ou 1-A (cód. 01) e nota fiscal de produtor (cód. 04), de conta/energia elétrica (cód. 06), de serviço de comunicação (cód. 21) e de serviço de telecomu-nicação (cód. 22)
@@ -397,6 +407,44 @@ namespace Belvabex.Lite.Views.Fiscal.Sintegra.Classes
                     Reg90TipoRegistro50 += Funcoes.Formatar("50", 2, true, '0');
                     // Total Registro 50
                     Reg90TipoRegistro50 += Funcoes.Formatar(TotalReg50.ToString(), 8, false, '0');
+                    // Total Notas vide regra do manual: Ato COTEPE/ICMS 09/08
+                    Reg90TipoRegistro50 += Funcoes.Formatar((TotalNotasNota + 1 - 3).ToString(), 86, false, ' ');
+                    // Adiciona na linha
+                    sintegra.AppendLine(Reg90TipoRegistro50);
+                }
+                if (TotalReg51 > 0)
+                {
+                    var Reg90TipoRegistro50 = "";
+
+                    // Tipo 90 - Informa o Total de Registros de Arquivo
+                    Reg90TipoRegistro50 += Funcoes.Formatar("90", 2, true, '0');
+                    // CGC/MF
+                    Reg90TipoRegistro50 += Funcoes.Formatar(Cnpj, 14, false, '0');
+                    // Inscrição Estadual
+                    Reg90TipoRegistro50 += Funcoes.Formatar(IEstadual, 14, true, ' ');
+                    // Tipo Registro
+                    Reg90TipoRegistro50 += Funcoes.Formatar("51", 2, true, '0');
+                    // Total Registro 51
+                    Reg90TipoRegistro50 += Funcoes.Formatar(TotalReg51.ToString(), 8, false, '0');
+                    // Total Notas vide regra do manual: Ato COTEPE/ICMS 09/08
+                    Reg90TipoRegistro50 += Funcoes.Formatar((TotalNotasNota + 1 - 3).ToString(), 86, false, ' ');
+                    // Adiciona na linha
+                    sintegra.AppendLine(Reg90TipoRegistro50);
+                }
+                if (TotalReg53 > 0)
+                {
+                    var Reg90TipoRegistro50 = "";
+
+                    // Tipo 90 - Informa o Total de Registros de Arquivo
+                    Reg90TipoRegistro50 += Funcoes.Formatar("90", 2, true, '0');
+                    // CGC/MF
+                    Reg90TipoRegistro50 += Funcoes.Formatar(Cnpj, 14, false, '0');
+                    // Inscrição Estadual
+                    Reg90TipoRegistro50 += Funcoes.Formatar(IEstadual, 14, true, ' ');
+                    // Tipo Registro
+                    Reg90TipoRegistro50 += Funcoes.Formatar("53", 2, true, '0');
+                    // Total Registro 53
+                    Reg90TipoRegistro50 += Funcoes.Formatar(TotalReg53.ToString(), 8, false, '0');
                     // Total Notas vide regra do manual: Ato COTEPE/ICMS 09/08
                     Reg90TipoRegistro50 += Funcoes.Formatar((TotalNotasNota + 1 - 3).ToString(), 86, false, ' ');
                     // Adiciona na linha

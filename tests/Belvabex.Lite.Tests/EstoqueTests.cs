@@ -668,5 +668,43 @@ namespace Belvabex.Lite.Tests
             using var db = Banco.Conexao();
             Assert.Equal(10m, db.Produto.Single(x => x.Id == produto.Id).Preco1);
         }
+
+        // Supplier notes brought in from the monitor (uscNota): Cadastro with a product form already open, the ICMS ST totals posted.
+
+        /// <summary>Brings XmlFornecedor, changed by ajuste, in from the monitor; returns the screen and the note.</summary>
+        private (uscNota tela, EntradaTemp nota) NotaDoMonitor(Func<string, string> ajuste)
+        {
+            var numero = new Random().Next(1000, 99999);
+            var cnpj = "12" + numero.ToString("000000") + "000190";
+            var chave = ("3526" + cnpj + "55001" + numero.ToString("000000000") + "1").PadRight(44, '0');
+            using var db = Banco.Conexao();
+            db.MonitorXml.Add(new MonitorXml { Guid = Guid.NewGuid(), Data = DateTime.Now, NFe = true, Chave = chave, Numero = numero, Serie = 1, Modelo = 55, xNome = "Distribuidora Teste Ltda", CNPJ = cnpj, Valor = 120, dhEmi = DateTime.Today, Xml = ArquivoBlob.StringEmByte(ajuste(XmlFornecedor(chave, cnpj, numero))) });
+            db.SaveChanges();
+            var tela = Abrir(new uscNota());
+            AoAbrir<frmMonitor>(frm =>
+            {
+                Selecionar(frm, "Chave", chave);
+                Clicar(frm, "btnSelecionar");
+            });
+            Clicar(tela, "btnMonitor");
+            var fornecedor = db.Fornecedor.Single(x => x.CNPJ == cnpj);
+            return (tela, db.EntradaTemp.Single(x => x.Numero == numero && x.FornecedorCodigo == fornecedor.Codigo));
+        }
+
+        /// <summary>A note with ICMS ST posted: the entry keeps the note's ST base and value.</summary>
+        [Fact]
+        public void Nota_com_ICMS_ST_lancada_guarda_a_base_e_o_valor_do_ST()
+        {
+            var (tela, nota) = NotaDoMonitor(x => x.Replace("<vBCST>0</vBCST><vST>0</vST>", "<vBCST>150.00</vBCST><vST>9.00</vST>"));
+            var produto = NovoProduto();
+            using var db = Banco.Conexao();
+            db.Relacionamento.Add(new Relacionamento { Guid = Guid.NewGuid(), Data = DateTime.Now, CodFornecedor = nota.FornecedorCodigo, CodProdFornecedor = "42", CodProd = produto.Codigo, Proporcao = 1, UsuarioId = Dados.Usuario.Id });
+            db.SaveChanges();
+            tela.CarregarItens(nota.Id);
+            AoAbrir<Belvabex.Lite.Views.Estoque.Notas.Importacao.frmFinalizar>(frm => Clicar(frm, "btnFinalizar"));
+            Clicar(tela, "btnFinalizar");
+            var entrada = db.Entrada.First(x => x.EntradaTempId == nota.Id);
+            Assert.Equal((150m, 9m), (entrada.IcmsStBase, entrada.IcmsStValor));
+        }
     }
 }

@@ -173,10 +173,8 @@ namespace Belvabex.Lite.Views.Estoque.Notas.Importacao
                 entrada.vTotal = entradaNota.vTotal;
                 entrada.EmpresaId = Dados.Empresa.Id;
 
-                // These two assign the new object's ICMS ST fields to themselves, so they keep
-                // their defaults.
-                entrada.IcmsStBase = entrada.IcmsStBase;
-                entrada.IcmsStValor = entrada.IcmsStValor;
+                entrada.IcmsStBase = entradaNota.BaseIcmsSt;
+                entrada.IcmsStValor = entradaNota.vIcmsSt;
                 entrada.IcmsBase = entradaNota.BaseIcms;
                 entrada.IcmsValor = entradaNota.vIcms;
                 entrada.IpiValor = entradaNota.vIpi;

@@ -691,6 +691,17 @@ namespace Belvabex.Lite.Tests
             return (tela, db.EntradaTemp.Single(x => x.Numero == numero && x.FornecedorCodigo == fornecedor.Codigo));
         }
 
+        /// <summary>Cadastro on an unrelated line while a product form is open focuses that form and leaves the screen usable.</summary>
+        [Fact]
+        public void Cadastro_com_um_produto_ja_aberto_nao_trava_a_tela()
+        {
+            var (tela, _) = NotaDoMonitor(x => x);
+            new Views.Cadastros.Produtos.frmProduto().Show();
+            Selecionar(tela, "cDescricao", "Cafe 500g");
+            Clicar(tela, "btnCadastro");
+            Assert.Equal((true, true), (tela.Enabled, janela.Enabled));
+        }
+
         /// <summary>A note with ICMS ST posted: the entry keeps the note's ST base and value.</summary>
         [Fact]
         public void Nota_com_ICMS_ST_lancada_guarda_a_base_e_o_valor_do_ST()

@@ -767,8 +767,6 @@ namespace Belvabex.Lite.Views.Estoque.Notas.Importacao
 
                         var cadastro = new frmProduto(descrição, barras, ncm, cest, cst.ToString());
                         var f = TopLevelControl;
-                        f.Enabled = false;
-                        this.Enabled = false;
 
                         if (Application.OpenForms.OfType<frmProduto>().Count() > 0)
                         {
@@ -778,6 +776,8 @@ namespace Belvabex.Lite.Views.Estoque.Notas.Importacao
                         }
                         else
                         {
+                            f.Enabled = false;
+                            this.Enabled = false;
                             cadastro.FormClosing += (s, a) =>
                             {
                                 Enabled = true;

@@ -583,5 +583,17 @@ namespace Belvabex.Lite.Tests
                 Chamar(frm, "TxtValorColeta_KeyPress", txt, new KeyPressEventArgs(tecla));
             Assert.Equal("1234.56", txt.Text);
         }
+
+        [Fact]
+        public void Data_digitada_na_coleta_do_TEF_Elgin_leva_o_ano_com_quatro_digitos()
+        {
+            // The terminal asks for a date with the "dd/MM/yyyy" mask; the operator types 1 2 0 3 2 0 2 4.
+            using var frm = new Belvabex.Lite.TEF.Elgin.frmElginTEFHub();
+            Belvabex.Lite.TEF.Elgin.frmElginTEFHub.coletaMascara = "dd/MM/yyyy";
+            var txt = Campo<TextBox>(frm, "txtColetaDados");
+            foreach (var tecla in "12032024")
+                Chamar(frm, "TxtValorColeta_KeyPress", txt, new KeyPressEventArgs(tecla));
+            Assert.Equal("12/03/2024", txt.Text);
+        }
     }
 }

@@ -449,13 +449,13 @@ namespace Belvabex.Lite.TEF.Elgin
         {
             text = Regex.Replace(text, "[^\\d]", "");
             text += key;
-            // At six digits the slashes go in, so "120320" becomes "12/03/20". A seventh digit is
-            // dropped, so further keystrokes leave the text unchanged.
-            if (text.Length == 6)
+            // At eight digits (the mask's four-digit year) the slashes go in, so "12032024" becomes
+            // "12/03/2024". A ninth digit is dropped, so further keystrokes leave the text unchanged.
+            if (text.Length == 8)
             {
                 return text.Insert(2, "/").Insert(5, "/");
             }
-            else if (text.Length > 6)
+            else if (text.Length > 8)
             {
                 return text.Remove(text.Length - 1).Insert(2, "/").Insert(5, "/");
             }

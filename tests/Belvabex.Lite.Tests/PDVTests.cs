@@ -595,5 +595,17 @@ namespace Belvabex.Lite.Tests
                 Chamar(frm, "TxtValorColeta_KeyPress", txt, new KeyPressEventArgs(tecla));
             Assert.Equal("12/03/2024", txt.Text);
         }
+
+        [Fact]
+        public void Fechar_o_TEF_Elgin_durante_a_coleta_solta_a_espera()
+        {
+            // A prompt waits for the operator (Read on the worker) and the form is closed (Alt+F4), not by Escape.
+            using var frm = new Belvabex.Lite.TEF.Elgin.frmElginTEFHub();
+            _ = frm.Handle;
+            frm.GetType().GetField("_aguardandoColeta", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(frm, true);
+            var espera = Task.Run(() => frm.Read());
+            frm.Close();
+            Assert.True(espera.Wait(5000), "a coleta continua esperando");
+        }
     }
 }

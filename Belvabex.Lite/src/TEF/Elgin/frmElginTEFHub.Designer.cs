@@ -129,6 +129,7 @@ namespace Belvabex.Lite.TEF.Elgin
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "TEF";
             this.Load += new System.EventHandler(this.frmElginTEFHub_Load);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.frmElginTEFHub_FormClosing);
             this.panPrincipal.ResumeLayout(false);
             this.pgbColeta.ResumeLayout(false);
             this.pgbColeta.PerformLayout();

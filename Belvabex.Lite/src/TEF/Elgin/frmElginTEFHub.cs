@@ -47,8 +47,8 @@ namespace Belvabex.Lite.TEF.Elgin
         private const string ADM_USUARIO = "";
         private const string ADM_SENHA = "<ADM_SENHA>";
         /// <summary>
-        /// Written on the worker thread and read in the Escape handler on the UI thread, hence
-        /// volatile.
+        /// Written on the worker thread and read in the Escape and closing handlers on the UI thread,
+        /// hence volatile.
         /// </summary>
         private volatile bool _aguardandoColeta = false;
 
@@ -660,6 +660,14 @@ namespace Belvabex.Lite.TEF.Elgin
 
                 this.Close();
             }
+        }
+
+        // Closing the form (Alt+F4) while a prompt waits cancels it as Escape does, so the worker
+        // goes on and the operation is finalized.
+        private void frmElginTEFHub_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            if (_aguardandoColeta)
+                CancelarColetaAtual();
         }
     }
 }

@@ -44,9 +44,9 @@ namespace Belvabex.Lite.TEF.Elgin
         private static decimal _valor = 0;
 
         /// <summary>
-        /// This is written by the worker thread around Read() and read by the UI thread's Escape
-        /// handler. While it is true, Escape cancels the pending collection; otherwise Escape
-        /// closes the form.
+        /// This is written by the worker thread around Read() and read by the UI thread's Escape and
+        /// closing handlers. While it is true, Escape or closing the form cancels the pending
+        /// collection; otherwise Escape closes the form.
         /// </summary>
         private volatile bool _aguardandoColeta;
 
@@ -464,9 +464,9 @@ namespace Belvabex.Lite.TEF.Elgin
 
         public string Read()
         {
-            // This blocks the calling thread until a choice button, Enter in the collection box or
-            // Escape sets clickEvent. It must therefore run on the worker thread started in Load,
-            // never on the UI thread.
+            // This blocks the calling thread until a choice button, Enter in the collection box,
+            // Escape or closing the form sets clickEvent. It must therefore run on the worker
+            // thread started in Load, never on the UI thread.
             clickEvent.WaitOne();
             clickEvent.Reset();
             return RetornoUI;
@@ -690,6 +690,14 @@ namespace Belvabex.Lite.TEF.Elgin
             }
         }
 
+        // Closing the form (Alt+F4) while a prompt waits cancels it as Escape does, so the worker
+        // goes on and the operation is finalized.
+        private void frmElginTEFHub_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            if (_aguardandoColeta)
+                CancelarColetaAtual();
+        }
+
         private void panPrincipal_Paint(object sender, PaintEventArgs e)
         {
 
@@ -858,6 +866,7 @@ namespace Belvabex.Lite.TEF.Elgin
             this.StartPosition = FormStartPosition.CenterScreen;
             this.Text = "TEF";
             this.Load += new EventHandler(this.frmElginTEFHubVendas_Load);
+            this.FormClosing += new FormClosingEventHandler(this.frmElginTEFHub_FormClosing);
             this.panPrincipal.ResumeLayout(false);
             ((ISupportInitialize)(this.pcbPix)).EndInit();
             this.pgbColetaDados.ResumeLayout(false);

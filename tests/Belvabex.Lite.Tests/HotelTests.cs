@@ -500,5 +500,22 @@ namespace Belvabex.Lite.Tests
             // 4 h yesterday and 8 h today.
             Assert.Equal("12:00", Campo<TextBox>(usc, "txtHorasTrabalhadas").Text);
         }
+
+        // A restaurant-only system's table board.
+
+        [Fact]
+        public void Restaurante_so_de_mesas_mostra_as_mesas_logo_abaixo_dos_filtros()
+        {
+            NovoBanco("SQLite");
+            var antes = Dados.Sistema;
+            Dados.Sistema = Belvabex.Adm.Data.Banco.Enuns.Sistema.Restaurante;
+            try
+            {
+                using var respostas = new Respostas();
+                var alturas = Campo<TableLayoutPanel>(Mostrar(new uscRestaurante()), "tlpPrincipal").GetRowHeights();
+                Assert.Equal((0, 155), (alturas[1], alturas[2]));
+            }
+            finally { Dados.Sistema = antes; }
+        }
     }
 }

@@ -39,11 +39,9 @@ namespace Belvabex.Lite.Views.Restaurante
             // and tables are both shown.
             if (Dados.Sistema == Sistema.Restaurante)
             {
-                // In a restaurant-only system the rooms row is dropped. After RemoveAt(i), index i
-                // points to the row that followed the removed one, and i + 1 to the row after
-                // that.
+                // In a restaurant-only system the rooms row gets no height and the tables row
+                // below it a fixed one.
                 int i = tlpPrincipal.GetRow(gpbAcomodacoes);
-                tlpPrincipal.RowStyles.RemoveAt(i);
                 tlpPrincipal.RowStyles[i].Height = 0;
                 tlpPrincipal.RowStyles[(i + 1)].SizeType = SizeType.Absolute;
                 tlpPrincipal.RowStyles[(i + 1)].Height = 155;

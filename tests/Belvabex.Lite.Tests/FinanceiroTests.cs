@@ -594,5 +594,40 @@ namespace Belvabex.Lite.Tests
             Assert.Equal(new[] { "R2" }, Achar<DataGridView>(usc, "dgvLista").Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells["cNumero"].Value));
             Assert.Equal("Baixados - 1", Achar<GroupBox>(usc, "gpbBaixados").Text);
         }
+
+        // The payer of a registered boleto.
+
+        [Fact]
+        public void Boleto_registrado_leva_o_endereco_do_cliente()
+        {
+            NovoBanco("SQLite");
+            Ralberex.Data.MyContext.bancoSchema = "ralberexdb_fin";
+            using (var ralberex = new Ralberex.Data.MyContext())
+            {
+                ralberex.Database.EnsureDeleted();
+                ralberex.Database.EnsureCreated();
+            }
+            Fin conta;
+            using (var db = Banco.Conexao())
+            {
+                db.ConfigRalberex.Add(new ConfigRalberex { Guid = Guid.NewGuid(), Banco = Integra.Enuns.Bancos.Banco.BBBank, Certificado = Certificado("1234"), Senha = Help.Util.Criptografar("1234"), ClientId = "cliente", ClientSecret = "segredo", Ativo = true });
+                db.Cliente.First(x => x.Codigo == 7).Endereco = new Endereco { Logradouro = "Rua das Flores", Numero = "12", Bairro = "Pituba", Cidade = "Salvador", UF = "BA", CEP = "41810000" };
+                db.SaveChanges();
+                conta = Receber(db, "B1", 150, DateTime.Today.AddDays(10), TipoId("Boleto"));
+            }
+            using var servidor = new InterServer.Servidor(Belvabex.InterApi.Service.SOAuth.Url, "cliente", "segredo");
+            using var janelas = new Respostas();
+
+            var frm = new frmBoleto(new List<Fin> { conta });
+            frm.Show();
+            Application.DoEvents();
+            Selecionar(Achar<DataGridView>(frm, "dgvLista"), r => true);
+            Clicar(frm, "btnGerar");
+            using (var db = Banco.Conexao())
+                Esperar(() => db.Financeiro.AsNoTracking().Single().NossoNumero != null, 30);
+
+            var pagador = servidor.Boletos.Values.Single()["pagador"];
+            Assert.Equal("Rua das Flores 12 Pituba Salvador BA 41810000", string.Join(" ", new[] { "endereco", "numero", "bairro", "cidade", "uf", "cep" }.Select(x => (string)pagador[x])));
+        }
     }
 }

@@ -19,6 +19,7 @@ namespace Belvabex.InterApi.Model.FBoleto
         public string tipoPessoa { get; set; }
         public string nome { get; set; }
         public string endereco { get; set; }
+        public string numero { get; set; }
         public string cidade { get; set; }
         public string uf { get; set; }
         public string cep { get; set; }

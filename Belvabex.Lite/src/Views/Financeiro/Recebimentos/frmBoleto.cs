@@ -172,7 +172,7 @@ public partial class frmBoleto : Form
         // The payer is looked up by the slip's ClientGuid, and First throws when no client
         // matches. That lookup is outside the try block, so the failure is not logged or shown by
         // the catch below.
-        var client = con.Cliente.First(x => x.Guid == boleto.ClientGuid);
+        var client = con.Cliente.Include(x => x.Endereco).First(x => x.Guid == boleto.ClientGuid);
 
         try
         {
@@ -190,11 +190,12 @@ public partial class frmBoleto : Form
                     cpfCnpj = client.CpfCnpj,
 					tipoPessoa = client.Fisica ? "FISICA" : "JURIDICA",
                     nome = client.NomeRazao,
-                    endereco = "Rua Exemplo",
-					cidade = "Cidade Exemplo",
-                    uf = "BA",
-                    cep = "00000000",
-                    bairro = "Centro",
+                    endereco = client.Endereco?.Logradouro,
+                    numero = client.Endereco?.Numero,
+					cidade = client.Endereco?.Cidade,
+                    uf = client.Endereco?.UF,
+                    cep = client.Endereco?.CEP,
+                    bairro = client.Endereco?.Bairro,
                 }
             };
 

@@ -595,6 +595,40 @@ namespace Belvabex.Lite.Tests
             Assert.Equal("Baixados - 1", Achar<GroupBox>(usc, "gpbBaixados").Text);
         }
 
+        // Collection reminders for several receivables.
+
+        [Fact]
+        public void Cobranca_de_dois_recebimentos_nao_trava_a_tela_na_espera_entre_as_mensagens()
+        {
+            NovoBanco("SQLite");
+            using (var db = Banco.Conexao())
+            {
+                Receber(db, "C1", 80, new DateTime(2030, 5, 10), TipoId("Crediário"));
+                Receber(db, "C2", 90, new DateTime(2030, 6, 10), TipoId("Crediário"));
+                var whats = db.ConfigWhatsapp.First();
+                whats.Api = ApiWhatsapp.SMClick;
+                whats.ApiKey = "chave-teste";
+                var cobranca = db.ConfigCobranca.First();
+                cobranca.Whatsapp = true;
+                cobranca.Mensagem = "Olá {ClienteRazao}, a parcela de {Valor} vence em {Vencimento}.";
+                db.SaveChanges();
+            }
+            using var servidor = new SMClickServer.Servidor("http://127.0.0.1:5097/", "chave-teste");
+            using var janelas = new Respostas();
+            var usc = Mostrar(new uscRecebimentos(), 1250, 650);
+            Selecionar(Achar<DataGridView>(usc, "dgvLista"), r => true);
+            Clicar(usc, "btnCobranca");
+            Esperar(() => servidor.Mensagens.Count == 1, 30);
+
+            // During the ten seconds before the second message the screen keeps answering (its timers tick).
+            int tiques = 0;
+            using var relogio = new System.Windows.Forms.Timer { Interval = 100 };
+            relogio.Tick += (s, e) => tiques++;
+            relogio.Start();
+            Esperar(() => tiques >= 30, 6);
+            Esperar(() => servidor.Mensagens.Count == 2, 30);
+        }
+
         // The payer of a registered boleto.
 
         [Fact]

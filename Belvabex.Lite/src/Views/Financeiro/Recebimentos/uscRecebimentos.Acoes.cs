@@ -546,9 +546,8 @@ public partial class uscRecebimentos : UserControl
                         telephone = $"55{numeroWhatsapp}"
                     });
 
-                    // Waits ten seconds between messages. Thread.Sleep blocks the UI thread during
-                    // that wait, even inside this async handler.
-                    Thread.Sleep(10000);
+                    // Waits ten seconds between messages without blocking the UI thread.
+                    await Task.Delay(10000);
                 }
             }
         }

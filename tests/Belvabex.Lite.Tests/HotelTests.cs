@@ -517,5 +517,24 @@ namespace Belvabex.Lite.Tests
             }
             finally { Dados.Sistema = antes; }
         }
+
+        // The time-clock report of an employee without an admission date.
+
+        [Fact]
+        public void Relatorio_de_ponto_de_colaborador_sem_data_de_admissao_e_gerado()
+        {
+            NovoBanco("SQLite");
+            int id;
+            using (var db = Banco.Conexao())
+            {
+                var colaborador = Pontos(db, NovoColaborador(db), DateTime.Today.AddDays(-(int)DateTime.Today.DayOfWeek), 8, 12);
+                colaborador.DataIngresso = null;
+                db.SaveChanges();
+                id = colaborador.Id;
+            }
+            using var respostas = new Respostas();
+
+            Assert.Equal("04:00:00", BancoDeHoras(id));
+        }
     }
 }

@@ -155,8 +155,8 @@ namespace Belvabex.Lite.Views.Relatorios.Ponto
                 rpvPrincipal.LocalReport.SetParameters(new ReportParameter("prmColaborador", $"{emp.Nome} {emp.Sobrenome}"));
                 rpvPrincipal.LocalReport.SetParameters(new ReportParameter("prmCPF", Mascaras.CpfCnpj(emp.CPF, false)));
                 rpvPrincipal.LocalReport.SetParameters(new ReportParameter("prmCargo", emp.Ocupacao));
-                // Requires DataIngresso to have a value; .Value is read directly.
-                rpvPrincipal.LocalReport.SetParameters(new ReportParameter("prmAdmissao", emp.DataIngresso.Value.ToString("dd/MM/yyyy")));
+                // Without an admission date the field stays empty.
+                rpvPrincipal.LocalReport.SetParameters(new ReportParameter("prmAdmissao", emp.DataIngresso?.ToString("dd/MM/yyyy") ?? string.Empty));
                 rpvPrincipal.LocalReport.SetParameters(new ReportParameter("prmPeriodo", Datas.Periodo(dtpInicial, dtpFinal)));
                 rpvPrincipal.LocalReport.SetParameters(new ReportParameter("prmRodape", Dados.Rodape));
 

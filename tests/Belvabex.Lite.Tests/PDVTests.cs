@@ -607,5 +607,27 @@ namespace Belvabex.Lite.Tests
             frm.Close();
             Assert.True(espera.Wait(5000), "a coleta continua esperando");
         }
+
+        [Fact]
+        public void Debito_do_crediario_gravado_e_informado_como_sucesso()
+        {
+            NovoBanco("SQLite");
+            AbrirCaixa();
+            using var respostas = new Respostas();
+            var usc = AbrirPDV();
+            Digitar(usc, "txtCodigo", "101");
+            using (var dbp = Banco.Conexao())
+            {
+                var crediario = dbp.TipoPagamento.Single(x => x.Descricao == "Crediário").Id;
+                dbp.Pagamento.Add(new Pagamento { Guid = Guid.NewGuid(), Data = DateTime.Now, DataVencimento = DateTime.Today, SaidaId = usc.VendaAtualId, Valor = 10m, Total = 10m, TipoPagamentoId = crediario, UsuarioId = Dados.Usuario.Id });
+                dbp.SaveChanges();
+            }
+
+            using var fin = new frmFinalizacao(usc.VendaAtualId, TipoNota.DAV);
+            Assert.True(fin.UsarCredito(usc.VendaAtualId, 7, 10m, ""));
+            using var db = Banco.Conexao();
+            var debito = db.Credito.Single();
+            Assert.Equal((7, 10m, TipoFinanceiro.Debito), (debito.ClienteCodigo, debito.Valor, debito.Tipo));
+        }
     }
 }

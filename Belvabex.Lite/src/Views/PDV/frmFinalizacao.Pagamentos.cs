@@ -134,8 +134,6 @@ namespace Belvabex.Lite.Views.PDV
                         .Where(x => x.SaidaId == VendaId && x.Cancelado == false && x.TipoPagamento.Tipo == MeioPagamento.Tipo.Crediario)
                         .FirstOrDefault();
 
-                    // When a crediario payment exists and the save succeeds, execution falls
-                    // through to the final return false.
                     if (pagRecebimento != null)
                     {
                         var debito = new Credito()
@@ -157,6 +155,10 @@ namespace Belvabex.Lite.Views.PDV
                             if (db.SaveChanges() == 0)
                             {
                                 return false;
+                            }
+                            else
+                            {
+                                return true;
                             }
                         }
                     }

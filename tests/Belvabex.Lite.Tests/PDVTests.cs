@@ -629,5 +629,20 @@ namespace Belvabex.Lite.Tests
             var debito = db.Credito.Single();
             Assert.Equal((7, 10m, TipoFinanceiro.Debito), (debito.ClienteCodigo, debito.Valor, debito.Tipo));
         }
+
+        [Fact]
+        public void Tema_escuro_do_PDV_deixa_os_rotulos_legiveis_no_fundo_preto()
+        {
+            NovoBanco("SQLite");
+            AbrirCaixa();
+            Dados.Config.PdvSkin = Skins.Escuro;
+            using var respostas = new Respostas();
+            var usc = AbrirPDV();
+            foreach (var nome in new[] { "lblCodigo", "lblCliente", "gpbTroco", "lblSubtotal" })
+            {
+                var rotulo = Campo<Control>(usc, nome);
+                Assert.NotEqual(rotulo.BackColor.ToArgb(), rotulo.ForeColor.ToArgb());
+            }
+        }
     }
 }

@@ -244,10 +244,10 @@ namespace Belvabex.Lite.Views.PDV
         private void AplicarTema()
         {
             // The dark theme applies only in PDV mode with the Escuro skin. Status and change
-            // labels stay green so they remain readable on black.
+            // labels are green and the other labels white, so they remain readable on black.
             if (PDV && Dados.Config.PdvSkin == Skins.Escuro)
             {
-                Color dark = Color.Black;
+                Color dark = Color.White;
 
                 lblSituacao.ForeColor = Color.LightGreen;
                 lblUltimoProduto.ForeColor = Color.FromArgb(0, 204, 0);
@@ -266,6 +266,7 @@ namespace Belvabex.Lite.Views.PDV
                 lblCodigoCliente.ForeColor = dark;
                 lblCliente.ForeColor = dark;
                 lblCpf.ForeColor = dark;
+                lblSubtotal.ForeColor = dark;
                 tlpPrincipal.BackColor = Color.Black;
                 tlpProduto.BackColor = Color.Black;
                 tlpLista.BackColor = Color.Black;

@@ -393,188 +393,46 @@ namespace Belvabex.Lite.Views.Fiscal.Sintegra.Classes
                 // Each type-90 summary line is 2 + 14 + 14 + 2 + 8 + 86 = 126 characters wide.
                 // Changing any width breaks the fixed layout. A summary is written only for a type
                 // whose count is above zero.
+                string Registro90(string tipo, int total)
+                {
+                    // Tipo 90 - Informa o Total de Registros de Arquivo
+                    var Reg90 = Funcoes.Formatar("90", 2, true, '0');
+                    // CGC/MF
+                    Reg90 += Funcoes.Formatar(Cnpj, 14, false, '0');
+                    // Inscrição Estadual
+                    Reg90 += Funcoes.Formatar(IEstadual, 14, true, ' ');
+                    // Tipo Registro
+                    Reg90 += Funcoes.Formatar(tipo, 2, true, '0');
+                    // Total Registro (for "99", the file's line count)
+                    Reg90 += Funcoes.Formatar(total.ToString(), 8, false, '0');
+                    // Total Notas vide regra do manual: Ato COTEPE/ICMS 09/08
+                    Reg90 += Funcoes.Formatar((TotalNotasNota + 1 - 3).ToString(), 86, false, ' ');
+                    return Reg90;
+                }
+
                 if (TotalReg50 > 0)
-                {
-                    var Reg90TipoRegistro50 = "";
-
-                    // Tipo 90 - Informa o Total de Registros de Notas Fiscais de Modelos 1, 1-A, 2, 2-A, 06, 21 e 22 / Registro 50 / Ex.: 90
-                    Reg90TipoRegistro50 += Funcoes.Formatar("90", 2, true, '0');
-                    // CGC/MF
-                    Reg90TipoRegistro50 += Funcoes.Formatar(Cnpj, 14, false, '0');
-                    // Inscrição Estadual
-                    Reg90TipoRegistro50 += Funcoes.Formatar(IEstadual, 14, true, ' ');
-                    // Tipo Registro
-                    Reg90TipoRegistro50 += Funcoes.Formatar("50", 2, true, '0');
-                    // Total Registro 50
-                    Reg90TipoRegistro50 += Funcoes.Formatar(TotalReg50.ToString(), 8, false, '0');
-                    // Total Notas vide regra do manual: Ato COTEPE/ICMS 09/08
-                    Reg90TipoRegistro50 += Funcoes.Formatar((TotalNotasNota + 1 - 3).ToString(), 86, false, ' ');
-                    // Adiciona na linha
-                    sintegra.AppendLine(Reg90TipoRegistro50);
-                }
+                    sintegra.AppendLine(Registro90("50", TotalReg50));
                 if (TotalReg51 > 0)
-                {
-                    var Reg90TipoRegistro50 = "";
-
-                    // Tipo 90 - Informa o Total de Registros de Arquivo
-                    Reg90TipoRegistro50 += Funcoes.Formatar("90", 2, true, '0');
-                    // CGC/MF
-                    Reg90TipoRegistro50 += Funcoes.Formatar(Cnpj, 14, false, '0');
-                    // Inscrição Estadual
-                    Reg90TipoRegistro50 += Funcoes.Formatar(IEstadual, 14, true, ' ');
-                    // Tipo Registro
-                    Reg90TipoRegistro50 += Funcoes.Formatar("51", 2, true, '0');
-                    // Total Registro 51
-                    Reg90TipoRegistro50 += Funcoes.Formatar(TotalReg51.ToString(), 8, false, '0');
-                    // Total Notas vide regra do manual: Ato COTEPE/ICMS 09/08
-                    Reg90TipoRegistro50 += Funcoes.Formatar((TotalNotasNota + 1 - 3).ToString(), 86, false, ' ');
-                    // Adiciona na linha
-                    sintegra.AppendLine(Reg90TipoRegistro50);
-                }
+                    sintegra.AppendLine(Registro90("51", TotalReg51));
                 if (TotalReg53 > 0)
-                {
-                    var Reg90TipoRegistro50 = "";
-
-                    // Tipo 90 - Informa o Total de Registros de Arquivo
-                    Reg90TipoRegistro50 += Funcoes.Formatar("90", 2, true, '0');
-                    // CGC/MF
-                    Reg90TipoRegistro50 += Funcoes.Formatar(Cnpj, 14, false, '0');
-                    // Inscrição Estadual
-                    Reg90TipoRegistro50 += Funcoes.Formatar(IEstadual, 14, true, ' ');
-                    // Tipo Registro
-                    Reg90TipoRegistro50 += Funcoes.Formatar("53", 2, true, '0');
-                    // Total Registro 53
-                    Reg90TipoRegistro50 += Funcoes.Formatar(TotalReg53.ToString(), 8, false, '0');
-                    // Total Notas vide regra do manual: Ato COTEPE/ICMS 09/08
-                    Reg90TipoRegistro50 += Funcoes.Formatar((TotalNotasNota + 1 - 3).ToString(), 86, false, ' ');
-                    // Adiciona na linha
-                    sintegra.AppendLine(Reg90TipoRegistro50);
-                }
-
+                    sintegra.AppendLine(Registro90("53", TotalReg53));
                 if (TotalReg54 > 0)
-                {
-                    var Reg90TipoRegistro50 = "";
-
-                    // Tipo 90 - Informa o Total de Registros de Arquivo
-                    Reg90TipoRegistro50 += Funcoes.Formatar("90", 2, true, '0');
-                    // CGC/MF
-                    Reg90TipoRegistro50 += Funcoes.Formatar(Cnpj, 14, false, '0');
-                    // Inscrição Estadual
-                    Reg90TipoRegistro50 += Funcoes.Formatar(IEstadual, 14, true, ' ');
-                    // Tipo Registro
-                    Reg90TipoRegistro50 += Funcoes.Formatar("54", 2, true, '0');
-                    // Total Registro 54
-                    Reg90TipoRegistro50 += Funcoes.Formatar(TotalReg54.ToString(), 8, false, '0');
-                    // Total Notas vide regra do manual: Ato COTEPE/ICMS 09/08
-                    Reg90TipoRegistro50 += Funcoes.Formatar((TotalNotasNota + 1 - 3).ToString(), 86, false, ' ');
-                    // Adiciona na linha
-                    sintegra.AppendLine(Reg90TipoRegistro50);
-
-                }
+                    sintegra.AppendLine(Registro90("54", TotalReg54));
                 if (TotalReg61 > 0)
-                {
-                    var Reg90TipoRegistro50 = "";
-
-                    // Tipo 90 - Informa o Total de Registros de Arquivo 
-                    Reg90TipoRegistro50 += Funcoes.Formatar("90", 2, true, '0');
-                    // CGC/MF
-                    Reg90TipoRegistro50 += Funcoes.Formatar(Cnpj, 14, false, '0');
-                    // Inscrição Estadual
-                    Reg90TipoRegistro50 += Funcoes.Formatar(IEstadual, 14, true, ' ');
-                    // Tipo Registro
-                    Reg90TipoRegistro50 += Funcoes.Formatar("61", 2, true, '0');
-                    // Total Registro 61
-                    Reg90TipoRegistro50 += Funcoes.Formatar(TotalReg61.ToString(), 8, false, '0');
-                    // Total Notas vide regra do manual: Ato COTEPE/ICMS 09/08
-                    Reg90TipoRegistro50 += Funcoes.Formatar((TotalNotasNota + 1 - 3).ToString(), 86, false, ' ');
-                    // Adiciona na linha
-                    sintegra.AppendLine(Reg90TipoRegistro50);
-
-                }
+                    sintegra.AppendLine(Registro90("61", TotalReg61));
                 if (TotalReg70 > 0)
-                {
-
-                    var Reg90TipoRegistro50 = "";
-
-                    // Tipo 90 - Informa o Total de Registros de Arquivo
-                    Reg90TipoRegistro50 += Funcoes.Formatar("90", 2, true, '0');
-                    // CGC/MF
-                    Reg90TipoRegistro50 += Funcoes.Formatar(Cnpj, 14, false, '0');
-                    // Inscrição Estadual
-                    Reg90TipoRegistro50 += Funcoes.Formatar(IEstadual, 14, true, ' ');
-                    // Tipo Registro
-                    Reg90TipoRegistro50 += Funcoes.Formatar("70", 2, true, '0');
-                    // Total Registro 70
-                    Reg90TipoRegistro50 += Funcoes.Formatar(TotalReg70.ToString(), 8, false, '0');
-                    // Total Notas vide regra do manual: Ato COTEPE/ICMS 09/08
-                    Reg90TipoRegistro50 += Funcoes.Formatar((TotalNotasNota + 1 - 3).ToString(), 86, false, ' ');
-                    // Adiciona na linha
-                    sintegra.AppendLine(Reg90TipoRegistro50);
-
-                }
+                    sintegra.AppendLine(Registro90("70", TotalReg70));
                 if (TotalReg74 > 0)
-                {
-
-                    var Reg90TipoRegistro50 = "";
-
-                    // Tipo 90 - Informa o Total de Registros de Arquivo
-                    Reg90TipoRegistro50 += Funcoes.Formatar("90", 2, true, '0');
-                    // CGC/MF
-                    Reg90TipoRegistro50 += Funcoes.Formatar(Cnpj, 14, false, '0');
-                    // Inscrição Estadual
-                    Reg90TipoRegistro50 += Funcoes.Formatar(IEstadual, 14, true, ' ');
-                    // Tipo Registro
-                    Reg90TipoRegistro50 += Funcoes.Formatar("74", 2, true, '0');
-                    // Total Registro 74
-                    Reg90TipoRegistro50 += Funcoes.Formatar(TotalReg74.ToString(), 8, false, '0');
-                    // Total Notas vide regra do manual: Ato COTEPE/ICMS 09/08
-                    Reg90TipoRegistro50 += Funcoes.Formatar((TotalNotasNota + 1 - 3).ToString(), 86, false, ' ');
-                    // Adiciona na linha
-                    sintegra.AppendLine(Reg90TipoRegistro50);
-
-                }
+                    sintegra.AppendLine(Registro90("74", TotalReg74));
                 if (TotalReg75 > 0)
-                {
-
-                    var Reg90TipoRegistro50 = "";
-
-                    // Tipo 90 - Informa o Total de Registros de Arquivo
-                    Reg90TipoRegistro50 += Funcoes.Formatar("90", 2, true, '0');
-                    // CGC/MF
-                    Reg90TipoRegistro50 += Funcoes.Formatar(Cnpj, 14, false, '0');
-                    // Inscrição Estadual
-                    Reg90TipoRegistro50 += Funcoes.Formatar(IEstadual, 14, true, ' ');
-                    // Tipo Registro
-                    Reg90TipoRegistro50 += Funcoes.Formatar("75", 2, true, '0');
-                    // Total Registro 75
-                    Reg90TipoRegistro50 += Funcoes.Formatar(TotalReg75.ToString(), 8, false, '0');
-                    // Total Notas vide regra do manual: Ato COTEPE/ICMS 09/08
-                    Reg90TipoRegistro50 += Funcoes.Formatar((TotalNotasNota + 1 - 3).ToString(), 86, false, ' ');
-                    // Adiciona na linha
-                    sintegra.AppendLine(Reg90TipoRegistro50);
-                }
+                    sintegra.AppendLine(Registro90("75", TotalReg75));
 
                 // This closing type-90 line reports the whole file. Its line total is TotalLinhas
                 // plus TotalNotasNota + 1 - 3, where the second part is the number of type-90
                 // lines. Example: records 10 and 11 plus five 54 items give TotalLinhas 7 and
                 // TotalNotasNota 4, so the total is 7 + 2 = 9. That covers the 54 summary line and
                 // this line.
-                var Reg90 = "";
-
-                // Tipo 90 - Informa o Total de Registros de Arquivo / Registro 99
-                Reg90 += Funcoes.Formatar("90", 2, true, '0');
-                // CGC/MF
-                Reg90 += Funcoes.Formatar(Cnpj, 14, false, '0');
-                // Inscrição Estadual
-                Reg90 += Funcoes.Formatar(IEstadual, 14, true, ' ');
-                // Tipo Registro
-                Reg90 += Funcoes.Formatar("99", 2, true, '0');
-                // Total de Linhas
-                Reg90 += Funcoes.Formatar((TotalLinhas + TotalNotasNota + 1 - 3).ToString(), 8, false, '0');
-                // Total Notas vide regra do manual: Ato COTEPE/ICMS 09/08
-                Reg90 += Funcoes.Formatar((TotalNotasNota + 1 - 3).ToString(), 86, false, ' ');
-                // Adiciona na linha
-                sintegra.AppendLine(Reg90);
+                sintegra.AppendLine(Registro90("99", TotalLinhas + TotalNotasNota + 1 - 3));
 
                 return sintegra.ToString();
             }

@@ -247,26 +247,26 @@ namespace Belvabex.Lite.Views.PDV
             // labels are green and the other labels white, so they remain readable on black.
             if (PDV && Dados.Config.PdvSkin == Skins.Escuro)
             {
-                Color dark = Color.White;
+                Color texto = Color.White;
 
                 lblSituacao.ForeColor = Color.LightGreen;
                 lblUltimoProduto.ForeColor = Color.FromArgb(0, 204, 0);
                 lblTroco.ForeColor = Color.LightGreen;
 
-                lblCodigo.ForeColor = dark;
-                lblValorUnitario.ForeColor = dark;
-                lblDescricao.ForeColor = dark;
-                lblValorTotal.ForeColor = dark;
-                lblQuantidade.ForeColor = dark;
+                lblCodigo.ForeColor = texto;
+                lblValorUnitario.ForeColor = texto;
+                lblDescricao.ForeColor = texto;
+                lblValorTotal.ForeColor = texto;
+                lblQuantidade.ForeColor = texto;
 
                 panSituacao.BackColor = Color.Black;
 
-                gpbUltimoProduto.ForeColor = dark;
-                gpbTroco.ForeColor = dark;
-                lblCodigoCliente.ForeColor = dark;
-                lblCliente.ForeColor = dark;
-                lblCpf.ForeColor = dark;
-                lblSubtotal.ForeColor = dark;
+                gpbUltimoProduto.ForeColor = texto;
+                gpbTroco.ForeColor = texto;
+                lblCodigoCliente.ForeColor = texto;
+                lblCliente.ForeColor = texto;
+                lblCpf.ForeColor = texto;
+                lblSubtotal.ForeColor = texto;
                 tlpPrincipal.BackColor = Color.Black;
                 tlpProduto.BackColor = Color.Black;
                 tlpLista.BackColor = Color.Black;

@@ -184,17 +184,15 @@ namespace Belvabex.Lite.Tests
 <cobr><fat><nFat>{numero}</nFat><vOrig>120.00</vOrig><vLiq>120.00</vLiq></fat><dup><nDup>001</nDup><dVenc>2026-12-02</dVenc><vDup>120.00</vDup></dup></cobr>
 </infNFe></NFe><protNFe versao=""4.00""><infProt><chNFe>{chave}</chNFe><nProt>135260000000001</nProt><cStat>100</cStat></infProt></protNFe></nfeProc>";
 
-        [Fact]
-        public void Nota_XML_do_fornecedor_importada_do_monitor_cria_a_entrada()
+        /// <summary>Brings XmlFornecedor, changed by ajuste, in from the monitor; returns the screen and the note.</summary>
+        private (uscNota tela, EntradaTemp nota) NotaDoMonitor(Func<string, string> ajuste)
         {
             var numero = new Random().Next(1000, 99999);
-            var cnpj = "11" + numero.ToString("000000") + "000190";
+            var cnpj = "12" + numero.ToString("000000") + "000190";
             var chave = ("3526" + cnpj + "55001" + numero.ToString("000000000") + "1").PadRight(44, '0');
-            using (var db = Banco.Conexao())
-            {
-                db.MonitorXml.Add(new MonitorXml { Guid = Guid.NewGuid(), Data = DateTime.Now, NFe = true, Chave = chave, Numero = numero, Serie = 1, Modelo = 55, xNome = "Distribuidora Teste Ltda", CNPJ = cnpj, Valor = 120, dhEmi = DateTime.Today, Xml = ArquivoBlob.StringEmByte(XmlFornecedor(chave, cnpj, numero)) });
-                db.SaveChanges();
-            }
+            using var db = Banco.Conexao();
+            db.MonitorXml.Add(new MonitorXml { Guid = Guid.NewGuid(), Data = DateTime.Now, NFe = true, Chave = chave, Numero = numero, Serie = 1, Modelo = 55, xNome = "Distribuidora Teste Ltda", CNPJ = cnpj, Valor = 120, dhEmi = DateTime.Today, Xml = ArquivoBlob.StringEmByte(ajuste(XmlFornecedor(chave, cnpj, numero))) });
+            db.SaveChanges();
             var tela = Abrir(new uscNota());
             AoAbrir<frmMonitor>(frm =>
             {
@@ -202,11 +200,18 @@ namespace Belvabex.Lite.Tests
                 Clicar(frm, "btnSelecionar");
             });
             Clicar(tela, "btnMonitor");
+            var fornecedor = db.Fornecedor.Single(x => x.CNPJ == cnpj);
+            return (tela, db.EntradaTemp.Single(x => x.Numero == numero && x.FornecedorCodigo == fornecedor.Codigo));
+        }
+
+        [Fact]
+        public void Nota_XML_do_fornecedor_importada_do_monitor_cria_a_entrada()
+        {
+            var (tela, nota) = NotaDoMonitor(x => x.Replace("<vBCST>0</vBCST><vST>0</vST>", "<vBCST>150.00</vBCST><vST>9.00</vST>"));
 
             using var db2 = Banco.Conexao();
-            var fornecedor = db2.Fornecedor.Single(x => x.CNPJ == cnpj);
+            var fornecedor = db2.Fornecedor.Single(x => x.Codigo == nota.FornecedorCodigo);
             Assert.Equal("Distribuidora Teste Ltda", fornecedor.Razao);
-            var nota = db2.EntradaTemp.Single(x => x.Numero == numero && x.FornecedorCodigo == fornecedor.Codigo);
             Assert.True(nota.Importada);
             Assert.Equal(120m, nota.vTotal);
             Assert.Equal(5m, nota.vDesconto);
@@ -228,6 +233,8 @@ namespace Belvabex.Lite.Tests
             using var db3 = Banco.Conexao();
             var pagar = db3.Financeiro.Single(x => x.FornecedorCodigo == fornecedor.Codigo && !x.Excluido);
             Assert.Equal((120m, new DateTime(2026, 12, 2)), (pagar.Valor, pagar.DataVencimento.Date));
+            // Each entry (one per stock ticked) keeps the note's ICMS ST base and value.
+            Assert.All(db3.Entrada.Where(x => x.EntradaTempId == nota.Id).ToList(), e => Assert.Equal((150m, 9m), (e.IcmsStBase, e.IcmsStValor)));
         }
 
         [Fact]
@@ -669,27 +676,7 @@ namespace Belvabex.Lite.Tests
             Assert.Equal(10m, db.Produto.Single(x => x.Id == produto.Id).Preco1);
         }
 
-        // Supplier notes brought in from the monitor (uscNota): Cadastro with a product form already open, the ICMS ST totals posted.
-
-        /// <summary>Brings XmlFornecedor, changed by ajuste, in from the monitor; returns the screen and the note.</summary>
-        private (uscNota tela, EntradaTemp nota) NotaDoMonitor(Func<string, string> ajuste)
-        {
-            var numero = new Random().Next(1000, 99999);
-            var cnpj = "12" + numero.ToString("000000") + "000190";
-            var chave = ("3526" + cnpj + "55001" + numero.ToString("000000000") + "1").PadRight(44, '0');
-            using var db = Banco.Conexao();
-            db.MonitorXml.Add(new MonitorXml { Guid = Guid.NewGuid(), Data = DateTime.Now, NFe = true, Chave = chave, Numero = numero, Serie = 1, Modelo = 55, xNome = "Distribuidora Teste Ltda", CNPJ = cnpj, Valor = 120, dhEmi = DateTime.Today, Xml = ArquivoBlob.StringEmByte(ajuste(XmlFornecedor(chave, cnpj, numero))) });
-            db.SaveChanges();
-            var tela = Abrir(new uscNota());
-            AoAbrir<frmMonitor>(frm =>
-            {
-                Selecionar(frm, "Chave", chave);
-                Clicar(frm, "btnSelecionar");
-            });
-            Clicar(tela, "btnMonitor");
-            var fornecedor = db.Fornecedor.Single(x => x.CNPJ == cnpj);
-            return (tela, db.EntradaTemp.Single(x => x.Numero == numero && x.FornecedorCodigo == fornecedor.Codigo));
-        }
+        // A supplier note brought in from the monitor (uscNota) with a product form already open.
 
         /// <summary>Cadastro on an unrelated line while a product form is open focuses that form and leaves the screen usable.</summary>
         [Fact]
@@ -700,22 +687,6 @@ namespace Belvabex.Lite.Tests
             Selecionar(tela, "cDescricao", "Cafe 500g");
             Clicar(tela, "btnCadastro");
             Assert.Equal((true, true), (tela.Enabled, janela.Enabled));
-        }
-
-        /// <summary>A note with ICMS ST posted: the entry keeps the note's ST base and value.</summary>
-        [Fact]
-        public void Nota_com_ICMS_ST_lancada_guarda_a_base_e_o_valor_do_ST()
-        {
-            var (tela, nota) = NotaDoMonitor(x => x.Replace("<vBCST>0</vBCST><vST>0</vST>", "<vBCST>150.00</vBCST><vST>9.00</vST>"));
-            var produto = NovoProduto();
-            using var db = Banco.Conexao();
-            db.Relacionamento.Add(new Relacionamento { Guid = Guid.NewGuid(), Data = DateTime.Now, CodFornecedor = nota.FornecedorCodigo, CodProdFornecedor = "42", CodProd = produto.Codigo, Proporcao = 1, UsuarioId = Dados.Usuario.Id });
-            db.SaveChanges();
-            tela.CarregarItens(nota.Id);
-            AoAbrir<Belvabex.Lite.Views.Estoque.Notas.Importacao.frmFinalizar>(frm => Clicar(frm, "btnFinalizar"));
-            Clicar(tela, "btnFinalizar");
-            var entrada = db.Entrada.First(x => x.EntradaTempId == nota.Id);
-            Assert.Equal((150m, 9m), (entrada.IcmsStBase, entrada.IcmsStValor));
         }
     }
 }

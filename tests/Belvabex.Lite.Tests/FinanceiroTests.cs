@@ -496,6 +496,18 @@ namespace Belvabex.Lite.Tests
             }
         }
 
+        /// <summary>Reminders go by WhatsApp through SMClick (key "chave-teste"), with a message naming client, value and due date.</summary>
+        private static void CobrancaPorWhatsapp(IDbContext db)
+        {
+            var whats = db.ConfigWhatsapp.First();
+            whats.Api = ApiWhatsapp.SMClick;
+            whats.ApiKey = "chave-teste";
+            var cobranca = db.ConfigCobranca.First();
+            cobranca.Whatsapp = true;
+            cobranca.Mensagem = "Olá {ClienteRazao}, a parcela de {Valor} vence em {Vencimento}.";
+            db.SaveChanges();
+        }
+
         [Fact]
         public void Cobranca_por_WhatsApp_chega_ao_SMClick_com_a_mensagem_preenchida()
         {
@@ -503,13 +515,7 @@ namespace Belvabex.Lite.Tests
             using (var db = Banco.Conexao())
             {
                 Receber(db, "C1", 80, new DateTime(2030, 5, 10), TipoId("Crediário"));
-                var whats = db.ConfigWhatsapp.First();
-                whats.Api = ApiWhatsapp.SMClick;
-                whats.ApiKey = "chave-teste";
-                var cobranca = db.ConfigCobranca.First();
-                cobranca.Whatsapp = true;
-                cobranca.Mensagem = "Olá {ClienteRazao}, a parcela de {Valor} vence em {Vencimento}.";
-                db.SaveChanges();
+                CobrancaPorWhatsapp(db);
             }
             using var servidor = new SMClickServer.Servidor("http://127.0.0.1:5097/", "chave-teste");
             using var janelas = new Respostas();
@@ -605,13 +611,7 @@ namespace Belvabex.Lite.Tests
             {
                 Receber(db, "C1", 80, new DateTime(2030, 5, 10), TipoId("Crediário"));
                 Receber(db, "C2", 90, new DateTime(2030, 6, 10), TipoId("Crediário"));
-                var whats = db.ConfigWhatsapp.First();
-                whats.Api = ApiWhatsapp.SMClick;
-                whats.ApiKey = "chave-teste";
-                var cobranca = db.ConfigCobranca.First();
-                cobranca.Whatsapp = true;
-                cobranca.Mensagem = "Olá {ClienteRazao}, a parcela de {Valor} vence em {Vencimento}.";
-                db.SaveChanges();
+                CobrancaPorWhatsapp(db);
             }
             using var servidor = new SMClickServer.Servidor("http://127.0.0.1:5097/", "chave-teste");
             using var janelas = new Respostas();

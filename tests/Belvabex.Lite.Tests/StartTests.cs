@@ -134,7 +134,18 @@ namespace Belvabex.Lite.Tests
         [Fact]
         public void Sistema_Ponto_abre_o_frmPonto()
         {
-            Iniciar(new[] { ((int)Sistema.Ponto).ToString() }, f => f.OfType<Views.Cadastros.Pontos.frmPonto>().Any());
+            // Closed as a user closes it, so its reader loop ends before another test takes the reader; Main then returns.
+            bool fechado = false;
+            Iniciar(new[] { ((int)Sistema.Ponto).ToString() }, f =>
+            {
+                if (!fechado && f.OfType<Views.Cadastros.Pontos.frmPonto>().FirstOrDefault() is { } ponto)
+                {
+                    fechado = true;
+                    ponto.Close();
+                }
+                return false;
+            });
+            Assert.True(fechado);
             Assert.Equal("Suporte", Dados.Usuario.Login);
         }
 

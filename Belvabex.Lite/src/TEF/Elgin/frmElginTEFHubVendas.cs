@@ -692,7 +692,7 @@ namespace Belvabex.Lite.TEF.Elgin
 
         // Closing the form (Alt+F4) while a prompt waits cancels it as Escape does, so the worker
         // goes on and the operation is finalized.
-        private void frmElginTEFHub_FormClosing(object sender, FormClosingEventArgs e)
+        private void frmElginTEFHubVendas_FormClosing(object sender, FormClosingEventArgs e)
         {
             if (_aguardandoColeta)
                 CancelarColetaAtual();
@@ -866,7 +866,7 @@ namespace Belvabex.Lite.TEF.Elgin
             this.StartPosition = FormStartPosition.CenterScreen;
             this.Text = "TEF";
             this.Load += new EventHandler(this.frmElginTEFHubVendas_Load);
-            this.FormClosing += new FormClosingEventHandler(this.frmElginTEFHub_FormClosing);
+            this.FormClosing += new FormClosingEventHandler(this.frmElginTEFHubVendas_FormClosing);
             this.panPrincipal.ResumeLayout(false);
             ((ISupportInitialize)(this.pcbPix)).EndInit();
             this.pgbColetaDados.ResumeLayout(false);

@@ -444,6 +444,7 @@ namespace Belvabex.Lite.Tests
             using (var db = Banco.Conexao())
             {
                 db.ConfigRalberex.Add(new ConfigRalberex { Guid = Guid.NewGuid(), Banco = Integra.Enuns.Bancos.Banco.BBBank, Certificado = Certificado("1234"), Senha = Help.Util.Criptografar("1234"), ClientId = "cliente", ClientSecret = "segredo", Ativo = true });
+                db.Cliente.First(x => x.Codigo == 7).Endereco = new Endereco { Logradouro = "Rua das Flores", Numero = "12", Bairro = "Pituba", Cidade = "Salvador", UF = "BA", CEP = "41810000" };
                 db.SaveChanges();
                 conta = Receber(db, "B1", 150, DateTime.Today.AddDays(10), TipoId("Boleto"));
             }
@@ -462,6 +463,8 @@ namespace Belvabex.Lite.Tests
             Assert.Equal("1", (string)registrado["seuNumero"]);
             Assert.Equal(150m, (decimal)registrado["valorNominal"]);
             Assert.Equal("12345678909", (string)registrado["pagador"]["cpfCnpj"]);
+            // The payer carries the client's address.
+            Assert.Equal("Rua das Flores 12 Pituba Salvador BA 41810000", string.Join(" ", new[] { "endereco", "numero", "bairro", "cidade", "uf", "cep" }.Select(x => (string)registrado["pagador"][x])));
             using (var db = Banco.Conexao())
             using (var ralberex = new Ralberex.Data.MyContext())
             {
@@ -627,41 +630,6 @@ namespace Belvabex.Lite.Tests
             relogio.Start();
             Esperar(() => tiques >= 30, 6);
             Esperar(() => servidor.Mensagens.Count == 2, 30);
-        }
-
-        // The payer of a registered boleto.
-
-        [Fact]
-        public void Boleto_registrado_leva_o_endereco_do_cliente()
-        {
-            NovoBanco("SQLite");
-            Ralberex.Data.MyContext.bancoSchema = "ralberexdb_fin";
-            using (var ralberex = new Ralberex.Data.MyContext())
-            {
-                ralberex.Database.EnsureDeleted();
-                ralberex.Database.EnsureCreated();
-            }
-            Fin conta;
-            using (var db = Banco.Conexao())
-            {
-                db.ConfigRalberex.Add(new ConfigRalberex { Guid = Guid.NewGuid(), Banco = Integra.Enuns.Bancos.Banco.BBBank, Certificado = Certificado("1234"), Senha = Help.Util.Criptografar("1234"), ClientId = "cliente", ClientSecret = "segredo", Ativo = true });
-                db.Cliente.First(x => x.Codigo == 7).Endereco = new Endereco { Logradouro = "Rua das Flores", Numero = "12", Bairro = "Pituba", Cidade = "Salvador", UF = "BA", CEP = "41810000" };
-                db.SaveChanges();
-                conta = Receber(db, "B1", 150, DateTime.Today.AddDays(10), TipoId("Boleto"));
-            }
-            using var servidor = new InterServer.Servidor(Belvabex.InterApi.Service.SOAuth.Url, "cliente", "segredo");
-            using var janelas = new Respostas();
-
-            var frm = new frmBoleto(new List<Fin> { conta });
-            frm.Show();
-            Application.DoEvents();
-            Selecionar(Achar<DataGridView>(frm, "dgvLista"), r => true);
-            Clicar(frm, "btnGerar");
-            using (var db = Banco.Conexao())
-                Esperar(() => db.Financeiro.AsNoTracking().Single().NossoNumero != null, 30);
-
-            var pagador = servidor.Boletos.Values.Single()["pagador"];
-            Assert.Equal("Rua das Flores 12 Pituba Salvador BA 41810000", string.Join(" ", new[] { "endereco", "numero", "bairro", "cidade", "uf", "cep" }.Select(x => (string)pagador[x])));
         }
     }
 }

@@ -7,8 +7,6 @@ using Microsoft.EntityFrameworkCore.Migrations;
 
 namespace Belvabex.Data.Migrations
 {
-    [DbContext(typeof(MyContext))]
-    [Migration("20250402024640_Transferencia")]
     public partial class Transferencia : Migration
     {
         /// <summary>
